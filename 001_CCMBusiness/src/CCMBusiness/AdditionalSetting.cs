@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using GaldaRio;
 using GaldaRio.Data;
-using Zalrodex.Utility.Logs;
 using System.Xml.Serialization;
 
 

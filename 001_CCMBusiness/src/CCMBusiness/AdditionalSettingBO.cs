@@ -32,6 +32,8 @@ namespace CCMBusiness
         public static bool DisplayTime = false;
         public const string EnablePulseBaseMembershipString = "EnablePulseBaseMembership";
         public const string PulseMinutesString = "PulseMinutes";
+        public const string ENABLEPULSEBASEMEMBERSHIP = EnablePulseBaseMembershipString;
+        public const string CONFIGPULSEMINUTES = PulseMinutesString;
         public const string DisplayTimeString = "DisplayTime";
 
         public static bool EnableUrlTracking = false;

@@ -24,7 +24,7 @@ namespace CCMBusiness
         public static string CafeCode = string.Empty;
         public static string CafeKey = string.Empty;
         public static string CafeName = string.Empty;
-        public static string IniFilePath = string.Empty;
+        public static string IniFilePath { get { return IniFile.IniFileBO.InIFilePath; } set { IniFile.IniFileBO.InIFilePath = value; } }
         public static bool AutoLogin = false;
         public static bool AutoCloseSession = false;
         public static bool SetSessionTimeCheck = false;

@@ -249,7 +249,7 @@ namespace CCMBusiness
         /// </summary>
         public enum BandwidthCategory : int
         {
-            DOWNLOAD=1, UPLOAD=2
+            DOWNLOAD=1, UPLOAD=2, Download = DOWNLOAD
         }
 
 

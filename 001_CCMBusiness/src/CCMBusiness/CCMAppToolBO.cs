@@ -14,7 +14,9 @@ namespace CCMBusiness
         {
             Shutdown = 1,
             Restart,
-            CloseCafeClient
+            CloseCafeClient,
+            ShutDown = Shutdown,
+            CloseCCMClient = CloseCafeClient
         }
 
         /// <summary>

@@ -1,9 +1,7 @@
 using System.Resources;
 
 using GaldaRio;
-using ZalroDex.Catalyst;
 using GaldaRio.DataType;
-using GaldaRio.Security;
 using GaldaRio;
 
 namespace CCMBusiness

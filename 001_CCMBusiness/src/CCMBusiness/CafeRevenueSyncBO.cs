@@ -5,7 +5,6 @@ using CCMEntities;
 using GaldaRio;
 using GaldaRio.DataType;
 using CCMService.ValueTypeClasses;
-using CCMService.DataTypes;
 using CCMDAL;
 using System.Security.Cryptography;
 using GaldaRio;

@@ -326,7 +326,7 @@ namespace CCMBusiness
                 CProcessingStatus loStatus = new CProcessingStatus(CProcessingStatus.Status.Success);
                 // PID "5" always logs the close as the Admin user and PID "10" uses the sent user
                 // name. Any other PID writes nothing but still reports success.
-                if (StringUtils.objectToString(CCMBusiness.GaldaRio.Cache.GetFromCache("PID")) == "5")
+                if (StringUtils.objectToString(GaldaRio.Cache.GetFromCache("PID")) == "5")
                 {
                     loStatus = CreateCloseEntry(ADMIN,
                                                 xiAppToolObject.TerminalName,
@@ -334,7 +334,7 @@ namespace CCMBusiness
                                                 ldtAppStartTime,
                                                 false);
                 }
-                else if (StringUtils.objectToString(CCMBusiness.GaldaRio.Cache.GetFromCache("PID")) == "10")
+                else if (StringUtils.objectToString(GaldaRio.Cache.GetFromCache("PID")) == "10")
                 {
 
                     loStatus = CreateCloseEntry(xiAppToolObject.UserName,

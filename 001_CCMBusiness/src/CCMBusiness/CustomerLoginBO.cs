@@ -33,7 +33,13 @@ namespace CCMBusiness
         {
             Normal = 0,
             Ticket = 1,
-            Token = 2
+            Token = 2,
+            TEMP_LOGIN = 3,
+            Prepaid = 4,
+            Absolute = 5,
+            Night = 6,
+            PINLESSDIAL = 7,
+            CustomerProfileLogin = 8
         }
 
         #region Constants

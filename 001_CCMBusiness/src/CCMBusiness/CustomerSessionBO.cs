@@ -98,6 +98,7 @@ namespace CCMBusiness
         /// Column name representing the LoginTypeValue in CustomerSession table
         /// </summary>
         public const string Column_LoginTypeValue = "LoginTypeValue";
+        public const string Column_SessionStatus = "SessionStatus";
 
         #region Insert
 

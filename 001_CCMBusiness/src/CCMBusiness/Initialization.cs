@@ -9,7 +9,6 @@ using GaldaRio;
 using GaldaRio;
 using System.Data;
 using CCMService;
-using CCMService.CustomerFunction;
 using System.Reflection;
 using System.IO;
 using CCMService.Helper;

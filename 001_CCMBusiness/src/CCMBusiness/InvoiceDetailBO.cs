@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 
 using GaldaRio;
 using GaldaRio.DataType;
-using GaldaRio.Cryptography;
 
 using CCMEntities;
 

@@ -115,7 +115,7 @@ namespace CCMBusiness
         /// <summary>
         /// Reads and writes the same field as PrinterDetailsId, so setting either one changes both.
         /// </summary>
-        public override int PrimaryKey
+        public int PrimaryKey
         {
             get { return printerDetailsId; }
             set { printerDetailsId = value; }

@@ -57,7 +57,7 @@ namespace CCMBusiness
 
                COleDbHelper oleDbHelper =   new COleDbHelper();
 
-               int result               =   oleDbHelper.ExecuteQuery(strQuery);
+               bool result              =   oleDbHelper.ExecuteQuery(strQuery);
            }
            catch (System.Exception ex)
            {
@@ -83,7 +83,7 @@ namespace CCMBusiness
 
                COleDbHelper oleDbHelper =   new COleDbHelper();
 
-               int result               =   oleDbHelper.ExecuteQuery(strQuery);
+               bool result              =   oleDbHelper.ExecuteQuery(strQuery);
            }
            catch (System.Exception ex)
            {

@@ -4,7 +4,6 @@ using GaldaRio.DataType;
 using System.Xml.Serialization;
 using System.ComponentModel;
 
-using GaldaRio.Xml;
 
 namespace CCMBusiness
 {

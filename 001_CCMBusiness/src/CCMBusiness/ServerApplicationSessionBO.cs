@@ -884,9 +884,8 @@ namespace CCMBusiness
         #region Server Down
 
         /// <summary>
-        /// Writes the current time as EndTime on the cached session row. The cache key used here is
-        /// the column-name constant, whose casing differs from the "ServerApplicationSessionId" key
-        /// that UpdateServerRunningTime stores under.
+        /// Writes the current time as EndTime on the cached session row, read under the
+        /// "ServerApplicationSessionId" key that UpdateServerRunningTime stores it under.
         /// </summary>
         public static CProcessingStatus UpdateServerApplicationSession()
         {
@@ -899,7 +898,7 @@ namespace CCMBusiness
 
             System.Text.StringBuilder lCondition = new System.Text.StringBuilder();
 
-            object lobjServerApplicationSessionid = GaldaRio.Cache.GetFromCache(Column_ServerApplicationSessionId);
+            object lobjServerApplicationSessionid = GaldaRio.Cache.GetFromCache("ServerApplicationSessionId");
             // If no id is cached, the condition becomes "ServerApplicationSessionid = " with no
             // value, and the update fails and returns Status.Error.
             lCondition.Append(string.Format(" {0} = {1} ", Column_ServerApplicationSessionId, lobjServerApplicationSessionid));

@@ -5,11 +5,9 @@ using System.Threading;
 
 using GaldaRio;
 using GaldaRio.Data;
-using GaldaRio.Exceptions;
 using GaldaRio.DataType;
 
 using CCMEntities;
-using CCMBusiness.Resources;
 using CCMCommunication;
 using CCMCommunication.SerializeClass;
 using CCMDAL;

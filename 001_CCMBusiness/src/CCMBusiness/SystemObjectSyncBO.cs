@@ -9,8 +9,6 @@ using GaldaRio;
 using GaldaRio.DataType;
 using CCMService;
 
-using GaldaRio.DataValidation;
-using GaldaRio.Cryptography;
 
 namespace CCMBusiness
 {

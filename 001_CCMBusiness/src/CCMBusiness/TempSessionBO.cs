@@ -123,6 +123,9 @@ namespace CCMBusiness
             Login = 0,
             Logout = 1,
             AbnormalOff = 2,
+            LoggedIn = Login,
+            LoggedOut = Logout,
+            PENDING = 3,
         }
 
         #region "CONSTANTS"

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 
 using CCMEntities;
 using GaldaRio;
-using GaldaRio.Extension;
 using CCMDAL;
 using CCMService;
 using CCMService.ValueTypeClasses;

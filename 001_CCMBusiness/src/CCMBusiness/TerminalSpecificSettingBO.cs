@@ -4,13 +4,11 @@ using System.Data;
 using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
-using Zalrodex.Utility.Logs;
 using CCMEntities;
 using CCMBusiness;
 using CCMCommunication;
 using CCMCommunication.SerializeClass;
 using System.Threading;
-using GaldaRio.Processing;
 
 
 namespace CCMBusiness

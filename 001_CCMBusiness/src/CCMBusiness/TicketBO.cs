@@ -77,7 +77,9 @@ namespace CCMBusiness
             Used,
             Expired,
             Blocked,
-            Deleted
+            Deleted,
+            Available,
+            Issued
         }
 
         public const string TableName = "tTicketDetail";

@@ -293,7 +293,7 @@ namespace CCMBusiness
                     ServerID = ApplicationSettingBO.ServerID,
                     CountryID = ApplicationSettingBO.CountryID
                 };
-                status = RealTimeRequest.UrlWhiteListService.GetUrlWhiteList(urlWhiteListParameters, out message, out whiteListUrls);
+                status = CCMService.RealTimeRequest.UrlWhiteListService.GetUrlWhiteList(urlWhiteListParameters, out message, out whiteListUrls);
 				if(status.ProcessingStatus == CProcessingStatus.Status.SUCCESS)
 				{
 					if (whiteListUrls != null)

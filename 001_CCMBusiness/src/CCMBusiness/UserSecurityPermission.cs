@@ -1,6 +1,5 @@
 using GaldaRio;
 using System;
-using CCMBusiness.GaldaRio;
 using GaldaRio.Data;
 using System.ComponentModel;
 

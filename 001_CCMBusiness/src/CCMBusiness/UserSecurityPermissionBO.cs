@@ -27,6 +27,11 @@ namespace CCMBusiness
         public const string Column_Active = "Active";
 
         /// <summary>
+        /// Permission numbers sent to the terminals with the user list (tSecurityPermissionGroup.SecurityPermissionNumber).
+        /// </summary>
+        public enum UserSecurityPermissions { CanManageUsers = 2001 }
+
+        /// <summary>
         /// Insert new record
         /// </summary> 
         /// <param name="xiUserSecurityPermission">UserSecurityPermission entity object</param>

@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Globalization;
 
-using ErrorWriter;
 using GaldaRio;
 using GaldaRio.DataType;
 using CCMService;

@@ -1,5 +1,4 @@
 using System;
-using GaldaRio.Configuration;
 using GaldaRio;
 using CCMDAL;
 using GaldaRio.DataType;

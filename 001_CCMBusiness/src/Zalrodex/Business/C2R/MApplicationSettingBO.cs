@@ -4,7 +4,6 @@ namespace Zalrodex.Business.C2R
     using CCMDAL;
     using CCMEntities;
     using GarriVan;
-    using GarriVan.CommonPrintStickType;
 	using CCMBusiness;
 
     /// <summary>

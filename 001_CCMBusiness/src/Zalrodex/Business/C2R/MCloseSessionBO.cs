@@ -8,12 +8,9 @@ using GaldaRio.Data;
 using GaldaRio.DataType;
 using CCMCommunication.SerializeClass;
 using System.Net.Sockets;
-using GarriVan.PrintingData;
 using CCMCommunication;
 using System.Net.Mail;
-using GaldaRio.Email;
 using System.Diagnostics;
-using CCMBusiness.Payment;
 using CCMBusiness.RealTimeSyncBO;
 using Zalrodex.Business.C2R;
 
@@ -406,7 +403,7 @@ namespace Zalrodex.Business.C2R
                     // Throws when "PID" is not in the cache; the catch then logs it and returns
                     // Error.
                     string PID = GaldaRio.Cache.GetFromCache("PID").ToString();
-                    RealTimeSyncBO.RealTimeSyncBO.AsyncAddToRealTimeSync(PID, ApplicationSettingBO.CafeCode, ApplicationSettingBO.CafeKey,
+                    RealTimeSyncBO.AsyncAddToRealTimeSync(PID, ApplicationSettingBO.CafeCode, ApplicationSettingBO.CafeKey,
                         ApplicationSettingBO.CityID, ApplicationSettingBO.ServerID, synctype, xiCustomerSessionID.ToString());
                 }
                 else

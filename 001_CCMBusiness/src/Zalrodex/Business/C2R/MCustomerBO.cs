@@ -63,7 +63,7 @@ namespace Zalrodex.Business.C2R
         /// <summary>
         /// CustomerType
         /// </summary>
-        public enum CustomerType { None = 1 };
+        public enum CustomerType { None = 1, Default = None, Individual = 2, Corporate = 3 };
         #endregion
 
         #region public events
@@ -174,7 +174,7 @@ namespace Zalrodex.Business.C2R
                 }
                 catch (Exception ex)
                 {
-                    CProcessingStatus icProcessingStatus = EWSBO.RealTimeSaveErrorAsync(iProcessingStatus.Exception.Message, "SearcSaveDataToLiveServerhCustomer()", TableName);
+                    EWSBO.RealTimeSaveErrorAsync(iProcessingStatus.Exception.Message, "SearcSaveDataToLiveServerhCustomer()", TableName);
                 }
 
 
@@ -193,14 +193,14 @@ namespace Zalrodex.Business.C2R
 
                     if (iProcessingStatus.Exception != null)
                     {
-                        CProcessingStatus icProcessingStatus = EWSBO.RealTimeSaveErrorAsync(iProcessingStatus.Exception.Message, "SaveDataToLiveServer()", TableName);
+                        EWSBO.RealTimeSaveErrorAsync(iProcessingStatus.Exception.Message, "SaveDataToLiveServer()", TableName);
                     }
                 }
             }
             catch (Exception exp)
             {
                 iProcessingStatus.ProcessingStatus = CProcessingStatus.Status.Exception;
-                CProcessingStatus icProcessingStatus = EWSBO.RealTimeSaveErrorAsync(exp, "SearchCustomer()", "CustomerSync.cs");
+                EWSBO.RealTimeSaveErrorAsync(exp, "SearchCustomer()", "CustomerSync.cs");
                 iProcessingStatus.ProcessingMessage = exp.StackTrace;
                 iProcessingStatus.Exception = exp;
             }

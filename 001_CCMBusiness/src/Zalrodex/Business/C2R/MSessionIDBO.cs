@@ -19,7 +19,8 @@ namespace Zalrodex.Business.C2R
         /// </summary>
         public static string SessionId = string.Empty;
         public static string CustomerId = string.Empty;
-        public enum SessionStatus { Error = 0, Unused = 1, Deleted = 2, Open = 3, Active = 4, Paused = 5, Closed = 6, Billable = 7, ADMIN=8 }
+        public enum SessionStatus { Error = 0, Unused = 1, Deleted = 2, Open = 3, Active = 4, Paused = 5, Closed = 6, Billable = 7, ADMIN=8,
+            BLOCKED = 9, RESERVED = 10, Offline = 11, UNUSED = Unused, New = Unused, OPEN = Open, PAUSED = Paused, PAUSE = Paused, Pause = Paused, CLOSED = Closed, Close = Closed }
         public const string TableName = "tSession";
         public const string TableName_tCustomer = "tCustomer";
         public const string TableName_tCustomerSession = "tCustomerSession";
@@ -291,7 +292,7 @@ namespace Zalrodex.Business.C2R
             oUnUsedSessionIDsTable = null;
             try
             {
-                returnStatus = SessionIDDAL.GetAllUnUsedSessionIDs(ref oUnUsedSessionIDsTable);
+                returnStatus = SessionIDDAL.GetAllUnUsedSessionIDs(out oUnUsedSessionIDsTable);
                 if (returnStatus.ProcessingStatus == CProcessingStatus.Status.Failure)
                 {
                     returnStatus.ProcessingStatus = CProcessingStatus.Status.Failure;
@@ -336,7 +337,7 @@ namespace Zalrodex.Business.C2R
 
         #region SessionCommands
 
-        public enum VerifySessionStatusCommand { Login, Paused, Open, Closed };
+        public enum VerifySessionStatusCommand { Login, Paused, Open, Closed, PAUSE = Paused, CLOSE = Closed };
         
         public static bool VerifySessionIdStatus(int iSessionID, VerifySessionStatusCommand sCommand)
         {
@@ -673,7 +674,7 @@ namespace Zalrodex.Business.C2R
 
                         // A non-null error returned by GetLoginDataSendToClient replaces the login
                         // object as the reply.
-                        SerializeCCMError Error = CustomerLoginBO.GetLoginDataSendToClient(_cLoginObject, CCMClient.tCIApplicationModes.LogIn);
+                        SerializeCCMError Error = CustomerLoginBO.GetLoginDataSendToClient(_cLoginObject, (int)CCMNetwork.CCMClient.tCIApplicationModes.LogIn);
 
                         if(Error == null)
                             _Message = _cLoginObject;
