@@ -1,0 +1,439 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Threading;
+
+using GaldaRio;
+using GaldaRio.DataType;
+using CCMDAL;
+using CCMEntities;
+using Zalrodex.Business.C2R;
+
+namespace CCMBusiness
+{
+    /// <summary>
+    /// Customers of the cafe (tCustomer with their logins in tCustomerLogin) over CustomerDAL;
+    /// what the small edition's MCustomerBO already does is taken from it.
+    /// </summary>
+    public static class CustomerBO
+    {
+        public const string TableName = MCustomerBO.TableName;
+        public const string Column_CustomerId = MCustomerBO.Column_CustomerId;
+        public const string Column_Email = MCustomerBO.Column_Email;
+        public const string Column_Gender = MCustomerBO.Column_Gender;
+        public const string Column_Phone = MCustomerBO.Column_Mobile;
+        public const string Column_IsVerified = "IsVerified";
+
+        private const int CUSTOMERTYPE_WALKIN = 3;
+        private const int SYNC_UPDATECUSTOMER = 101;
+        private const int SYNC_UPDATECUSTOMERPHOTO = 103;
+
+        private const string QUERY_CUSTOMERLIST = "SELECT tCustomer.CustomerId, tCustomer.CustomerName FROM tCustomer INNER JOIN tCustomerLogin ON tCustomer.CustomerId = tCustomerLogin.CustomerId WHERE ";
+        private const string QUERY_PREPAIDMEMBERLIST = "SELECT tc.CustomerId, tc.CustomerName, tcp.CustomerRatePlanId, tcp.PlanName, tcp.Price AS AmountPaid, tcp.SubmitDt, tcp.DateOfExpiry, " +
+            "tcp.DateOfExpiry AS ValidityDate, tcp.MinuteCarryForward AS CarryForwardTime, tcp.TotalMinuteGranted AS TotalTime, tcp.TotalMinutesConsumed " +
+            "FROM (tCustomer AS tc INNER JOIN tCustomerPlan AS tcp ON tc.CustomerId = tcp.CustomerId) LEFT JOIN tMMemberRatePlan AS mrp ON tcp.MemberRatePlanId = mrp.MemberRatePlanId WHERE ";
+        private const string QUERY_PREPAIDMEMBERHISTORY = "SELECT cs.CustomerSessionId, cs.FromDt, cs.ToDt, rp.Minutes, cp.PlanName, cp.TotalMinuteGranted, cp.TotalMinutesConsumed, cp.DateOfExpiry " +
+            "FROM ((SELECT * FROM tCustomerSession WHERE {0}) AS cs INNER JOIN tCustomerSessionRatePlan AS rp ON cs.CustomerSessionId = rp.CustomerSessionId) " +
+            "LEFT JOIN tCustomerPlan AS cp ON rp.CustomerPlanRateId = cp.CustomerRatePlanId WHERE DateValue(cs.FromDt) BETWEEN {1} AND {2} ORDER BY cs.FromDt";
+
+        /// <summary>
+        /// Kinds of customer as the screens show them. The numbers 1-3 are the ids of
+        /// tMCustomerType (registered user, member, walk-in); names in other case or wording for
+        /// the same kind stand for the same number.
+        /// </summary>
+        public enum CustomerType
+        {
+            None = 0, NONE = None,
+            RegisterUser = 1, RegisteredUser = RegisterUser, REGISTERED = RegisterUser,
+            Member = 2, MEMBER = Member,
+            NonMember = 3, Walkin = NonMember,
+            Monthly = 4,
+            NonMembership,
+            RateOrPackage,
+            Regular,
+            Prospect,
+            TEMPORARY,
+            ANONYMOUS,
+            GENERALCUSTOMER,
+            MERCHANTADMIN,
+            REDIALLERLOGIN,
+            SYSTEMADMIN,
+            WEALTHY,
+            Business,
+            Sole_Trader
+        }
+
+        public delegate void LocalSearchCompletedDelegate(CProcessingStatus xiProcessingStatusObject, DataTable xiDataTableObject);
+        public delegate void OnlineSearchCompletedDelegate(CProcessingStatus xiProcessingStatusObject, bool xiServerStatus, DataTable xiDataTableObject);
+        public delegate void ServerDisconnectedHandler(string xiTerminalName, string xiMessage);
+
+        public static event LocalSearchCompletedDelegate LocalSearchCompleted;
+        public static event OnlineSearchCompletedDelegate OnlineSearchCompleted;
+
+        /// <summary>
+        /// A message for the event log of the main screen.
+        /// </summary>
+        public static event ServerDisconnectedHandler CLINCKServerDisconnected;
+
+        #region Customer and CustomerEntity
+        /// <summary>
+        /// Copies the properties the two classes share (same name and type).
+        /// </summary>
+        private static void Copy(object xiFrom, object xoTo)
+        {
+            foreach (PropertyInfo source in xiFrom.GetType().GetProperties())
+            {
+                PropertyInfo target = xoTo.GetType().GetProperty(source.Name);
+                if (target != null && source.CanRead && target.CanWrite && target.PropertyType == source.PropertyType && source.GetIndexParameters().Length == 0)
+                {
+                    target.SetValue(xoTo, source.GetValue(xiFrom, null), null);
+                }
+            }
+        }
+
+        private static CustomerEntity ToEntity(Customer xiCustomer)
+        {
+            CustomerEntity entity = new CustomerEntity();
+            Copy(xiCustomer, entity);
+            return entity;
+        }
+        #endregion
+
+        #region Insert, update, delete
+        public static CProcessingStatus insert(Customer xiCustomer)
+        {
+            CustomerEntity entity = ToEntity(xiCustomer);
+            CProcessingStatus status = CustomerDAL.insert(entity);
+            xiCustomer.CustomerId = entity.CustomerId;
+            return status;
+        }
+
+        public static CProcessingStatus update(Customer xiCustomer, string xiCondition, params string[] xiColumnsToUpdate)
+        {
+            return CustomerDAL.update(ToEntity(xiCustomer), xiCondition, xiColumnsToUpdate);
+        }
+
+        /// <summary>
+        /// Writes every field of the customer with that CustomerId.
+        /// </summary>
+        public static CProcessingStatus update(Customer xiCustomer)
+        {
+            return update(xiCustomer, string.Format("{0} = {1}", Column_CustomerId, xiCustomer.CustomerId));
+        }
+
+        public static CProcessingStatus update(CustomerEntity xiCustomer, string xiCondition, params string[] xiColumnsToUpdate)
+        {
+            return CustomerDAL.update(xiCustomer, xiCondition, xiColumnsToUpdate);
+        }
+
+        public static CProcessingStatus delete(string xiCondition)
+        {
+            CProcessingStatus status = new CProcessingStatus(CProcessingStatus.Status.Success);
+            try
+            {
+                BOCommand.Execute(string.Format("DELETE FROM {0} WHERE {1}", TableName, xiCondition));
+            }
+            catch (Exception ex)
+            {
+                status = BOStatus.Failed(ex, TableName);
+            }
+            return status;
+        }
+        #endregion
+
+        #region Select
+        public static CProcessingStatus selectEntities(string xiCondition, out DataTable xodtResult, params string[] xiColumnNames)
+        {
+            return BOStatus.Select(TableName, xiCondition, out xodtResult, xiColumnNames);
+        }
+
+        public static CProcessingStatus selectEntities(string xiCondition, out DataSet xodsResult, params string[] xiColumnNames)
+        {
+            DataTable table;
+            CProcessingStatus status = selectEntities(xiCondition, out table, xiColumnNames);
+            xodsResult = null;
+            if (table != null)
+            {
+                xodsResult = new DataSet();
+                xodsResult.Tables.Add(table);
+            }
+            return status;
+        }
+
+        public static CProcessingStatus selectEntity(int xiCustomerId, CustomerEntity xoCustomer)
+        {
+            return MCustomerBO.selectEntity(xiCustomerId, xoCustomer);
+        }
+
+        public static CProcessingStatus selectEntity(int xiCustomerId, Customer xoCustomer)
+        {
+            CustomerEntity entity = new CustomerEntity();
+            CProcessingStatus status = selectEntity(xiCustomerId, entity);
+            Copy(entity, xoCustomer);
+            return status;
+        }
+
+        public static void selectEntity(string xiCondition, Customer xoCustomer)
+        {
+            DataSet result;
+            CustomerDAL.selectEntities(xiCondition, out result);
+            if (result != null)
+            {
+                createEntity(result, xoCustomer);
+            }
+        }
+
+        /// <summary>
+        /// Fills the customer from the first row of the set.
+        /// </summary>
+        public static void createEntity(DataSet xidsResult, Customer xoCustomer)
+        {
+            CustomerEntity entity = new CustomerEntity();
+            CustomerDAL.createEntity(xidsResult, entity);
+            Copy(entity, xoCustomer);
+        }
+
+        public static int getCount(string xiCondition)
+        {
+            try
+            {
+                return BOCommand.Count(TableName, xiCondition);
+            }
+            catch (Exception ex)
+            {
+                BOStatus.Failed(ex, TableName);
+                return 0;
+            }
+        }
+        #endregion
+
+        #region Lists and reports
+        /// <summary>
+        /// The customers of the customer screen.
+        /// </summary>
+        public static CProcessingStatus GetCustomerList(ref DataTable xoCustomers)
+        {
+            return MCustomerBO.GetMiniCustomerList(out xoCustomers);
+        }
+
+        /// <summary>
+        /// CustomerId and CustomerName for a condition on tCustomer/tCustomerLogin.
+        /// </summary>
+        public static void GetCustomerListForDropDown(string xiCondition, out DataTable xodtResult)
+        {
+            GetCustomerDetailForComboBox(xiCondition, out xodtResult);
+        }
+
+        public static CProcessingStatus GetCustomerDetailForComboBox(string xiCondition, out DataTable xodtResult)
+        {
+            return Report(QUERY_CUSTOMERLIST + xiCondition, out xodtResult);
+        }
+
+        public static void GetFilterCustomerDataForReport(string xiCondition, out DataTable xodtResult)
+        {
+            MCustomerBO.GetFilterCustomerDataForReport(xiCondition, out xodtResult);
+        }
+
+        /// <summary>
+        /// Packages bought, for a condition on tc (tCustomer), tcp (tCustomerPlan) and mrp
+        /// (tMMemberRatePlan).
+        /// </summary>
+        public static void GetPrePaidMemberListDataReport(string xiCondition, out DataTable xodtResult)
+        {
+            Report(QUERY_PREPAIDMEMBERLIST + xiCondition, out xodtResult);
+        }
+
+        /// <summary>
+        /// Sessions spent on packages: the condition on tCustomerSession, then the first and the
+        /// last day as date literals.
+        /// </summary>
+        public static void GetPrePaidMemberHistoryDataReport(out DataTable xodtResult, params string[] xiConditions)
+        {
+            Report(string.Format(QUERY_PREPAIDMEMBERHISTORY, xiConditions[0], xiConditions[1], xiConditions[2]), out xodtResult);
+        }
+
+        private static CProcessingStatus Report(string xiQuery, out DataTable xodtResult)
+        {
+            CProcessingStatus status = new CProcessingStatus(CProcessingStatus.Status.Success);
+            xodtResult = null;
+            try
+            {
+                xodtResult = BOCommand.Select(xiQuery);
+            }
+            catch (Exception ex)
+            {
+                status = BOStatus.Failed(ex, TableName);
+            }
+            return status;
+        }
+
+        public static object FillDropDownForIDCardType()
+        {
+            return MCustomerBO.FillDropDownForIDCardType();
+        }
+
+        public static string GetCustomerType(CustomerType xiCustomerType)
+        {
+            return xiCustomerType.ToString();
+        }
+
+        /// <summary>
+        /// The name of the kind of customer.
+        /// </summary>
+        public static object GetCustomerType(int xiCustomerType, bool xiCustomerTypeStatus)
+        {
+            return GetCustomerType((CustomerType)xiCustomerType);
+        }
+        #endregion
+
+        #region Search
+        /// <summary>
+        /// Searches the local customers on a worker thread and raises LocalSearchCompleted.
+        /// </summary>
+        public static void LocalSearchCustomersAsyn(CustomerEntity xiCustomer)
+        {
+            new Thread(delegate()
+            {
+                DataTable result;
+                CProcessingStatus status = MCustomerBO.SearchCustomers(xiCustomer, out result);
+                LocalSearchCompletedDelegate handler = LocalSearchCompleted;
+                if (handler != null)
+                {
+                    handler(status, result);
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// The live server offers no customer search in this code: the search ends at once with
+        /// no server and no rows.
+        /// </summary>
+        public static void OnlineSearchCustomerAsync(string xiLoginId, string xiEmail, string xiContactNo, string xiCustomerName, out DataTable xodtResult, out bool xoServerStatus)
+        {
+            xodtResult = null;
+            xoServerStatus = false;
+            OnlineSearchCompletedDelegate handler = OnlineSearchCompleted;
+            if (handler != null)
+            {
+                handler(new CProcessingStatus(CProcessingStatus.Status.Failed), false, null);
+            }
+        }
+
+        /// <summary>
+        /// Failed with no message: the online search cannot be reached.
+        /// </summary>
+        public static CProcessingStatus BlockOnlineCustomerSearch(out string xoMessage)
+        {
+            xoMessage = string.Empty;
+            return new CProcessingStatus(CProcessingStatus.Status.Failed);
+        }
+
+        public static void GetCustomerDetailsOnline(int xiCustomerId, out DataTable xodtResult, out bool xoServerStatus)
+        {
+            xodtResult = null;
+            xoServerStatus = false;
+        }
+        #endregion
+
+        #region Creation and live server
+        /// <summary>
+        /// A walk-in customer of that name with a login (named after the customer and its id)
+        /// made for a token login.
+        /// </summary>
+        public static bool CreateCustomer(string xiCustomerName, out CustomerLoginEntity xoCustomerLogin)
+        {
+            CreateCustomer(xiCustomerName, CustomerLoginBO.LoginType.Token, out xoCustomerLogin);
+            return xoCustomerLogin != null && xoCustomerLogin.CustomerId > 0;
+        }
+
+        public static void CreateCustomer(string xiCustomerName, CustomerLoginBO.LoginType xiLoginType, out CustomerLoginEntity xoCustomerLogin)
+        {
+            xoCustomerLogin = null;
+            Customer customer = new Customer();
+            customer.CustomerName = xiCustomerName;
+            customer.CustomerTypeId = CUSTOMERTYPE_WALKIN;
+            customer.CustomerTypeStatus = true;
+            customer.Active = true;
+            if (insert(customer).ProcessingStatus != CProcessingStatus.Status.Success || customer.CustomerId <= 0)
+            {
+                return;
+            }
+            CustomerLoginEntity login = new CustomerLoginEntity();
+            login.CustomerId = customer.CustomerId;
+            login.LoginId = string.Format("{0}{1}", (xiCustomerName ?? string.Empty).Replace(" ", string.Empty), customer.CustomerId);
+            login.Pwd = string.Empty;
+            login.LoginType = (int)xiLoginType;
+            login.Active = true;
+            login.FirstTimeUpdate = false;
+            login.SubmitDt = DateTime.Now;
+            login.UpdateDatetime = DateTime.Now;
+            if (CustomerLoginBO.insert(login).ProcessingStatus == CProcessingStatus.Status.Success)
+            {
+                xoCustomerLogin = login;
+            }
+        }
+
+        /// <summary>
+        /// How many of the customer's optional details are filled.
+        /// </summary>
+        public static int NumberOfFieldsAdded(CustomerEntity xiCustomer, CustomerLoginEntity xiCustomerLogin, bool xiIsPhotoCaptured)
+        {
+            int count = 0;
+            foreach (string value in new[] { xiCustomer.Address1, xiCustomer.MobileNo, xiCustomer.Email, xiCustomer.Gender, xiCustomer.IDCardNo, xiCustomer.OtherInformation, xiCustomerLogin.SecretAnswer })
+            {
+                count += string.IsNullOrEmpty(value) ? 0 : 1;
+            }
+            count += xiCustomer.DOB > DateTime.MinValue ? 1 : 0;
+            count += xiIsPhotoCaptured ? 1 : 0;
+            return count;
+        }
+
+        /// <summary>
+        /// Registers the customer on the live server; the login id it gives is returned, and the
+        /// server mails the customer when there is an address.
+        /// </summary>
+        public static CProcessingStatus SaveDataToLiveServer(CustomerEntity xiCustomer, CustomerLoginEntity xiCustomerLogin, bool xiIsPhotoCaptured, out string xoCustomerLoginId, out bool xoIsEmailSend)
+        {
+            CProcessingStatus status = MCustomerBO.SaveDataToLiveServer(xiCustomer, xiCustomerLogin, out xoCustomerLoginId);
+            xoIsEmailSend = status.ProcessingStatus == CProcessingStatus.Status.Success && !string.IsNullOrEmpty(xiCustomer.Email);
+            return status;
+        }
+
+        /// <summary>
+        /// Queues the customer's details (and photos) for the live server.
+        /// </summary>
+        public static void AddToSync(int xiCustomerId, bool xiCustomerTypeStatus, string xiPhotoPath, bool xiIsAddCustomerKeyDetailTask, bool xiIsAllPhotoUpdate)
+        {
+            if (xiIsAddCustomerKeyDetailTask)
+            {
+                QueueSync(xiCustomerId, SYNC_UPDATECUSTOMER);
+            }
+            if (xiIsAllPhotoUpdate)
+            {
+                QueueSync(xiCustomerId, SYNC_UPDATECUSTOMERPHOTO);
+            }
+        }
+
+        private static void QueueSync(int xiCustomerId, int xiServiceRequestId)
+        {
+            SystemObjectSyncBO.insert(new SystemObjectSync { Active = true, CreationDt = DateTime.Now, SumitDt = DateTime.Now, ServiceRequstID = xiServiceRequestId, SystemObjectID = xiCustomerId.ToString() });
+        }
+        #endregion
+
+        #region Event log
+        public static bool IsHandleRegistered()
+        {
+            return CLINCKServerDisconnected != null;
+        }
+
+        public static void ShowMessageInCCMEventLog(string xiTerminalName, string xiMessage)
+        {
+            ServerDisconnectedHandler handler = CLINCKServerDisconnected;
+            if (handler != null)
+            {
+                handler(xiTerminalName, xiMessage);
+            }
+        }
+        #endregion
+    }
+}

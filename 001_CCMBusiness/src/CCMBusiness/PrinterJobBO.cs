@@ -1,0 +1,401 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Drawing.Printing;
+
+using GaldaRio;
+using GaldaRio.DataType;
+using CCMEntities;
+using GarriVan;
+
+namespace CCMBusiness
+{
+    /// <summary>
+    /// Print jobs of the watched printers (tPrinterJob): the watchers of the printers selected in
+    /// tPrinterDetails, the jobs they report, the billing of printed jobs on the customer's open
+    /// invoice, and the print usage reports.
+    /// </summary>
+    public static class PrinterJobBO
+    {
+        public const string TableName = "tPrinterJob";
+        public const string Column_PrinterJobId = "PrinterJobId";
+
+        private static readonly string[] Columns = { "PrinterName", "DisplayPrinterName", "JobId", "JobStatus", "Active", "SubmitDt", "CustomerId", "CustomerSessionId",
+            "TerminalName", "UId", "Copies", "NoOfPages", "NoOfPagesPrinted", "DocumentName", "Color", "Duplex", "BW", "UserName", "PrintStatus", "ErrorMessage", "InvoiceDetailId" };
+
+        private const string QUERY_JOBS = "SELECT tPrinterJob.*, tPrinterJob.NoOfPagesPrinted AS PagesPrinted, tPrinterJob.PrintStatus AS StatusString, tCustomer.CustomerName, " +
+            "tInvoiceDetail.Price FROM (tPrinterJob LEFT JOIN tCustomer ON tPrinterJob.CustomerId = tCustomer.CustomerId) " +
+            "LEFT JOIN tInvoiceDetail ON tPrinterJob.InvoiceDetailId = tInvoiceDetail.InvoiceDetailId WHERE ";
+        private const string QUERY_USAGE = "SELECT tPrinterJob.*, tCustomer.CustomerName, tUser.Name AS EmployeeName, tInvoiceDetail.Price, tInvoiceDetail.Quanity " +
+            "FROM ((tPrinterJob LEFT JOIN tCustomer ON tPrinterJob.CustomerId = tCustomer.CustomerId) LEFT JOIN tUser ON tPrinterJob.UId = tUser.UId) " +
+            "LEFT JOIN tInvoiceDetail ON tPrinterJob.InvoiceDetailId = tInvoiceDetail.InvoiceDetailId WHERE ";
+        private const string QUERY_TERMINALUSAGE = "SELECT tPrinterJob.TerminalName, tPrinterJob.DisplayPrinterName, COUNT(tPrinterJob.PrinterJobId) AS Jobs, " +
+            "SUM(tPrinterJob.NoOfPages) AS Pages FROM tPrinterJob WHERE {0} GROUP BY tPrinterJob.TerminalName, tPrinterJob.DisplayPrinterName";
+        private const string QUERY_PRINTERSNAME = "SELECT DISTINCT DisplayPrinterName FROM tPrinterJob WHERE DisplayPrinterName IS NOT NULL ORDER BY DisplayPrinterName";
+        private const string QUERY_TERMINALSNAME = "SELECT DISTINCT TerminalName FROM tPrinterJob WHERE TerminalName IS NOT NULL ORDER BY TerminalName";
+        private const string CONDITION_SELECTEDPRINTERS = "Selected = True AND Active = True";
+
+        public delegate void InvoiceUpdateHandler(int xiCustomerId);
+
+        /// <summary>
+        /// A printed job was added to the bill of that customer.
+        /// </summary>
+        public static event InvoiceUpdateHandler InvoiceUpdated;
+
+        /// <summary>
+        /// Set when a job row changed, so the paused-jobs screen reloads.
+        /// </summary>
+        public static bool GetDataFromDatabase = false;
+
+        /// <summary>
+        /// Names of the printers being watched.
+        /// </summary>
+        public static ArrayList SelectedPrinterList = new ArrayList();
+
+        private static readonly ArrayList watchers = new ArrayList();
+
+        #region Printers and watchers
+        /// <summary>
+        /// The printers installed on this machine, or null when there is none.
+        /// </summary>
+        public static ArrayList GetPrinterList()
+        {
+            ArrayList printers = new ArrayList();
+            try
+            {
+                foreach (string printerName in PrinterSettings.InstalledPrinters)
+                {
+                    printers.Add(new PrinterInfo { PrinterName = printerName });
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.ErrorLog(typeof(PrinterJobBO).Name, "GetPrinterList", ex.Message);
+            }
+            return printers.Count == 0 ? null : printers;
+        }
+
+        /// <summary>
+        /// The attributes stored for the printer in tPrinterDetails, int.MinValue when none are.
+        /// </summary>
+        public static int GetPrinterAttribute(string xiPrinterName)
+        {
+            DataTable table;
+            PrinterDetailsBO.SelectEntities(string.Format("PrinterName = {0}", GaldaRio.Data.CDBUtils.convertTextToDBString(xiPrinterName)), out table, "Attributes");
+            if (table != null && table.Rows.Count > 0 && table.Rows[0][0] != DBNull.Value)
+            {
+                return StringUtils.ObjectToInteger(table.Rows[0][0]);
+            }
+            return int.MinValue;
+        }
+
+        /// <summary>
+        /// Starts a watcher on every printer selected in tPrinterDetails that is not watched yet;
+        /// false when one of them could not be opened.
+        /// </summary>
+        public static bool StartWatcher()
+        {
+            bool started = true;
+            DataTable printers;
+            PrinterDetailsBO.SelectEntities(CONDITION_SELECTEDPRINTERS, out printers);
+            if (printers == null)
+            {
+                return false;
+            }
+            lock (watchers)
+            {
+                foreach (DataRow row in printers.Rows)
+                {
+                    string printerName = StringUtils.objectToString(row["PrinterName"]);
+                    if (SelectedPrinterList.Contains(printerName))
+                    {
+                        continue;
+                    }
+                    Printer printer = new Printer(printerName);
+                    printer.DisplayPrinterName = StringUtils.objectToString(row["DisplayPrinterName"]);
+                    if (printer.InitializeWatchPrinter())
+                    {
+                        printer.StartWatchPrinter();
+                        watchers.Add(printer);
+                        SelectedPrinterList.Add(printerName);
+                    }
+                    else
+                    {
+                        started = false;
+                    }
+                }
+            }
+            return started;
+        }
+
+        public static void RemoveFromSelectedPrinterList(string xiPrinterName)
+        {
+            lock (watchers)
+            {
+                foreach (Printer printer in watchers.ToArray())
+                {
+                    if (string.Compare(printer.PrinterName, xiPrinterName, true) == 0)
+                    {
+                        printer.CloseWatchPrinter();
+                        watchers.Remove(printer);
+                    }
+                }
+                SelectedPrinterList.Remove(xiPrinterName);
+            }
+        }
+
+        public static void ClearSelectedPrinterList()
+        {
+            lock (watchers)
+            {
+                foreach (Printer printer in watchers)
+                {
+                    printer.CloseWatchPrinter();
+                }
+                watchers.Clear();
+                SelectedPrinterList.Clear();
+            }
+        }
+        #endregion
+
+        #region Jobs
+        /// <summary>
+        /// The job as the spooler reported it; a job starts inactive (waiting) until it is printed.
+        /// </summary>
+        public static PrinterJob GetObjectFromPrintingJob(Job xiJob)
+        {
+            PrinterJob printerJob = new PrinterJob();
+            printerJob.PrinterJobId = int.MinValue;
+            printerJob.CustomerId = int.MinValue;
+            printerJob.CustomerSessionId = int.MinValue;
+            printerJob.InvoiceDetailId = int.MinValue;
+            printerJob.JobId = xiJob.JobId;
+            printerJob.PrinterName = xiJob.PrinterName;
+            printerJob.JobStatus = xiJob.JobStatus;
+            printerJob.JobStatusString = xiJob.JobStatus < 0 ? string.Empty : ((Printer.JOBSTATUS)xiJob.JobStatus).ToString();
+            printerJob.PrintStatus = printerJob.JobStatusString;
+            printerJob.NoOfPages = xiJob.NoOfPages;
+            printerJob.Copies = 1;
+            printerJob.SubmittedDate = xiJob.SubmittedDate;
+            printerJob.ErrorMessage = xiJob.ErrorMessage;
+            printerJob.DocumentName = string.Empty;
+            printerJob.Active = xiJob.JobStatus > 0 && (xiJob.JobStatus & (int)Printer.JOBSTATUS.Printed) == (int)Printer.JOBSTATUS.Printed;
+            return printerJob;
+        }
+
+        private static object[] Values(PrinterJob xiJob)
+        {
+            return new object[] { xiJob.PrinterName, xiJob.DisplayPrinterName, xiJob.JobId, xiJob.JobStatus, xiJob.Active, xiJob.SubmittedDate, xiJob.CustomerId, xiJob.CustomerSessionId,
+                xiJob.TerminalName, xiJob.UId, xiJob.Copies, xiJob.NoOfPages, xiJob.NoOfPagesPrinted, xiJob.DocumentName, xiJob.Color, xiJob.Duplex, xiJob.BW, xiJob.UserName,
+                xiJob.PrintStatus, xiJob.ErrorMessage, xiJob.InvoiceDetailId };
+        }
+
+        public static CProcessingStatus insert(PrinterJob xiJob)
+        {
+            CProcessingStatus status = new CProcessingStatus(CProcessingStatus.Status.Success);
+            try
+            {
+                xiJob.PrinterJobId = BOCommand.Insert(TableName, Columns, Values(xiJob));
+            }
+            catch (Exception ex)
+            {
+                status = BOStatus.Failed(ex, TableName);
+            }
+            return status;
+        }
+
+        public static CProcessingStatus update(PrinterJob xiJob, string xiCondition, params string[] xiColumnsToUpdate)
+        {
+            CProcessingStatus status = new CProcessingStatus(CProcessingStatus.Status.Success);
+            try
+            {
+                BOCommand.Update(TableName, xiCondition, xiColumnsToUpdate, Columns, Values(xiJob));
+            }
+            catch (Exception ex)
+            {
+                status = BOStatus.Failed(ex, TableName);
+            }
+            return status;
+        }
+
+        /// <summary>
+        /// Bills a printed job once: a line for its pages, priced by the colour, duplex or
+        /// black-and-white item of its printer, on the customer's open invoice (made when there is
+        /// none); then stores the job with that line.
+        /// </summary>
+        public static CProcessingStatus updateWithInvoice(PrinterJob xiJob, string xiCondition)
+        {
+            xiJob.Active = true;
+            if (xiJob.CustomerId > 0 && xiJob.InvoiceDetailId <= 0)
+            {
+                DataTable printer;
+                PrinterDetailsBO.SelectEntities(string.Format("PrinterName = {0}", GaldaRio.Data.CDBUtils.convertTextToDBString(xiJob.PrinterName)), out printer);
+                if (printer != null && printer.Rows.Count > 0 && StringUtils.ObjectToBool(printer.Rows[0]["AddToBill"]))
+                {
+                    int itemId = StringUtils.ObjectToInteger(printer.Rows[0][xiJob.Color ? "ColorItemId" : (xiJob.Duplex ? "DuplexItemId" : "BWItemId")]);
+                    ProductServicesEntity item = new ProductServicesEntity();
+                    ProductServicesBO.selectEntity(itemId, item);
+                    int invoiceId = OpenInvoiceId(xiJob);
+                    if (itemId > 0 && invoiceId > 0)
+                    {
+                        InvoiceDetailEntity detail = new InvoiceDetailEntity();
+                        detail.InvoiceId = invoiceId;
+                        detail.ItemId = itemId;
+                        detail.ItemTypeId = item.ItemTypeId;
+                        detail.CustomerSessionId = xiJob.CustomerSessionId;
+                        detail.CustomerRatePlanId = int.MinValue;
+                        detail.Price = (double)item.SalesPrice;
+                        detail.Quanity = Math.Max(1, xiJob.NoOfPages) * Math.Max(1, xiJob.Copies);
+                        detail.InvoiceDetailDesc = string.IsNullOrEmpty(xiJob.DocumentName) ? item.ItemName : xiJob.DocumentName;
+                        detail.SubmitDt = DateTime.Now;
+                        detail.Active = true;
+                        CProcessingStatus detailStatus = InvoiceDetailBO.insert(detail);
+                        if (detailStatus.ProcessingStatus == CProcessingStatus.Status.Success)
+                        {
+                            xiJob.InvoiceDetailId = detail.InvoiceDetailId;
+                        }
+                    }
+                }
+            }
+            CProcessingStatus status = update(xiJob, xiCondition);
+            InvoiceUpdateHandler handler = InvoiceUpdated;
+            if (status.ProcessingStatus == CProcessingStatus.Status.Success && xiJob.InvoiceDetailId > 0 && handler != null)
+            {
+                handler(xiJob.CustomerId);
+            }
+            return status;
+        }
+
+        private static int OpenInvoiceId(PrinterJob xiJob)
+        {
+            DataTable pending = InvoiceBO.GetPendingInvoice(xiJob.CustomerId, null);
+            if (pending != null && pending.Rows.Count > 0)
+            {
+                return StringUtils.ObjectToInteger(pending.Rows[0]["InvoiceId"]);
+            }
+            InvoiceEntity invoice = new InvoiceEntity();
+            invoice.CustomerId = xiJob.CustomerId;
+            invoice.InvoiceDate = DateTime.Now;
+            invoice.InvoiceNumber = InvoiceBO.GetUniqueKey();
+            invoice.SubmitDt = DateTime.Now;
+            invoice.Active = true;
+            invoice.InvoiceComplete = false;
+            return InvoiceBO.insert(invoice).ProcessingStatus == CProcessingStatus.Status.Success ? invoice.InvoiceId : int.MinValue;
+        }
+
+        public static void delete(string xiCondition)
+        {
+            try
+            {
+                BOCommand.Execute(string.Format("DELETE FROM {0} WHERE {1}", TableName, xiCondition));
+            }
+            catch (Exception ex)
+            {
+                BOStatus.Failed(ex, TableName);
+            }
+        }
+
+        /// <summary>
+        /// The newest job the condition selects, in the order given.
+        /// </summary>
+        public static void selectEntity(string xiCondition, string xiOrderBy, PrinterJob xoJob)
+        {
+            xoJob.PrinterJobId = int.MinValue;
+            DataTable table;
+            BOStatus.Select(TableName, string.Format("{0} ORDER BY {1}", xiCondition, xiOrderBy), out table);
+            if (table == null || table.Rows.Count == 0)
+            {
+                return;
+            }
+            DataRow row = table.Rows[0];
+            xoJob.PrinterJobId = StringUtils.ObjectToInteger(row[Column_PrinterJobId]);
+            xoJob.PrinterName = StringUtils.objectToString(row["PrinterName"]);
+            xoJob.DisplayPrinterName = StringUtils.objectToString(row["DisplayPrinterName"]);
+            xoJob.JobId = StringUtils.ObjectToInteger(row["JobId"]);
+            xoJob.JobStatus = StringUtils.ObjectToInteger(row["JobStatus"]);
+            xoJob.Active = StringUtils.ObjectToBool(row["Active"]);
+            xoJob.SubmittedDate = BOStatus.ToDate(row["SubmitDt"]);
+            xoJob.CustomerId = StringUtils.ObjectToInteger(row["CustomerId"]);
+            xoJob.CustomerSessionId = StringUtils.ObjectToInteger(row["CustomerSessionId"]);
+            xoJob.TerminalName = StringUtils.objectToString(row["TerminalName"]);
+            xoJob.UId = StringUtils.ObjectToInteger(row["UId"]);
+            xoJob.Copies = StringUtils.ObjectToInteger(row["Copies"]);
+            xoJob.NoOfPages = StringUtils.ObjectToInteger(row["NoOfPages"]);
+            xoJob.NoOfPagesPrinted = StringUtils.ObjectToInteger(row["NoOfPagesPrinted"]);
+            xoJob.DocumentName = StringUtils.objectToString(row["DocumentName"]);
+            xoJob.Color = StringUtils.ObjectToBool(row["Color"]);
+            xoJob.Duplex = StringUtils.ObjectToBool(row["Duplex"]);
+            xoJob.BW = StringUtils.ObjectToBool(row["BW"]);
+            xoJob.UserName = StringUtils.objectToString(row["UserName"]);
+            xoJob.PrintStatus = StringUtils.objectToString(row["PrintStatus"]);
+            xoJob.ErrorMessage = StringUtils.objectToString(row["ErrorMessage"]);
+            xoJob.InvoiceDetailId = StringUtils.ObjectToInteger(row["InvoiceDetailId"]);
+        }
+
+        /// <summary>
+        /// Jobs with their customer and billed price, for the paused and printed job grids.
+        /// </summary>
+        public static DataTable GetPrinterJobs(string xiCondition)
+        {
+            try
+            {
+                return BOCommand.Select(QUERY_JOBS + xiCondition);
+            }
+            catch (Exception ex)
+            {
+                BOStatus.Failed(ex, TableName);
+                return null;
+            }
+        }
+        #endregion
+
+        #region Reports
+        public static CProcessingStatus GetPrinterUsageReport(string xiCondition, out DataTable xodtResult)
+        {
+            return Report(QUERY_USAGE + xiCondition, out xodtResult);
+        }
+
+        public static void GetTerminalPrinterUsageReport(string xiCondition, out DataTable xodtResult)
+        {
+            Report(string.Format(QUERY_TERMINALUSAGE, xiCondition), out xodtResult);
+        }
+
+        public static DataTable GetAllPrintersName()
+        {
+            DataTable result;
+            Report(QUERY_PRINTERSNAME, out result);
+            return result;
+        }
+
+        public static DataTable GetAllTerminalsName()
+        {
+            DataTable result;
+            Report(QUERY_TERMINALSNAME, out result);
+            return result;
+        }
+
+        private static CProcessingStatus Report(string xiQuery, out DataTable xodtResult)
+        {
+            CProcessingStatus status = new CProcessingStatus(CProcessingStatus.Status.Success);
+            xodtResult = null;
+            try
+            {
+                xodtResult = BOCommand.Select(xiQuery);
+            }
+            catch (Exception ex)
+            {
+                status = BOStatus.Failed(ex, TableName);
+            }
+            return status;
+        }
+        #endregion
+
+        /// <summary>
+        /// Detaches every InvoiceUpdated handler (the sale screen closes).
+        /// </summary>
+        public static void ReleaseInvoiceUpdatedHandler()
+        {
+            InvoiceUpdated = null;
+        }
+    }
+}
