@@ -15,7 +15,16 @@ namespace GaldaRio
         {
             Success,
             Failed,
-            Cancelled
+            Cancelled,
+            // The names the other parts use; each stands for success or failure. An error or
+            // exception is a failure, since callers test for one and callees set the other.
+            OK = Success, Ok = Success, NO_ERROR = Success, NoError = Success, NORMAL = Success, Normal = Success,
+            NORMALCOMPLETION = Success, SUCCESS = Success, success = Success, Successful = Success, Successfull = Success,
+            Sucessful = Success, Succeeded = Success, eSuccess = Success, STATUSOK = Success, ProcessingSuccessful = Success,
+            DBOperationPassed = Success, SavedSuccessfully = Success, Complete = Success, None = Success,
+            FAIL = Failed, Fail = Failed, Faild = Failed, FAILED = Failed, FAILURE = Failed, Failure = Failed, failure = Failed,
+            UnSuccessfull = Failed, Unsucessful = Failed, FailedDBOperation = Failed,
+            ERROR = Failed, Error = Failed, EXCEPTION = Failed, Exception = Failed, ExceptionRaised = Failed, UnknownError = Failed
         }
         private int m_iErrorCode;
         private string m_sProcessingMessage;
@@ -23,9 +32,9 @@ namespace GaldaRio
         private Exception m_oException;
 
         /// <summary>
-        /// Private, so every instance is created with a status.
+        /// The status starts as Success until set.
         /// </summary>
-        private CProcessingStatus()
+        public CProcessingStatus()
         {
         }
 

@@ -145,7 +145,9 @@ namespace GaldaRio
         }
 
         public enum LogType
-        { CCMUI,CCMBusiness,CCMDAL,CCMCommunication,CCMService,CCMNetwork,GarriVan,GaldaRio}
+        { CCMUI,CCMBusiness,CCMDAL,CCMCommunication,CCMService,CCMNetwork,GarriVan,GaldaRio,
+          // The names the other parts use; a name in other case writes to the same file.
+          Business, DATABASE, Error, ERROR = Error, ErrorLog, Exception, File, FILE = File, FULL, Both, General, INFO, Log, Minor, OtherLog, Warning}
 
         public static void ErrorLog(string xiClassName, string xiFunctionName, string xiErrorMessage)
         {

@@ -8,7 +8,7 @@ namespace GaldaRio.Data
     /// <summary>
     /// Summary description for DBUtils.
     /// </summary>
-    public abstract class CDBUtils
+    public static class CDBUtils
     {
         /// <summary>
         /// Selects the target type for convertDBTo; each member has its own case there.
@@ -22,7 +22,12 @@ namespace GaldaRio.Data
             DateTime,
             Double,
             Decimal,
-            Long
+            Long,
+            // The names the other parts use for the same types.
+            INT = Integer, INTEGER = Integer, Int32 = Integer, Tinyint = Integer, eINT_TYPE = Integer,
+            STRING = String, TEXT = String, Text = String, eSTRING_TYPE = String, Single = Float,
+            BOOL = Boolean, BOOLEAN = Boolean, Bool = Boolean, DATE = DateTime, Date = DateTime, DATETIME = DateTime,
+            DOUBLE = Double, DECIMAL = Decimal
         };
 
         /// <summary>
@@ -305,7 +310,7 @@ namespace GaldaRio.Data
         /// </summary>
         /// <param name="a_sTemp">Text that needs to be converted</param>
         /// <returns>Null, if temp is Empty, 'Temp', if temp is not empty, Single quotes in temp will be replaced</returns>
-        public static string convertTextToDBString(string a_sTemp)
+        public static string convertTextToDBString(this string a_sTemp)
         {
             String l_sTemp;
             // Same rule as convertAryTextToDBString: " it's " gives "'it''s'", and "" or null

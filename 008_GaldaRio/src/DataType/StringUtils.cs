@@ -13,6 +13,8 @@ namespace GaldaRio.DataType
             Right
         };
 
+        public const string STRING_EMPTY = "";
+
         /// <summary>
         /// This function returns the value comparison for the passed string values 
         /// </summary>
@@ -150,7 +152,7 @@ namespace GaldaRio.DataType
         /// </summary>
         /// <param name="a_oString"></param>
         /// <returns></returns>
-        public static string objectToString(object a_oString)
+        public static string objectToString(this object a_oString)
         {
             string l_sRetValue = "";
             try
@@ -496,7 +498,7 @@ namespace GaldaRio.DataType
         /// Convert input ovejct to int
         /// </summary>
         /// <param name="xiObjectValue">input ovject</param>
-        public static int ObjectToInteger(object xiObjectValue)
+        public static int ObjectToInteger(this object xiObjectValue)
         {
             // This starts at int.MinValue, which is returned for null, DBNull or unconvertible
             // input. Callers must test for that value.
@@ -528,7 +530,7 @@ namespace GaldaRio.DataType
             }
             return decimalAfterConversion;
         }
-        public static double ObjectToDouble(object xiObjectValue)
+        public static double ObjectToDouble(this object xiObjectValue)
         {
             double doubleAfterConversion = double.MinValue;
             try
@@ -543,7 +545,7 @@ namespace GaldaRio.DataType
             }
             return doubleAfterConversion;
         }
-        public static bool ObjectToBool(object xiObjectValue)
+        public static bool ObjectToBool(this object xiObjectValue)
         {
             // Null, DBNull and unconvertible values all give false, so false cannot be told apart
             // from a failed conversion.
@@ -563,7 +565,7 @@ namespace GaldaRio.DataType
         #endregion
 
         #region Convert Strings into different datatypes
-        public static int StringToInteger(string xiStringValue)
+        public static int StringToInteger(this string xiStringValue)
         {
             int intAfterConversion = int.MinValue;
             // Null and "" skip conversion and return int.MinValue. A whitespace-only string
@@ -614,7 +616,7 @@ namespace GaldaRio.DataType
             return xiLong == long.MinValue ? string.Empty : xiLong.ToString();
         }
 
-        public static double StringToDouble(string xiStringValue)
+        public static double StringToDouble(this string xiStringValue)
         {
             if (xiStringValue == null)
             {
@@ -632,7 +634,7 @@ namespace GaldaRio.DataType
             return doubleAfterConversion;
         }
 
-        public static string DoubleToString(double xiDouble)
+        public static string DoubleToString(this double xiDouble)
         {
             return xiDouble == double.MinValue ? string.Empty : xiDouble.ToString();
         }
@@ -725,7 +727,7 @@ namespace GaldaRio.DataType
         #endregion
 
         #region Convert dates to specific formats
-        public static System.DateTime ObjectToDateTime(object xiObjectValue)
+        public static System.DateTime ObjectToDateTime(this object xiObjectValue)
         {
             if (xiObjectValue == null)
             {

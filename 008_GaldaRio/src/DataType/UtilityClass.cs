@@ -2,9 +2,7 @@ using System;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Collections;
-using GaldaRio.datatype;
 using GaldaRio;
-using GaldaRio.utilities;
 
 namespace GaldaRio.DataType
 {
@@ -39,6 +37,34 @@ namespace GaldaRio.DataType
         public const int E_PRODUCTNAME = 22;
         public const int E_UNLISTERROR = 23;
         public const int E_IDCARDNUM = 24;
+
+        // The names the screens use for the codes above, as Hashtable keys.
+        public const int EmptyErrMsgKey = E_NULLOREMPTY;
+        public const int LengthErrMsgKey = E_MAXLENGTH;
+        public const int IntegerErrMsgKey = E_NUMBER;
+        public const int GreaterThanErrMsgKey = E_ZERO;
+
+        public static class ValidationType
+        {
+            public const int REQUIRED = E_NULLOREMPTY;
+            public const int MIN_LENGTH = E_MINLENGTH;
+            public const int AS_INPUT_PATTERN = E_INVALIDNAMECHAR;
+            public const int IS_INTEGER = E_NUMBER;
+            public const int IS_NUMBER = E_DECIMAL;
+            public const int NO_ZERO_VALUE = E_ZERO;
+            public const int MAX_DIGIT = E_MAXNUMBER;
+            public const int MAX_VALUE_WITH_SEPERATOR = E_TWODIGITSAFTERDECIMAL;
+        }
+
+        public static class ValidationTypes
+        {
+            public const int BLANK = E_NULLOREMPTY;
+            public const int INVALIDNUMBER_WITHOUTDECIMALS = E_NUMBER;
+            public const int INVALIDNUMBER = E_DECIMAL;
+            public const int ZERONUMBER = E_ZERO;
+            public const int EXCEEDMAXLENGTH = E_MAXNUMBER;
+            public const int INVALIDDECIMAL = E_TWODIGITSAFTERDECIMAL;
+        }
         #endregion
         #region regular expressions
         public const string Regex_ValidNameChar = @"^[\p{L}\p{N}\s._\-]+$";
@@ -359,7 +385,7 @@ namespace GaldaRio.DataType
             return lBoolStatus;
         }
 
-        public enum DateCheckComparator { Equal, NotEqual, EqualOrGreaterThan, EqualOrLessThan, GreaterThan, LessThan };
+        public enum DateCheckComparator { Equal, NotEqual, EqualOrGreaterThan, EqualOrLessThan, GreaterThan, LessThan, LessThanCurrentDate = LessThan, degreater = GreaterThan };
         public static bool CompareDate(DateTime xiDateA, DateTime xiDateB, DateCheckComparator xiCheckComparator)
         {
             bool lBoolReturnType = false;
