@@ -12,6 +12,15 @@ namespace CCMEntities
     /// </summary>
     public class CustomerEntity : CEntityBase, INotifyPropertyChanged
     {
+        /// <summary>
+        /// Column names of tCustomer.
+        /// </summary>
+        public static class ColumnNames
+        {
+            public const string CustomerId = "CustomerId";
+            public const string CustomerName = "CustomerName";
+        }
+
         int customerId = int.MinValue;
         string customerName;       
         string sessionID;

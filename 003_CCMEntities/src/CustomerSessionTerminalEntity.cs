@@ -11,6 +11,15 @@ namespace CCMEntities
 	/// </summary>
 	public class CustomerSessionTerminalEntity : CEntityBase, INotifyPropertyChanged
 	{
+        /// <summary>
+        /// Column names of tCustomerSessionTerminal.
+        /// </summary>
+        public static class Property
+        {
+            public const string CustomerSessionId = "CustomerSessionId";
+            public const string Minutes = "Minutes";
+        }
+
 		#region Implement
 
 		/// <summary>

@@ -10,6 +10,12 @@ namespace CCMEntities
     [Serializable]
 	public class ProductServicesEntity : CEntityBase, INotifyPropertyChanged
 	{
+        // Column names of tItem.
+        public const string FT_ITEMID = "ItemId";
+        public const string FT_ITEMNAME = "ItemName";
+        public const string FT_ITEMTYPEID = "ItemTypeId";
+        public const string FT_SALESPRICE = "SalesPrice";
+
 		#region Im plementation
 
 		/// <summary>

@@ -15,6 +15,9 @@ namespace CCMEntities
         NotNull, 
         Like, 
         StartsWith, 
-        EndsWith
+        EndsWith,
+        // Other names the screens use for the match anywhere in the text.
+        Contains = Like,
+        LIKE = Like
     }    
 }

@@ -11,6 +11,15 @@ namespace CCMEntities
     /// </summary>
     public class SessionIDEntity : CEntityBase, INotifyPropertyChanged
     {
+        /// <summary>
+        /// Column names of tSession.
+        /// </summary>
+        public static class Property
+        {
+            public const string SessionId = "SessionId";
+            public const string SessionStatus = "SessionStatus";
+        }
+
         #region Im plem entation
 
         private int sessionIds = int.MinValue;

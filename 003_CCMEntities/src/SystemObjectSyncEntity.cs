@@ -12,7 +12,7 @@ namespace CCMEntities
     /// XmlElement, so renaming a property keeps the XML shape.
     /// </summary>
     [Serializable]
-    public  class SystemObjectSyncEntity : CEntityBase , INotifyPropertyChanged
+    public  class SystemObjectSync : CEntityBase , INotifyPropertyChanged
     {
         /// <summary>
         /// Field prefixes do not match their types here; ServiceRequstID is an int and

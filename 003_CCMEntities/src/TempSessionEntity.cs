@@ -12,6 +12,28 @@ namespace CCMEntities
     /// </summary>
     public class TempSessionEntity : CEntityBase, INotifyPropertyChanged
     {
+        /// <summary>
+        /// Column names of tTempSession.
+        /// </summary>
+        public static class ColumnNames
+        {
+            public const string CustomerId = "CustomerId";
+            public const string CustomerSessionId = "CustomerSessionId";
+            public const string TerminalName = "TerminalName";
+            public const string TransferSession = "TransferSession";
+        }
+
+        /// <summary>
+        /// Column names of tTempSession.
+        /// </summary>
+        public static class Property
+        {
+            public const string CustomerId = "CustomerId";
+            public const string CustomerSessionId = "CustomerSessionId";
+            public const string SessionId = "SessionId";
+            public const string TerminalName = "TerminalName";
+        }
+
         #region Im plem entation
 
         /// <summary>

@@ -9,6 +9,12 @@ namespace CCMEntities
     [Serializable]
     public class TicketDetailEntity : TicketPlanEntity
     {
+        /// <summary>
+        /// Ticket states as stored in tTicketDetail.Status, the values of TicketBO.Status: Printed (ready to
+        /// assign), Sold (assigned to a customer), InUse and Used.
+        /// </summary>
+        public enum TicketStatus { Assigned = 0, TicketReady = 1, TicketActive = 2, Completed = 3 }
+
         int ticketDetailID = int.MinValue;
         string ticketNumber;
         string password;
