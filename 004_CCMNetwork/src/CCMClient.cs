@@ -25,6 +25,15 @@ namespace CCMNetwork
         const string LogFileName = "ClientLiveUpdate";
         #endregion
 
+        /// <summary>
+        /// Client application modes, passed on as the customer type of a login: LogIn is the token
+        /// (session id) login, CustomerTypes.Token.
+        /// </summary>
+        public static class tCIApplicationModes
+        {
+            public const int LogIn = 3;
+        }
+
         #region Thread Variables
         Thread ReceivingThread;
         #endregion

@@ -68,7 +68,8 @@ namespace CCMNetwork
                     // listens on, since a second bind to that port would fail.
                     if (portNumber != xiPortNumber)
                     {
-                        IPEndPoint broadcast = new IPEndPoint(IPAddress.Parse("255.255.255.255"), xiPortNumber);
+                        // The address is the UDPBroadcastAddress setting, 255.255.255.255 when it is not set.
+                        IPEndPoint broadcast = new IPEndPoint(IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["UDPBroadcastAddress"] ?? "255.255.255.255"), xiPortNumber);
 
                         // A fresh client bound to the target port is created for each send and
                         // closed in the finally block.
