@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -103,7 +104,12 @@ namespace System.Data.OleDb
             {
                 int n = reader.FieldCount;
                 var types = new Type[n];
-                for (int i = 0; i < n; i++) types[i] = reader.GetFieldType(i);
+                var expression = new bool[n];
+                for (int i = 0; i < n; i++)
+                {
+                    types[i] = reader.GetFieldType(i);
+                    expression[i] = reader.GetDataTypeName(i) == "";
+                }
                 var rows = new List<object[]>();
                 while (reader.Read())
                 {
@@ -118,7 +124,13 @@ namespace System.Data.OleDb
                     if (table.Columns.Contains(name) && Array.IndexOf(columns, table.Columns[name]) < 0) { columns[i] = table.Columns[name]; continue; }
                     string unique = name;
                     for (int k = 1; table.Columns.Contains(unique); k++) unique = name + k;
-                    columns[i] = table.Columns.Add(unique, ColumnType(rows, i, types[i]));
+                    Type type = ColumnType(rows, i, types[i]);
+                    if (expression[i] && type == typeof(string) && rows.Count > 0 && rows.TrueForAll(v => v[i] is DBNull || IsoDate.IsMatch((string)v[i])))
+                    {
+                        type = typeof(DateTime);
+                        foreach (object[] values in rows) if (!(values[i] is DBNull)) values[i] = DateTime.Parse((string)values[i], CultureInfo.InvariantCulture);
+                    }
+                    columns[i] = table.Columns.Add(unique, type);
                 }
                 table.BeginLoadData();
                 foreach (object[] values in rows)
@@ -131,6 +143,9 @@ namespace System.Data.OleDb
                 return rows.Count;
             }
         }
+
+        // A date that an expression (DateValue, DateAdd, ...) gives comes back as a date, as from Jet.
+        private static readonly Regex IsoDate = new Regex(@"^\d{4}-\d{2}-\d{2}( \d{2}:\d{2}:\d{2})?$");
 
         // An expression column has no declared type: its values decide (whole numbers mixed with fractions are Double).
         private static Type ColumnType(List<object[]> rows, int i, Type declared)

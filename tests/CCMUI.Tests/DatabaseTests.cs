@@ -93,7 +93,7 @@ namespace CCMUI.Tests
             Assert.Equal(1, t.Rows.Count);
             Assert.Equal("02:05", t.Rows[0]["Duration"]);
             Assert.Equal("12", t.Rows[0]["M"]);
-            Assert.Equal("2026-12-31", t.Rows[0]["LastDay"]);
+            Assert.Equal(new DateTime(2026, 12, 31), t.Rows[0]["LastDay"]);
             Assert.Equal("yes", t.Rows[0]["Big"]);
             Assert.Equal(90, t.Rows[0]["Minutes"]);
         }
