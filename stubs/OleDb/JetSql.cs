@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace System.Data.OleDb
 {
@@ -94,7 +95,11 @@ namespace System.Data.OleDb
             {
                 string body = tok.Length > 1 && tok[tok.Length - 1] == c ? tok.Substring(1, tok.Length - 2) : tok.Substring(1);
                 body = body.Replace(new string(c, 2), c.ToString());
-                return IsCultureDate(body, out d) ? Quote(Iso(d)) : Quote(body);
+                if (IsCultureDate(body, out d)) return Quote(Iso(d));
+                // A number written in the current culture ('12,5') is read as Jet reads it.
+                string separator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+                if (separator != "." && Regex.IsMatch(body, @"^-?\d+" + Regex.Escape(separator) + @"\d+$")) return Quote(body.Replace(separator, "."));
+                return Quote(body);
             }
             if (c == '#')
             {
