@@ -104,7 +104,10 @@ namespace System.Data.OleDb
             if (c == '#')
             {
                 string body = tok.Trim('#').Trim();
-                if (DateTime.TryParse(body, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d) || TryDate(body, out d)) return Quote(Iso(d));
+                // Jet reads #..# month first, and day first when the month cannot be.
+                if (DateTime.TryParse(body, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d)
+                    || DateTime.TryParseExact(body, new[] { "d/M/yyyy", "d/M/yyyy H:mm:ss", "d/M/yyyy h:mm:ss tt" }, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d)
+                    || TryDate(body, out d)) return Quote(Iso(d));
                 return Quote(body);
             }
             if (c == '[' && tok.Contains(".")) return "[" + tok.Substring(1, tok.Length - 2).Replace(".", "].[") + "]";
