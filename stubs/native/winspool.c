@@ -705,13 +705,22 @@ win32_handle *FindFirstPrinterChangeNotification(printer *p, int32_t flags, int3
 
 static void put_wide(PRINTER_NOTIFY_INFO_DATA *d, const char *s, uint8_t **tail)
 {
-    size_t n = strlen(s), i;
+    size_t n = strlen(s), k = 0;
+    const unsigned char *u = (const unsigned char *)s;
     uint16_t *w;
     *tail -= (n + 1) * 2;
     w = (uint16_t *)*tail;
-    for (i = 0; i <= n; i++)
-        w[i] = (unsigned char)s[i];
-    d->NotifyData.Data.cbBuf = (uint32_t)((n + 1) * 2);
+    /* UTF-8 to UTF-16 (characters of the basic plane; never longer than the bytes) */
+    while (*u) {
+        uint32_t c = *u++;
+        if (c >= 0xE0 && u[0] && u[1])
+            c = ((c & 0x0F) << 12) | ((u[0] & 0x3F) << 6) | (u[1] & 0x3F), u += 2;
+        else if (c >= 0xC0 && u[0])
+            c = ((c & 0x1F) << 6) | (u[0] & 0x3F), u++;
+        w[k++] = (uint16_t)c;
+    }
+    w[k] = 0;
+    d->NotifyData.Data.cbBuf = (uint32_t)((k + 1) * 2);
     d->NotifyData.Data.pBuf = w;
 }
 
