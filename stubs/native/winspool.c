@@ -4,9 +4,11 @@
  * beside this library. Each sub-folder is a printer ("Stand-in Printer" is made when there is none).
  * Feeding a job: drop any file into a printer's folder. Its first lines may set the job's fields
  * (Document=, Machine=, User=, Pages=, Copies=, Color=1, Duplex=1); otherwise the document is the file name, the
- * machine this one and the pages the form feeds + 1. The spooler takes it in as job file "<id>.<status>.job".
- * A job that is not paused prints after CCM_SPOOL_HOLD_MS (default 3000) ms; a resumed (released) job prints at
- * once; a printed job leaves the queue a minute later; a deleted or cancelled job leaves at once.
+ * machine this one and the pages the form feeds + 1. The spooler takes it in as job file "<id>.<status>.job", the
+ * status being the JOB_STATUS bits, so a user pauses a job by renaming "<id>.0.job" to "<id>.1.job", releases it by
+ * renaming it back and deletes it by deleting the file. In a printer folder holding a file ".hold", jobs arrive
+ * paused (they wait for release). A job that is not paused prints once it is CCM_SPOOL_HOLD_MS (default 3000) ms
+ * old; a printed job leaves the queue a minute later. SetJob pauses, resumes (prints at once) and deletes the same way.
  * Change notifications are found by comparing the queue with what the handle last reported, whenever
  * FindNextPrinterChangeNotification, WaitForSingleObject (kernel32 stand-in) or EnumJobs looks at it.
  * Structures are the 64-bit Windows ones; strings are UTF-8 (Mono's ANSI), the notify strings UTF-16 as on Windows.
@@ -246,7 +248,7 @@ static int scan_queue(const printer *p, job *jobs, int max)
     long now = now_ms();
     d = opendir(p->dir);
     while (d && (e = readdir(d))) {
-        char path[1400];
+        char path[1400], hold[1100];
         struct stat st;
         job j;
         int id, status;
@@ -274,7 +276,8 @@ static int scan_queue(const printer *p, job *jobs, int max)
             read_fields(f, &j, 1);
             fclose(f);
             j.id = next_job_id();
-            j.status = 0;
+            snprintf(hold, sizeof hold, "%s/.hold", p->dir);
+            j.status = access(hold, F_OK) == 0 ? JOB_STATUS_PAUSED : 0;
             j.bytes = (int)st.st_size;
             j.submitted = j.changed = now;
             write_job(p, &j);
