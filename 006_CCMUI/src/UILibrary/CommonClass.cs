@@ -19,7 +19,7 @@ using GaldaRio;
 
 namespace CCMUI.UILibrary
 {
-    public static class CommonClass
+    public static partial class CommonClass
     {
         /// <summary>
         /// The "supportteam" user, compared case-insensitively, always passes. Everyone else passes
@@ -206,6 +206,11 @@ namespace CCMUI.UILibrary
         {
             xiDateTimePicker.CustomFormat = ZalrodexConstants.ShortDateFormat;
             xiDateTimePicker.Format = DateTimePickerFormat.Custom;
+        }
+
+        public static void SetDatePickerFormat(DateTimePicker xiFromDateTimePicker, DateTimePicker xiToDateTimePicker)
+        {
+            SetDatePickerFormat(new DateTimePicker[] { xiFromDateTimePicker, xiToDateTimePicker });
         }
 
         public static void SetDatePickerFormat(DateTimePicker[] xiDateTimePicker)

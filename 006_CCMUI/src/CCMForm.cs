@@ -1,0 +1,47 @@
+using System.Windows.Forms;
+using GaldaRio;
+
+namespace CCMUI
+{
+    /// <summary>
+    /// Base of the screens that MainPage hosts in its split panel. The screen on show sets isChange while it holds
+    /// unsaved edits and HeaderString to its title; both are shared, as one screen is shown at a time.
+    /// </summary>
+    public class CCMForm : Form
+    {
+        public static bool isChange;
+        public static string HeaderString = string.Empty;
+
+        /// <summary>
+        /// A cached screen is kept for reuse when another takes its place; any other is disposed.
+        /// </summary>
+        public bool Cached { get; set; }
+
+        /// <summary>
+        /// Locks the screen while the server is locked, and unlocks it.
+        /// </summary>
+        public virtual void ApplyLock(bool xiLock)
+        {
+            Enabled = !xiLock;
+        }
+
+        /// <summary>
+        /// With unsaved changes, asks under HeaderString whether to leave them; Yes drops them. True when the screen
+        /// may be left.
+        /// </summary>
+        public static bool CloseConfirmation()
+        {
+            if (!isChange)
+            {
+                return true;
+            }
+            bool leave = ZalrodexConstants.ShowMessageBox(UILibrary.ApplicationSettings.GetResourceString("MSG_CONFIRM_CLOSE"), HeaderString,
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+            if (leave)
+            {
+                isChange = false;
+            }
+            return leave;
+        }
+    }
+}
