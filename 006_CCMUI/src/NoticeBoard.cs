@@ -15,7 +15,7 @@ using CCMBusiness.LiveUpdate;
 
 namespace CCMUI
 {
-    public partial class NoticeBoard : UILibrary.CCMForm
+    public partial class NoticeBoard : CCMForm
     {
 
         // Description           :   To redirect to any web page that has to be available for future purpose .

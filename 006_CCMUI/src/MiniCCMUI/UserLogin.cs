@@ -45,7 +45,7 @@ namespace CCMUI.MiniCCMUI
 			this.txtPassword = new System.Windows.Forms.TextBox();
 			this.ccmLine2 = new CCMUI.Controls.CCMLine();
 			this.ccmLine1 = new CCMUI.Controls.CCMLine();
-			this.lblPassword = new CCMUI.MiniCCMUI.RequiredLabel();
+			this.lblPassword = new CCMUI.RequiredLabel();
 			this.CloseButton = new CCMUI.Controls.CCMButton();
 			this.LoginButton = new CCMUI.Controls.CCMButton();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
