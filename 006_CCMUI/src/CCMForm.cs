@@ -35,7 +35,7 @@ namespace CCMUI
             {
                 return true;
             }
-            bool leave = ZalrodexConstants.ShowMessageBox(UILibrary.ApplicationSettings.GetResourceString("MSG_CONFIRM_CLOSE"), HeaderString,
+            bool leave = ZalrodexConstants.ShowMessageBox(ZalrodexConstants.GetResourceString("MSG_CONFIRM_CLOSE"), HeaderString,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
             if (leave)
             {
