@@ -1,25 +1,6 @@
 namespace CCMBusiness
 {
     /// <summary>
-    /// The customer type a terminal login is made as (tMCustomerType ids: 1 registered user logging
-    /// in as guest, 2 member, 3 walk-in token).
-    /// </summary>
-    public enum CustomerTypes
-    {
-        Guest = 1,
-        Member = 2,
-        Token = 3
-    }
-
-    /// <summary>
-    /// SerializeCustomerLogin.Status of a login that may go on.
-    /// </summary>
-    public enum CustomerLoginMessageStatus
-    {
-        Success = 0
-    }
-
-    /// <summary>
     /// Keys of the validation messages handed to UtilityClass.ValidateNumberField, and the item
     /// types of tMItemType.
     /// </summary>
