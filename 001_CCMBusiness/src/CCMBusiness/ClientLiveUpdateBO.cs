@@ -928,7 +928,7 @@ namespace CCMBusiness
                     if (File.Exists(xiZipPath))
                     {
                         byte[] bytzipfile = File.ReadAllBytes(xiZipPath);
-                        Base64Encoder base64encoder = new Base64Encoder(bytzipfile);
+                        CCMService.Helper.Base64Encoder base64encoder = new CCMService.Helper.Base64Encoder(bytzipfile);
                         char[] minSendEncoded = base64encoder.GetEncoded();
                         strzipfile = new string(minSendEncoded);
                     }

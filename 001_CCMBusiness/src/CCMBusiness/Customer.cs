@@ -40,7 +40,7 @@ namespace CCMBusiness
         private int customerStatusId=int.MinValue;
         private int customerTypeId=int.MinValue;
         private string otherInformation;
-        private SearchItemCollection searchItemCollection=new SearchItemCollection();
+        private CCMEntities.SearchItemCollection searchItemCollection=new CCMEntities.SearchItemCollection();
         private bool  isBlockCustomer=false;
         private bool customerTypeStatus = false;
         private bool isVerified = false;
@@ -358,7 +358,7 @@ namespace CCMBusiness
         /// <summary>
         /// There is no setter, so each instance keeps the single collection created with it.
         /// </summary>
-        public SearchItemCollection SearchItemCollection
+        public CCMEntities.SearchItemCollection SearchItemCollection
         {
             get { return searchItemCollection; }
         }

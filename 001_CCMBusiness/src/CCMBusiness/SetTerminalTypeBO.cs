@@ -14,7 +14,7 @@ using CCMDAL;
 using GaldaRio;
 using System.Reflection;
 using System.Data;
-using CCMCommunication.SerializeClass.SerializeUrlBlocking;
+using static CCMCommunication.SerializeClass.SerializeUrlBlocking;
 
 #endregion
 

@@ -49,7 +49,7 @@ namespace Zalrodex.Business.C2R
         {
             // There is no try/catch here, unlike selectEntities, so DAL exceptions reach the
             // caller.
-            return TerminalDAL.delete(xiCondition);
+            return TerminalDAL.Delete(xiCondition);
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace Zalrodex.Business.C2R
             xodtResult = null;
             try
             {
-                ret = TerminalDAL.selectEntities(xiCondition, out xodtResult, xiColumnNames);
+                ret = TerminalDAL.SelectEntities(xiCondition, out xodtResult, xiColumnNames);
             }
             catch (Exception ex)
             {
@@ -148,7 +148,7 @@ namespace Zalrodex.Business.C2R
 
         public static DataTable GetTerminals(string xiTerminalName)
         {
-            return TerminalDAL.GetTerminalsSelectQuery(xiTerminalName);
+            return TerminalDAL.GetTerminals(xiTerminalName);
         }
         public static DataTable GetTerminal(string xiTerminalName)
         {
