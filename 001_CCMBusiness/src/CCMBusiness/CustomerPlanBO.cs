@@ -56,7 +56,7 @@ namespace CCMBusiness
         private static object[] Values(CustomerPlan xiPlan)
         {
             return new object[] { xiPlan.CustomerId, xiPlan.MemberRatePlanId, xiPlan.PlanName, xiPlan.Price, xiPlan.TotalMinuteGranted, xiPlan.TotalMinutesConsumed,
-                xiPlan.TimeConsumedAtSessionStart, xiPlan.MinuteCarryForward, xiPlan.DateOfExpiry, xiPlan.ExpiryDays, xiPlan.Status, xiPlan.SubmitDt, xiPlan.Active };
+                xiPlan.TimeConsumedAtSessionStart, xiPlan.MinuteCarryForward, xiPlan.DateOfExpiry, xiPlan.ExpiryDays, string.IsNullOrEmpty(xiPlan.Status) ? null : xiPlan.Status, xiPlan.SubmitDt, xiPlan.Active };
         }
 
         public static CProcessingStatus insert(CustomerPlan xiPlan)

@@ -35,12 +35,11 @@ namespace CCMBusiness
         public const string TableName = "tCustomerSessionRatePlan";
         public const string Column_CustomerSessionRatePlanId = "CustomerSessionRatePlanId";
 
-        private static readonly string[] Columns = { "CustomerSessionId", "CustomerPlanRateId", "FromDt", "ToDt", "Minutes", "TimeConsumedAtSessionStart", "AppliedPulse", "SubmitDt", "Active" };
+        private static readonly string[] Columns = { "CustomerSessionId", "CustomerPlanRateId", "ToDt", "Minutes", "AppliedPulse", "SubmitDt", "Active" };
 
         private static object[] Values(CustomerSessionRatePlan xiPlan)
         {
-            return new object[] { xiPlan.CustomerSessionId, xiPlan.CustomerPlanRateId, xiPlan.FromDate, xiPlan.ToDate, xiPlan.Minutes,
-                xiPlan.TimeConsumedAtSessionStart, xiPlan.AppliedPulse, xiPlan.SubmitDt, xiPlan.Active };
+            return new object[] { xiPlan.CustomerSessionId, xiPlan.CustomerPlanRateId, xiPlan.ToDate, xiPlan.Minutes, xiPlan.AppliedPulse, xiPlan.SubmitDt, xiPlan.Active };
         }
 
         public static CProcessingStatus insert(CustomerSessionRatePlan xiPlan)
@@ -87,10 +86,8 @@ namespace CCMBusiness
                 xoPlan.CustomerSessionRatePlanId = StringUtils.ObjectToInteger(row[Column_CustomerSessionRatePlanId]);
                 xoPlan.CustomerSessionId = StringUtils.ObjectToInteger(row["CustomerSessionId"]);
                 xoPlan.CustomerPlanRateId = StringUtils.ObjectToInteger(row["CustomerPlanRateId"]);
-                xoPlan.FromDate = BOStatus.ToDate(row["FromDt"]);
                 xoPlan.ToDate = BOStatus.ToDate(row["ToDt"]);
                 xoPlan.Minutes = StringUtils.ObjectToInteger(row["Minutes"]);
-                xoPlan.TimeConsumedAtSessionStart = StringUtils.ObjectToInteger(row["TimeConsumedAtSessionStart"]);
                 xoPlan.AppliedPulse = StringUtils.ObjectToInteger(row["AppliedPulse"]);
                 xoPlan.SubmitDt = BOStatus.ToDate(row["SubmitDt"]);
                 xoPlan.Active = StringUtils.ObjectToBool(row["Active"]);

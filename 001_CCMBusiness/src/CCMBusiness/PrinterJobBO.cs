@@ -21,9 +21,9 @@ namespace CCMBusiness
         public const string Column_PrinterJobId = "PrinterJobId";
 
         private static readonly string[] Columns = { "PrinterName", "DisplayPrinterName", "JobId", "JobStatus", "Active", "SubmitDt", "CustomerId", "CustomerSessionId",
-            "TerminalName", "UId", "Copies", "NoOfPages", "NoOfPagesPrinted", "DocumentName", "Color", "Duplex", "BW", "UserName", "PrintStatus", "ErrorMessage", "InvoiceDetailId" };
+            "TerminalName", "UId", "Copies", "NoOfPages", "NoOfPagesPrinted", "DocumentName", "Color", "Duplex", "BW", "UserName", "ErrorMessage", "InvoiceDetailId" };
 
-        private const string QUERY_JOBS = "SELECT tPrinterJob.*, tPrinterJob.NoOfPagesPrinted AS PagesPrinted, tPrinterJob.PrintStatus AS StatusString, tCustomer.CustomerName, " +
+        private const string QUERY_JOBS = "SELECT tPrinterJob.*, tPrinterJob.NoOfPagesPrinted AS PagesPrinted, tCustomer.CustomerName, " +
             "tInvoiceDetail.Price FROM (tPrinterJob LEFT JOIN tCustomer ON tPrinterJob.CustomerId = tCustomer.CustomerId) " +
             "LEFT JOIN tInvoiceDetail ON tPrinterJob.InvoiceDetailId = tInvoiceDetail.InvoiceDetailId WHERE ";
         private const string QUERY_USAGE = "SELECT tPrinterJob.*, tCustomer.CustomerName, tUser.Name AS EmployeeName, tInvoiceDetail.Price, tInvoiceDetail.Quanity " +
@@ -172,7 +172,7 @@ namespace CCMBusiness
             printerJob.JobId = xiJob.JobId;
             printerJob.PrinterName = xiJob.PrinterName;
             printerJob.JobStatus = xiJob.JobStatus;
-            printerJob.JobStatusString = xiJob.JobStatus < 0 ? string.Empty : ((Printer.JOBSTATUS)xiJob.JobStatus).ToString();
+            printerJob.JobStatusString = StatusString(xiJob.JobStatus);
             printerJob.PrintStatus = printerJob.JobStatusString;
             printerJob.NoOfPages = xiJob.NoOfPages;
             printerJob.Copies = 1;
@@ -187,7 +187,7 @@ namespace CCMBusiness
         {
             return new object[] { xiJob.PrinterName, xiJob.DisplayPrinterName, xiJob.JobId, xiJob.JobStatus, xiJob.Active, xiJob.SubmittedDate, xiJob.CustomerId, xiJob.CustomerSessionId,
                 xiJob.TerminalName, xiJob.UId, xiJob.Copies, xiJob.NoOfPages, xiJob.NoOfPagesPrinted, xiJob.DocumentName, xiJob.Color, xiJob.Duplex, xiJob.BW, xiJob.UserName,
-                xiJob.PrintStatus, xiJob.ErrorMessage, xiJob.InvoiceDetailId };
+                xiJob.ErrorMessage, xiJob.InvoiceDetailId };
         }
 
         public static CProcessingStatus insert(PrinterJob xiJob)
@@ -266,21 +266,25 @@ namespace CCMBusiness
             return status;
         }
 
+        /// <summary>
+        /// The customer's incomplete invoice, made when there is none.
+        /// </summary>
         private static int OpenInvoiceId(PrinterJob xiJob)
         {
-            DataTable pending = InvoiceBO.GetPendingInvoice(xiJob.CustomerId, null);
-            if (pending != null && pending.Rows.Count > 0)
+            int invoiceId = (int)InvoiceBO.GetInvoiceID(xiJob.CustomerId);
+            if (invoiceId <= 0)
             {
-                return StringUtils.ObjectToInteger(pending.Rows[0]["InvoiceId"]);
+                InvoiceEntity invoice = new InvoiceEntity();
+                invoice.CustomerId = xiJob.CustomerId;
+                invoice.InvoiceDate = DateTime.Now;
+                invoice.InvoiceNumber = InvoiceBO.GetUniqueKey();
+                invoice.SubmitDt = DateTime.Now;
+                invoice.Active = true;
+                invoice.InvoiceComplete = false;
+                InvoiceBO.insert(invoice);
+                invoiceId = (int)InvoiceBO.GetInvoiceID(xiJob.CustomerId);
             }
-            InvoiceEntity invoice = new InvoiceEntity();
-            invoice.CustomerId = xiJob.CustomerId;
-            invoice.InvoiceDate = DateTime.Now;
-            invoice.InvoiceNumber = InvoiceBO.GetUniqueKey();
-            invoice.SubmitDt = DateTime.Now;
-            invoice.Active = true;
-            invoice.InvoiceComplete = false;
-            return InvoiceBO.insert(invoice).ProcessingStatus == CProcessingStatus.Status.Success ? invoice.InvoiceId : int.MinValue;
+            return invoiceId;
         }
 
         public static void delete(string xiCondition)
@@ -327,19 +331,35 @@ namespace CCMBusiness
             xoJob.Duplex = StringUtils.ObjectToBool(row["Duplex"]);
             xoJob.BW = StringUtils.ObjectToBool(row["BW"]);
             xoJob.UserName = StringUtils.objectToString(row["UserName"]);
-            xoJob.PrintStatus = StringUtils.objectToString(row["PrintStatus"]);
+            xoJob.JobStatusString = StatusString(xoJob.JobStatus);
+            xoJob.PrintStatus = xoJob.JobStatusString;
             xoJob.ErrorMessage = StringUtils.objectToString(row["ErrorMessage"]);
             xoJob.InvoiceDetailId = StringUtils.ObjectToInteger(row["InvoiceDetailId"]);
         }
 
         /// <summary>
-        /// Jobs with their customer and billed price, for the paused and printed job grids.
+        /// The spooler status flags of a job as text (empty for none known).
+        /// </summary>
+        private static string StatusString(int xiJobStatus)
+        {
+            return xiJobStatus < 0 ? string.Empty : ((Printer.JOBSTATUS)xiJobStatus).ToString();
+        }
+
+        /// <summary>
+        /// Jobs with their customer, billed price and status text, for the paused and printed job
+        /// grids.
         /// </summary>
         public static DataTable GetPrinterJobs(string xiCondition)
         {
             try
             {
-                return BOCommand.Select(QUERY_JOBS + xiCondition);
+                DataTable jobs = BOCommand.Select(QUERY_JOBS + xiCondition);
+                jobs.Columns.Add("StatusString", typeof(string));
+                foreach (DataRow row in jobs.Rows)
+                {
+                    row["StatusString"] = StatusString(StringUtils.ObjectToInteger(row["JobStatus"]));
+                }
+                return jobs;
             }
             catch (Exception ex)
             {
