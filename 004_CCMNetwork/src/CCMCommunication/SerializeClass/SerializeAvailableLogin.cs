@@ -1,0 +1,10 @@
+namespace CCMCommunication.SerializeClass
+{
+    /// <summary>
+    /// One login id that is still free.
+    /// </summary>
+    public class SerializeAvailableLogin
+    {
+        public string LoginId;
+    }
+}

@@ -1,0 +1,10 @@
+namespace CCMCommunication.SerializeClass
+{
+    /// <summary>
+    /// The answer to a request that failed.
+    /// </summary>
+    public class SerializeCCMError : CCMMessage
+    {
+        public string ErrorMessage;
+    }
+}

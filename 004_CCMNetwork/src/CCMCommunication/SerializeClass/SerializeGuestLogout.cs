@@ -1,0 +1,11 @@
+namespace CCMCommunication.SerializeClass
+{
+    /// <summary>
+    /// The new logout time of a guest whose session was renewed.
+    /// </summary>
+    public class SerializeGuestLogout : CCMMessage
+    {
+        public int CustomerId;
+        public int GuestLogoutTime;
+    }
+}

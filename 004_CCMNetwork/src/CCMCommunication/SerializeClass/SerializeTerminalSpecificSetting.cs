@@ -1,0 +1,10 @@
+namespace CCMCommunication.SerializeClass
+{
+    /// <summary>
+    /// Power-save and security settings of a terminal.
+    /// </summary>
+    public class SerializeTerminalSpecificSetting : CCMMessage
+    {
+        public SerializeApplicationSetting[] ApplicationSettingList;
+    }
+}
