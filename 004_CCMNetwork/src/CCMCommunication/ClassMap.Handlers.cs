@@ -1,0 +1,147 @@
+using System;
+
+using GaldaRio;
+using GaldaRio.DataType;
+using CCMBusiness;
+using CCMEntities;
+using CCMCommunication.SerializeClass;
+using Zalrodex.Business.C2R;
+
+namespace CCMCommunication
+{
+    /// <summary>
+    /// The business handler of each message a terminal sends. The requests and their commands:
+    /// SerializeHandshake HANDSHAKE / SESSIONHANDSHAKE (with CustomerId and the minutes: the time sync) / LOGOFFHANDSHAKE;
+    /// SerializeCustomerLogin LOGIN (LoginId, Pwd), SESSION (SessionIDS, small edition), WALKINLOGIN or REGISTRATION
+    /// (CustomerName), then LOGINCONFIRMED with the login the server answered, which opens the session;
+    /// SerializeCustomerLogout LOGOUT; SerializeChangePassword CHANGEPASSWORD; SerializeForgotPassword FORGOTPASSWORD
+    /// (LoginId alone asks for the secret question, with QuestionText and AnswerText it checks the answer);
+    /// SerializeResetPassword RESETPASSWORD; CCMList LIST (with LoginId: the free login ids, else the secret questions);
+    /// SerializeCCMAppTool EXITCLIENT; SerializeClientLiveUpdate LIVEUPDATE; SerializeUrlBlocking URLBLOCKING,
+    /// SerializeBandwidth BANDWIDTH and SerializeTerminalSpecificSetting TERMINALSETTINGS ask for those settings.
+    /// </summary>
+    public static partial class ClassMap
+    {
+        private const string COMMAND_LOGINCONFIRMED = "LOGINCONFIRMED";
+
+        static partial void MapHandlers()
+        {
+            Map<SerializeHandshake>(null, Handshake);
+            Map<SerializeCustomerLogin>(Communication.COMMAND_LOGIN, (message, address) =>
+                LoginAnswer(CustomerLoginBO.CustomerAuthentication(Login(message).LoginId, Login(message).Pwd, message.TerminalName), message));
+            Map<SerializeCustomerLogin>("SESSION", (message, address) =>
+                LoginAnswer(MSessionIDBO.SessionAuthentication(Login(message).SessionIDS, message.TerminalName), message));
+            Map<SerializeCustomerLogin>("WALKINLOGIN", WalkInLogin);
+            Map<SerializeCustomerLogin>("REGISTRATION", WalkInLogin);
+            Map<SerializeCustomerLogin>(COMMAND_LOGINCONFIRMED, LoginConfirmed);
+            Map<SerializeCustomerLogout>("LOGOUT", (message, address) => IsMiniEdition()
+                ? MSessionIDBO.LogoutCustomerMini((SerializeCustomerLogout)message)
+                : TempSessionBO.LogoutCustomer((SerializeCustomerLogout)message));
+            Map<SerializeChangePassword>(null, (message, address) => CustomerLoginBO.ChangePassword((SerializeChangePassword)message));
+            Map<SerializeForgotPassword>(null, ForgotPassword);
+            Map<SerializeResetPassword>(null, (message, address) => CustomerLoginBO.ResetPassword((SerializeResetPassword)message));
+            Map<CCMList>(null, (message, address) => string.IsNullOrEmpty(((CCMList)message).LoginId)
+                ? SecretQuestionBO.GetSecretQuestionList((CCMList)message)
+                : CustomerLoginBO.GetAvailableLoginIdList((CCMList)message));
+            Map<SerializeCCMAppTool>(null, ExitClient);
+            Map<SerializeClientLiveUpdate>(null, LiveUpdate);
+            Map<SerializeUrlBlocking>(null, (message, address) => SendSettings(() => URLBlockingBO.SendUrlBlockingListToClients(message.TerminalName)));
+            Map<SerializeBandwidth>(null, (message, address) => SendSettings(() => BandwidthBO.SendBandwidthSettingsToClients(message.TerminalName)));
+            Map<SerializeTerminalSpecificSetting>(null, (message, address) =>
+                SendSettings(() => TerminalSpecificSettingBO.SendTermainalSpecificSettingMsgToTerminal(message.TerminalName)));
+        }
+
+        static partial void OnTerminalDisconnected(string xiTerminalName)
+        {
+            TerminalBO.ChangeTerminalStatusOnUI(xiTerminalName, TerminalBO.TerminalStatus.SwitchedOff, string.Empty, string.Empty);
+        }
+
+        private static SerializeCustomerLogin Login(CCMMessage xiMessage)
+        {
+            return (SerializeCustomerLogin)xiMessage;
+        }
+
+        private static bool IsMiniEdition()
+        {
+            return StringUtils.objectToString(Cache.GetFromCache("PID")) == "5";
+        }
+
+        /// <summary>
+        /// A terminal that (re)connects or reports its session: the terminal row and the session's minutes are
+        /// updated, and the screens learn the terminal's state.
+        /// </summary>
+        private static CCMMessage Handshake(CCMMessage xiMessage, string xiIPAddress)
+        {
+            SerializeHandshake handshake = (SerializeHandshake)xiMessage;
+            CCMMessage answer = HandshakeBO.ChangeTerminalStatus(handshake);
+            if (answer is SerializeHandshake)
+                TerminalBO.ChangeTerminalStatusOnUI(handshake.TerminalName, TerminalBO.TerminalStatus.Idle, handshake.Command, handshake.VersionNumber);
+            return answer;
+        }
+
+        private static CCMMessage LoginAnswer(CCMMessage xiAnswer, CCMMessage xiRequest)
+        {
+            if (xiAnswer != null)
+                xiAnswer.TerminalName = xiRequest.TerminalName;
+            return xiAnswer;
+        }
+
+        private static CCMMessage WalkInLogin(CCMMessage xiMessage, string xiIPAddress)
+        {
+            bool isCustomerCreationError;
+            CCMMessage answer = CustomerLoginBO.UserLogin(Login(xiMessage).CustomerName, new CustomerLoginEntity(), xiMessage.TerminalName, out isCustomerCreationError);
+            return LoginAnswer(answer ?? new SerializeCCMError(), xiMessage);
+        }
+
+        /// <summary>
+        /// The terminal accepted the login it was answered: the session is opened and the screens show the terminal busy.
+        /// </summary>
+        private static CCMMessage LoginConfirmed(CCMMessage xiMessage, string xiIPAddress)
+        {
+            SerializeCustomerLogin login = Login(xiMessage);
+            bool isError = IsMiniEdition()
+                ? MSessionIDBO.CreateCustomerSesionMini(login.SessionIDS, login.TerminalName)
+                : TempSessionBO.CreateCustomerSesion(login, login.CType == (int)CustomerTypes.Member);
+            if (isError)
+                return new SerializeCCMError();
+            TerminalBO.ChangeTerminalStatusOnUI(login.TerminalName, TerminalBO.TerminalStatus.Busy, Communication.COMMAND_LOGIN, string.Empty);
+            login.Status = (int)CustomerLoginMessageStatus.Success;
+            return login;
+        }
+
+        private static CCMMessage ForgotPassword(CCMMessage xiMessage, string xiIPAddress)
+        {
+            SerializeForgotPassword forgotPassword = (SerializeForgotPassword)xiMessage;
+            if (string.IsNullOrEmpty(forgotPassword.AnswerText))
+                return SecretQuestionBO.GetSecretQuestion(forgotPassword.LoginId, forgotPassword.TerminalName);
+            return CustomerLoginBO.ForgotPassword(forgotPassword);
+        }
+
+        private static CCMMessage ExitClient(CCMMessage xiMessage, string xiIPAddress)
+        {
+            CCMMessage answer = CloseCafeClientBO.CreateCloseEntry((SerializeCCMAppTool)xiMessage);
+            TerminalBO.ChangeTerminalStatusOnUI(xiMessage.TerminalName, TerminalBO.TerminalStatus.SwitchedOff, xiMessage.Command, string.Empty);
+            return answer;
+        }
+
+        /// <summary>
+        /// The answer carries the client package and its configuration as base64 text in place of their file paths.
+        /// </summary>
+        private static CCMMessage LiveUpdate(CCMMessage xiMessage, string xiIPAddress)
+        {
+            SerializeClientLiveUpdate liveUpdate = ClientLiveUpdateBO.GetSettingObject((SerializeClientLiveUpdate)xiMessage);
+            liveUpdate.UpdateFileData = ClientLiveUpdateBO.EncodeClientZipFile(liveUpdate.UpdateFileData);
+            liveUpdate.ConfigFileData = ClientLiveUpdateBO.EncodeClientZipFile(liveUpdate.ConfigFileData);
+            return liveUpdate;
+        }
+
+        /// <summary>
+        /// The business object sends the settings to the terminal itself; there is no other answer.
+        /// </summary>
+        private static CCMMessage SendSettings(Action xiSend)
+        {
+            xiSend();
+            return null;
+        }
+    }
+}
