@@ -28,9 +28,8 @@ namespace CCMCommunication
         {
             Map<SerializeHandshake>(null, Handshake);
             Map<SerializeCustomerLogin>(Communication.COMMAND_LOGIN, (message, address) =>
-                LoginAnswer(CustomerLoginBO.CustomerAuthentication(Login(message).LoginId, Login(message).Pwd, message.TerminalName), message));
-            Map<SerializeCustomerLogin>("SESSION", (message, address) =>
-                LoginAnswer(MSessionIDBO.SessionAuthentication(Login(message).SessionIDS, message.TerminalName), message));
+                CustomerLoginBO.CustomerAuthentication(Login(message).LoginId, Login(message).Pwd, message.TerminalName));
+            Map<SerializeCustomerLogin>("SESSION", (message, address) => MSessionIDBO.SessionAuthentication(Login(message).SessionIDS, message.TerminalName));
             Map<SerializeCustomerLogin>("WALKINLOGIN", WalkInLogin);
             Map<SerializeCustomerLogin>("REGISTRATION", WalkInLogin);
             Map<SerializeCustomerLogin>(COMMAND_LOGINCONFIRMED, LoginConfirmed);
@@ -79,18 +78,11 @@ namespace CCMCommunication
             return answer;
         }
 
-        private static CCMMessage LoginAnswer(CCMMessage xiAnswer, CCMMessage xiRequest)
-        {
-            if (xiAnswer != null)
-                xiAnswer.TerminalName = xiRequest.TerminalName;
-            return xiAnswer;
-        }
-
         private static CCMMessage WalkInLogin(CCMMessage xiMessage, string xiIPAddress)
         {
             bool isCustomerCreationError;
             CCMMessage answer = CustomerLoginBO.UserLogin(Login(xiMessage).CustomerName, new CustomerLoginEntity(), xiMessage.TerminalName, out isCustomerCreationError);
-            return LoginAnswer(answer ?? new SerializeCCMError(), xiMessage);
+            return answer ?? new SerializeCCMError();
         }
 
         /// <summary>

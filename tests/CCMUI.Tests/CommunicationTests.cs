@@ -1,0 +1,188 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using System.Linq;
+
+using GaldaRio;
+using CCMService.LiveServer;
+using CCMService.Service;
+using CCMService.UserData;
+using CCMService.ValueTypeClasses;
+using Xunit;
+
+namespace CCMUI.Tests
+{
+    public class LiveServiceTests
+    {
+        internal static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// Starts a one-request HTTP listener on loopback that answers with xiAnswer; the task gives the page path
+        /// and the posted body.
+        /// </summary>
+        private static Task<string[]> ServeOnce(string xiAnswer)
+        {
+            int port = FreePort();
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            ServicesConfiguration.URL = ServicesConfiguration.ClientURL = "http://127.0.0.1:" + port + "/";
+            return Task.Run(() =>
+            {
+                HttpListenerContext context = listener.GetContext();
+                string body = new StreamReader(context.Request.InputStream).ReadToEnd();
+                byte[] answer = Encoding.UTF8.GetBytes(xiAnswer);
+                context.Response.OutputStream.Write(answer, 0, answer.Length);
+                context.Response.Close();
+                listener.Stop();
+                return new[] { context.Request.Url.AbsolutePath, body };
+            });
+        }
+
+        [Fact]
+        public async Task PasswordVerificationPostsTheFormAndReadsTheStatus()
+        {
+            Task<string[]> served = ServeOnce("{\"Status\":\"PasswordNotFound\"}");
+            string status;
+            CProcessingStatus result = UserDataDetailsService.PasswordVerification(new PasswordVerificationParameter
+            {
+                CafeCode = "C1", CafeKey = "K1", PID = "10", ServerID = "7", CityID = "3", LoginID = "guest", Password = "a+b&c"
+            }, out status);
+
+            Assert.Equal(CProcessingStatus.Status.Success, result.ProcessingStatus);
+            Assert.Equal("PasswordNotFound", status);
+            string[] request = await served;
+            Assert.Equal("/PasswordVerification.aspx", request[0]);
+            string body = request[1];
+            Assert.StartsWith("CafeCode=C1&CafeKey=K1&PID=10&ServerId=7&City=3&", body);
+            Assert.Contains("&LoginID=guest&", body);
+        }
+
+        [Fact]
+        public async Task ARefusedActivationIsAFailedCall()
+        {
+            Task<string[]> served = ServeOnce("{\"Status\":\"Fail\",\"CafeKey\":\"\"}");
+            string status, cafeKey, serverId;
+            CProcessingStatus result = CustomersSync.CafeKeyActivation("C1", "", "10", "3", "4.1", "", "91", "", out status, out cafeKey, out serverId);
+
+            Assert.Equal(CProcessingStatus.Status.Failed, result.ProcessingStatus);
+            Assert.Equal("Fail", status);
+            Assert.Equal("/CafeKeyActivation.aspx", (await served)[0]);
+        }
+
+        [Fact]
+        public void AnUnreachableServiceIsAFailedCall()
+        {
+            ServicesConfiguration.URL = "http://127.0.0.1:" + FreePort() + "/";
+            string status;
+            CProcessingStatus result = UserDataDetailsService.PasswordVerification(new PasswordVerificationParameter { LoginID = "guest" }, out status);
+
+            Assert.Equal(CProcessingStatus.Status.Failed, result.ProcessingStatus);
+            Assert.Equal(string.Empty, status);
+        }
+    }
+}
+
+namespace CCMUI.Tests
+{
+    using CCMCommunication;
+    using CCMCommunication.SerializeClass;
+
+    [Collection("CCMSocket")]
+    public class CommunicationTests
+    {
+        /// <summary>
+        /// A terminal over loopback speaking the CCMNetwork framing: a 6-digit length, then the UTF-8 XML.
+        /// </summary>
+        private class TestTerminal : IDisposable
+        {
+            private TcpClient client;
+            private NetworkStream stream;
+
+            public TestTerminal(int xiPort)
+            {
+                client = new TcpClient("127.0.0.1", xiPort);
+                stream = client.GetStream();
+            }
+
+            public void Send(CCMMessage xiMessage)
+            {
+                byte[] body = Encoding.UTF8.GetBytes(CommunicationProcessing.Serialize(xiMessage));
+                byte[] frame = Encoding.ASCII.GetBytes(body.Length.ToString("D6")).Concat(body).ToArray();
+                stream.Write(frame, 0, frame.Length);
+            }
+
+            public CCMMessage Receive()
+            {
+                int length = int.Parse(Encoding.ASCII.GetString(Read(6)));
+                return CommunicationProcessing.Deserialize(Encoding.UTF8.GetString(Read(length)));
+            }
+
+            private byte[] Read(int xiCount)
+            {
+                byte[] buffer = new byte[xiCount];
+                for (int read = 0; read < xiCount; )
+                {
+                    int count = stream.Read(buffer, read, xiCount - read);
+                    if (count <= 0)
+                        throw new IOException("connection closed");
+                    read += count;
+                }
+                return buffer;
+            }
+
+            public void Dispose()
+            {
+                client.Close();
+            }
+        }
+
+        [Fact]
+        public async Task ASendAndWaitGetsTheTerminalsReplyAndTimesOutWithoutOne()
+        {
+            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
+            CommunicationProcessing communication = CommunicationProcessing.GetObject();
+            communication.StartServer();
+            ClassMap.Map<SerializeHandshake>(null, (message, address) => new SerializeHandshake { SessionStatus = 2 });
+            try
+            {
+                using (TestTerminal terminal = new TestTerminal(CommunicationProcessing.TCPListen))
+                {
+                    terminal.Send(new SerializeHandshake { Command = "HANDSHAKE", TerminalName = "T1", VersionNumber = "4.1" });
+                    SerializeHandshake answer = (SerializeHandshake)terminal.Receive();
+                    Assert.Equal(2, answer.SessionStatus);
+                    Assert.Equal("HANDSHAKE", answer.Command);
+
+                    Task<bool> logout = Task.Run(() => communication.SendAsynSerializeObjectToClient(
+                        new SerializeCustomerLogout { Command = "CLOSESESSIONLOGOUT", LoginId = "guest", CloseSession = true }, "T1"));
+                    SerializeCustomerLogout request = (SerializeCustomerLogout)terminal.Receive();
+                    Assert.Equal("guest", request.LoginId);
+                    terminal.Send(new SerializeCustomerLogout { Command = request.Command, CustomerId = 5, PendingTickTime = 12, TotalTickTime = 30 });
+                    Assert.True(await logout);
+                    Assert.Equal(12, ((SerializeCustomerLogout)communication.AsynCallbackResult).PendingTickTime);
+
+                    Task<bool> kill = Task.Run(() => communication.SendAsynSerializeObjectToClient(
+                        new SerializeKillSession { Command = "KILLSESSION", LoginId = "guest" }, "T1", 500));
+                    Assert.Equal("KILLSESSION", terminal.Receive().Command);
+                    Assert.False(await kill);
+                    Assert.Null(communication.AsynCallbackResult);
+                }
+                Assert.False(communication.SendSerializeObjectToClient(new SerializeKillSession(), "UNKNOWN"));
+            }
+            finally
+            {
+                communication.StopServer();
+            }
+        }
+    }
+}
