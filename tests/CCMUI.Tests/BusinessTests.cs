@@ -1,0 +1,185 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Threading;
+using CCMBusiness;
+using CCMCommunication.SerializeClass;
+using CCMEntities;
+using GaldaRio;
+using Xunit;
+
+// The tests share the program's one database connection and the live-server stand-in's port, so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace CCMUI.Tests
+{
+    /// <summary>The business objects' rules, on the temporary database made from CCM.sql.</summary>
+    public class BusinessTests
+    {
+        private static int NewCustomer(string xiName, string xiLoginId, string xiPassword, int xiCustomerTypeId)
+        {
+            TestDatabase.Open();
+            Customer customer = new Customer { CustomerName = xiName, CustomerTypeId = xiCustomerTypeId, CustomerTypeStatus = true, Active = true, DOB = DateTime.MinValue };
+            Assert.Equal(CProcessingStatus.Status.Success, CustomerBO.insert(customer).ProcessingStatus);
+            CustomerLoginEntity login = new CustomerLoginEntity { CustomerId = customer.CustomerId, LoginId = xiLoginId, Pwd = xiPassword, Active = true, SubmitDt = DateTime.Now, UpdateDatetime = DateTime.Now };
+            Assert.Equal(CProcessingStatus.Status.Success, CustomerLoginBO.insert(login).ProcessingStatus);
+            return customer.CustomerId;
+        }
+
+        [Fact]
+        public void InsertedCustomerIsFoundByTheLocalSearch()
+        {
+            int customerId = NewCustomer("Search Person", "searchperson", "pw", 1);
+            CustomerEntity criteria = new CustomerEntity();
+            criteria.SearchItemCollection.AddToSearchItem("tCustomer", "CustomerName", CCMEntities.SearchItemExpression.Like, "Search Pers");
+            DataTable found = null;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                CustomerBO.LocalSearchCompletedDelegate handler = (status, table) => { found = table; done.Set(); };
+                CustomerBO.LocalSearchCompleted += handler;
+                CustomerBO.LocalSearchCustomersAsyn(criteria);
+                done.WaitOne(30000);
+                CustomerBO.LocalSearchCompleted -= handler;
+            }
+            Assert.NotNull(found);
+            Assert.Contains(found.Rows.Cast<DataRow>(), row => Convert.ToInt32(row["CustomerId"]) == customerId);
+        }
+
+        [Fact]
+        public void WalkInCustomerIsCreatedWithATokenLogin()
+        {
+            TestDatabase.Open();
+            CustomerLoginEntity login;
+            Assert.True(CustomerBO.CreateCustomer("Walk In", out login));
+            Customer customer = new Customer();
+            CustomerBO.selectEntity(login.CustomerId, customer);
+            Assert.Equal("Walk In", customer.CustomerName);
+            Assert.Equal(3, customer.CustomerTypeId);
+            Assert.Equal(1, CustomerLoginBO.getCount(string.Format("UserId = '{0}' AND LoginType = {1}", login.LoginId, (int)CustomerLoginBO.LoginType.Token)));
+        }
+
+        [Fact]
+        public void NewTerminalIsAddedAndItsStatusReachesTheScreens()
+        {
+            TestDatabase.Open();
+            string added = null, changed = null;
+            TerminalBO.TerminalStatus status = TerminalBO.TerminalStatus.Unknown;
+            TerminalBO.TerminalAddedHandler onAdded = name => added = name;
+            TerminalBO.TerminalStatusChangedHandler onChanged = (name, newStatus, command, version) => { changed = name; status = newStatus; };
+            TerminalBO.TerminalAdded += onAdded;
+            TerminalBO.TerminalStatusChanged += onChanged;
+            try
+            {
+                CCMMessage answer = HandshakeBO.ChangeTerminalStatus(new SerializeHandshake { TerminalName = "pc-hand", IPAddress = "127.0.0.1", VersionNumber = "4.1", CustomerId = int.MinValue });
+                Assert.IsType<SerializeHandshake>(answer);
+                Assert.Equal("PC-HAND", added);
+                Assert.Equal((int)TerminalBO.TerminalType.Other, TerminalBO.GetTerminalType("PC-HAND"));
+
+                TerminalBO.ChangeTerminalStatusOnUI("PC-HAND", TerminalBO.TerminalStatus.IDLE, "HANDSHAKE", "4.1");
+                Assert.Equal("PC-HAND", changed);
+                Assert.Equal(TerminalBO.TerminalStatus.Idle, status);
+                Assert.Equal(1, TerminalBO.GetTerminals("PC-HAND").Rows.Count);
+            }
+            finally
+            {
+                TerminalBO.TerminalAdded -= onAdded;
+                TerminalBO.TerminalStatusChanged -= onChanged;
+            }
+        }
+
+        [Fact]
+        public void LoginAcceptsTheRightPasswordAndAnswersAWrongOneWithAnError()
+        {
+            NewCustomer("Login Person", "loginperson", "secret", 1);
+            CCMMessage right = CustomerLoginBO.CustomerAuthentication("loginperson", "secret", "PC-LOGIN");
+            SerializeCustomerLogin login = Assert.IsType<SerializeCustomerLogin>(right);
+            Assert.Equal("loginperson", login.LoginId, true);
+            Assert.IsType<SerializeCCMError>(CustomerLoginBO.CustomerAuthentication("loginperson", "wrong", "PC-LOGIN"));
+            Assert.IsType<SerializeCCMError>(CustomerLoginBO.CustomerAuthentication("nobody", "secret", "PC-LOGIN"));
+        }
+
+        [Fact]
+        public void SessionIsOpenedOnTheTerminalAndClosedWithItsInvoice()
+        {
+            int customerId = NewCustomer("Session Person", "sessionperson", "pw", 1);
+            TerminalBO.insert(new TerminalEntity { TerminalName = "PC-SESSION", Active = true, SubmitDate = DateTime.Now, TerminalType = (int)TerminalBO.TerminalType.Other });
+            Assert.False(TempSessionBO.CreateCustomerSesion(customerId, "PC-SESSION", false, 0));
+            Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND TerminalName = 'PC-SESSION'", customerId)));
+            Assert.Equal(1, CustomerSessionTerminalBO.getCount(string.Format("TerminalName = 'PC-SESSION' AND CustomerSessionId IN (SELECT CustomerSessionId FROM tCustomerSession WHERE CustomerId = {0})", customerId)));
+
+            // No terminal is connected to take the LOGOUT, which CloseSession reports; the session is closed all the same.
+            TempSessionBO.CloseSession(customerId, "PC-SESSION", null);
+            Assert.Equal(0, TempSessionBO.getCount(string.Format("CustomerId = {0}", customerId)));
+            Assert.True(InvoiceBO.getCount(string.Format("CustomerId = {0}", customerId)) > 0);
+        }
+
+        [Fact]
+        public void MinutesArePricedByTheGuestRatePlan()
+        {
+            TestDatabase.Open();
+            // The seeded plan charges 20 for up to 60 minutes; longer sessions repeat the top tier.
+            Assert.Equal(20, Calculator.CalculateInternetUsageAmount(DateTime.Now, 0));
+            Assert.Equal(20, Calculator.CalculateInternetUsageAmount(DateTime.Now, 60));
+            Assert.Equal(60, Calculator.CalculateInternetUsageAmount(DateTime.Now, 150));
+        }
+
+        [Fact]
+        public void StaffLoginFindsTheUserWhateverTheCaseAndIsTracked()
+        {
+            TestDatabase.Open();
+            DataTable user;
+            UserBO.VerifyUserData("ADMIN", "admin", out user);
+            Assert.Equal(1, user.Rows.Count);
+            Assert.Equal(6, Convert.ToInt32(user.Rows[0]["UId"]));
+
+            UserLoginTrackingEntity tracking = new UserLoginTrackingEntity { UId = 6, LoginTime = DateTime.Now, LogOutTime = DateTime.Now };
+            UserLoginTrackingBO.insert(tracking);
+            Assert.True(tracking.UserLoginTrackId > 0);
+            Assert.Equal(1, UserLoginTrackingBO.getCount("UserLoginTrackId = " + tracking.UserLoginTrackId));
+        }
+
+        [Fact]
+        public void PackageIsStoredAndReadBackByCondition()
+        {
+            int customerId = NewCustomer("Plan Person", "planperson", "pw", 2);
+            CustomerPlan plan = new CustomerPlan { CustomerId = customerId, PlanName = "Ten hours", Price = 100, TotalMinuteGranted = 600, DateOfExpiry = DateTime.Today.AddDays(30), SubmitDt = DateTime.Now, Active = true, Status = string.Empty };
+            Assert.Equal(CProcessingStatus.Status.Success, CustomerPlanBO.insert(plan).ProcessingStatus);
+
+            CustomerPlan read = new CustomerPlan();
+            CustomerPlanBO.selectEntity(string.Format("CustomerId = {0} AND Active = True", customerId), read);
+            Assert.Equal(plan.CustomerRatePlanId, read.CustomerRatePlanId);
+            Assert.Equal(600, read.TotalMinuteGranted);
+            Assert.Equal(DateTime.Today.AddDays(30), read.DateOfExpiry);
+        }
+
+        [Fact]
+        public void PrintedJobIsBilledOnTheCustomersOpenInvoice()
+        {
+            int customerId = NewCustomer("Print Person", "printperson", "pw", 1);
+            ProductServicesEntity page = new ProductServicesEntity { ItemName = "BW page", ItemTypeId = 2, SalesPrice = 2, Active = true, SubmitDt = DateTime.Now };
+            Assert.Equal(CProcessingStatus.Status.Success, ProductServicesBO.insert(page).ProcessingStatus);
+            DataTable item;
+            ProductServicesBO.selectEntities("ItemName = 'BW page'", out item, "ItemId");
+            int itemId = Convert.ToInt32(item.Rows[0]["ItemId"]);
+            PrinterDetailsBO.Insert(new PrinterDetails { PrinterName = "Printer-Bill", DisplayPrinterName = "Printer-Bill", BWItemId = itemId, ColorItemId = itemId, DuplexItemId = itemId, AddToBill = true, Selected = true, Active = true });
+
+            PrinterJob job = PrinterJobBO.GetObjectFromPrintingJob(new GarriVan.Job { JobId = 7, PrinterName = "Printer-Bill", JobStatus = (int)Printer.JOBSTATUS.Printed, NoOfPages = 3, SubmittedDate = DateTime.Now });
+            job.CustomerId = customerId;
+            Assert.Equal(CProcessingStatus.Status.Success, PrinterJobBO.insert(job).ProcessingStatus);
+            int billedCustomer = 0;
+            PrinterJobBO.InvoiceUpdated += id => billedCustomer = id;
+            try
+            {
+                Assert.Equal(CProcessingStatus.Status.Success, PrinterJobBO.updateWithInvoice(job, "PrinterJobId = " + job.PrinterJobId).ProcessingStatus);
+            }
+            finally
+            {
+                PrinterJobBO.ReleaseInvoiceUpdatedHandler();
+            }
+            Assert.Equal(customerId, billedCustomer);
+            DataTable jobs = PrinterJobBO.GetPrinterJobs("tPrinterJob.PrinterJobId = " + job.PrinterJobId);
+            Assert.Equal(6.0, Convert.ToDouble(jobs.Rows[0]["Price"]) * 3);
+            Assert.Equal("Printed", jobs.Rows[0]["StatusString"]);
+        }
+    }
+}
