@@ -17,7 +17,7 @@ namespace CCMDAL
         public const string TableName = "tCustomerLogin";
         public const string Column_CustomerLoginId = "CustomerLoginId";
         private static readonly string[] COLUMNS = { "CustomerId", "UserId", "Pwd", "Active", "SubmitDt", "PwdReset", "SecretQuestion", "SecretAnswer",
-                                                     "UpdateDatetime", "FirstTimeUpdate", "LiveCustomerID", "IsEmailSend", "LoginType" };
+                                                     "UpdateDatetime", "FirstTimeUpdate", "LiveCustomerID", "IsEmailSend", "LoginType", "UserGUID" };
         #endregion
 
         #region Query Constants
@@ -232,6 +232,8 @@ namespace CCMDAL
                 xiCustomerLogin.LiveCustomerID = (int)CDBUtils.convertDBTo(xidrRow["LiveCustomerID"], CDBUtils.DataType.Integer);
                 xiCustomerLogin.IsEmailSend = (bool)CDBUtils.convertDBTo(xidrRow["IsEmailSend"], CDBUtils.DataType.Boolean);
                 xiCustomerLogin.LoginType = (int)CDBUtils.convertDBTo(xidrRow["LoginType"], CDBUtils.DataType.Integer);
+                if (xidrRow.Table.Columns.Contains("UserGUID"))
+                    xiCustomerLogin.UserGUID = (string)CDBUtils.convertDBTo(xidrRow["UserGUID"], CDBUtils.DataType.String);
             }
             catch (Exception lException)
             {
@@ -245,7 +247,7 @@ namespace CCMDAL
         {
             return new object[] { xiCustomerLogin.CustomerId, xiCustomerLogin.LoginId, xiCustomerLogin.Pwd, xiCustomerLogin.Active, xiCustomerLogin.SubmitDt,
                 xiCustomerLogin.PwdReset, xiCustomerLogin.SecretQuestion, xiCustomerLogin.SecretAnswer, xiCustomerLogin.UpdateDatetime,
-                xiCustomerLogin.FirstTimeUpdate, xiCustomerLogin.LiveCustomerID, xiCustomerLogin.IsEmailSend, xiCustomerLogin.LoginType };
+                xiCustomerLogin.FirstTimeUpdate, xiCustomerLogin.LiveCustomerID, xiCustomerLogin.IsEmailSend, xiCustomerLogin.LoginType, xiCustomerLogin.UserGUID };
         }
         #endregion
     }

@@ -193,6 +193,11 @@ namespace CCMEntities
             }
         }
 
+        /// <summary>
+        /// Names the customer's photo files.
+        /// </summary>
+        public string UserGUID { get; set; }
+
         public bool IsEmailSend
         {
             get { return m_isEmailSend; }

@@ -131,7 +131,7 @@ namespace CCMUI
                         GaldaRio.CProcessingStatus status = CustomerBO.update(entity, whereClause, fieldsToModify);
                         if (status.ProcessingStatus == GaldaRio.CProcessingStatus.Status.OK)
                         {
-                            CustomerLogin login = new CustomerLogin();
+                            CCMEntities.CustomerLoginEntity login = new CCMEntities.CustomerLoginEntity();
                             DataSet set2 = null;
                             CustomerLoginBO.selectEntities(whereClause, out set2);
                             if (entities != null)

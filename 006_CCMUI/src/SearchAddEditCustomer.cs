@@ -690,7 +690,7 @@ namespace CCMUI
                     checkboxBlockCustomer.Checked = false;
                 }
 
-                CCMBusiness.CustomerLogin CustomerLoginObject = new CCMBusiness.CustomerLogin();
+                CCMEntities.CustomerLoginEntity CustomerLoginObject = new CCMEntities.CustomerLoginEntity();
                 string condition = string.Format("{0}={1}", "CustomerId", this.CustomerID);
 
                 processingStatus = CCMBusiness.CustomerLoginBO.selectEntity(condition, CustomerLoginObject);
@@ -1355,7 +1355,7 @@ namespace CCMUI
             if (!returnvalue)
             {
                 Customer customerObj = new Customer();
-                CCMBusiness.CustomerLogin LoginObj = new CCMBusiness.CustomerLogin();
+                CCMEntities.CustomerLoginEntity LoginObj = new CCMEntities.CustomerLoginEntity();
                 // Matches a login either by user id or, only when xiLiveCustomerID is above 0, by
                 // LiveCustomerID. A zero or negative live id therefore can never match by id.
                 string conditionLogin = string.Format("{0} = {1} OR ({2} = {3} AND {2} > 0 )", "UserId",
@@ -2413,7 +2413,7 @@ namespace CCMUI
             bool successSaving = false;
             try
             {
-                CCMBusiness.CustomerLogin login = new CCMBusiness.CustomerLogin();
+                CCMEntities.CustomerLoginEntity login = new CCMEntities.CustomerLoginEntity();
                 if (isNewUser)
                 {
                     string guid = CCMBusiness.CustomerLoginBO.CreateUserGUID();
