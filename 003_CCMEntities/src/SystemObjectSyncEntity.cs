@@ -25,6 +25,18 @@ namespace CCMEntities
         private bool m_bActive;
         private DateTime m_dtSumitDt;
 
+        /// <summary>
+        /// The sync requests queued when a customer is edited (tSystemObjectType ids): the pending
+        /// new-customer request, the edit of a registered or a walk-in customer, and the photos.
+        /// </summary>
+        public enum EditServiceRequestID
+        {
+            SendRegisteredClientData_IronRequest = 101,
+            SendNonRegisteredClientImages_IronRequest = 103,
+            SendNonRegisteredClientData_IronRequest = 107,
+            SendCustomerSynchronizationData_IronRequest = 110
+        }
+
         [XmlElement("SystemObjectSyncID")]
         public int SystemObjectSyncID
         {
