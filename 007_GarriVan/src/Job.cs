@@ -3,8 +3,9 @@ using System;
 namespace GarriVan
 {
     /// <summary>
-    /// One job read from a printer queue. ChangeReason holds the printer change flags that brought
-    /// a new job in, and -1 for a job already seen; ErrorMessage is set when the queue could not be read.
+    /// One job read from a printer queue or reported by a change notification. ChangeReason holds
+    /// the printer change flags of the notification (-1 for a job read from the queue); ErrorMessage
+    /// is set when the notification could not be read.
     /// </summary>
     public class Job
     {
@@ -18,6 +19,10 @@ namespace GarriVan
         private int noOfPages;
         private int noOfPagesPrinted;
         private DateTime submittedDate = DateTime.MinValue;
+        private int copies = 1;
+        private bool color;
+        private bool duplex;
+        private bool bw;
         private int changeReason = -1;
         private string errorMessage = string.Empty;
 
@@ -85,6 +90,33 @@ namespace GarriVan
         {
             get { return submittedDate; }
             set { submittedDate = value; }
+        }
+
+        /// <summary>
+        /// Copies, color and duplex come from the job's DEVMODE; BW is set when that names monochrome.
+        /// </summary>
+        public int Copies
+        {
+            get { return copies; }
+            set { copies = value; }
+        }
+
+        public bool Color
+        {
+            get { return color; }
+            set { color = value; }
+        }
+
+        public bool Duplex
+        {
+            get { return duplex; }
+            set { duplex = value; }
+        }
+
+        public bool BW
+        {
+            get { return bw; }
+            set { bw = value; }
         }
 
         public int ChangeReason
