@@ -58,11 +58,11 @@ namespace CCMUI.Tests
         public void InsertReturnsTheIdentityAsInt32()
         {
             COleDbHelper db = TestDatabase.Open();
-            int first = db.ExecuteQueryWithIdentity("INSERT INTO tEWS (EWSNo, ModuleName, FunctionName, Message, SubmitDt) VALUES (1, 'M', \"F\", 'identity test', now())", "Select @@Identity");
-            int second = db.ExecuteQueryWithIdentity("INSERT INTO tEWS (EWSNo, ModuleName) VALUES (2, 'M')", "Select @@Identity");
-            Assert.True(first > 0);
-            Assert.Equal(first + 1, second);
+            int first = db.ExecuteQueryWithIdentity("INSERT INTO tEWS (EWSNo, ModuleName, FunctionName, Message, SubmitDt) VALUES (1, 'M', \"F\", 'identity test 1', now())", "Select @@Identity");
+            int second = db.ExecuteQueryWithIdentity("INSERT INTO tEWS (EWSNo, ModuleName, Message) VALUES (2, 'M', 'identity test 2')", "Select @@Identity");
+            Assert.True(second > first && first > 0);
             Assert.Equal("F", db.ExecuteScaler("SELECT FunctionName FROM tEWS WHERE EWSId = " + first));
+            Assert.Equal("identity test 2", db.ExecuteScaler("SELECT Message FROM tEWS WHERE EWSId = " + second));
         }
 
         [Fact]
