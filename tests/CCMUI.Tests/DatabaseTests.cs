@@ -5,6 +5,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using GaldaRio.Data;
+using GaldaRio.DataType;
 using Xunit;
 
 namespace CCMUI.Tests
@@ -66,20 +67,21 @@ namespace CCMUI.Tests
         }
 
         [Fact]
-        public void CultureDatesAreStoredAsDatesAndFoundByJetDateLiterals()
+        public void CultureDatesAndNumbersAreStoredAsJetReadsThemAndFoundByDateLiterals()
         {
             COleDbHelper db = TestDatabase.Open();
             var when = new DateTime(2026, 3, 4, 13, 5, 6);
             TestDatabase.InCulture("de-DE", () =>
             {
-                db.ExecuteQuery("INSERT INTO tCloseCafeClient (UserId, CloseTime, TerminalName, Active) VALUES (-7, '" + when + "', 'PC-culture', True)");
-                DataTable found = db.ExecuteDataTable("SELECT CloseTime, Active FROM tCloseCafeClient WHERE CloseTime BETWEEN #03/04/2026# AND #03/04/2026 23:59:59# AND TerminalName = 'pc-CULTURE'");
+                db.ExecuteQuery("INSERT INTO tInvoice (InvoiceDate, InvoiceNumber, TotalAmount, Active) VALUES (" + CDBUtils.convertDateToDBString(when) + ", 'culture', " + CDBUtils.convertDoubleToDBString(12.5) + ", True)");
+                DataTable found = db.ExecuteDataTable("SELECT InvoiceDate, TotalAmount, Active FROM tInvoice WHERE InvoiceDate BETWEEN #" + StringUtils.DateToString(when) + "# AND #" + StringUtils.DateToString(when) + " 23:59:59# AND InvoiceNumber = 'CULTURE'");
                 Assert.Equal(1, found.Rows.Count);
-                Assert.Equal(typeof(DateTime), found.Columns["CloseTime"].DataType);
+                Assert.Equal(typeof(DateTime), found.Columns["InvoiceDate"].DataType);
                 Assert.Equal(typeof(bool), found.Columns["Active"].DataType);
-                Assert.Equal(when, found.Rows[0]["CloseTime"]);
+                Assert.Equal(when, found.Rows[0]["InvoiceDate"]);
+                Assert.Equal(12.5, found.Rows[0]["TotalAmount"]);
                 Assert.Equal(true, found.Rows[0]["Active"]);
-                Assert.Equal("04.03.2026 13:05", db.ExecuteScaler("SELECT Format$(CloseTime, \"dd/mm/yyyy hh:nn\") FROM tCloseCafeClient WHERE UserId = -7"));
+                Assert.Equal("04.03.2026 13:05", db.ExecuteScaler("SELECT Format$(InvoiceDate, \"dd/mm/yyyy hh:nn\") FROM tInvoice WHERE InvoiceNumber = 'culture'"));
             });
         }
 
