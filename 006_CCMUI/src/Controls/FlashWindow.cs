@@ -22,7 +22,7 @@ namespace CCMUI
             public uint dwTimeout;
         }
 
-        [DllImport("user32.dll")]
+        [DllImport("user32")]
         [return: MarshalAs(UnmanagedType.Bool)]
         private static extern bool FlashWindowEx(ref FLASHWINFO pwfi);
 
