@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using GaldaRio.DataType;
 using CCMEntities;
-using CCMBusiness.DataAccessLayer;
 using Microsoft.Reporting.WinForms;
 using CCMBusiness;
 using GaldaRio.Data;

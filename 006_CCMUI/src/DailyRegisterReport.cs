@@ -12,7 +12,6 @@ using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
 using GaldaRio;
-using GaldaRio.BusinessObject;
 using Microsoft.Reporting.WinForms;
 
 namespace CCMUI

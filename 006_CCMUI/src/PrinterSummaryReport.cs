@@ -5,7 +5,6 @@ using CCMBusiness;
 using GaldaRio.DataType;
 using GaldaRio;
 using GaldaRio.Data;
-using CCMUI.CCMUIException;
 using CCMUI.UILibrary;
 using System.Reflection;
 using Microsoft.Reporting.WinForms;

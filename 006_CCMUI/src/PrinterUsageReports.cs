@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
 using GaldaRio.DataType;
-using GaldaRio.Interface;
 using Microsoft.Reporting.WinForms;
 using CCMBusiness;
 using CCMUI.UILibrary;

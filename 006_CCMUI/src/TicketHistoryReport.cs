@@ -10,7 +10,6 @@ using GaldaRio.DataType;
 using GaldaRio.Data;
 using Microsoft.Reporting.WinForms;
 using System.Reflection;
-using CCMUI.CCMExceptionHandler;
 using CCMUI.CCMDataSet;
 
 namespace CCMUI
