@@ -349,7 +349,7 @@ namespace CCMUI
                             // file for reading while this handle is held.
                             fsImgOne = new FileStream(photoPath + custphotourl, FileMode.Open, FileAccess.Read, FileShare.Read);
                             int inFileSize = (int)fsImgOne.Length;
-                            decStreamImgOne = Crypto.DecryptFile(photoPath + custphotourl);
+                            decStreamImgOne = (CryptoStream)Crypto.DecryptFile(photoPath + custphotourl);
                             Image imgImgOne = new Bitmap(decStreamImgOne);
                             int height = (imgHeight < imgImgOne.Height) ? imgHeight : imgImgOne.Height;
                             int width = (imgWidth < imgImgOne.Width) ? imgWidth : imgImgOne.Width;
@@ -393,7 +393,7 @@ namespace CCMUI
                         {
                             fsImgTwo = new FileStream(photoPath + cardphotourl, FileMode.Open, FileAccess.Read, FileShare.Read);
                             int inFileSize = (int)fsImgTwo.Length;
-                            decStreamImgTwo = Crypto.DecryptFile(photoPath + cardphotourl);
+                            decStreamImgTwo = (CryptoStream)Crypto.DecryptFile(photoPath + cardphotourl);
                             Image imgImgTwo = new Bitmap(decStreamImgTwo);
                             int height = (imgHeight < imgImgTwo.Height) ? imgHeight : imgImgTwo.Height;
                             int width = (imgWidth < imgImgTwo.Width) ? imgWidth : imgImgTwo.Width;

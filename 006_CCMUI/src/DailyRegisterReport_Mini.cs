@@ -174,7 +174,7 @@ namespace CCMUI
             // date literal. It builds, for example, "DateValue(tInvoice.InvoiceDate) = #<date>#".
             fliterString.Append(string.Format("{0} = {1}", "DateValue(tInvoice.InvoiceDate)", "#" + selectedstatus + "#"));
 
-            pStatus = MCustomerBO.GetDailyRegisteredUSerData(fliterString.ToString(), ref objDataTable);
+            pStatus = MCustomerBO.GetDailyRegisteredUSerData(fliterString.ToString(), out objDataTable);
 
             if (pStatus.ProcessingStatus == CProcessingStatus.Status.Success && objDataTable != null && objDataTable.Rows.Count > 0)
             {

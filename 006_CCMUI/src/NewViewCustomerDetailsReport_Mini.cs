@@ -196,7 +196,7 @@ namespace CCMUI
             objFilterConditions.Append(" And " + string.Format("{0} Like '%{1}%'", CCMDataBaseConstants.TCUSTOMER + "." + CCMDataBaseConstants.TCUSTOMER_NAME, custName));
             // The sort clause is appended to the filter text, so it must stay last.
             objFilterConditions.Append(" order by CustomerName Asc");
-            objProcessingStatus = MCustomerBO.GetCustomerDetails(objFilterConditions.ToString(), ref objListDataTable);
+            objProcessingStatus = MCustomerBO.GetCustomerDetails(objFilterConditions.ToString(), out objListDataTable);
            
             // A failed query and an empty result both show the no-records label instead of the
             // viewer.

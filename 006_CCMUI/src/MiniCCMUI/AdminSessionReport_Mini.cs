@@ -141,7 +141,7 @@ namespace CCMUI.MiniCCMUI
             sbCondition.Append(string.Format("{0} = {1}", "DateValue(tCloseCafeClient.SubmitDt)", "#" + dtShowDate + "# And "));
             sbCondition.Append(string.Format("{0} = {1}", "tCloseCafeClient.Active", true));
                         
-            ProcessingStatusObject = MSessionIDBO.GetDataForAdminSessionReport(sbCondition.ToString(), ref dt);
+            ProcessingStatusObject = MSessionIDBO.GetDataForAdminSessionReport(sbCondition.ToString(), out dt);
             if (ProcessingStatusObject.ProcessingStatus == GaldaRio.CProcessingStatus.Status.ProcessingSuccessful && dt != null && dt.Rows.Count > 0)
             {
                 objDataSet.AdminSessionReport.Merge(dt);

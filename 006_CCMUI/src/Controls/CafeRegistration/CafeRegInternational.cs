@@ -405,7 +405,7 @@ namespace CCMUI.Controls.CafeRegistration
             }
             else
             {
-                CafeKeyActivationBO.GetAllCountry(ref objList);
+                CafeKeyActivationBO.GetAllCountry(out objList);
             }
 
             if (objList != null && objList.Tables.Count > 0)
