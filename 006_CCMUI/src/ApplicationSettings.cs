@@ -635,7 +635,7 @@ namespace CCMUI
         {
             DataTable dataTable = new DataTable();
             string[] columns = new string[] { AdditionalSettingBO.ENABLEPULSEBASEMEMBERSHIP, AdditionalSettingBO.CONFIGPULSEMINUTES };
-            CProcessingStatus processState = CCMBusiness.AdditionalSettingBO.GetAdditionalSettingCount(ref dataTable, columns);
+            CProcessingStatus processState = CCMBusiness.AdditionalSettingBO.GetAdditionalSettingCount(out dataTable, columns);
             if (processState.ProcessingStatus == CProcessingStatus.Status.Success)
             {
                 if (dataTable != null && dataTable.Rows.Count > 0)
