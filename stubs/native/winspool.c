@@ -4,7 +4,7 @@
  * beside this library. Each sub-folder is a printer ("Stand-in Printer" is made when there is none).
  * Feeding a job: drop any file into a printer's folder. Its first lines may set the job's fields
  * (Document=, Machine=, User=, Pages=, Copies=, Color=1, Duplex=1); otherwise the document is the file name, the
- * machine this one and the pages the form feeds + 1. The spooler takes it in as job file "<id>.<status>.job", the
+ * machine this one and the pages the form feeds + 1. Once the file is a second old, the spooler takes it in as job file "<id>.<status>.job", the
  * status being the JOB_STATUS bits, so a user pauses a job by renaming "<id>.0.job" to "<id>.1.job", releases it by
  * renaming it back and deletes it by deleting the file. In a printer folder holding a file ".hold", jobs arrive
  * paused (they wait for release). A job that is not paused prints once it is CCM_SPOOL_HOLD_MS (default 3000) ms
@@ -256,7 +256,12 @@ static int scan_queue(const printer *p, job *jobs, int max)
         if (e->d_name[0] == '.')
             continue;
         snprintf(path, sizeof path, "%s/%s", p->dir, e->d_name);
-        if (stat(path, &st) != 0 || !S_ISREG(st.st_mode) || !(f = fopen(path, "r")))
+        if (stat(path, &st) != 0 || !S_ISREG(st.st_mode))
+            continue;
+        /* A dropped file still being written (changed in the last second) is taken in at a later look. */
+        if (!is_job_file(e->d_name, &id, &status) && now - (st.st_mtim.tv_sec * 1000L + st.st_mtim.tv_nsec / 1000000) < 1000)
+            continue;
+        if (!(f = fopen(path, "r")))
             continue;
         memset(&j, 0, sizeof j);
         if (is_job_file(e->d_name, &id, &status)) {
