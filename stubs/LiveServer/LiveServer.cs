@@ -141,8 +141,9 @@ namespace CCMLiveServer
                 case "GetUrlWhiteList":
                     return GetUrlWhiteList();
                 case "LiveUpdate":
-                    // It holds no newer build of the server, and no service is switched on by it.
-                    return Json("Status", "Success", "LiveUpdateUrl", "", "ServiceFlag", "0", "URLTrackingStatus", "", "CafeRevenueStatus", "",
+                    // It holds no newer build of the server. ServiceFlag names the services it takes (user data,
+                    // system matrix, EWS, finance, SMS: 0x1F); it takes revenue ("Y") but no URL tracking ("N").
+                    return Json("Status", "Success", "LiveUpdateUrl", "", "ServiceFlag", "31", "URLTrackingStatus", "N", "CafeRevenueStatus", "Y",
                                 "ServerServiceUrl", "", "ClientServiceUrl", "");
                 case "CheckClientLiveUpdate":
                     // It holds no newer client build or cookies configuration: the versions sent are the current ones.
