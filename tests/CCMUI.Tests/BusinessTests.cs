@@ -181,5 +181,25 @@ namespace CCMUI.Tests
             Assert.Equal(6.0, Convert.ToDouble(jobs.Rows[0]["Price"]) * 3);
             Assert.Equal("Printed", jobs.Rows[0]["StatusString"]);
         }
+
+        [Fact]
+        public void FeatureUseIsCountedInTheIniFileAndClearedAfterTheReport()
+        {
+            string iniPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ccm-matrix-" + Guid.NewGuid().ToString("N") + ".ini");
+            CCMBusiness.IniFile.IniFileBO.InIFilePath = iniPath;
+            new CCMBusiness.IniFile.IniFileBO().IniWriteValue("Info", "CafeCode", "C1");
+            CCMBusiness.SystemMatrixBO.SystemMatrixBO matrix = new CCMBusiness.SystemMatrixBO.SystemMatrixBO();
+            matrix.SystemMatrixWriter("275");
+            matrix.SystemMatrixWriter("275");
+            matrix.ResolutionSystemMatrixWriter("155", "1024x768");
+
+            string report;
+            Assert.Equal(CProcessingStatus.Status.Success, CCMBusiness.SystemMatrixBO.SystemMatrixBO.ReadInISystemMatrix(out report).ProcessingStatus);
+            Assert.Equal(new[] { "155=1024x768", "275=2" }, report.Split(',').OrderBy(pair => pair).ToArray());
+
+            CCMBusiness.SystemMatrixBO.SystemMatrixBO.ClearSystemMatrixSection();
+            Assert.Equal(CProcessingStatus.Status.Failed, CCMBusiness.SystemMatrixBO.SystemMatrixBO.ReadInISystemMatrix(out report).ProcessingStatus);
+            Assert.Equal("C1", new CCMBusiness.IniFile.IniFileBO().IniReadValue("Info", "CafeCode"));
+        }
     }
 }

@@ -82,7 +82,7 @@ namespace CCMBusiness.SystemMatrixBO
             {
                 if (File.Exists(IniFileBO.InIFilePath))
                 {
-                    File.WriteAllLines(IniFileBO.InIFilePath, SectionLines(true).ToArray(), Encoding.Default);
+                    File.WriteAllLines(IniFileBO.InIFilePath, SectionLines(true).ToArray(), new UTF8Encoding(false));
                 }
             }
             catch (Exception ex)
