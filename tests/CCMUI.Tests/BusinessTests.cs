@@ -201,5 +201,20 @@ namespace CCMUI.Tests
             Assert.Equal(CProcessingStatus.Status.Failed, CCMBusiness.SystemMatrixBO.SystemMatrixBO.ReadInISystemMatrix(out report).ProcessingStatus);
             Assert.Equal("C1", new CCMBusiness.IniFile.IniFileBO().IniReadValue("Info", "CafeCode"));
         }
+
+        [Fact]
+        public void VisitedSitesOfASessionAreCountedIntoTheTop20()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ccm-urls-" + Guid.NewGuid().ToString("N"));
+            string terminalFolder = System.IO.Path.Combine(folder, "T1");
+            System.IO.Directory.CreateDirectory(terminalFolder);
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(terminalFolder, "1_A_10.csv"), new[] { "a.example,10:00", "b.example,10:01", "a.example,10:02" });
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(terminalFolder, "2_B_11.csv"), new[] { "b.example,11:00", "b.example,11:05" });
+
+            URLTrackingBO.CalCulateTop20Sites(terminalFolder, "1_A_10.csv", folder);
+            URLTrackingBO.CalCulateTop20Sites(terminalFolder, "2_B_11.csv", folder);
+
+            Assert.Equal(new[] { "b.example,3", "a.example,2" }, System.IO.File.ReadAllLines(System.IO.Path.Combine(folder, "Top20Sites.csv")));
+        }
     }
 }
