@@ -412,7 +412,7 @@ namespace CCMUI
 		{
 			try
 			{
-				ItemStatus itemStatus = ServerApplicationSessionBO.UpdateUserLoginTracking(logoutTrackingId);
+				CProcessingStatus itemStatus = ServerApplicationSessionBO.UpdateUserLoginTracking(logoutTrackingId);
 				// The server is stopped only when the logout record was saved. The CSM processes
 				// below are killed either way.
 				if (itemStatus.ProcessingStatus == CProcessingStatus.Status.SavedSuccessfully)

@@ -14,7 +14,6 @@ using Zalrodex.Business.C2R;
 using GaldaRio;
 using GaldaRio.DataType;
 using CCMUI.UILibrary;
-using CCMConstant= CCMBusiness.CCMConstant;
 using ServerApplicationSessionBO = CCMBusiness.ServerApplicationSessionBO;
 using EWSBO = CCMBusiness.EWSBO;
 using System.ComponentModel;
