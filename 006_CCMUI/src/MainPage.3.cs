@@ -20,7 +20,6 @@ using CCMBusiness.SystemSecurity;
 using CCMBusiness.NoticeBoard;
 using CCMBusiness.CCMAppToolBO;
 using CCMBusiness.DatabaseBackup;
-using CCMBusiness.ServerApplicationSession;
 using CCMBusiness.ServerLicense;
 using CCMBusiness.UrlBlocking;
 using CCMBusiness.ServiceMonitor;
