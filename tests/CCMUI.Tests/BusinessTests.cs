@@ -150,6 +150,11 @@ namespace CCMUI.Tests
             Assert.Equal(plan.CustomerRatePlanId, read.CustomerRatePlanId);
             Assert.Equal(600, read.TotalMinuteGranted);
             Assert.Equal(DateTime.Today.AddDays(30), read.DateOfExpiry);
+
+            DataTable report;
+            CustomerBO.GetPrePaidMemberListDataReport(string.Format("tc.Active = True AND DateValue(tcp.SubmitDt) BETWEEN #{0}# AND #{0}# AND tc.CustomerId = {1} ORDER BY tcp.SubmitDt DESC",
+                GaldaRio.DataType.StringUtils.DateToString(DateTime.Today), customerId), out report);
+            Assert.Equal("Ten hours", Assert.Single(report.Rows.Cast<DataRow>())["PlanName"]);
         }
 
         [Fact]

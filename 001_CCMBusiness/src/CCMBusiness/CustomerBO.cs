@@ -30,7 +30,7 @@ namespace CCMBusiness
 
         private const string QUERY_CUSTOMERLIST = "SELECT tCustomer.CustomerId, tCustomer.CustomerName FROM tCustomer INNER JOIN tCustomerLogin ON tCustomer.CustomerId = tCustomerLogin.CustomerId WHERE ";
         private const string QUERY_PREPAIDMEMBERLIST = "SELECT tc.CustomerId, tc.CustomerName, tcp.CustomerRatePlanId, tcp.PlanName, tcp.Price AS AmountPaid, tcp.SubmitDt, tcp.DateOfExpiry, " +
-            "tcp.DateOfExpiry AS ValidityDate, tcp.MinuteCarryForward AS CarryForwardTime, tcp.TotalMinuteGranted AS TotalTime, tcp.TotalMinutesConsumed " +
+            "tcp.DateOfExpiry AS ValidityDate, tcp.ExpiryDays, tcp.MinuteCarryForward AS CarryForwardTime, tcp.TotalMinuteGranted AS TotalTime, tcp.TotalMinutesConsumed " +
             "FROM (tCustomer AS tc INNER JOIN tCustomerPlan AS tcp ON tc.CustomerId = tcp.CustomerId) LEFT JOIN tMMemberRatePlan AS mrp ON tcp.MemberRatePlanId = mrp.MemberRatePlanId WHERE ";
         private const string QUERY_PREPAIDMEMBERHISTORY = "SELECT cs.CustomerSessionId, cs.FromDt, cs.ToDt, rp.Minutes, cp.PlanName, cp.TotalMinuteGranted, cp.TotalMinutesConsumed, cp.DateOfExpiry " +
             "FROM ((SELECT * FROM tCustomerSession WHERE {0}) AS cs INNER JOIN tCustomerSessionRatePlan AS rp ON cs.CustomerSessionId = rp.CustomerSessionId) " +
