@@ -14,8 +14,8 @@ using CCMBusiness.IniFile;
 namespace CCMBusiness
 {
     /// <summary>
-    /// Terminals of the cafe (tTerminal) over TerminalDAL, the terminals connected to the server and
-    /// the status changes shown on the terminal screens.
+    /// Terminals of the cafe (tTerminal) over TerminalDAL and the status changes shown on the
+    /// terminal screens.
     /// </summary>
     public static class TerminalBO
     {
@@ -88,8 +88,6 @@ namespace CCMBusiness
         /// Terminal names and cafe codes already configured (INI CafeCodeConfigList/CafeCodeConfigItem).
         /// </summary>
         public static List<string> ConfigList = null;
-
-        private static readonly List<string> connectedTerminals = new List<string>();
 
         #region Data
         public static CProcessingStatus insert(TerminalEntity xiTerminal)
@@ -171,44 +169,25 @@ namespace CCMBusiness
         }
         #endregion
 
-        #region Connected terminals and screens
+        #region Screens
         /// <summary>
-        /// Tells the screens that a terminal changed its status. A terminal that reports a status
-        /// counts as connected until it is switched off.
+        /// Tells the screens that a terminal changed its status.
         /// </summary>
         public static void ChangeTerminalStatusOnUI(string xiTerminalName, TerminalStatus xiTerminalStatus, string xiCommand, string xiVersion)
         {
-            if (string.IsNullOrEmpty(xiTerminalName))
-            {
-                return;
-            }
-            lock (connectedTerminals)
-            {
-                if (xiTerminalStatus == TerminalStatus.SwitchedOff)
-                {
-                    connectedTerminals.Remove(xiTerminalName.ToUpper());
-                }
-                else if (!connectedTerminals.Contains(xiTerminalName.ToUpper()))
-                {
-                    connectedTerminals.Add(xiTerminalName.ToUpper());
-                }
-            }
             TerminalStatusChangedHandler handler = TerminalStatusChanged;
-            if (handler != null)
+            if (handler != null && !string.IsNullOrEmpty(xiTerminalName))
             {
                 handler(xiTerminalName, xiTerminalStatus, xiCommand, xiVersion);
             }
         }
 
+        /// <summary>
+        /// A terminal shown as switched off: the server drops its connection to it.
+        /// </summary>
         public static void DeleteTerminalFromConnectedList(string xiTerminalName)
         {
-            lock (connectedTerminals)
-            {
-                if (xiTerminalName != null)
-                {
-                    connectedTerminals.Remove(xiTerminalName.ToUpper());
-                }
-            }
+            CCMCommunication.CommunicationProcessing.GetObject().CloseClient(xiTerminalName);
         }
 
         public static void UnRegisterEvents()
