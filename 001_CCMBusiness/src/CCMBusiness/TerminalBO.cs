@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 
 using GaldaRio;
-using GaldaRio.Data;
 using GaldaRio.DataType;
 
 using CCMDAL;
@@ -149,16 +147,10 @@ namespace CCMBusiness
             int terminalType = int.MinValue;
             try
             {
-                new COleDbHelper();
-                using (OleDbCommand command = new OleDbCommand(QUERY_TERMINALTYPE, COleDbHelper.m_oOleDbConn))
+                DataTable table = BOCommand.Select(QUERY_TERMINALTYPE, xiTerminalName ?? string.Empty, true);
+                if (table.Rows.Count > 0 && table.Rows[0][0] != DBNull.Value)
                 {
-                    command.Parameters.AddWithValue("TerminalName", xiTerminalName ?? string.Empty);
-                    command.Parameters.AddWithValue("Active", true);
-                    object value = command.ExecuteScalar();
-                    if (value != null && value != DBNull.Value)
-                    {
-                        terminalType = Convert.ToInt32(value);
-                    }
+                    terminalType = Convert.ToInt32(table.Rows[0][0]);
                 }
             }
             catch (Exception ex)
