@@ -79,6 +79,15 @@ namespace CCMUI.Tests
                 Assert.Equal("PC-HAND", changed);
                 Assert.Equal(TerminalBO.TerminalStatus.Idle, status);
                 Assert.Equal(1, TerminalBO.GetTerminals("PC-HAND").Rows.Count);
+
+                string duplicate = null;
+                TerminalBO.DuplicateTerminalFoundHandler onDuplicate = name => duplicate = name;
+                TerminalBO.DuplicateTerminalFound += onDuplicate;
+                HandshakeBO.ChangeTerminalStatus(new SerializeHandshake { TerminalName = "PC-HAND", IPAddress = "127.0.0.1", MACAddress = "AA", VersionNumber = "4.1", CustomerId = int.MinValue });
+                Assert.Null(duplicate);
+                HandshakeBO.ChangeTerminalStatus(new SerializeHandshake { TerminalName = "PC-HAND", IPAddress = "127.0.0.2", MACAddress = "BB", VersionNumber = "4.1", CustomerId = int.MinValue });
+                TerminalBO.DuplicateTerminalFound -= onDuplicate;
+                Assert.Equal("PC-HAND", duplicate);
             }
             finally
             {

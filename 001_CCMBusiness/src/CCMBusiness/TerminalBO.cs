@@ -103,9 +103,23 @@ namespace CCMBusiness
             return status;
         }
 
+        /// <summary>
+        /// Stores the terminal; a terminal name that reports from another network card than the
+        /// one stored is another PC under the same name, which the screens are told of.
+        /// </summary>
         public static CProcessingStatus update(TerminalEntity xiTerminal)
         {
-            return TerminalDAL.Update(xiTerminal);
+            DataTable stored;
+            TerminalDAL.SelectEntities(string.Format("{0} = {1}", Column_TerminalId, xiTerminal.TerminalId), out stored, TerminalDAL.Column_MACAddress);
+            string storedMac = (stored != null && stored.Rows.Count > 0) ? StringUtils.objectToString(stored.Rows[0][0]) : string.Empty;
+            CProcessingStatus status = TerminalDAL.Update(xiTerminal);
+            DuplicateTerminalFoundHandler handler = DuplicateTerminalFound;
+            if (handler != null && !string.IsNullOrEmpty(storedMac) && !string.IsNullOrEmpty(xiTerminal.MACAddress)
+                && string.Compare(storedMac, xiTerminal.MACAddress, true) != 0)
+            {
+                handler(xiTerminal.TerminalName);
+            }
+            return status;
         }
 
         public static CProcessingStatus updateTerminalType(int xiTerminalTypeValue, int xiTerminalId)
