@@ -230,5 +230,18 @@ namespace CCMUI.Tests
 
             Assert.Equal(new[] { "b.example,3", "a.example,2" }, System.IO.File.ReadAllLines(System.IO.Path.Combine(folder, "Top20Sites.csv")));
         }
+
+        [Fact]
+        public void ServerShutdownEndsTheSessionRowItsStartOpened()
+        {
+            GaldaRio.Data.COleDbHelper db = TestDatabase.Open();
+            ServerApplicationSessionBO.UpdateServerRunningTime();
+            object sessionId = Cache.GetFromCache("ServerApplicationSessionId");
+            Assert.NotNull(sessionId);
+            db.ExecuteQuery("UPDATE tServerApplicationSession SET EndTime = #01/01/2020# WHERE ServerApplicationSessionid = " + sessionId);
+
+            Assert.Equal(CProcessingStatus.Status.Success, ServerApplicationSessionBO.UpdateServerApplicationSession().ProcessingStatus);
+            Assert.Equal("0", db.ExecuteScaler("SELECT COUNT(1) FROM tServerApplicationSession WHERE EndTime < #01/01/2021# AND ServerApplicationSessionid = " + sessionId));
+        }
     }
 }

@@ -44,6 +44,11 @@ namespace CCMBusiness
     /// </summary>
     public class ServerApplicationSession
     {
+        public ServerApplicationSession()
+        {
+            ServerApplicationSessionid = int.MinValue;
+        }
+
         public int ServerApplicationSessionid { get; set; }
         public System.DateTime StartTime { get; set; }
         public System.DateTime EndTime { get; set; }
