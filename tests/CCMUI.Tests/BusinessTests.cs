@@ -243,5 +243,38 @@ namespace CCMUI.Tests
             Assert.Equal(CProcessingStatus.Status.Success, ServerApplicationSessionBO.UpdateServerApplicationSession().ProcessingStatus);
             Assert.Equal("0", db.ExecuteScaler("SELECT COUNT(1) FROM tServerApplicationSession WHERE EndTime < #01/01/2021# AND ServerApplicationSessionid = " + sessionId));
         }
+
+        [Fact]
+        public void WatchedPrinterRecordsAJobForTheCustomerAtItsTerminal()
+        {
+            int customerId = NewCustomer("Job Person", "jobperson", "pw", 1);
+            TerminalBO.insert(new TerminalEntity { TerminalName = "PC-PRINT", Active = true, SubmitDate = DateTime.Now });
+            Assert.False(TempSessionBO.CreateCustomerSesion(customerId, "PC-PRINT", false, 0));
+            string printer = TestSpooler.NewPrinter();
+            Assert.Contains(printer, PrinterJobBO.GetPrinterList().Cast<PrinterInfo>().Select(info => info.PrinterName));
+            PrinterDetailsBO.Insert(new PrinterDetails { PrinterName = printer, DisplayPrinterName = printer, Selected = true, Active = true });
+
+            PrinterJobBO.StartWatcher();
+            try
+            {
+                Assert.Contains(printer, PrinterJobBO.SelectedPrinterList.Cast<string>());
+                TestSpooler.Feed(printer, "report.txt", "Machine=\\\\PC-PRINT\nUser=guest\nPages=2\nbody");
+                DataTable jobs = null;
+                for (int wait = 0; wait < 240 && (jobs == null || jobs.Rows.Count == 0); wait++)
+                {
+                    Thread.Sleep(250);
+                    jobs = PrinterJobBO.GetPrinterJobs(string.Format("PrinterName = '{0}'", printer));
+                }
+                DataRow job = Assert.Single(jobs.Rows.Cast<DataRow>());
+                Assert.Equal("PC-PRINT", job["TerminalName"]);
+                Assert.Equal(customerId, Convert.ToInt32(job["CustomerId"]));
+                Assert.Equal(2, Convert.ToInt32(job["NoOfPages"]));
+                Assert.Equal("report.txt", job["DocumentName"]);
+            }
+            finally
+            {
+                PrinterJobBO.RemoveFromSelectedPrinterList(printer);
+            }
+        }
     }
 }

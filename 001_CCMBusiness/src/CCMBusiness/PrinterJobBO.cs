@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using System.Drawing.Printing;
 
 using GaldaRio;
 using GaldaRio.DataType;
@@ -56,16 +55,16 @@ namespace CCMBusiness
 
         #region Printers and watchers
         /// <summary>
-        /// The printers installed on this machine, or null when there is none.
+        /// The printers the spooler knows (local and connected), or null when there is none.
         /// </summary>
         public static ArrayList GetPrinterList()
         {
             ArrayList printers = new ArrayList();
             try
             {
-                foreach (string printerName in PrinterSettings.InstalledPrinters)
+                foreach (PRINTER_INFO_2 info in SpoolerPrinters())
                 {
-                    printers.Add(new PrinterInfo { PrinterName = printerName });
+                    printers.Add(new PrinterInfo { PrinterName = info.pPrinterName, DriverName = info.pDriverName ?? string.Empty, ServerName = info.pServerName ?? string.Empty });
                 }
             }
             catch (Exception ex)
@@ -76,17 +75,30 @@ namespace CCMBusiness
         }
 
         /// <summary>
-        /// The attributes stored for the printer in tPrinterDetails, int.MinValue when none are.
+        /// The spooler's attributes of the printer, int.MinValue when the spooler does not know it.
         /// </summary>
         public static int GetPrinterAttribute(string xiPrinterName)
         {
-            DataTable table;
-            PrinterDetailsBO.SelectEntities(string.Format("PrinterName = {0}", GaldaRio.Data.CDBUtils.convertTextToDBString(xiPrinterName)), out table, "Attributes");
-            if (table != null && table.Rows.Count > 0 && table.Rows[0][0] != DBNull.Value)
+            try
             {
-                return StringUtils.ObjectToInteger(table.Rows[0][0]);
+                foreach (PRINTER_INFO_2 info in SpoolerPrinters())
+                {
+                    if (string.Compare(info.pPrinterName, xiPrinterName, true) == 0)
+                    {
+                        return (int)info.Attributes;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.ErrorLog(typeof(PrinterJobBO).Name, "GetPrinterAttribute", ex.Message);
             }
             return int.MinValue;
+        }
+
+        private static PRINTER_INFO_2[] SpoolerPrinters()
+        {
+            return PrintAPI.enumPrinters(PrinterEnumFlags.PRINTER_ENUM_LOCAL | PrinterEnumFlags.PRINTER_ENUM_CONNECTIONS) ?? new PRINTER_INFO_2[0];
         }
 
         /// <summary>
@@ -171,14 +183,20 @@ namespace CCMBusiness
             printerJob.InvoiceDetailId = int.MinValue;
             printerJob.JobId = xiJob.JobId;
             printerJob.PrinterName = xiJob.PrinterName;
+            printerJob.TerminalName = xiJob.TerminalName;
+            printerJob.UserName = xiJob.UserName;
+            printerJob.DocumentName = xiJob.DocumentName ?? string.Empty;
             printerJob.JobStatus = xiJob.JobStatus;
-            printerJob.JobStatusString = StatusString(xiJob.JobStatus);
+            printerJob.JobStatusString = string.IsNullOrEmpty(xiJob.JobStatusString) ? StatusString(xiJob.JobStatus) : xiJob.JobStatusString;
             printerJob.PrintStatus = printerJob.JobStatusString;
             printerJob.NoOfPages = xiJob.NoOfPages;
-            printerJob.Copies = 1;
+            printerJob.NoOfPagesPrinted = xiJob.NoOfPagesPrinted;
+            printerJob.Copies = xiJob.Copies;
+            printerJob.Color = xiJob.Color;
+            printerJob.Duplex = xiJob.Duplex;
+            printerJob.BW = xiJob.BW;
             printerJob.SubmittedDate = xiJob.SubmittedDate;
             printerJob.ErrorMessage = xiJob.ErrorMessage;
-            printerJob.DocumentName = string.Empty;
             printerJob.Active = xiJob.JobStatus > 0 && (xiJob.JobStatus & (int)Printer.JOBSTATUS.Printed) == (int)Printer.JOBSTATUS.Printed;
             return printerJob;
         }
