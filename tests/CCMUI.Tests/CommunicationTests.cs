@@ -1,4 +1,3 @@
-using System.Configuration;
 using System;
 using System.IO;
 using System.Net;
@@ -16,7 +15,6 @@ using Xunit;
 
 namespace CCMUI.Tests
 {
-    [Collection("LiveServer")]
     public class LiveServiceTests
     {
         internal static int FreePort()
@@ -34,10 +32,11 @@ namespace CCMUI.Tests
         /// </summary>
         private static Task<string[]> ServeOnce(string xiAnswer)
         {
-            // the test configuration's LiveServerURL setting points every page at this listener
+            int port = FreePort();
             HttpListener listener = new HttpListener();
-            listener.Prefixes.Add(ConfigurationManager.AppSettings["LiveServerURL"]);
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
+            ServicesConfiguration.URL = ServicesConfiguration.ClientURL = "http://127.0.0.1:" + port + "/";
             return Task.Run(() =>
             {
                 HttpListenerContext context = listener.GetContext();
@@ -84,6 +83,7 @@ namespace CCMUI.Tests
         [Fact]
         public void AnUnreachableServiceIsAFailedCall()
         {
+            ServicesConfiguration.URL = "http://127.0.0.1:" + FreePort() + "/";
             string status;
             CProcessingStatus result = UserDataDetailsService.PasswordVerification(new PasswordVerificationParameter { LoginID = "guest" }, out status);
 
