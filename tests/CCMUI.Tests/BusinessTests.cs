@@ -276,5 +276,26 @@ namespace CCMUI.Tests
                 PrinterJobBO.RemoveFromSelectedPrinterList(printer);
             }
         }
+
+        [Fact]
+        public void ATerminalSetToAnotherCafeCodeIsOfferedToTheScreens()
+        {
+            ApplicationSettingBO.CafeCode = "CAFE1";
+            string reported = null;
+            TerminalBO.ChangeCafeCodeHandler onChange = (terminal, cafeCode) => reported = terminal + "/" + cafeCode;
+            TerminalBO.ChangeCafeCode += onChange;
+            try
+            {
+                SerializeClientLiveUpdate answer = ClientLiveUpdateBO.GetSettingObject(new SerializeClientLiveUpdate { TerminalName = "PC-CAFE", CafeCode = "cafe1" });
+                Assert.Null(reported);
+                Assert.Equal("CAFE1", answer.CafeCode);
+                ClientLiveUpdateBO.GetSettingObject(new SerializeClientLiveUpdate { TerminalName = "PC-CAFE", CafeCode = "CAFE2" });
+                Assert.Equal("PC-CAFE/CAFE2", reported);
+            }
+            finally
+            {
+                TerminalBO.ChangeCafeCode -= onChange;
+            }
+        }
     }
 }

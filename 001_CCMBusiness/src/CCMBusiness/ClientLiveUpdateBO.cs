@@ -883,6 +883,7 @@ namespace CCMBusiness
             try
             {
                 SerializeClientLiveUpdateObject.ClientID = SerializeClientLiveUpdateObject.ClientID;
+                TerminalBO.CafeCodeReported(SerializeClientLiveUpdateObject.TerminalName, SerializeClientLiveUpdateObject.CafeCode);
                 SerializeClientLiveUpdateObject.CafeCode = ApplicationSettingBO.CafeCode;
                 SerializeClientLiveUpdateObject.CurrentVersion = CurrentVersion;
 

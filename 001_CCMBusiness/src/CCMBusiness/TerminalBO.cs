@@ -196,6 +196,19 @@ namespace CCMBusiness
             CCMCommunication.CommunicationProcessing.GetObject().CloseClient(xiTerminalName);
         }
 
+        /// <summary>
+        /// A terminal asking for its live update names the cafe code it is set to; another code
+        /// than this server's is offered to the screens.
+        /// </summary>
+        public static void CafeCodeReported(string xiTerminalName, string xiCafeCode)
+        {
+            ChangeCafeCodeHandler handler = ChangeCafeCode;
+            if (handler != null && !string.IsNullOrEmpty(xiCafeCode) && string.Compare(xiCafeCode, ApplicationSettingBO.CafeCode, true) != 0)
+            {
+                handler(xiTerminalName, xiCafeCode);
+            }
+        }
+
         public static void UnRegisterEvents()
         {
             TerminalStatusChanged = null;
