@@ -43,6 +43,10 @@ namespace CCMUI.Tests
             }
             Assert.NotNull(found);
             Assert.Contains(found.Rows.Cast<DataRow>(), row => Convert.ToInt32(row["CustomerId"]) == customerId);
+
+            DataTable all = null;
+            Assert.Equal(CProcessingStatus.Status.Success, CustomerBO.GetCustomerList(ref all).ProcessingStatus);
+            Assert.Contains(all.Rows.Cast<DataRow>(), row => Convert.ToInt32(row["CustomerId"]) == customerId && row["CreditAmount"] == DBNull.Value);
         }
 
         [Fact]

@@ -28,6 +28,11 @@ namespace CCMBusiness
         private const int SYNC_UPDATECUSTOMER = 101;
         private const int SYNC_UPDATECUSTOMERPHOTO = 103;
 
+        private const string QUERY_CUSTOMERSCREEN = "SELECT tCustomer.CustomerId, tCustomer.CustomerName, tCustomerLogin.UserId, tCustomerLogin.SubmitDt, tCustomer.Phone, tCustomer.Email, " +
+            "tCustomer.Gender, tCustomer.IsBlockCustomer, tCustomer.IsVerified, tCustomer.CustomerTypeId, tMCustomerType.CustomerType, tCredit.CreditAmount " +
+            "FROM ((tCustomer LEFT JOIN tCustomerLogin ON tCustomer.CustomerId = tCustomerLogin.CustomerId) LEFT JOIN tMCustomerType ON tCustomer.CustomerTypeId = tMCustomerType.CustomerTypeId) " +
+            "LEFT JOIN (SELECT CustomerId, CreditAmount FROM tCredit WHERE IsActive = True) AS tCredit ON tCustomer.CustomerId = tCredit.CustomerId " +
+            "WHERE tCustomer.Active = True ORDER BY tCustomer.CustomerName";
         private const string QUERY_CUSTOMERLIST = "SELECT tCustomer.CustomerId, tCustomer.CustomerName FROM tCustomer INNER JOIN tCustomerLogin ON tCustomer.CustomerId = tCustomerLogin.CustomerId WHERE ";
         private const string QUERY_PREPAIDMEMBERLIST = "SELECT tc.CustomerId, tc.CustomerName, tcp.CustomerRatePlanId, tcp.PlanName, tcp.Price AS AmountPaid, tcp.SubmitDt, tcp.DateOfExpiry, " +
             "tcp.DateOfExpiry AS ValidityDate, tcp.ExpiryDays, tcp.MinuteCarryForward AS CarryForwardTime, tcp.TotalMinuteGranted AS TotalTime, tcp.TotalMinutesConsumed " +
@@ -209,11 +214,11 @@ namespace CCMBusiness
 
         #region Lists and reports
         /// <summary>
-        /// The customers of the customer screen.
+        /// The active customers of the customer screen with their login, type and open credit.
         /// </summary>
         public static CProcessingStatus GetCustomerList(ref DataTable xoCustomers)
         {
-            return MCustomerBO.GetMiniCustomerList(out xoCustomers);
+            return Report(QUERY_CUSTOMERSCREEN, out xoCustomers);
         }
 
         /// <summary>
