@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
 
 using GaldaRio;
-using GaldaRio.Data;
 using GaldaRio.DataType;
 
 using CCMDAL;
@@ -14,8 +12,8 @@ using CCMBusiness.IniFile;
 namespace CCMBusiness
 {
     /// <summary>
-    /// Terminals of the cafe (tTerminal) over TerminalDAL, the terminals connected to the server and
-    /// the status changes shown on the terminal screens.
+    /// Terminals of the cafe (tTerminal) over TerminalDAL and the status changes shown on the
+    /// terminal screens.
     /// </summary>
     public static class TerminalBO
     {
@@ -89,8 +87,6 @@ namespace CCMBusiness
         /// </summary>
         public static List<string> ConfigList = null;
 
-        private static readonly List<string> connectedTerminals = new List<string>();
-
         #region Data
         public static CProcessingStatus insert(TerminalEntity xiTerminal)
         {
@@ -107,9 +103,23 @@ namespace CCMBusiness
             return status;
         }
 
+        /// <summary>
+        /// Stores the terminal; a terminal name that reports from another network card than the
+        /// one stored is another PC under the same name, which the screens are told of.
+        /// </summary>
         public static CProcessingStatus update(TerminalEntity xiTerminal)
         {
-            return TerminalDAL.Update(xiTerminal);
+            DataTable stored;
+            TerminalDAL.SelectEntities(string.Format("{0} = {1}", Column_TerminalId, xiTerminal.TerminalId), out stored, TerminalDAL.Column_MACAddress);
+            string storedMac = (stored != null && stored.Rows.Count > 0) ? StringUtils.objectToString(stored.Rows[0][0]) : string.Empty;
+            CProcessingStatus status = TerminalDAL.Update(xiTerminal);
+            DuplicateTerminalFoundHandler handler = DuplicateTerminalFound;
+            if (handler != null && !string.IsNullOrEmpty(storedMac) && !string.IsNullOrEmpty(xiTerminal.MACAddress)
+                && string.Compare(storedMac, xiTerminal.MACAddress, true) != 0)
+            {
+                handler(xiTerminal.TerminalName);
+            }
+            return status;
         }
 
         public static CProcessingStatus updateTerminalType(int xiTerminalTypeValue, int xiTerminalId)
@@ -151,16 +161,10 @@ namespace CCMBusiness
             int terminalType = int.MinValue;
             try
             {
-                new COleDbHelper();
-                using (OleDbCommand command = new OleDbCommand(QUERY_TERMINALTYPE, COleDbHelper.m_oOleDbConn))
+                DataTable table = BOCommand.Select(QUERY_TERMINALTYPE, xiTerminalName ?? string.Empty, true);
+                if (table.Rows.Count > 0 && table.Rows[0][0] != DBNull.Value)
                 {
-                    command.Parameters.AddWithValue("TerminalName", xiTerminalName ?? string.Empty);
-                    command.Parameters.AddWithValue("Active", true);
-                    object value = command.ExecuteScalar();
-                    if (value != null && value != DBNull.Value)
-                    {
-                        terminalType = Convert.ToInt32(value);
-                    }
+                    terminalType = Convert.ToInt32(table.Rows[0][0]);
                 }
             }
             catch (Exception ex)
@@ -171,44 +175,25 @@ namespace CCMBusiness
         }
         #endregion
 
-        #region Connected terminals and screens
+        #region Screens
         /// <summary>
-        /// Tells the screens that a terminal changed its status. A terminal that reports a status
-        /// counts as connected until it is switched off.
+        /// Tells the screens that a terminal changed its status.
         /// </summary>
         public static void ChangeTerminalStatusOnUI(string xiTerminalName, TerminalStatus xiTerminalStatus, string xiCommand, string xiVersion)
         {
-            if (string.IsNullOrEmpty(xiTerminalName))
-            {
-                return;
-            }
-            lock (connectedTerminals)
-            {
-                if (xiTerminalStatus == TerminalStatus.SwitchedOff)
-                {
-                    connectedTerminals.Remove(xiTerminalName.ToUpper());
-                }
-                else if (!connectedTerminals.Contains(xiTerminalName.ToUpper()))
-                {
-                    connectedTerminals.Add(xiTerminalName.ToUpper());
-                }
-            }
             TerminalStatusChangedHandler handler = TerminalStatusChanged;
-            if (handler != null)
+            if (handler != null && !string.IsNullOrEmpty(xiTerminalName))
             {
                 handler(xiTerminalName, xiTerminalStatus, xiCommand, xiVersion);
             }
         }
 
+        /// <summary>
+        /// A terminal shown as switched off: the server drops its connection to it.
+        /// </summary>
         public static void DeleteTerminalFromConnectedList(string xiTerminalName)
         {
-            lock (connectedTerminals)
-            {
-                if (xiTerminalName != null)
-                {
-                    connectedTerminals.Remove(xiTerminalName.ToUpper());
-                }
-            }
+            CCMCommunication.CommunicationProcessing.GetObject().CloseClient(xiTerminalName);
         }
 
         public static void UnRegisterEvents()
