@@ -174,5 +174,30 @@ namespace CCMUI.Tests
             Assert.True(TempSessionDAL.Delete("TerminalName = 'PC-TEMP'"));
             Assert.False(TempSessionDAL.SelectEntity("SessionId = 9104", new TempSessionEntity()));
         }
+
+        [Fact]
+        public void CollectionAndInvoiceListReportsShowACompletedInvoiceWithItsCredit()
+        {
+            TestDatabase.Open();
+            CustomerEntity customer = NewCustomer("Invoice Customer");
+            var invoice = new InvoiceEntity { InvoiceDate = DateTime.Now, CustomerId = customer.CustomerId, TotalAmount = 30, InvoiceNumber = "99017", CustomerName = customer.CustomerName,
+                                              InvoiceComplete = true, Active = true };
+            Assert.Equal(Success, InvoiceDAL.Insert(invoice).ProcessingStatus);
+            Assert.Equal(Success, InvoiceDetailDAL.Insert(new InvoiceDetailEntity { InvoiceId = invoice.InvoiceId, ItemTypeId = 3, Price = 30, Quanity = 1, SubmitDt = DateTime.Now, Active = true }).ProcessingStatus);
+            Assert.Equal(Success, CreditDAL.Insert(new CreditEntity { InvoiceId = invoice.InvoiceId, CustomerId = customer.CustomerId, CreditAmount = 5, Active = true }).ProcessingStatus);
+
+            // The report's day text is read back in the current culture, which the start makes agree with the short date format.
+            TestDatabase.InCulture("en-GB", () =>
+            {
+                string day = GaldaRio.DataType.StringUtils.DateToString(DateTime.Today);
+                DataTable collection, list;
+                Assert.Equal(Success, InvoiceDetailDAL.GetDataForCollectionReport(out collection, day, day).ProcessingStatus);
+                DataRow collected = collection.Rows.Cast<DataRow>().Single(r => (string)r["CustomerName"] == customer.CustomerName);
+                Assert.Equal(5.0, Convert.ToDouble(collected["CreditAmount"]));
+                Assert.Equal(30.0, Convert.ToDouble(collected["InternetUsage"]));
+                Assert.Equal(Success, InvoiceDetailDAL.GetDataForInvoiceListReport(out list, day, day).ProcessingStatus);
+                Assert.Contains(list.Rows.Cast<DataRow>(), r => Convert.ToInt64(r["InvoiceNumber"]) == 99017 && Convert.ToDouble(r["CreditAmount"]) == 5.0);
+            });
+        }
     }
 }
