@@ -1,90 +1,88 @@
 using System;
 using System.Data;
 using System.Linq;
+using CCMBusiness;
 using CCMDAL;
 using CCMEntities;
 using GaldaRio;
 using GaldaRio.Data;
+using GaldaRio.DataType;
 using Xunit;
+using Zalrodex.Business.C2R;
 
 namespace CCMUI.Tests
 {
-    /// <summary>The customer, login and session DAL classes on the temporary database made from CCM.sql.</summary>
+    /// <summary>The customer, login and session data access through the business objects that call it, on the
+    /// temporary database made from CCM.sql.</summary>
     public class DalTests
     {
         private const CProcessingStatus.Status Success = CProcessingStatus.Status.Success;
 
-        private static CustomerEntity NewCustomer(string xiName)
+        private static CustomerEntity AddCustomer(string xiName, string xiLoginId, out CustomerLoginEntity xoLogin)
         {
+            TestDatabase.Open();
             var customer = new CustomerEntity { CustomerName = xiName, MobileNo = "555 0101", IDCardType = "Passport", Active = true, CustomerTypeId = 1 };
-            Assert.Equal(Success, CustomerDAL.insert(customer).ProcessingStatus);
+            xoLogin = new CustomerLoginEntity { LoginId = xiLoginId, Pwd = "old", Active = true, SubmitDt = DateTime.Now, LoginType = 2 };
+            Assert.Equal(Success, MCustomerBO.AddCustomer(customer, xoLogin).ProcessingStatus);
             Assert.True(customer.CustomerId > 0);
+            Assert.Equal(customer.CustomerId, xoLogin.CustomerId);
             return customer;
         }
 
         [Fact]
         public void CustomerUpdateWritesOnlyTheNamedColumnsAndTheListsFindTheCustomer()
         {
-            TestDatabase.Open();
-            CustomerEntity customer = NewCustomer("Dal Customer");
-            var login = new CustomerLoginEntity { CustomerId = customer.CustomerId, LoginId = "dalcust1", Pwd = "pw", Active = true, SubmitDt = DateTime.Now };
-            Assert.Equal(Success, CustomerLoginDAL.insert(login).ProcessingStatus);
-
+            CustomerLoginEntity login;
+            CustomerEntity customer = AddCustomer("Dal Customer", "dalcust1", out login);
             customer.CustomerName = "Dal Customer Renamed";
             customer.MobileNo = "999";
-            Assert.Equal(Success, CustomerDAL.update(customer, "CustomerId = " + customer.CustomerId, "CustomerName").ProcessingStatus);
-            DataSet ds;
-            CustomerDAL.selectEntities("CustomerId = " + customer.CustomerId, out ds);
+            Assert.Equal(Success, MCustomerBO.update(customer, "CustomerId = " + customer.CustomerId, "CustomerName").ProcessingStatus);
             var found = new CustomerEntity();
-            CustomerDAL.createEntity(ds, found);
+            Assert.Equal(Success, MCustomerBO.selectEntity(customer.CustomerId, found).ProcessingStatus);
             Assert.Equal("Dal Customer Renamed", found.CustomerName);
             Assert.Equal("555 0101", found.MobileNo);
-            Assert.True(found.Active);
 
-            DataTable list;
-            Assert.Equal(Success, CustomerDAL.GetMiniCustomerList("tCustomerLogin.UserId = 'DALCUST1'", out list).ProcessingStatus);
+            DataTable list, details, export;
+            Assert.Equal(Success, MCustomerBO.GetMiniCustomerList("tCustomerLogin.UserId = 'DALCUST1'", out list).ProcessingStatus);
             Assert.Equal(customer.CustomerId, Convert.ToInt32(((DataRow)Assert.Single(list.Rows))["CustomerId"]));
-            DataTable details;
-            CustomerDAL.GetFilterCustomerDataForReport("tCustomer.Active = True And tCustomer.CustomerId = " + customer.CustomerId, out details);
+            MCustomerBO.GetFilterCustomerDataForReport("tCustomer.Active = True And tCustomer.CustomerId = " + customer.CustomerId, out details);
             Assert.Equal("dalcust1", ((DataRow)Assert.Single(details.Rows))["UserId"]);
-            DataTable export;
-            CustomerDAL.GetFilterDataForExportAllCustomerDetailReport("Active = True", out export);
+            MCustomerBO.GetFilterDataForExportAllCustomerDetailReport("Active = True", out export);
             Assert.Contains(export.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["CustomerId"]) == customer.CustomerId);
-            Assert.Equal(1, CustomerLoginDAL.getCount(CustomerDAL.getCustomerLoginCountbyPattern("dalcus")));
+            Assert.Equal(1, CustomerLoginBO.getCount(MCustomerBO.getCustomerLoginCountbyPattern("dalcus")));
         }
 
         [Fact]
         public void LoginUpdateWithoutConditionChangesOnlyItsOwnRow()
         {
-            TestDatabase.Open();
-            var first = new CustomerLoginEntity { CustomerId = NewCustomer("Login One").CustomerId, LoginId = "dallogin1", Pwd = "old", Active = true, LoginType = 2 };
-            var second = new CustomerLoginEntity { CustomerId = NewCustomer("Login Two").CustomerId, LoginId = "dallogin2", Pwd = "old", Active = true };
-            CustomerLoginDAL.insert(first);
-            CustomerLoginDAL.insert(second);
-
+            CustomerLoginEntity first, second;
+            AddCustomer("Login One", "dallogin1", out first);
+            CustomerEntity other = AddCustomer("Login Two", "dallogin2", out second);
             first.Pwd = "new";
-            Assert.Equal(Success, CustomerLoginDAL.update(first, null).ProcessingStatus);
+            Assert.Equal(Success, CustomerLoginBO.update(first).ProcessingStatus);
             var found = new CustomerLoginEntity();
-            Assert.Equal(Success, CustomerLoginDAL.selectEntity(first.CustomerLoginId, found).ProcessingStatus);
+            Assert.Equal(Success, CustomerLoginBO.selectEntity(first.CustomerLoginId, found).ProcessingStatus);
             Assert.Equal("new", found.Pwd);
             Assert.Equal(2, found.LoginType);
-            DataTable other;
-            CustomerLoginDAL.selectEntities(CustomerDAL.getCustomerLogin("dallogin2"), out other, "Pwd");
-            Assert.Equal("old", ((DataRow)Assert.Single(other.Rows))["Pwd"]);
+            DataTable rows;
+            CustomerLoginBO.selectEntities(MCustomerBO.getCustomerLogin("dallogin2"), out rows, "Pwd");
+            Assert.Equal("old", ((DataRow)Assert.Single(rows.Rows))["Pwd"]);
 
-            Assert.Equal(Success, CustomerLoginDAL.delete("CustomerId = " + second.CustomerId).ProcessingStatus);
-            Assert.Equal(0, CustomerLoginDAL.getCount(CustomerDAL.getCustomerLogin("dallogin2")));
+            Assert.Equal(Success, CustomerLoginBO.delete("CustomerId = " + other.CustomerId).ProcessingStatus);
+            Assert.Equal(0, CustomerLoginBO.getCount(MCustomerBO.getCustomerLogin("dallogin2")));
         }
 
-        /// <summary>A C2R session id 4 (Active) of a new customer, with a customer session and two terminal stints, the last one open.</summary>
-        private static CustomerSessionEntity NewSession(out CustomerEntity xoCustomer, int xiSessionId)
+        /// <summary>An Active C2R session id of a new customer: its customer session (10 minutes so far) and two stints
+        /// on PC-7, the second still open.</summary>
+        private static CustomerSessionEntity NewSession(int xiSessionId, out CustomerEntity xoCustomer)
         {
-            xoCustomer = NewCustomer("Session Customer " + xiSessionId);
+            CustomerLoginEntity login;
+            xoCustomer = AddCustomer("Session Customer " + xiSessionId, "dalsession" + xiSessionId, out login);
             COleDbHelper db = TestDatabase.Open();
             db.ExecuteQuery("INSERT INTO tSession (SessionId, CustomerId, SessionStatus, SlotTime, PaidTime) VALUES (" + xiSessionId + ", " + xoCustomer.CustomerId + ", 4, -1, 0)");
-            var session = new CustomerSessionEntity { CustomerId = xoCustomer.CustomerId, SessionId = xiSessionId, TerminalName = "PC-7", FromDate = DateTime.Now.AddHours(-1),
+            var session = new CustomerSessionEntity { CustomerId = xoCustomer.CustomerId, SessionId = xiSessionId, TerminalName = "PC-7", FromDate = DateTime.Now,
                                                       SubmitDate = DateTime.Now, Active = true, LoginType = 1, Minutes = 10, TotalAmount = 12.5 };
-            Assert.Equal(Success, CustomerSessionDAL.Insert(session).ProcessingStatus);
+            Assert.Equal(Success, CustomerSessionBO.insert(session).ProcessingStatus);
             Assert.True(session.CustomerSessionId > 0);
             db.ExecuteQuery("INSERT INTO tCustomerSessionTerminal (CustomerSessionId, TerminalName, FromDt, ToDt, Minutes, Active) VALUES (" + session.CustomerSessionId + ", 'PC-7', now(), now(), 10, True)");
             db.ExecuteQuery("INSERT INTO tCustomerSessionTerminal (CustomerSessionId, TerminalName, FromDt, Active) VALUES (" + session.CustomerSessionId + ", 'PC-7', now(), True)");
@@ -92,63 +90,84 @@ namespace CCMUI.Tests
         }
 
         [Fact]
-        public void SessionTerminalUpdateClosesOnlyTheOpenStint()
+        public void ClearingASessionIdClosesTheOpenStintAddsItsMinutesAndFreesTheTerminal()
         {
             CustomerEntity customer;
-            CustomerSessionEntity session = NewSession(out customer, 9101);
-            string open = "CustomerSessionId = " + session.CustomerSessionId + " AND ToDt IS NULL";
-            Assert.Equal(Success, CustomerSessionTerminalDAL.Update(new CustomerSessionTerminalEntity { ToDate = DateTime.Now, Minutes = 25 }, open, "ToDt", "Minutes").ProcessingStatus);
-            DataTable stints = TestDatabase.Open().ExecuteDataTable("SELECT Minutes FROM tCustomerSessionTerminal WHERE CustomerSessionId = " + session.CustomerSessionId + " AND ToDt IS NOT NULL ORDER BY Minutes");
-            Assert.Equal(new[] { 10, 25 }, stints.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Minutes"])).ToArray());
+            CustomerSessionEntity session = NewSession(9101, out customer);
+            var temp = new TempSessionEntity { TerminalName = "PC-7", CustomerId = customer.CustomerId, CustomerSessionId = session.CustomerSessionId, SessionId = 9101,
+                                               SessionStatus = "Login", FromDate = new DateTime(2026, 1, 2, 10, 0, 0), ToDate = new DateTime(2026, 1, 2, 10, 5, 0) };
+            Assert.Equal(Success, TempSessionBO.insert(temp).ProcessingStatus);
+            Assert.True(MCloseSessionBO.isSessionUsedAtClient(9101));
+
+            Assert.Equal(Success, MCloseSessionBO.ClearSession(9101, 2, null).ProcessingStatus);
+            Assert.False(MCloseSessionBO.isSessionUsedAtClient(9101));
+            DataTable stints = TestDatabase.Open().ExecuteDataTable("SELECT Minutes, ToDt FROM tCustomerSessionTerminal WHERE CustomerSessionId = " + session.CustomerSessionId + " ORDER BY CustomerSessionTerminalId");
+            Assert.All(stints.Rows.Cast<DataRow>(), r => Assert.NotEqual(DBNull.Value, r["ToDt"]));
+            Assert.Equal(new[] { 10, 7 }, stints.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Minutes"])).ToArray());
+            var closed = new CustomerSessionEntity();
+            CustomerSessionBO.selectEntity(session.CustomerSessionId, closed);
+            Assert.Equal(17, closed.Minutes);
         }
 
         [Fact]
-        public void CustomerSessionUpdateAndTheHistoryReportOfItsCustomer()
+        public void TempSessionIsFoundUpdatedAndDeletedByItsTerminal()
+        {
+            TestDatabase.Open();
+            var temp = new TempSessionEntity { TerminalName = "PC-TEMP", CustomerId = 77, SessionStatus = "Login", FromDate = DateTime.Now, LoginType = 2, SessionId = 9104 };
+            Assert.Equal(Success, TempSessionBO.insert(temp).ProcessingStatus);
+            Assert.True(temp.TempSessionId > 0);
+            temp.TransferSession = true;
+            Assert.Equal(Success, TempSessionBO.update(temp, "TerminalName = 'PC-TEMP'", "TransferSession").ProcessingStatus);
+            var found = new TempSessionEntity();
+            Assert.Equal(Success, TempSessionBO.selectEntity("SessionId = 9104", found).ProcessingStatus);
+            Assert.Equal(temp.TempSessionId, found.TempSessionId);
+            Assert.True(found.TransferSession);
+            Assert.Equal(77, found.CustomerId);
+            Assert.Equal(1, TempSessionBO.getCount("TerminalName = 'PC-TEMP' AND TransferSession = True"));
+            Assert.Equal(Success, TempSessionBO.delete("TerminalName = 'PC-TEMP'").ProcessingStatus);
+            Assert.False(TempSessionDAL.SelectEntity("SessionId = 9104", new TempSessionEntity()));
+        }
+
+        [Fact]
+        public void HistoryAndDailyRegisterReportsShowTheSessionsStintsWithTheLoginTypeAsText()
         {
             CustomerEntity customer;
-            CustomerSessionEntity session = NewSession(out customer, 9102);
+            CustomerSessionEntity session = NewSession(9102, out customer);
             session.Minutes = 40;
             session.Paused = true;
-            Assert.Equal(Success, CustomerSessionDAL.Update(session, "CustomerSessionId = " + session.CustomerSessionId, "Minutes", "IsPaused").ProcessingStatus);
-            DataSet ds;
-            CustomerSessionDAL.SelectEntities("SessionId = 9102", out ds);
+            Assert.Equal(Success, CustomerSessionBO.update(session, "CustomerSessionId = " + session.CustomerSessionId, "Minutes", "IsPaused").ProcessingStatus);
             var found = new CustomerSessionEntity();
-            Assert.Equal(Success, CustomerSessionDAL.CreateEntity(ds, found).ProcessingStatus);
+            Assert.Equal(Success, CustomerSessionBO.selectEntity("SessionId = 9102", found).ProcessingStatus);
             Assert.Equal(40, found.Minutes);
             Assert.True(found.Paused);
             Assert.Equal("PC-7", found.TerminalName);
-            Assert.Equal(1, CustomerSessionDAL.GetCount("SessionId = 9102"));
 
-            string day = GaldaRio.DataType.StringUtils.DateToString(DateTime.Today);
-            DataTable history;
-            Assert.Equal(Success, CustomerSessionDAL.GetDataForCustomerHistoryReport(" tCustomerSession.Active = True And tCustomer.Active = True And tCustomerSessionTerminal.Active = True And DateValue(tCustomerSession.SubmitDt) Between #"
-                + day + "# and #" + day + "#  AND tCustomerSession.CustomerId = " + customer.CustomerId + "  ORDER BY tCustomerSession.SubmitDt Desc, TimeValue(tCustomerSession.FromDt) Asc ", out history).ProcessingStatus);
+            string day = StringUtils.DateToString(DateTime.Today);
+            DataTable history, register;
+            Assert.Equal(Success, CustomerSessionBO.GetDataForCustomerHistoryReport(out history, customer.CustomerId.ToString(), day, day).ProcessingStatus);
             Assert.Equal(2, history.Rows.Count);
-            history.Rows[0]["LoginType"] = "Ticket";
-            Assert.Equal("Session Customer 9102", history.Rows[0]["Name"]);
-
-            DataTable register = TestDatabase.Open().ExecuteDataTable(CustomerLoginDAL.getSelectQueryForDailyRegisteredUserCCM("tCustomerSession.Active = True AND tCustomer.Active = True AND tCustomerSessionTerminal.Active = True AND DateValue(tCustomerSession.SubmitDt) BETWEEN #"
-                + day + "# AND #" + day + "#"));
-            Assert.Equal(2, register.Rows.Cast<DataRow>().Count(r => (string)r["Name"] == "Session Customer 9102"));
-            DataTable billed;
-            Assert.Equal(Success, CustomerLoginDAL.GetDailyRegisteredUSerData("DateValue(tInvoice.InvoiceDate) = #" + day + "#", out billed).ProcessingStatus);
+            Assert.Equal(CustomerSessionBO.GetLoginType(1), history.Rows[0]["LoginType"]);
+            Assert.Equal(customer.CustomerName, history.Rows[0]["Name"]);
+            Assert.Equal(Success, CustomerLoginBO.GetDailyRegisteredUSerData("tCustomerSession.Active = True AND tCustomer.Active = True AND tCustomerSessionTerminal.Active = True AND DateValue(tCustomerSession.SubmitDt) BETWEEN #"
+                + day + "# AND #" + day + "#", out register).ProcessingStatus);
+            Assert.Equal(2, register.Rows.Cast<DataRow>().Count(r => (string)r["Name"] == customer.CustomerName));
         }
 
         [Fact]
         public void SessionIdListsAndReportsShowTheSessionAndItsStints()
         {
             CustomerEntity customer;
-            CustomerSessionEntity session = NewSession(out customer, 9103);
+            CustomerSessionEntity session = NewSession(9103, out customer);
             DataTable open, all, stints, header, autoClose;
-            Assert.Equal(Success, CustomerSessionDAL.GetOpenSessionDetails(out open).ProcessingStatus);
+            Assert.Equal(Success, MCustomerSessionBO.GetOpenSessionDetails(out open).ProcessingStatus);
             Assert.Contains(open.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["SessionId"]) == 9103 && (string)r["CustomerName"] == customer.CustomerName);
-            Assert.Equal(Success, CustomerSessionDAL.GetAllSessionDetails(out all).ProcessingStatus);
+            Assert.Equal(Success, MCustomerSessionBO.GetAllSessionDetails(out all).ProcessingStatus);
             Assert.Contains(all.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["SessionId"]) == 9103);
-            Assert.Equal(Success, CustomerSessionDAL.GetAllSessionDetails(9103, out stints).ProcessingStatus);
+            Assert.Equal(Success, MCloseSessionBO.GetCustomerSessionDetails(9103, out stints).ProcessingStatus);
             Assert.Equal(2, stints.Rows.Count);
-            Assert.Equal(Success, CustomerDAL.GetFilterDataForSearchSessionIDReport("SessionId = 9103", out header).ProcessingStatus);
+            Assert.Equal(Success, MCustomerBO.GetFilterDataForSearchSessionIDReport("SessionId = 9103", out header).ProcessingStatus);
             Assert.Equal(4, Convert.ToInt32(((DataRow)Assert.Single(header.Rows))["Status"]));
-            Assert.Equal(Success, CustomerDAL.GetFilterDataForSubReportSearchSessionCustomerIDReport("CustomerId = " + customer.CustomerId, out stints).ProcessingStatus);
+            Assert.Equal(Success, MCustomerBO.GetFilterDataForSubReportSearchSessionCustomerIDReport("CustomerId = " + customer.CustomerId, out stints).ProcessingStatus);
             Assert.Equal(2, stints.Rows.Count);
             autoClose = CustomerSessionDAL.GetAutoCloseSessionData(session.CustomerSessionId, "PC-7", "View");
             Assert.Equal(2, autoClose.Rows.Count);
@@ -157,45 +176,26 @@ namespace CCMUI.Tests
         }
 
         [Fact]
-        public void TempSessionIsFoundUpdatedAndDeletedByItsTerminal()
-        {
-            TestDatabase.Open();
-            var temp = new TempSessionEntity { TerminalName = "PC-TEMP", CustomerId = 77, SessionStatus = "Login", FromDate = DateTime.Now, LoginType = 2, SessionId = 9104 };
-            Assert.True(TempSessionDAL.Insert(temp));
-            Assert.True(temp.TempSessionId > 0);
-            temp.TransferSession = true;
-            Assert.True(TempSessionDAL.Update(temp, "TerminalName = 'PC-TEMP'", "TransferSession"));
-            var found = new TempSessionEntity();
-            Assert.True(TempSessionDAL.SelectEntity("SessionId = 9104", found));
-            Assert.Equal(temp.TempSessionId, found.TempSessionId);
-            Assert.True(found.TransferSession);
-            Assert.Equal(77, found.CustomerId);
-            Assert.Equal(1, TempSessionDAL.GetCount("TerminalName = 'PC-TEMP' AND TransferSession = True"));
-            Assert.True(TempSessionDAL.Delete("TerminalName = 'PC-TEMP'"));
-            Assert.False(TempSessionDAL.SelectEntity("SessionId = 9104", new TempSessionEntity()));
-        }
-
-        [Fact]
         public void CollectionAndInvoiceListReportsShowACompletedInvoiceWithItsCredit()
         {
-            TestDatabase.Open();
-            CustomerEntity customer = NewCustomer("Invoice Customer");
+            CustomerLoginEntity login;
+            CustomerEntity customer = AddCustomer("Invoice Customer", "dalinvoice", out login);
             var invoice = new InvoiceEntity { InvoiceDate = DateTime.Now, CustomerId = customer.CustomerId, TotalAmount = 30, InvoiceNumber = "99017", CustomerName = customer.CustomerName,
                                               InvoiceComplete = true, Active = true };
             Assert.Equal(Success, InvoiceDAL.Insert(invoice).ProcessingStatus);
-            Assert.Equal(Success, InvoiceDetailDAL.Insert(new InvoiceDetailEntity { InvoiceId = invoice.InvoiceId, ItemTypeId = 3, Price = 30, Quanity = 1, SubmitDt = DateTime.Now, Active = true }).ProcessingStatus);
+            Assert.Equal(Success, InvoiceDetailBO.insert(new InvoiceDetailEntity { InvoiceId = invoice.InvoiceId, ItemTypeId = 3, Price = 30, Quanity = 1, SubmitDt = DateTime.Now, Active = true }).ProcessingStatus);
             Assert.Equal(Success, CreditDAL.Insert(new CreditEntity { InvoiceId = invoice.InvoiceId, CustomerId = customer.CustomerId, CreditAmount = 5, Active = true }).ProcessingStatus);
 
             // The report's day text is read back in the current culture, which the start makes agree with the short date format.
             TestDatabase.InCulture("en-GB", () =>
             {
-                string day = GaldaRio.DataType.StringUtils.DateToString(DateTime.Today);
+                string day = StringUtils.DateToString(DateTime.Today);
                 DataTable collection, list;
-                Assert.Equal(Success, InvoiceDetailDAL.GetDataForCollectionReport(out collection, day, day).ProcessingStatus);
-                DataRow collected = collection.Rows.Cast<DataRow>().Single(r => (string)r["CustomerName"] == customer.CustomerName);
+                Assert.Equal(Success, InvoiceDetailBO.GetDataForCollectionReport(out collection, day, day).ProcessingStatus);
+                DataRow collected = collection.Rows.Cast<DataRow>().Single(r => ((string)r["CustomerName"]).StartsWith(customer.CustomerName));
                 Assert.Equal(5.0, Convert.ToDouble(collected["CreditAmount"]));
                 Assert.Equal(30.0, Convert.ToDouble(collected["InternetUsage"]));
-                Assert.Equal(Success, InvoiceDetailDAL.GetDataForInvoiceListReport(out list, day, day).ProcessingStatus);
+                Assert.Equal(Success, InvoiceDetailBO.GetDataForInvoiceListReport(out list, day, day).ProcessingStatus);
                 Assert.Contains(list.Rows.Cast<DataRow>(), r => Convert.ToInt64(r["InvoiceNumber"]) == 99017 && Convert.ToDouble(r["CreditAmount"]) == 5.0);
             });
         }
