@@ -200,6 +200,7 @@ namespace CCMDAL
             xiCustomerLogin.LiveCustomerID = int.MinValue;
             xiCustomerLogin.IsEmailSend = false;
             xiCustomerLogin.LoginType = 0;
+            xiCustomerLogin.UserGUID = null;
         }
 
         public static CProcessingStatus createEntity(DataSet xidsResultSet, CustomerLoginEntity xiCustomerLogin)

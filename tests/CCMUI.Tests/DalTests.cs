@@ -43,8 +43,10 @@ namespace CCMUI.Tests
             Assert.Equal("555 0101", found.MobileNo);
 
             DataTable list, details, export;
-            Assert.Equal(Success, MCustomerBO.GetMiniCustomerList("tCustomerLogin.UserId = 'DALCUST1'", out list).ProcessingStatus);
-            Assert.Equal(customer.CustomerId, Convert.ToInt32(((DataRow)Assert.Single(list.Rows))["CustomerId"]));
+            var criteria = new CustomerEntity();
+            criteria.SearchItemCollection.AddToSearchItem("tCustomer", "CustomerName", SearchItemExpression.LIKE, "customer renamed");
+            Assert.Equal(Success, MCustomerBO.SearchCustomers(criteria, out list).ProcessingStatus);
+            Assert.Equal("dalcust1", ((DataRow)Assert.Single(list.Rows))["UserId"]);
             MCustomerBO.GetFilterCustomerDataForReport("tCustomer.Active = True And tCustomer.CustomerId = " + customer.CustomerId, out details);
             Assert.Equal("dalcust1", ((DataRow)Assert.Single(details.Rows))["UserId"]);
             MCustomerBO.GetFilterDataForExportAllCustomerDetailReport("Active = True", out export);
