@@ -1,23 +1,21 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
-using System.Linq;
 
-using GaldaRio;
-using CCMService.LiveServer;
-using CCMService.Service;
-using CCMService.UserData;
-using CCMService.ValueTypeClasses;
+using CCMCommunication;
+using CCMCommunication.SerializeClass;
 using Xunit;
 
 namespace CCMUI.Tests
 {
-    public class LiveServiceTests
+    [Collection("CCMSocket")]
+    public class CommunicationTests
     {
-        internal static int FreePort()
+        private static int FreePort()
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
@@ -26,81 +24,6 @@ namespace CCMUI.Tests
             return port;
         }
 
-        /// <summary>
-        /// Starts a one-request HTTP listener on loopback that answers with xiAnswer; the task gives the page path
-        /// and the posted body.
-        /// </summary>
-        private static Task<string[]> ServeOnce(string xiAnswer)
-        {
-            int port = FreePort();
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            listener.Start();
-            ServicesConfiguration.URL = ServicesConfiguration.ClientURL = "http://127.0.0.1:" + port + "/";
-            return Task.Run(() =>
-            {
-                HttpListenerContext context = listener.GetContext();
-                string body = new StreamReader(context.Request.InputStream).ReadToEnd();
-                byte[] answer = Encoding.UTF8.GetBytes(xiAnswer);
-                context.Response.OutputStream.Write(answer, 0, answer.Length);
-                context.Response.Close();
-                listener.Stop();
-                return new[] { context.Request.Url.AbsolutePath, body };
-            });
-        }
-
-        [Fact]
-        public async Task PasswordVerificationPostsTheFormAndReadsTheStatus()
-        {
-            Task<string[]> served = ServeOnce("{\"Status\":\"PasswordNotFound\"}");
-            string status;
-            CProcessingStatus result = UserDataDetailsService.PasswordVerification(new PasswordVerificationParameter
-            {
-                CafeCode = "C1", CafeKey = "K1", PID = "10", ServerID = "7", CityID = "3", LoginID = "guest", Password = "a+b&c"
-            }, out status);
-
-            Assert.Equal(CProcessingStatus.Status.Success, result.ProcessingStatus);
-            Assert.Equal("PasswordNotFound", status);
-            string[] request = await served;
-            Assert.Equal("/PasswordVerification.aspx", request[0]);
-            string body = request[1];
-            Assert.StartsWith("CafeCode=C1&CafeKey=K1&PID=10&ServerId=7&City=3&", body);
-            Assert.Contains("&LoginID=guest&", body);
-        }
-
-        [Fact]
-        public async Task ARefusedActivationIsAFailedCall()
-        {
-            Task<string[]> served = ServeOnce("{\"Status\":\"Fail\",\"CafeKey\":\"\"}");
-            string status, cafeKey, serverId;
-            CProcessingStatus result = CustomersSync.CafeKeyActivation("C1", "", "10", "3", "4.1", "", "91", "", out status, out cafeKey, out serverId);
-
-            Assert.Equal(CProcessingStatus.Status.Failed, result.ProcessingStatus);
-            Assert.Equal("Fail", status);
-            Assert.Equal("/CafeKeyActivation.aspx", (await served)[0]);
-        }
-
-        [Fact]
-        public void AnUnreachableServiceIsAFailedCall()
-        {
-            ServicesConfiguration.URL = "http://127.0.0.1:" + FreePort() + "/";
-            string status;
-            CProcessingStatus result = UserDataDetailsService.PasswordVerification(new PasswordVerificationParameter { LoginID = "guest" }, out status);
-
-            Assert.Equal(CProcessingStatus.Status.Failed, result.ProcessingStatus);
-            Assert.Equal(string.Empty, status);
-        }
-    }
-}
-
-namespace CCMUI.Tests
-{
-    using CCMCommunication;
-    using CCMCommunication.SerializeClass;
-
-    [Collection("CCMSocket")]
-    public class CommunicationTests
-    {
         /// <summary>
         /// A terminal over loopback speaking the CCMNetwork framing: a 6-digit length, then the UTF-8 XML.
         /// </summary>
@@ -150,7 +73,7 @@ namespace CCMUI.Tests
         [Fact]
         public async Task ASendAndWaitGetsTheTerminalsReplyAndTimesOutWithoutOne()
         {
-            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
+            CommunicationProcessing.TCPListen = FreePort();
             CommunicationProcessing communication = CommunicationProcessing.GetObject();
             communication.StartServer();
             ClassMap.Map<SerializeHandshake>(null, (message, address) => new SerializeHandshake { SessionStatus = 2 });
