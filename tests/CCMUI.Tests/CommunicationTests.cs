@@ -95,7 +95,9 @@ namespace CCMUI.Tests
 
 namespace CCMUI.Tests
 {
+    using CCMBusiness;
     using CCMCommunication;
+    using CCMEntities;
     using CCMCommunication.SerializeClass;
 
     [Collection("CCMSocket")]
@@ -148,23 +150,31 @@ namespace CCMUI.Tests
         }
 
         [Fact]
-        public async Task ASendAndWaitGetsTheTerminalsReplyAndTimesOutWithoutOne()
+        public async Task AHandshakeReachesHandshakeBOAndASendAndWaitGetsTheTerminalsReplyOrTimesOut()
         {
+            TestDatabase.Open();
             CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
             CommunicationProcessing communication = CommunicationProcessing.GetObject();
+            ClassMap.DoMapping();
             communication.StartServer();
-            ClassMap.Map<SerializeHandshake>(null, (message, address) => new SerializeHandshake { SessionStatus = 2 });
+            string statusCommand = null;
+            TerminalBO.TerminalStatusChangedHandler statusChanged = (name, status, command, version) => { if (name == "COMM-T1") statusCommand = command; };
+            TerminalBO.TerminalStatusChanged += statusChanged;
             try
             {
                 using (TestTerminal terminal = new TestTerminal(CommunicationProcessing.TCPListen))
                 {
-                    terminal.Send(new SerializeHandshake { Command = "HANDSHAKE", TerminalName = "T1", VersionNumber = "4.1" });
+                    terminal.Send(new SerializeHandshake { Command = "HANDSHAKE", TerminalName = "COMM-T1", IPAddress = "127.0.0.1", MACAddress = "00-11", VersionNumber = "4.1", TerminalCode = "7" });
                     SerializeHandshake answer = (SerializeHandshake)terminal.Receive();
-                    Assert.Equal(2, answer.SessionStatus);
+                    Assert.Equal(0, answer.SessionStatus);
                     Assert.Equal("HANDSHAKE", answer.Command);
+                    TerminalEntity stored = new TerminalEntity();
+                    TerminalBO.selectEntity("TerminalName = 'COMM-T1' AND Active = True", stored);
+                    Assert.Equal("00-11", stored.MACAddress);
+                    Assert.Equal("HANDSHAKE", statusCommand);
 
                     Task<bool> logout = Task.Run(() => communication.SendAsynSerializeObjectToClient(
-                        new SerializeCustomerLogout { Command = "CLOSESESSIONLOGOUT", LoginId = "guest", CloseSession = true }, "T1"));
+                        new SerializeCustomerLogout { Command = "CLOSESESSIONLOGOUT", LoginId = "guest", CloseSession = true }, "COMM-T1"));
                     SerializeCustomerLogout request = (SerializeCustomerLogout)terminal.Receive();
                     Assert.Equal("guest", request.LoginId);
                     terminal.Send(new SerializeCustomerLogout { Command = request.Command, CustomerId = 5, PendingTickTime = 12, TotalTickTime = 30 });
@@ -172,7 +182,7 @@ namespace CCMUI.Tests
                     Assert.Equal(12, ((SerializeCustomerLogout)communication.AsynCallbackResult).PendingTickTime);
 
                     Task<bool> kill = Task.Run(() => communication.SendAsynSerializeObjectToClient(
-                        new SerializeKillSession { Command = "KILLSESSION", LoginId = "guest" }, "T1", 500));
+                        new SerializeKillSession { Command = "KILLSESSION", LoginId = "guest" }, "COMM-T1", 500));
                     Assert.Equal("KILLSESSION", terminal.Receive().Command);
                     Assert.False(await kill);
                     Assert.Null(communication.AsynCallbackResult);
@@ -181,6 +191,7 @@ namespace CCMUI.Tests
             }
             finally
             {
+                TerminalBO.TerminalStatusChanged -= statusChanged;
                 communication.StopServer();
             }
         }
