@@ -20,7 +20,6 @@ using CCMBusiness.SystemSecurity;
 using CCMBusiness.NoticeBoard;
 using CCMBusiness.CCMAppToolBO;
 using CCMBusiness.DatabaseBackup;
-using CCMBusiness.ServerApplicationSession;
 using CCMBusiness.ServerLicense;
 using CCMBusiness.UrlBlocking;
 using CCMBusiness.ServiceMonitor;
@@ -412,7 +411,7 @@ namespace CCMUI
 		{
 			try
 			{
-				ItemStatus itemStatus = ServerApplicationSessionBO.UpdateUserLoginTracking(logoutTrackingId);
+				CProcessingStatus itemStatus = ServerApplicationSessionBO.UpdateUserLoginTracking(logoutTrackingId);
 				// The server is stopped only when the logout record was saved. The CSM processes
 				// below are killed either way.
 				if (itemStatus.ProcessingStatus == CProcessingStatus.Status.SavedSuccessfully)

@@ -79,6 +79,15 @@ namespace CCMUI.Tests
                 Assert.Equal("PC-HAND", changed);
                 Assert.Equal(TerminalBO.TerminalStatus.Idle, status);
                 Assert.Equal(1, TerminalBO.GetTerminals("PC-HAND").Rows.Count);
+
+                string duplicate = null;
+                TerminalBO.DuplicateTerminalFoundHandler onDuplicate = name => duplicate = name;
+                TerminalBO.DuplicateTerminalFound += onDuplicate;
+                HandshakeBO.ChangeTerminalStatus(new SerializeHandshake { TerminalName = "PC-HAND", IPAddress = "127.0.0.1", MACAddress = "AA", VersionNumber = "4.1", CustomerId = int.MinValue });
+                Assert.Null(duplicate);
+                HandshakeBO.ChangeTerminalStatus(new SerializeHandshake { TerminalName = "PC-HAND", IPAddress = "127.0.0.2", MACAddress = "BB", VersionNumber = "4.1", CustomerId = int.MinValue });
+                TerminalBO.DuplicateTerminalFound -= onDuplicate;
+                Assert.Equal("PC-HAND", duplicate);
             }
             finally
             {
@@ -150,6 +159,11 @@ namespace CCMUI.Tests
             Assert.Equal(plan.CustomerRatePlanId, read.CustomerRatePlanId);
             Assert.Equal(600, read.TotalMinuteGranted);
             Assert.Equal(DateTime.Today.AddDays(30), read.DateOfExpiry);
+
+            DataTable report;
+            CustomerBO.GetPrePaidMemberListDataReport(string.Format("tc.Active = True AND DateValue(tcp.SubmitDt) BETWEEN #{0}# AND #{0}# AND tc.CustomerId = {1} ORDER BY tcp.SubmitDt DESC",
+                GaldaRio.DataType.StringUtils.DateToString(DateTime.Today), customerId), out report);
+            Assert.Equal("Ten hours", Assert.Single(report.Rows.Cast<DataRow>())["PlanName"]);
         }
 
         [Fact]
@@ -180,6 +194,41 @@ namespace CCMUI.Tests
             DataTable jobs = PrinterJobBO.GetPrinterJobs("tPrinterJob.PrinterJobId = " + job.PrinterJobId);
             Assert.Equal(6.0, Convert.ToDouble(jobs.Rows[0]["Price"]) * 3);
             Assert.Equal("Printed", jobs.Rows[0]["StatusString"]);
+        }
+
+        [Fact]
+        public void FeatureUseIsCountedInTheIniFileAndClearedAfterTheReport()
+        {
+            string iniPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ccm-matrix-" + Guid.NewGuid().ToString("N") + ".ini");
+            CCMBusiness.IniFile.IniFileBO.InIFilePath = iniPath;
+            new CCMBusiness.IniFile.IniFileBO().IniWriteValue("Info", "CafeCode", "C1");
+            CCMBusiness.SystemMatrixBO.SystemMatrixBO matrix = new CCMBusiness.SystemMatrixBO.SystemMatrixBO();
+            matrix.SystemMatrixWriter("275");
+            matrix.SystemMatrixWriter("275");
+            matrix.ResolutionSystemMatrixWriter("155", "1024x768");
+
+            string report;
+            Assert.Equal(CProcessingStatus.Status.Success, CCMBusiness.SystemMatrixBO.SystemMatrixBO.ReadInISystemMatrix(out report).ProcessingStatus);
+            Assert.Equal(new[] { "155=1024x768", "275=2" }, report.Split(',').OrderBy(pair => pair).ToArray());
+
+            CCMBusiness.SystemMatrixBO.SystemMatrixBO.ClearSystemMatrixSection();
+            Assert.Equal(CProcessingStatus.Status.Failed, CCMBusiness.SystemMatrixBO.SystemMatrixBO.ReadInISystemMatrix(out report).ProcessingStatus);
+            Assert.Equal("C1", new CCMBusiness.IniFile.IniFileBO().IniReadValue("Info", "CafeCode"));
+        }
+
+        [Fact]
+        public void VisitedSitesOfASessionAreCountedIntoTheTop20()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ccm-urls-" + Guid.NewGuid().ToString("N"));
+            string terminalFolder = System.IO.Path.Combine(folder, "T1");
+            System.IO.Directory.CreateDirectory(terminalFolder);
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(terminalFolder, "1_A_10.csv"), new[] { "a.example,10:00", "b.example,10:01", "a.example,10:02" });
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(terminalFolder, "2_B_11.csv"), new[] { "b.example,11:00", "b.example,11:05" });
+
+            URLTrackingBO.CalCulateTop20Sites(terminalFolder, "1_A_10.csv", folder);
+            URLTrackingBO.CalCulateTop20Sites(terminalFolder, "2_B_11.csv", folder);
+
+            Assert.Equal(new[] { "b.example,3", "a.example,2" }, System.IO.File.ReadAllLines(System.IO.Path.Combine(folder, "Top20Sites.csv")));
         }
     }
 }
