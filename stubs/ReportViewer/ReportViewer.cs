@@ -1,7 +1,8 @@
 // Stand-in for Microsoft.Reporting.WinForms (Microsoft ReportViewer: the report viewer control and its local
 // report renderer), which is not available under Mono. Plain replacement with the members the screens call:
 // the viewer shows the report's parameters and each data source's rows in a grid; Render returns a plain text
-// rendering of the same parameters and rows. No .rdlc layout is read.
+// rendering of the same parameters and rows. No .rdlc layout is read, so no report defines a drillthrough link and
+// Drillthrough is never raised.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -55,7 +56,7 @@ namespace Microsoft.Reporting.WinForms
         public string ReportPath { get; set; }
         public string ReportEmbeddedResource { get; set; }
         public bool EnableHyperlinks { get; set; }
-        public IList<ReportParameter> OriginalParametersToDrillthrough { get; internal set; } = new List<ReportParameter>();
+        public IList<ReportParameter> OriginalParametersToDrillthrough { get; } = new List<ReportParameter>();
         public event SubreportProcessingEventHandler SubreportProcessing;
         internal event EventHandler Changed;
 
@@ -142,15 +143,12 @@ namespace Microsoft.Reporting.WinForms
 
     public class DrillthroughEventArgs : EventArgs
     {
-        public DrillthroughEventArgs(Report report) { Report = report; }
-        public Report Report { get; }
-        public bool Cancel { get; set; }
+        public Report Report { get; set; }
     }
 
     public class BackEventArgs : EventArgs
     {
-        public BackEventArgs(Report parentReport) { ParentReport = parentReport; }
-        public Report ParentReport { get; }
+        public Report ParentReport { get; set; }
     }
 
     public class SubreportProcessingEventArgs : EventArgs
@@ -163,7 +161,6 @@ namespace Microsoft.Reporting.WinForms
     {
         private readonly ListBox parameterList = new ListBox { Dock = DockStyle.Top, Height = 80 };
         private readonly TabControl sourceTabs = new TabControl { Dock = DockStyle.Fill };
-        private readonly Stack<LocalReport> parentReports = new Stack<LocalReport>();
         private LocalReport localReport;
 
         public ReportViewer()
@@ -207,44 +204,18 @@ namespace Microsoft.Reporting.WinForms
             {
                 TabPage page = new TabPage(source.Name);
                 DataGridView grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, DataSource = LocalReport.TableOf(source) };
-                grid.CellDoubleClick += GridCellDoubleClick;
                 page.Controls.Add(grid);
                 sourceTabs.TabPages.Add(page);
             }
         }
 
-        /// <summary>A double-clicked row drills through: a new local report whose drillthrough parameters are the row's cells.</summary>
-        private void GridCellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            DataGridView grid = (DataGridView)sender;
-            if (e.RowIndex < 0 || Drillthrough == null) return;
-            LocalReport target = new LocalReport();
-            List<ReportParameter> rowParameters = new List<ReportParameter>();
-            foreach (DataGridViewCell cell in grid.Rows[e.RowIndex].Cells)
-            {
-                rowParameters.Add(new ReportParameter(grid.Columns[cell.ColumnIndex].DataPropertyName, Convert.ToString(cell.Value)));
-            }
-            target.OriginalParametersToDrillthrough = rowParameters;
-            DrillthroughEventArgs args = new DrillthroughEventArgs(target);
-            Drillthrough(this, args);
-            if (args.Cancel) return;
-            parentReports.Push(LocalReport);
-            LocalReport = target;
-            RefreshReport();
-        }
-
+        /// <summary>Goes back from a drillthrough report; with no drillthrough there is none to leave.</summary>
         public void PerformBack()
         {
-            if (parentReports.Count == 0) return;
-            BackEventArgs args = new BackEventArgs(parentReports.Peek());
-            Back?.Invoke(this, args);
-            LocalReport = parentReports.Pop();
-            RefreshReport();
         }
 
         public void Reset()
         {
-            parentReports.Clear();
             LocalReport = new LocalReport();
             RefreshReport();
         }
