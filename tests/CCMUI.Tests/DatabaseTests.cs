@@ -2,8 +2,12 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
+using CCMDAL;
+using CCMEntities;
+using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
 using Xunit;
@@ -43,8 +47,30 @@ namespace CCMUI.Tests
         }
     }
 
+    /// <summary>The Jet SQL of the invoice, report and ticket DAL classes, run on the database the stand-in makes from CCM.sql.</summary>
     public class DatabaseTests
     {
+        private const CProcessingStatus.Status Success = CProcessingStatus.Status.Success;
+
+        /// <summary>A complete invoice of the given day, its date and discount written by InvoiceDAL, with the given lines
+        /// (item type, item id or int.MinValue, quantity, price) inserted by InvoiceDetailDAL and moved to that day (as if billed then).</summary>
+        private static int NewInvoice(DateTime xiDay, params object[][] xiLines)
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceNumber, CustomerName, AdjustmentNote, InvoiceComplete, SubmitDt, Active) VALUES ('"
+                + Guid.NewGuid().ToString("N").Substring(0, 8) + "', 'Kunde', 'Rabatt', True, " + CDBUtils.convertDateToDBString(xiDay.AddHours(10)) + ", True)", "Select @@Identity");
+            var invoice = new InvoiceEntity { InvoiceDate = xiDay.AddHours(10), AdjustmentAmount = 2.5 };
+            Assert.Equal(Success, InvoiceDAL.Update(invoice, "InvoiceId = " + invoiceId, InvoiceDAL.Column_InvoiceDate, InvoiceDAL.Column_AdjustmentAmount).ProcessingStatus);
+            foreach (object[] line in xiLines)
+            {
+                var detail = new InvoiceDetailEntity { InvoiceId = invoiceId, ItemTypeId = (int)line[0], ItemId = (int)line[1], Quanity = (int)line[2], Price = (double)line[3], Active = true };
+                Assert.Equal(Success, InvoiceDetailDAL.Insert(detail).ProcessingStatus);
+                Assert.True(detail.InvoiceDetailId > 0 && detail.Active);
+            }
+            db.ExecuteQuery("UPDATE tInvoiceDetail SET SubmitDt = " + CDBUtils.convertDateToDBString(xiDay.AddHours(11)) + " WHERE InvoiceId = " + invoiceId);
+            return invoiceId;
+        }
+
         [Fact]
         public void MissingDatabaseIsMadeFromTheScriptWithTheProductVersion()
         {
@@ -56,48 +82,85 @@ namespace CCMUI.Tests
         }
 
         [Fact]
-        public void InsertReturnsTheIdentityAsInt32()
+        public void InvoiceLinesGetTheirIdentityAndComeBackWithDatesAndBooleans()
         {
-            COleDbHelper db = TestDatabase.Open();
-            int first = db.ExecuteQueryWithIdentity("INSERT INTO tEWS (EWSNo, ModuleName, FunctionName, Message, SubmitDt) VALUES (1, 'M', \"F\", 'identity test 1', now())", "Select @@Identity");
-            int second = db.ExecuteQueryWithIdentity("INSERT INTO tEWS (EWSNo, ModuleName, Message) VALUES (2, 'M', 'identity test 2')", "Select @@Identity");
-            Assert.True(second > first && first > 0);
-            Assert.Equal("F", db.ExecuteScaler("SELECT FunctionName FROM tEWS WHERE EWSId = " + first));
-            Assert.Equal("identity test 2", db.ExecuteScaler("SELECT Message FROM tEWS WHERE EWSId = " + second));
+            TestDatabase.Open();
+            int invoiceId = NewInvoice(new DateTime(2031, 1, 5), new object[] { 3, int.MinValue, 30, 0.5 }, new object[] { 1, 1, 2, 10.0 });
+            DataTable lines;
+            Assert.Equal(Success, InvoiceDetailDAL.SelectEntities("InvoiceId = " + invoiceId + " ORDER BY InvoiceDetailId", out lines).ProcessingStatus);
+            Assert.Equal(2, lines.Rows.Count);
+            Assert.Equal(typeof(DateTime), lines.Columns["SubmitDt"].DataType);
+            Assert.Equal(typeof(bool), lines.Columns["Active"].DataType);
+            Assert.Equal(new DateTime(2031, 1, 5, 11, 0, 0), lines.Rows[1]["SubmitDt"]);
+            Assert.Equal(true, lines.Rows[1]["Active"]);
+            Assert.Equal(DBNull.Value, lines.Rows[0]["ItemId"]);
+            Assert.True((int)lines.Rows[1]["InvoiceDetailId"] > (int)lines.Rows[0]["InvoiceDetailId"]);
         }
 
         [Fact]
-        public void CultureDatesAndNumbersAreStoredAsJetReadsThemAndFoundByDateLiterals()
+        public void SummaryMonthlyAndInventoryReportsAddUpTheLinesOfTheirDays()
         {
-            COleDbHelper db = TestDatabase.Open();
-            var when = new DateTime(2026, 3, 4, 13, 5, 6);
+            TestDatabase.Open();
+            var day = new DateTime(2031, 2, 3);
+            int itemId = TestDatabase.Open().ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, AvailableQuantity, Active) VALUES ('Cola', 1, 10, True)", "Select @@Identity");
+            int invoiceId = NewInvoice(day, new object[] { 3, int.MinValue, 60, 0.5 }, new object[] { 1, itemId, 3, 12.5 }, new object[] { 7, int.MinValue, 1, 40.0 });
+
+            DataTable summary;
+            Assert.Equal(Success, InvoiceDetailDAL.GetDataForSummaryReport(out summary, StringUtils.DateToString(day), StringUtils.DateToString(day)).ProcessingStatus);
+            DataRow row = Assert.Single(summary.Rows.Cast<DataRow>());
+            Assert.Equal(day.ToString(ZalrodexConstants.ShortDateFormat), row["ReportDt"]);
+            Assert.Equal(30.0, Convert.ToDouble(row["TotalInternetUsage"]));
+            Assert.Equal(37.5, Convert.ToDouble(row["TotalSale"]));
+            Assert.Equal(40.0, Convert.ToDouble(row["TotalTicketAmount"]));
+            Assert.Equal(2.5, Convert.ToDouble(row["TotalDiscount"]));
+
+            DataTable monthly;
+            Assert.Equal(Success, InvoiceDetailDAL.GetDataForMonthlyReport(out monthly, "2", "2031", "2", "2031").ProcessingStatus);
+            row = Assert.Single(monthly.Rows.Cast<DataRow>());
+            Assert.Equal("February-2031", row["Month"]);
+            Assert.Equal(30.0, Convert.ToDouble(row["TotalInternetUsage"]));
+            Assert.Equal(37.5, Convert.ToDouble(row["TotalSale"]));
+
+            DataTable inventory;
+            Assert.Equal(Success, InvoiceDetailDAL.GetDataForInventoryConsumptionReport("tInvoiceDetail.InvoiceId = " + invoiceId, out inventory).ProcessingStatus);
+            row = Assert.Single(inventory.Rows.Cast<DataRow>());
+            Assert.Equal("Cola", row["ItemName"]);
+            Assert.Equal(3, Convert.ToInt32(row["QuantitySold"]));
+            Assert.Equal(37.5, Convert.ToDouble(row["TotalPrice"]));
+        }
+
+        [Fact]
+        public void DatesAndAmountsWrittenInTheCultureAreFoundByJetDateLiterals()
+        {
+            TestDatabase.Open();
+            var day = new DateTime(2031, 3, 4);
             TestDatabase.InCulture("de-DE", () =>
             {
-                db.ExecuteQuery("INSERT INTO tInvoice (InvoiceDate, InvoiceNumber, TotalAmount, Active) VALUES (" + CDBUtils.convertDateToDBString(when) + ", 'culture', " + CDBUtils.convertDoubleToDBString(12.5) + ", True)");
-                DataTable found = db.ExecuteDataTable("SELECT InvoiceDate, TotalAmount, Active FROM tInvoice WHERE InvoiceDate BETWEEN #" + StringUtils.DateToString(when) + "# AND #" + StringUtils.DateToString(when) + " 23:59:59# AND InvoiceNumber = 'CULTURE'");
-                Assert.Equal(1, found.Rows.Count);
-                Assert.Equal(typeof(DateTime), found.Columns["InvoiceDate"].DataType);
-                Assert.Equal(typeof(bool), found.Columns["Active"].DataType);
-                Assert.Equal(when, found.Rows[0]["InvoiceDate"]);
-                Assert.Equal(12.5, found.Rows[0]["TotalAmount"]);
-                Assert.Equal(true, found.Rows[0]["Active"]);
-                Assert.Equal("04.03.2026 13:05", db.ExecuteScaler("SELECT Format$(InvoiceDate, \"dd/mm/yyyy hh:nn\") FROM tInvoice WHERE InvoiceNumber = 'culture'"));
+                NewInvoice(day, new object[] { 1, 1, 2, 2.25 });
+                DataTable report;
+                Assert.Equal(Success, InvoiceDAL.GetDataForAdjustmentReport(string.Empty, string.Empty, StringUtils.DateToString(day), StringUtils.DateToString(day), out report).ProcessingStatus);
+                DataRow row = Assert.Single(report.Rows.Cast<DataRow>());
+                Assert.Equal(2.5, Convert.ToDouble(row["DiscountPrice"]));
+                Assert.Equal("Rabatt", row["Remark"]);
+                Assert.StartsWith(day.ToString(ZalrodexConstants.ShortDateFormat), (string)row["AdjDate"]);
+                DataTable summary;
+                InvoiceDetailDAL.GetDataForSummaryReport(out summary, StringUtils.DateToString(day), StringUtils.DateToString(day));
+                Assert.Equal(4.5, Convert.ToDouble(Assert.Single(summary.Rows.Cast<DataRow>())["TotalSale"]));
             });
         }
 
         [Fact]
-        public void JetFunctionsAndOperatorsGiveJetResults()
+        public void TicketsOfAnExpiredPlanAreMarkedExpired()
         {
             COleDbHelper db = TestDatabase.Open();
-            DataTable t = db.ExecuteDataTable("SELECT TOP 1 Format(Fix(125/60),\"00\") & \":\" & Format(125 Mod 60,\"00\") AS Duration, CStr(DatePart('m', #12/31/2026 10:00:00 PM#)) AS M, " +
-                "DateValue(DATEADD(\"d\",-1,DateSerial(2026, 12+1, 1)) & ' 23:59:59') AS LastDay, IIF(CLng('7') > 6, 'yes', 'no') AS Big, " +
-                "datediff(\"n\", #12/31/2026 10:00:00 PM#, #12/31/2026 11:30:00 PM#) AS Minutes FROM tMonth ORDER BY MonthId DESC");
-            Assert.Equal(1, t.Rows.Count);
-            Assert.Equal("02:05", t.Rows[0]["Duration"]);
-            Assert.Equal("12", t.Rows[0]["M"]);
-            Assert.Equal(new DateTime(2026, 12, 31), t.Rows[0]["LastDay"]);
-            Assert.Equal("yes", t.Rows[0]["Big"]);
-            Assert.Equal(90, t.Rows[0]["Minutes"]);
+            int expired = db.ExecuteQueryWithIdentity("INSERT INTO tMTicketPlan (TicketCount, Price, GrantedMinutes, ExpiryDate, Active) VALUES (1, 10, 60, #01/01/2020#, True)", "Select @@Identity");
+            int valid = db.ExecuteQueryWithIdentity("INSERT INTO tMTicketPlan (TicketCount, Price, GrantedMinutes, ExpiryDate, Active) VALUES (1, 10, 60, #01/01/2099#, True)", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tTicketDetail (TicketPlanID, TicketNumber, Status) VALUES (" + expired + ", 'TKDBOLD', 1)");
+            db.ExecuteQuery("INSERT INTO tTicketDetail (TicketPlanID, TicketNumber, Status) VALUES (" + valid + ", 'TKDBNEW', 1)");
+            Assert.Equal(CProcessingStatus.Status.SUCCESS, TicketDAL.UpdateExpiryStatus().ProcessingStatus);
+            DataTable tickets;
+            TicketDAL.SelectEntities("TicketNumber IN ('tkdbold', 'tkdbnew') ORDER BY TicketNumber DESC", out tickets, "Status");
+            Assert.Equal(new[] { 4, 1 }, tickets.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Status"])).ToArray());
         }
     }
 }
