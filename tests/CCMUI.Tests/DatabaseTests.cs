@@ -1,10 +1,12 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using CCMBusiness;
 using CCMDAL;
 using CCMEntities;
 using GaldaRio;
@@ -79,6 +81,13 @@ namespace CCMUI.Tests
             string productVersion = typeof(COleDbHelper).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
             Assert.Equal(productVersion, db.ExecuteScaler("SELECT KeyValue FROM tApplicationSetting WHERE SettingName = 'DB Version' AND Active = True"));
             Assert.Equal(typeof(COleDbHelper).Assembly.GetName().Version.ToString(), productVersion);
+
+            // The built-in Admin logs in as ServerLogin checks it and holds the permissions the screens test.
+            DataTable admin;
+            UserBO.VerifyUserData("ADMIN", "admin", out admin);
+            Assert.Equal("admin", ((DataRow)Assert.Single(admin.Rows))["Pwd"]);
+            Hashtable permissions = SecurityPermissionGroupBO.getHashTableSecurityPermissionGroup(Convert.ToInt32(admin.Rows[0]["UId"]));
+            Assert.All(new[] { 1013, 1019, 1023, 1029, 1054, 1055, 1058, 1059, 2001 }, n => Assert.True(permissions.ContainsValue(n)));
         }
 
         [Fact]
