@@ -109,7 +109,7 @@ namespace CCMDAL
                                                           WHERE ((qid.SubmitDt ) Between #{7}# And # {8} 23:59:59# AND qid.InvoiceComplete = True AND qid.InvDetActive =  IIF(qid.InvActive = TRUE,TRUE,FALSE)) ) AS qry  
                                                           GROUP BY qry.[TicketAmount],qry.[Date], qry.[TimeIn], qry.[TimeOut], qry.[Duration], qry.[Discount],qry.[PreviousBalance],qry.[PaidCredit], 
                                                           IIF(qry.CustomerTypeStatus = False and qry.CustomerTypeId = 1, '{2}', ( IIF(qry.CustomerTypeStatus = False and qry.CustomerTypeId = 2,'{3}', ( qry.[Type]) ) )) , 
-                                                          qry.[CustomerName], qry.Invoiceid, qry.[LogoutStaff],qry.InvActive, qry.UserId, qry.CustomerTypeId,tc.CreditAmount 
+                                                          qry.[CustomerName], qry.Invoiceid, qry.[LogoutStaff],qry.InvActive, qry.UserId, qry.CustomerTypeId,qry.[CreditAmount] 
                                                           ORDER BY DateValue(qry.[Date]) DESC , qry.[TimeOut] DESC;";
         #endregion
 
@@ -132,7 +132,7 @@ namespace CCMDAL
                                                            WHERE ((qid.InvoiceDate ) BETWEEN #{5}# And #{6} 23:59:59# AND qid.InvoiceComplete = True AND qid.InvDetActive =  IIF(qid.InvActive = TRUE,TRUE,FALSE)) ) AS qry 
                                                            GROUP BY qry.[InvoiceDate], qry.[Discount],qry.[PreviousBalance],  
                                                            IIF(qry.CustomerTypeStatus = False and qry.CustomerTypeId = 1, '{1}', ( IIF(qry.CustomerTypeStatus = False and qry.CustomerTypeId = 2,'{2}', ( qry.[Type]) ) )) , 
-                                                           qry.[CustomerName], qry.Invoiceid, qry.[InvoiceNumber],qry.InvActive, qry.CustomerTypeId,qry.[PaidCredit],tc.CreditAmount  
+                                                           qry.[CustomerName], qry.Invoiceid, qry.[InvoiceNumber],qry.InvActive, qry.CustomerTypeId,qry.[PaidCredit],qry.[CreditAmount]  
                                                            ORDER BY qry.[InvoiceDate] DESC, qry.[InvoiceNumber] DESC";
         #endregion
 
