@@ -183,7 +183,8 @@ namespace CCMLiveServer
         {
             XElement request = XElement.Parse(Field(fields, "XMLData"));
             XElement items = new XElement("DataSyncResponseItems");
-            foreach (XElement item in request.Descendants("DataSyncRequestItem"))
+            // The request array has empty (nil) slots after the items.
+            foreach (XElement item in request.Descendants("DataSyncRequestItem").Where(item => item.Element("SystemObjectSyncID") != null))
                 items.Add(new XElement("DataSyncResponseItem",
                     new XElement("Status", "Success"),
                     new XElement("SystemObjectSyncID", (string)item.Element("SystemObjectSyncID")),
@@ -196,7 +197,7 @@ namespace CCMLiveServer
         {
             XElement request = XElement.Parse(Field(fields, "XMLData"));
             XElement items = new XElement("DataSyncResponseItems");
-            foreach (XElement item in request.Descendants("CustomerDataSyncRequestItem"))
+            foreach (XElement item in request.Descendants("CustomerDataSyncRequestItem").Where(item => item.Element("RequestXml") != null))
             {
                 XElement customerXml = XElement.Parse((string)item.Element("RequestXml"));
                 Customer customer = Keep((string)customerXml.Element("LID"), (string)customerXml.Element("PWD"),
