@@ -178,7 +178,10 @@ namespace CCMBusiness
             printerJob.Copies = 1;
             printerJob.SubmittedDate = xiJob.SubmittedDate;
             printerJob.ErrorMessage = xiJob.ErrorMessage;
-            printerJob.DocumentName = string.Empty;
+            printerJob.DocumentName = xiJob.DocumentName;
+            // The spooler names the machine a job came from as \\NAME; the terminal is NAME.
+            printerJob.TerminalName = xiJob.TerminalName == null ? null : xiJob.TerminalName.TrimStart('\\');
+            printerJob.UserName = xiJob.UserName;
             printerJob.Active = xiJob.JobStatus > 0 && (xiJob.JobStatus & (int)Printer.JOBSTATUS.Printed) == (int)Printer.JOBSTATUS.Printed;
             return printerJob;
         }
