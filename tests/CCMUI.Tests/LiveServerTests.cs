@@ -1,9 +1,9 @@
 using System;
 using System.Configuration;
-using CCMService.CafeRegistration;
-using CCMService.LiveServer;
+using System.Linq;
+using CCMBusiness;
 using CCMService.LiveSync;
-using CCMService.ValueTypeClasses;
+using Microsoft.Win32;
 using GaldaRio;
 using GaldaRio.Data;
 using Xunit;
@@ -33,7 +33,7 @@ namespace CCMUI.Tests
     public class LiveServerTests
     {
         [Fact]
-        public void LiveSyncSendsTheQueuedItemAndTheServerAnswersItSynced()
+        public void TheLiveSyncStepSendsTheQueuedItemAndRemovesItWhenTheServerHasIt()
         {
             COleDbHelper db = TestDatabase.Open();
             // A queue type of the first priority whose request is the row of tEWS named by the queued object id.
@@ -41,49 +41,50 @@ namespace CCMUI.Tests
             int ewsId = db.ExecuteQueryWithIdentity("INSERT INTO tEWS (EWSNo, ModuleName, FunctionName, Message, SubmitDt) VALUES (1, 'M', 'F', 'queued for the live server', now())", "Select @@Identity");
             int syncId = db.ExecuteQueryWithIdentity("INSERT INTO tSystemObjectSync (ServiceRequstID, SystemObjectID, CreationDt, Active) VALUES (904, '" + ewsId + "', now(), True)", "Select @@Identity");
             string xmlData, status;
-            CProcessingStatus sent;
 
             using (TestLiveServer live = new TestLiveServer())
             {
-                sent = QueueManager.Synchrize("10", "1", "1", "1", string.Empty, "CAFE1", "KEY1", out xmlData, out status);
+                // What the type-1 live-sync thread does each round.
+                CProcessingStatus sent = QueueManager.Synchrize("10", "1", "1", "1", string.Empty, "CAFE1", "KEY1", out xmlData, out status);
+                Assert.Equal(CProcessingStatus.Status.Success, sent.ProcessingStatus);
+                Initialization.DeleteAfterSynchrize(xmlData, status);
                 Assert.Contains(live.Server.Received("LiveSync"), post => post.Fields["XMLData"].Contains("queued for the live server"));
             }
 
-            Assert.Equal(CProcessingStatus.Status.Success, sent.ProcessingStatus);
-            Assert.Equal("Success", status);
-            Assert.Contains("<SystemObjectSyncID>" + syncId + "</SystemObjectSyncID>", xmlData);
+            Assert.Equal(0, Convert.ToInt32(db.ExecuteScaler("SELECT COUNT(*) FROM tSystemObjectSync WHERE SystemObjectSyncID = " + syncId)));
         }
 
         [Fact]
         public void AnErrorReportReachesTheLiveServer()
         {
-            string status;
-            EWSParameter report = new EWSParameter { CafeCode = "CAFE1", CafeKey = "KEY1", PID = "5", ServerID = "1", CityID = "1", Message = "disk full", ModuleName = "Backup", FunctionName = "Run" };
+            COleDbHelper db = TestDatabase.Open();
+            string message = "disk full " + Guid.NewGuid().ToString("N");
 
             using (TestLiveServer live = new TestLiveServer())
             {
-                RealTimeSync.RealTimeEWS(report, out status);
-                Assert.Contains(live.Server.Received("RealTimeEWS"), post => post.Fields["Message"] == "disk full" && post.Fields["ModuleName"] == "Backup");
+                EWSBO.RealTimeSaveError(message, "Run", "Backup");
+                Assert.Contains(live.Server.Received("RealTimeEWS"), post => post.Fields["Message"] == message && post.Fields["ModuleName"] == "Backup");
             }
 
-            Assert.Equal("Success", status);
+            // Delivered, so not kept locally for a later try.
+            Assert.Equal(0, Convert.ToInt32(db.ExecuteScaler("SELECT COUNT(*) FROM tEWS WHERE Message = '" + message + "'")));
         }
 
         [Fact]
-        public void TheCafeStatusCallIsRefused()
+        public void TheRefusedCafeStatusCheckLeavesTheLicenceStateAsItWas()
         {
-            string newCafeCode, cafeStatus, registrationStatus, isEmailActivation;
-            int days;
-            CProcessingStatus result;
+            const string path = "SOFTWARE\\zalrodex\\iCafe Manager\\1.00.0000";
+            string[] names = { "CafeStatus", "DaysRemaining", "RegistrationStatus", "IsEmailActivation" };
+            string[] before = names.Select(name => ZalrodexConstants.ReadRegistry(Registry.LocalMachine, path, name)).ToArray();
 
             using (TestLiveServer live = new TestLiveServer())
             {
-                result = GetCafeCodeStatus.CheckCafeCodeStatus("CAFE1", out newCafeCode, out cafeStatus, out days, out registrationStatus, out isEmailActivation);
+                // The start's synchronous check (SplashScreen) for a cafe that is not active.
+                CafeKeyActivationBO.SyncCheckCafeCodeStatus("CAFE1");
                 Assert.Contains(live.Server.Received("GetCafeStatus"), post => post.Fields["CafeCode"] == "CAFE1");
             }
 
-            Assert.NotEqual(CProcessingStatus.Status.SUCCESS, result.ProcessingStatus);
-            Assert.Equal(string.Empty, cafeStatus);
+            Assert.Equal(before, names.Select(name => ZalrodexConstants.ReadRegistry(Registry.LocalMachine, path, name)).ToArray());
         }
     }
 }
