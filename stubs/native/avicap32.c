@@ -1,6 +1,7 @@
 /*
  * Stand-in for the webcam (avicap32.dll capCreateCaptureWindowA / capGetDriverDescriptionA and the user32.dll
- * SendMessageA / SetWindowPos / DestroyWindow calls of CCMUI.Device), mapped by <dllmap> in CCMUI.exe.config.
+ * SendMessageA / SetWindowPos / DestroyWindow calls of CCMUI.Device) and for the other user32 call, FlashWindowEx
+ * (CCMUI.FlashWindow), mapped by <dllmap> in CCMUI.exe.config.
  * There is no camera here: one driver is described and its capture window connects and previews nothing (a blank
  * picture). WM_CAP_EDIT_COPY answers 0: Mono's X11 clipboard carries no bitmaps, so no frame can be handed over there.
  */
@@ -93,4 +94,16 @@ int32_t DestroyWindow(int32_t hwnd)
         return 0;
     memset(w, 0, sizeof *w);
     return 1;
+}
+
+/* There is no Windows task bar to flash here. Returns that the caption was not active before the call. */
+typedef struct {
+    uint32_t cbSize;
+    void *hwnd;
+    uint32_t dwFlags, uCount, dwTimeout;
+} FLASHWINFO;
+
+int32_t FlashWindowEx(FLASHWINFO *info)
+{
+    return 0;
 }
