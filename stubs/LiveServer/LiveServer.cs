@@ -76,7 +76,18 @@ namespace CCMLiveServer
                 {
                     return;
                 }
-                ThreadPool.QueueUserWorkItem(_ => Answer(context));
+                ThreadPool.QueueUserWorkItem(_ =>
+                {
+                    try
+                    {
+                        Answer(context);
+                    }
+                    catch (Exception exception)
+                    {
+                        // The caller went away or the server was stopped meanwhile.
+                        Console.WriteLine("{0:u} not answered: {1}", DateTime.UtcNow, exception.Message);
+                    }
+                });
             }
         }
 

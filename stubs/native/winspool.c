@@ -397,12 +397,12 @@ int32_t OpenPrinterA(const char *name, printer **handle, int32_t pDefault)
     return 0;
 }
 
+/* Closed handles are marked, not freed: a watcher thread may still be inside a call with one. */
 int32_t ClosePrinter(printer *p)
 {
     if (!p || p->hdr.magic != WIN32_HANDLE_MAGIC)
         return 0;
     p->hdr.magic = 0;
-    free(p);
     return 1;
 }
 
@@ -846,6 +846,5 @@ int32_t FindClosePrinterChangeNotification(win32_handle *h)
     if (!h || h->magic != WIN32_HANDLE_MAGIC)
         return 0;
     h->magic = 0;
-    free(h);
     return 1;
 }
