@@ -1,3 +1,4 @@
+using System.Configuration;
 using System;
 using System.IO;
 using System.Net;
@@ -15,6 +16,7 @@ using Xunit;
 
 namespace CCMUI.Tests
 {
+    [Collection("LiveServer")]
     public class LiveServiceTests
     {
         internal static int FreePort()
@@ -32,11 +34,10 @@ namespace CCMUI.Tests
         /// </summary>
         private static Task<string[]> ServeOnce(string xiAnswer)
         {
-            int port = FreePort();
+            // the test configuration's LiveServerURL setting points every page at this listener
             HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Prefixes.Add(ConfigurationManager.AppSettings["LiveServerURL"]);
             listener.Start();
-            ServicesConfiguration.URL = ServicesConfiguration.ClientURL = "http://127.0.0.1:" + port + "/";
             return Task.Run(() =>
             {
                 HttpListenerContext context = listener.GetContext();
@@ -83,7 +84,6 @@ namespace CCMUI.Tests
         [Fact]
         public void AnUnreachableServiceIsAFailedCall()
         {
-            ServicesConfiguration.URL = "http://127.0.0.1:" + FreePort() + "/";
             string status;
             CProcessingStatus result = UserDataDetailsService.PasswordVerification(new PasswordVerificationParameter { LoginID = "guest" }, out status);
 
