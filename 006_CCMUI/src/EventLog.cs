@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CCMBusiness.SystemMatrixBO;
-using CCMUI.Services.Resources;
 using System.Data;
 using CCMEntities;
 using CCMBusiness;

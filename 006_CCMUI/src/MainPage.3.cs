@@ -15,17 +15,9 @@ using CCMUI.UILibrary;
 using System.Reflection;
 using Microsoft.Win32;
 using CCMBusiness.IniFile;
-using CCMBusiness.Widget;
-using CCMBusiness.SystemSecurity;
-using CCMBusiness.NoticeBoard;
-using CCMBusiness.CCMAppToolBO;
+using static CCMBusiness.CCMAppToolBO;
 using CCMBusiness.DatabaseBackup;
-using CCMBusiness.ServerApplicationSession;
-using CCMBusiness.ServerLicense;
-using CCMBusiness.UrlBlocking;
-using CCMBusiness.ServiceMonitor;
 using CCMBusiness;
-using CCMBusiness.ProductsAndServices;
 
 namespace CCMUI
 {
@@ -412,7 +404,7 @@ namespace CCMUI
 		{
 			try
 			{
-				ItemStatus itemStatus = ServerApplicationSessionBO.UpdateUserLoginTracking(logoutTrackingId);
+				CProcessingStatus itemStatus = ServerApplicationSessionBO.UpdateUserLoginTracking(logoutTrackingId);
 				// The server is stopped only when the logout record was saved. The CSM processes
 				// below are killed either way.
 				if (itemStatus.ProcessingStatus == CProcessingStatus.Status.SavedSuccessfully)

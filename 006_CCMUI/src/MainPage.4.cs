@@ -957,7 +957,7 @@ namespace CCMUI
             }
             try
             {
-                this.CliCKTrackingURL("Owner=553&TerminalID=0&");
+                CliCKTrackingURL("Owner=553&TerminalID=0&");
             }
             catch (Exception ex)
             {

@@ -7,7 +7,6 @@ using System.Web.Mail;
 
 using CCMBusiness;
 using CCMEntities;
-using Common.MTSConnectorUtilBO;
 using System.Management;
 using ICSharpCode.SharpZipLib.Zip;
 

@@ -14,7 +14,6 @@ using Zalrodex.Business.C2R;
 using GaldaRio;
 using GaldaRio.DataType;
 using CCMUI.UILibrary;
-using CCMConstant= CCMBusiness.CCMConstant;
 using ServerApplicationSessionBO = CCMBusiness.ServerApplicationSessionBO;
 using EWSBO = CCMBusiness.EWSBO;
 using System.ComponentModel;
@@ -947,8 +946,8 @@ namespace CCMUI
 
                         sessionTimerTotalTime = timerLogoutTime = remainingTimerForSession = 0;
 
-                        MCustomerSessionBO.GetGuestLogOutTime(sessionTimerForm.iSessionID, ref bIsLogoutTimerset,
-                                                              ref timerLogoutTime, ref sessionTimerTotalTime);
+                        MCustomerSessionBO.GetGuestLogOutTime(sessionTimerForm.iSessionID, out bIsLogoutTimerset,
+                                                              out timerLogoutTime, out sessionTimerTotalTime);
 
                         remainingTimerForSession = timerLogoutTime;
                         // This replaces the total that GetGuestLogOutTime returned. Only
@@ -1223,7 +1222,7 @@ namespace CCMUI
                 // Formats to "Active = True", so only active customers are fetched.
                 string filterString = string.Format("{0} = {1}", "Active", true);
                 DataTable customerDetailsTable = new DataTable();
-                CProcessingStatus xoProcessingStatus = MCustomerBO.GetFilterDataForExportAllCustomerDetailReport(filterString, ref customerDetailsTable);
+                CProcessingStatus xoProcessingStatus = MCustomerBO.GetFilterDataForExportAllCustomerDetailReport(filterString, out customerDetailsTable);
                 if (xoProcessingStatus.ProcessingStatus == CProcessingStatus.Status.NO_ERROR && customerDetailsTable != null && customerDetailsTable.Rows.Count > 0)
                 {
                     saveFileDialog1.Filter = "Excel Workbook(*.xls)|*.xls";

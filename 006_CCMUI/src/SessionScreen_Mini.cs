@@ -861,7 +861,7 @@ namespace CCMUI
 
                 DataTable dtAllActiveSessions = new DataTable();
 
-                CProcessingStatus proStatus = MCustomerSessionBO.GetAllSessionDetails(ref dtAllActiveSessions);
+                CProcessingStatus proStatus = MCustomerSessionBO.GetAllSessionDetails(out dtAllActiveSessions);
 
                 // If the fetch fails, the grid keeps its previous data, but the reselect block
                 // below still runs.

@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using GaldaRio.Filter;
 using CCMEntities;
 using System.Reflection;
 using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
-using GaldaRio.Validation;
 using System.Management;
 using System.Security.Cryptography;
 using CCMUI.UILibrary;
@@ -17,7 +15,6 @@ using System.Diagnostics;
 using System.Xml.XPath;
 using ICSharpCode.SharpZipLib.Zip;
 using CCMUI.Controls;
-using CCMUI.Reports.Viewer;
 
 namespace CCMUI
 {
@@ -632,7 +629,7 @@ namespace CCMUI
                         {
                             EventLog objEventLog = GetEvenLogObject();
                             DataTable dtTerminals = GetTerminalListNotSwitchOffNIdle();
-                            objEventLog.ShowTerminalInfoGrid(TerminalListGridTable, dtTerminals, PageLayout, bColapsablePanelStatus, viewItem.TerminalName);
+                            objEventLog.ShowTerminalInfoGrid(TerminalListGridTable, dtTerminals, PageLayout, bColapsablePanelStatus, viewItem.TerminalName, viewItem, false);
                         }
                     }
                 }

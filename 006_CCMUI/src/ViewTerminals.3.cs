@@ -10,7 +10,6 @@ using GaldaRio;
 using GaldaRio;
 using GaldaRio.DataType;
 using GaldaRio.Data;
-using GaldaRio.Utilities;
 
 //CCM References
 using CCMBusiness;
@@ -746,7 +745,7 @@ namespace CCMUI
         {
             try
             {
-                EventLog eventLogObject = this.GetEvenLogObject();
+                EventLog eventLogObject = GetEvenLogObject();
                 // The blank session grid is bound when nothing is selected in the visible grid or
                 // in the list view.
                 if ((TerminalListGrid.Visible && (TerminalListGrid.SelectedRows == null || TerminalListGrid.SelectedRows.Count == 0))

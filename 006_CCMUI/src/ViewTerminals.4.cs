@@ -7,14 +7,11 @@ using GaldaRio;
 using System.Reflection;
 using GaldaRio;
 using CCMEntities;
-using CCMUI.RoundUpMenu;
 using CCMUI.Controls;
 using System.Data;
 using Microsoft.Win32;
 using System.Diagnostics;
 using System.Web;
-using CCMBusiness.VendingTerminalBO;
-using CCMUI.ShutdownwithReason;
 
 
 

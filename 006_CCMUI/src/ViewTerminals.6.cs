@@ -4,12 +4,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using GaldaRio.DataType;
-using GaldaRio.BusinessLogic;
 using Microsoft.Reporting.WinForms;
 using CCMUI.UILibrary;
 using CCMBusiness;
 using GaldaRio;
-using GaldaRio.Audit;
 using ICSharpCode.SharpZipLib.Zip;
 
 #endregion

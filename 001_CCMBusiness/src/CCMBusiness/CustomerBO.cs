@@ -280,7 +280,7 @@ namespace CCMBusiness
         /// <summary>
         /// The name of the kind of customer.
         /// </summary>
-        public static object GetCustomerType(int xiCustomerType, bool xiCustomerTypeStatus)
+        public static string GetCustomerType(int xiCustomerType, bool xiCustomerTypeStatus)
         {
             return GetCustomerType((CustomerType)xiCustomerType);
         }
