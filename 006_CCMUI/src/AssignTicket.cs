@@ -698,7 +698,7 @@ namespace CCMUI
                 if (DoUIValidations() == false)
                 {
                     string sName;                    
-                    SystemMatrixBO.SystemMatrixBO systMatrix = new SystemMatrixBO.SystemMatrixBO();
+                    CCMBusiness.SystemMatrixBO.SystemMatrixBO systMatrix = new CCMBusiness.SystemMatrixBO.SystemMatrixBO();
                     systMatrix.SystemMatrixWriter("350");
                     // With no customer, one is created from the typed name. If creation fails,
                     // CustomerId stays int.MinValue and the check below skips the sale.

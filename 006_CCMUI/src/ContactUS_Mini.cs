@@ -20,7 +20,7 @@ namespace CCMUI
     /// </summary>
     public class ContactUS_Mini : CCMDialog
     {
-        SystemMatrixBO.SystemMatrixBO SystemMatrixBOObject = new SystemMatrixBO.SystemMatrixBO();
+        CCMBusiness.SystemMatrixBO.SystemMatrixBO SystemMatrixBOObject = new CCMBusiness.SystemMatrixBO.SystemMatrixBO();
         /// <summary>
         /// Set true only in the load handler, and only when the name, number and e-mail all came
         /// back non-empty. ContactSupport_Click refuses the callback request while this is false.

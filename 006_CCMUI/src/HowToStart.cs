@@ -12,7 +12,7 @@ namespace CCMUI
     {
 
         #region global declaration
-        SystemMatrixBO.SystemMatrixBO SystemMatrixBOObject = new SystemMatrixBO.SystemMatrixBO();
+        CCMBusiness.SystemMatrixBO.SystemMatrixBO SystemMatrixBOObject = new CCMBusiness.SystemMatrixBO.SystemMatrixBO();
         string ContactUsUrl = CCMConstant.ClickTrackingURL;
         string siteUrlWithCafeCode = string.Empty;
         string ownerid = "569";

@@ -24,7 +24,7 @@ namespace CCMUI.MiniCCMUI
         /// The signature matches DoUIChanges so the call can be marshalled with BeginInvoke.
         /// </summary>
         private delegate void LocalUIChangesDelegate(CProcessingStatus xiProcessingStatusObject, DataTable xiDataTableObject);
-        SystemMatrixBO.SystemMatrixBO SystemMatrixBOObject = new CCMBusiness.SystemMatrixBO.SystemMatrixBO();
+        CCMBusiness.SystemMatrixBO.SystemMatrixBO SystemMatrixBOObject = new CCMBusiness.SystemMatrixBO.SystemMatrixBO();
         public SearchCustomers_Mini()
         {
             this.InitializeComponent();
