@@ -1,9 +1,14 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Linq;
+using CCMBusiness;
 using System.Windows.Forms;
 using CCMUI;
 using CCMUI.UILibrary;
 using GaldaRio;
+using GaldaRio.Data;
+using Microsoft.Reporting.WinForms;
 using Xunit;
 
 namespace CCMUI.Tests
@@ -85,6 +90,37 @@ namespace CCMUI.Tests
 
             Assert.True(CloseConfirmation(DialogResult.Yes, out caption));
             Assert.False(CCMForm.isChange);
+        }
+        [Fact]
+        public void ApplicationSettings_SaveGeneralInformation_StoresTheSettingsAndCachesTheTrimmedName()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            new UILibrary.ApplicationSettings().SaveGeneralInformation(" Net Cafe ", "1 Main Street", 0, true, false);
+
+            Func<string, object> stored = name => db.ExecuteScaler("SELECT KeyValue FROM tApplicationSetting WHERE SettingName = '" + name + "' AND Active = True");
+            Assert.Equal("Net Cafe", ApplicationSettingBO.CafeName);
+            Assert.Equal("Y", stored("ClosedWindow"));
+            Assert.Equal("false", stored("NetworkLog"));
+        }
+
+        [Fact]
+        public void CustomerDetails_ShowReport_FillsItsTypedDataSetsFromTheCustomerAndHandsThemToTheReport()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Report Customer', '555 0100', 'F', True, 1)", "Select @@Identity");
+            int sessionId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomerSession (CustomerId, FromDt, ToDt, Minutes, TotalAmount, Active) VALUES (" + customerId + ", now(), now(), 30, 12.5, True)", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tCustomerSessionTerminal (CustomerSessionId, TerminalName, FromDt, ToDt, Minutes, Active) VALUES (" + sessionId + ", 'PC-REPORT', now(), now(), 30, True)");
+
+            ReportViewer viewer = new ReportViewer();
+            CustomerDetails.ShowReport(customerId, viewer.LocalReport);
+
+            Assert.Equal(new[] { "CustomerSessionDetailDataset_Mini_SearchCustomerID", "CustomerSessionDetailDataset_Mini_LoginDetails" },
+                viewer.LocalReport.DataSources.Select(source => source.Name).ToArray());
+            DataTable customer = (DataTable)viewer.LocalReport.DataSources[0].Value;
+            Assert.Same(CustomerDetails.objCustomerSessionDetail.SearchCustomerID, customer);
+            Assert.Equal("Report Customer", Assert.Single(customer.Rows.Cast<DataRow>())["CustomerName"]);
+            DataTable logins = (DataTable)viewer.LocalReport.DataSources[1].Value;
+            Assert.Equal("PC-REPORT", Assert.Single(logins.Rows.Cast<DataRow>())["TerminalName"]);
         }
     }
 }
