@@ -15,16 +15,9 @@ using CCMUI.UILibrary;
 using System.Reflection;
 using Microsoft.Win32;
 using CCMBusiness.IniFile;
-using CCMBusiness.Widget;
-using CCMBusiness.SystemSecurity;
-using CCMBusiness.NoticeBoard;
-using CCMBusiness.CCMAppToolBO;
+using static CCMBusiness.CCMAppToolBO;
 using CCMBusiness.DatabaseBackup;
-using CCMBusiness.ServerLicense;
-using CCMBusiness.UrlBlocking;
-using CCMBusiness.ServiceMonitor;
 using CCMBusiness;
-using CCMBusiness.ProductsAndServices;
 
 namespace CCMUI
 {

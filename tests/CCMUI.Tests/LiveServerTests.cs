@@ -1,0 +1,90 @@
+using System;
+using System.Configuration;
+using System.Linq;
+using CCMBusiness;
+using CCMService.LiveSync;
+using Microsoft.Win32;
+using GaldaRio;
+using GaldaRio.Data;
+using Xunit;
+
+namespace CCMUI.Tests
+{
+    /// <summary>
+    /// The live server stand-in (stubs/LiveServer) for one test, where the tests' LiveServerURL setting points
+    /// the program's calls (the "LiveServer" collection keeps the tests that listen there one after another).
+    /// </summary>
+    public sealed class TestLiveServer : IDisposable
+    {
+        public readonly CCMLiveServer.LiveServer Server = new CCMLiveServer.LiveServer(ConfigurationManager.AppSettings["LiveServerURL"]);
+
+        public TestLiveServer()
+        {
+            Server.Start();
+        }
+
+        public void Dispose()
+        {
+            Server.Stop();
+        }
+    }
+
+    [Collection("LiveServer")]
+    public class LiveServerTests
+    {
+        [Fact]
+        public void TheLiveSyncStepSendsTheQueuedItemAndRemovesItWhenTheServerHasIt()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            // A queue type of the first priority whose request is the row of tEWS named by the queued object id.
+            db.ExecuteQuery("INSERT INTO tSystemObjectType (ServiceRequstID, Query, Priority) SELECT 904, 'SELECT EWSId, Message FROM tEWS WHERE EWSId = ##', 1 WHERE NOT EXISTS (SELECT 1 FROM tSystemObjectType WHERE ServiceRequstID = 904)");
+            int ewsId = db.ExecuteQueryWithIdentity("INSERT INTO tEWS (EWSNo, ModuleName, FunctionName, Message, SubmitDt) VALUES (1, 'M', 'F', 'queued for the live server', now())", "Select @@Identity");
+            int syncId = db.ExecuteQueryWithIdentity("INSERT INTO tSystemObjectSync (ServiceRequstID, SystemObjectID, CreationDt, Active) VALUES (904, '" + ewsId + "', now(), True)", "Select @@Identity");
+            string xmlData, status;
+
+            using (TestLiveServer live = new TestLiveServer())
+            {
+                // What the type-1 live-sync thread does each round.
+                CProcessingStatus sent = QueueManager.Synchrize("10", "1", "1", "1", string.Empty, "CAFE1", "KEY1", out xmlData, out status);
+                Assert.Equal(CProcessingStatus.Status.Success, sent.ProcessingStatus);
+                Initialization.DeleteAfterSynchrize(xmlData, status);
+                Assert.Contains(live.Server.Received("LiveSync"), post => post.Fields["XMLData"].Contains("queued for the live server"));
+            }
+
+            Assert.Equal(0, Convert.ToInt32(db.ExecuteScaler("SELECT COUNT(*) FROM tSystemObjectSync WHERE SystemObjectSyncID = " + syncId)));
+        }
+
+        [Fact]
+        public void AnErrorReportReachesTheLiveServer()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            string message = "disk full " + Guid.NewGuid().ToString("N");
+
+            using (TestLiveServer live = new TestLiveServer())
+            {
+                EWSBO.RealTimeSaveError(message, "Run", "Backup");
+                Assert.Contains(live.Server.Received("RealTimeEWS"), post => post.Fields["Message"] == message && post.Fields["ModuleName"] == "Backup");
+            }
+
+            // Delivered, so not kept locally for a later try.
+            Assert.Equal(0, Convert.ToInt32(db.ExecuteScaler("SELECT COUNT(*) FROM tEWS WHERE Message = '" + message + "'")));
+        }
+
+        [Fact]
+        public void TheRefusedCafeStatusCheckLeavesTheLicenceStateAsItWas()
+        {
+            const string path = "SOFTWARE\\zalrodex\\iCafe Manager\\1.00.0000";
+            string[] names = { "CafeStatus", "DaysRemaining", "RegistrationStatus", "IsEmailActivation" };
+            string[] before = names.Select(name => ZalrodexConstants.ReadRegistry(Registry.LocalMachine, path, name)).ToArray();
+
+            using (TestLiveServer live = new TestLiveServer())
+            {
+                // The start's synchronous check (SplashScreen) for a cafe that is not active.
+                CafeKeyActivationBO.SyncCheckCafeCodeStatus("CAFE1");
+                Assert.Contains(live.Server.Received("GetCafeStatus"), post => post.Fields["CafeCode"] == "CAFE1");
+            }
+
+            Assert.Equal(before, names.Select(name => ZalrodexConstants.ReadRegistry(Registry.LocalMachine, path, name)).ToArray());
+        }
+    }
+}
