@@ -84,6 +84,7 @@ namespace System.Data.OleDb
             Top(t);
             UpdateJoin(t);
             AliasesInSelectList(t);
+            NullsInConcatenation(t);
             return string.Concat(t);
         }
 
@@ -118,6 +119,49 @@ namespace System.Data.OleDb
             if (c == '@') return "?";
             if ((char.IsLetter(c) || c == '_') && tok.EndsWith("$")) return tok.TrimEnd('$');
             return tok;
+        }
+
+        static readonly HashSet<string> OperandStops = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            ",", ";", "||", "=", "<>", "!=", "<", ">", "<=", ">=", "AND", "OR", "NOT", "BETWEEN", "LIKE", "IS", "IN", "SELECT", "DISTINCT", "FROM",
+            "WHERE", "ON", "JOIN", "AS", "SET", "VALUES", "BY", "HAVING", "ORDER", "GROUP", "UNION", "ASC", "DESC", "CASE", "WHEN", "THEN", "ELSE", "END"
+        };
+
+        // Jet's & takes a Null operand as empty text and binds after + and -; SQLite's || gives Null and binds first.
+        // Each operand of || is therefore wrapped in IFNULL(operand, '').
+        static void NullsInConcatenation(List<string> t)
+        {
+            var open = new int[t.Count];
+            var close = new int[t.Count];
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (t[i].Trim() != "||") continue;
+                int start = i, end = i, depth = 0;
+                for (int k = i - 1; k >= 0; k--, start = k + 1)
+                {
+                    string w = t[k].Trim();
+                    if (w == ")") depth++;
+                    else if (w == "(" && depth-- == 0) break;
+                    else if (depth == 0 && OperandStops.Contains(w)) break;
+                }
+                depth = 0;
+                for (int k = i + 1; k <= t.Count; k++, end = k - 1)
+                {
+                    string w = k < t.Count ? t[k].Trim() : ";";
+                    if (w == "(") depth++;
+                    else if (w == ")" && depth-- == 0) break;
+                    else if (depth == 0 && OperandStops.Contains(w)) break;
+                }
+                if (start >= i || end <= i) continue;
+                open[start]++; close[i - 1]++;
+                open[i + 1]++; close[end]++;
+            }
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (open[i] == 0 && close[i] == 0) continue;
+                string body = t[i].TrimEnd();
+                t[i] = string.Concat(Enumerable.Repeat("IFNULL(", open[i])) + body + string.Concat(Enumerable.Repeat(", '')", close[i])) + t[i].Substring(body.Length);
+            }
         }
 
         /// <summary>End of the SELECT that starts at i: the closing parenthesis of its scope, a ';' or the end.</summary>
