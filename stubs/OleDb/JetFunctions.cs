@@ -31,10 +31,19 @@ namespace System.Data.OleDb
             return d;
         }
 
+        // SQLite calls this inside its own lock; an exception must not cross back into it (the lock would stay
+        // taken), so a value the function cannot take gives Null.
         public override object Invoke(object[] args)
         {
-            foreach (object a in args) if (IsNull(a)) return Nullable(args);
-            return Call(args);
+            try
+            {
+                foreach (object a in args) if (IsNull(a)) return Nullable(args);
+                return Call(args);
+            }
+            catch (Exception)
+            {
+                return DBNull.Value;
+            }
         }
 
         protected virtual object Nullable(object[] args) { return DBNull.Value; }

@@ -45,15 +45,22 @@ namespace System.Data.OleDb
 
         public override void ChangeDatabase(string databaseName) { throw new NotSupportedException(); }
 
+        // The program opens its one shared connection from whichever thread comes first; a second Open while the
+        // first is under way finds it open, so the file never gets two SQLite connections.
         public override void Open()
         {
-            if (State == ConnectionState.Open) throw new InvalidOperationException("The connection is already open.");
-            string path = DataSource;
-            if (path == "") throw new InvalidOperationException("The ConnectionString property has not been initialized.");
-            if (!File.Exists(path)) CreateFromScript(path);
-            JetFunction.Register();
-            Sqlite = new SqliteConnection("Data Source=" + path);
-            Sqlite.Open();
+            lock (this)
+            {
+                if (State == ConnectionState.Open) return;
+                string path = DataSource;
+                if (path == "") throw new InvalidOperationException("The ConnectionString property has not been initialized.");
+                lock (typeof(OleDbConnection))
+                    if (!File.Exists(path)) CreateFromScript(path);
+                JetFunction.Register();
+                var sqlite = new SqliteConnection("Data Source=" + path);
+                sqlite.Open();
+                Sqlite = sqlite;
+            }
         }
 
         // The schema and seed rows ship as CCM.sql in the database's folder.
@@ -84,9 +91,12 @@ namespace System.Data.OleDb
 
         public override void Close()
         {
-            if (Sqlite == null) return;
-            Sqlite.Dispose();
-            Sqlite = null;
+            lock (this)
+            {
+                if (Sqlite == null) return;
+                Sqlite.Dispose();
+                Sqlite = null;
+            }
         }
 
         public new OleDbCommand CreateCommand() { return new OleDbCommand(null, this); }
