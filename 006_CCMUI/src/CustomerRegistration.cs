@@ -117,7 +117,7 @@ namespace CCMUI
             {
                 if (this.DoValidation())
                 {
-                    Customer entity = new Customer();
+                    CCMEntities.CustomerEntity entity = new CCMEntities.CustomerEntity();
                     // The same CustomerId clause selects and updates both the customer and the
                     // login rows.
                     string whereClause = "CustomerId=" + this.CustomerID.ToString();

@@ -650,7 +650,7 @@ namespace CCMUI
         private void PopulateControls()
         {
             GaldaRio.CProcessingStatus processingStatus;
-            Customer customerObject = new Customer();
+            CCMEntities.CustomerEntity customerObject = new CCMEntities.CustomerEntity();
             processingStatus = CustomerBO.selectEntity(CustomerID, customerObject);
             if (processingStatus.ProcessingStatus == GaldaRio.CProcessingStatus.Status.Success)
             {
@@ -1261,7 +1261,7 @@ namespace CCMUI
         /// and the name becomes read-only. CustomerName, Address1, MobileNo, OtherInformation and
         /// xiLoginId must not be null, because Trim is called on them before any try.
         /// </summary>
-        public void PopulateControls(Customer xiCustomerObject, string xiLoginId, int xiLiveCustomerID)
+        public void PopulateControls(CCMEntities.CustomerEntity xiCustomerObject, string xiLoginId, int xiLiveCustomerID)
         {
             addMode = false;
             //Remove the Accelerator key'&' from the controls.
@@ -1354,7 +1354,7 @@ namespace CCMUI
             xiCustomerExistsDoNotSave = false;
             if (!returnvalue)
             {
-                Customer customerObj = new Customer();
+                CCMEntities.CustomerEntity customerObj = new CCMEntities.CustomerEntity();
                 CCMEntities.CustomerLoginEntity LoginObj = new CCMEntities.CustomerLoginEntity();
                 // Matches a login either by user id or, only when xiLiveCustomerID is above 0, by
                 // LiveCustomerID. A zero or negative live id therefore can never match by id.
@@ -2327,7 +2327,7 @@ namespace CCMUI
                 {
                     pictureDevice.Stop();
                     photoDevice.Stop();
-                    Customer customerObject = new Customer();
+                    CCMEntities.CustomerEntity customerObject = new CCMEntities.CustomerEntity();
                     customerObject.CustomerName = NameTextBox.Text.Trim();
 
                     // In edit mode the stored photo names, type, email and registered flag are
@@ -2408,7 +2408,7 @@ namespace CCMUI
         /// sync rows. Returns true when the save succeeded. When a terminal is selected, the result
         /// of sending the assignment decides it instead.
         /// </summary>
-        private bool SaveCustomerData(Customer xiCustomer, bool isNewUser)
+        private bool SaveCustomerData(CCMEntities.CustomerEntity xiCustomer, bool isNewUser)
         {
             bool successSaving = false;
             try

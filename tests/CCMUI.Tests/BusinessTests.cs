@@ -19,7 +19,7 @@ namespace CCMUI.Tests
         private static int NewCustomer(string xiName, string xiLoginId, string xiPassword, int xiCustomerTypeId)
         {
             TestDatabase.Open();
-            Customer customer = new Customer { CustomerName = xiName, CustomerTypeId = xiCustomerTypeId, CustomerTypeStatus = true, Active = true, DOB = DateTime.MinValue };
+            CustomerEntity customer = new CustomerEntity { CustomerName = xiName, CustomerTypeId = xiCustomerTypeId, CustomerTypeStatus = true, Active = true, DOB = DateTime.MinValue };
             Assert.Equal(CProcessingStatus.Status.Success, CustomerBO.insert(customer).ProcessingStatus);
             CustomerLoginEntity login = new CustomerLoginEntity { CustomerId = customer.CustomerId, LoginId = xiLoginId, Pwd = xiPassword, Active = true, SubmitDt = DateTime.Now, UpdateDatetime = DateTime.Now };
             Assert.Equal(CProcessingStatus.Status.Success, CustomerLoginBO.insert(login).ProcessingStatus);
@@ -55,7 +55,7 @@ namespace CCMUI.Tests
             TestDatabase.Open();
             CustomerLoginEntity login;
             Assert.True(CustomerBO.CreateCustomer("Walk In", out login));
-            Customer customer = new Customer();
+            CustomerEntity customer = new CustomerEntity();
             CustomerBO.selectEntity(login.CustomerId, customer);
             Assert.Equal("Walk In", customer.CustomerName);
             Assert.Equal(3, customer.CustomerTypeId);

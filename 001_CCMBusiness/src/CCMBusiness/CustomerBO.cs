@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Reflection;
 using System.Threading;
 
 using GaldaRio;
@@ -80,48 +79,16 @@ namespace CCMBusiness
         /// </summary>
         public static event ServerDisconnectedHandler CLINCKServerDisconnected;
 
-        #region Customer and CustomerEntity
-        /// <summary>
-        /// Copies the properties the two classes share (same name and type).
-        /// </summary>
-        private static void Copy(object xiFrom, object xoTo)
-        {
-            foreach (PropertyInfo source in xiFrom.GetType().GetProperties())
-            {
-                PropertyInfo target = xoTo.GetType().GetProperty(source.Name);
-                if (target != null && source.CanRead && target.CanWrite && target.PropertyType == source.PropertyType && source.GetIndexParameters().Length == 0)
-                {
-                    target.SetValue(xoTo, source.GetValue(xiFrom, null), null);
-                }
-            }
-        }
-
-        private static CustomerEntity ToEntity(Customer xiCustomer)
-        {
-            CustomerEntity entity = new CustomerEntity();
-            Copy(xiCustomer, entity);
-            return entity;
-        }
-        #endregion
-
         #region Insert, update, delete
-        public static CProcessingStatus insert(Customer xiCustomer)
+        public static CProcessingStatus insert(CustomerEntity xiCustomer)
         {
-            CustomerEntity entity = ToEntity(xiCustomer);
-            CProcessingStatus status = CustomerDAL.insert(entity);
-            xiCustomer.CustomerId = entity.CustomerId;
-            return status;
-        }
-
-        public static CProcessingStatus update(Customer xiCustomer, string xiCondition, params string[] xiColumnsToUpdate)
-        {
-            return CustomerDAL.update(ToEntity(xiCustomer), xiCondition, xiColumnsToUpdate);
+            return CustomerDAL.insert(xiCustomer);
         }
 
         /// <summary>
         /// Writes every field of the customer with that CustomerId.
         /// </summary>
-        public static CProcessingStatus update(Customer xiCustomer)
+        public static CProcessingStatus update(CustomerEntity xiCustomer)
         {
             return update(xiCustomer, string.Format("{0} = {1}", Column_CustomerId, xiCustomer.CustomerId));
         }
@@ -170,15 +137,7 @@ namespace CCMBusiness
             return MCustomerBO.selectEntity(xiCustomerId, xoCustomer);
         }
 
-        public static CProcessingStatus selectEntity(int xiCustomerId, Customer xoCustomer)
-        {
-            CustomerEntity entity = new CustomerEntity();
-            CProcessingStatus status = selectEntity(xiCustomerId, entity);
-            Copy(entity, xoCustomer);
-            return status;
-        }
-
-        public static void selectEntity(string xiCondition, Customer xoCustomer)
+        public static void selectEntity(string xiCondition, CustomerEntity xoCustomer)
         {
             DataSet result;
             CustomerDAL.selectEntities(xiCondition, out result);
@@ -191,11 +150,9 @@ namespace CCMBusiness
         /// <summary>
         /// Fills the customer from the first row of the set.
         /// </summary>
-        public static void createEntity(DataSet xidsResult, Customer xoCustomer)
+        public static void createEntity(DataSet xidsResult, CustomerEntity xoCustomer)
         {
-            CustomerEntity entity = new CustomerEntity();
-            CustomerDAL.createEntity(xidsResult, entity);
-            Copy(entity, xoCustomer);
+            CustomerDAL.createEntity(xidsResult, xoCustomer);
         }
 
         public static int getCount(string xiCondition)
@@ -354,7 +311,7 @@ namespace CCMBusiness
         public static void CreateCustomer(string xiCustomerName, CustomerLoginBO.LoginType xiLoginType, out CustomerLoginEntity xoCustomerLogin)
         {
             xoCustomerLogin = null;
-            Customer customer = new Customer();
+            CustomerEntity customer = new CustomerEntity();
             customer.CustomerName = xiCustomerName;
             customer.CustomerTypeId = CUSTOMERTYPE_WALKIN;
             customer.CustomerTypeStatus = true;
