@@ -145,7 +145,7 @@ namespace CCMUI
                                 bool flag2 = SystemObjectSyncBO.getCount(xiWhereClause) > 0;
                                 if ((status.ProcessingStatus == GaldaRio.CProcessingStatus.Status.OK) && !flag2)
                                 {
-                                    SystemObjectSync sync = new SystemObjectSync {
+                                    CCMEntities.SystemObjectSync sync = new CCMEntities.SystemObjectSync {
                                         Active = true,
                                         CreationDt = DateTime.Now
                                     };

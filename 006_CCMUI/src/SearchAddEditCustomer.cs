@@ -2480,7 +2480,7 @@ namespace CCMUI
                     // as text (see the ToString() below). If a customer-synchronisation row
                     // already exists for this customer, no further sync rows are queued on this
                     // edit.
-                    string conditionSystemObjectsync = string.Format("{0}='{1}' AND {2} = {3}", "SystemObjectID", xiCustomer.CustomerId, "ServiceRequstID", (int)CCMBusiness.SystemObjectSync.EditServiceRequestID.SendCustomerSynchronizationData_IronRequest);
+                    string conditionSystemObjectsync = string.Format("{0}='{1}' AND {2} = {3}", "SystemObjectID", xiCustomer.CustomerId, "ServiceRequstID", (int)CCMEntities.SystemObjectSync.EditServiceRequestID.SendCustomerSynchronizationData_IronRequest);
                     bool sosfound = CCMBusiness.SystemObjectSyncBO.getCount(conditionSystemObjectsync) > 0 ? true : false;
                     string condition = string.Format("{0}={1}", "CustomerId", xiCustomer.CustomerId);
                     // Only these columns are written on update, so any other customer column keeps
@@ -2547,16 +2547,16 @@ namespace CCMUI
                             // get the non-registered one only when a field was edited.
                             if (isTextChanged || (tempCustomerObject != null && (tempCustomerObject.IDCardNo != xiCustomer.IDCardNo || tempCustomerObject.IDCardType != xiCustomer.IDCardType || tempCustomerObject.Email != xiCustomer.Email || tempCustomerObject.Gender != xiCustomer.Gender)))
                             {
-                                CCMBusiness.SystemObjectSync systemObjectSync = new CCMBusiness.SystemObjectSync();
+                                CCMEntities.SystemObjectSync systemObjectSync = new CCMEntities.SystemObjectSync();
                                 systemObjectSync.Active = true;
                                 systemObjectSync.CreationDt = systemObjectSync.SumitDt = DateTime.Now;
                                 if (xiCustomer.CustomerTypeStatus)
                                 {
-                                    systemObjectSync.ServiceRequstID = (int)CCMBusiness.SystemObjectSync.EditServiceRequestID.SendRegisteredClientData_IronRequest;
+                                    systemObjectSync.ServiceRequstID = (int)CCMEntities.SystemObjectSync.EditServiceRequestID.SendRegisteredClientData_IronRequest;
                                 }
                                 else if (isTextChanged && !xiCustomer.CustomerTypeStatus)
                                 {
-                                    systemObjectSync.ServiceRequstID = (int)CCMBusiness.SystemObjectSync.EditServiceRequestID.SendNonRegisteredClientData_IronRequest;
+                                    systemObjectSync.ServiceRequstID = (int)CCMEntities.SystemObjectSync.EditServiceRequestID.SendNonRegisteredClientData_IronRequest;
 
                                 }
 
@@ -2568,10 +2568,10 @@ namespace CCMUI
                             if (processingStatus.ProcessingStatus == GaldaRio.CProcessingStatus.Status.Success && (pictureCaptureClicked && !String.IsNullOrEmpty(browsedPicturePath))
                                 || (photoIDCaptureClicked && !String.IsNullOrEmpty(browsedScannerPath)) || ((tempCustomerObject != null && (tempCustomerObject.IDCardNo != xiCustomer.IDCardNo || tempCustomerObject.IDCardType != xiCustomer.IDCardType) && !xiCustomer.CustomerTypeStatus)))
                             {
-                                CCMBusiness.SystemObjectSync systemObjectSync = new CCMBusiness.SystemObjectSync();
+                                CCMEntities.SystemObjectSync systemObjectSync = new CCMEntities.SystemObjectSync();
                                 systemObjectSync.Active = true;
                                 systemObjectSync.CreationDt = systemObjectSync.SumitDt = DateTime.Now;
-                                systemObjectSync.ServiceRequstID = (int)CCMBusiness.SystemObjectSync.EditServiceRequestID.SendNonRegisteredClientImages_IronRequest;
+                                systemObjectSync.ServiceRequstID = (int)CCMEntities.SystemObjectSync.EditServiceRequestID.SendNonRegisteredClientImages_IronRequest;
                                 systemObjectSync.SystemObjectID = xiCustomer.CustomerId.ToString();
                                 CCMBusiness.SystemObjectSyncBO.insert(systemObjectSync);
                             }
