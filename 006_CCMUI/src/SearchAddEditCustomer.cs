@@ -117,7 +117,7 @@ namespace CCMUI
 
         private string browsedPicturePath = string.Empty;
         private string browsedScannerPath = string.Empty;
-        private CCMBusiness.Customer tempCustomerObject = new Customer();
+        private CCMEntities.CustomerEntity tempCustomerObject = new CCMEntities.CustomerEntity();
 
         private string[] extensionArray = { ".jpg", ".gif", ".bmp", ".png", ".jpeg", ".tif" };
         private bool defaultImageInWebCamPictureBox = true;
@@ -1671,7 +1671,7 @@ namespace CCMUI
         /// the ID card data differ. Null fields on xiDownloadCustomerObject are replaced with empty
         /// strings, so the passed object is changed.
         /// </summary>
-        public void AddCustomerToSync(Customer xiDownloadCustomerObject, out bool xoaddToSync,out bool xoIdCardtoSync)
+        public void AddCustomerToSync(CCMEntities.CustomerEntity xiDownloadCustomerObject, out bool xoaddToSync,out bool xoIdCardtoSync)
         {
             xoaddToSync = false;
             xoIdCardtoSync = false;
