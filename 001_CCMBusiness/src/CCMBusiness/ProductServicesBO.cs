@@ -63,7 +63,7 @@ namespace CCMBusiness
         /// <summary>
         /// The active products and services that can be sold, ItemId and ItemName, by name.
         /// </summary>
-        public static object GetItemNameList()
+        public static DataTable GetItemNameList()
         {
             DataTable result;
             selectEntities(CONDITION_SALEITEMS, out result, ProductServicesDAL.Column_ItemId, ProductServicesDAL.Column_ItemName);
