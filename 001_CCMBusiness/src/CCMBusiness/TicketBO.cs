@@ -78,8 +78,8 @@ namespace CCMBusiness
             Expired,
             Blocked,
             Deleted,
-            Available,
-            Issued
+            Issued = Sold,
+            Available = InUse
         }
 
         public const string TableName = "tTicketDetail";
