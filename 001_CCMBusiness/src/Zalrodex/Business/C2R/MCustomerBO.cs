@@ -63,7 +63,7 @@ namespace Zalrodex.Business.C2R
         /// <summary>
         /// CustomerType
         /// </summary>
-        public enum CustomerType { None = 1, Default = None, Individual = 2, Corporate = 3 };
+        public enum CustomerType { None = 1, Default = None, Individual = None, Corporate = 2 };
         #endregion
 
         #region public events
