@@ -301,5 +301,19 @@ namespace CCMUI.Tests
                 TerminalBO.ChangeCafeCode -= onChange;
             }
         }
+
+        [Fact]
+        public void InternetUsageOfASessionIsOneInvoiceLineWhosePriceIsUpdated()
+        {
+            GaldaRio.Data.COleDbHelper db = TestDatabase.Open();
+            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (CustomerId, InvoiceDate, Active, InvoiceComplete) VALUES (1, now(), True, False)", "Select @@Identity");
+            InvoiceDetailEntity usage = new InvoiceDetailEntity { InvoiceId = invoiceId, ItemTypeId = 3, Quanity = 1, Price = 10, CustomerSessionId = 77, CustomerRatePlanId = int.MinValue, ItemId = int.MinValue, InvoiceDetailDesc = string.Empty, SubmitDt = DateTime.Now, Active = true };
+            Zalrodex.Business.C2R.MInvoiceDetailBO.insertupdateInternetUsage(usage);
+            usage.Price = 25;
+            Zalrodex.Business.C2R.MInvoiceDetailBO.insertupdateInternetUsage(usage);
+
+            DataTable lines = db.ExecuteDataTable("SELECT Price FROM tInvoiceDetail WHERE InvoiceId = " + invoiceId);
+            Assert.Equal(25.0, Convert.ToDouble(Assert.Single(lines.Rows.Cast<DataRow>())["Price"]));
+        }
     }
 }
