@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 
+using GaldaRio;
 using GaldaRio.Data;
 
 namespace CCMBusiness
@@ -113,6 +114,41 @@ namespace CCMBusiness
         {
             DataTable table = Select(string.Format("SELECT COUNT(1) FROM {0}{1}", xiTable, string.IsNullOrEmpty(xiCondition) ? string.Empty : " WHERE " + xiCondition));
             return table.Rows.Count > 0 ? Convert.ToInt32(table.Rows[0][0]) : 0;
+        }
+    }
+
+    /// <summary>
+    /// Shared failure and row helpers of the business objects written over BOCommand.
+    /// </summary>
+    internal static class BOStatus
+    {
+        internal static CProcessingStatus Failed(Exception xiException, string xiWhere)
+        {
+            Log.ErrorLog(xiWhere, xiException.TargetSite == null ? string.Empty : xiException.TargetSite.Name, xiException.Message);
+            CProcessingStatus status = new CProcessingStatus(CProcessingStatus.Status.Failed);
+            status.Exception = xiException;
+            status.ProcessingMessage = xiException.Message;
+            return status;
+        }
+
+        internal static CProcessingStatus Select(string xiTable, string xiCondition, out DataTable xodtResult, params string[] xiColumnNames)
+        {
+            CProcessingStatus status = new CProcessingStatus(CProcessingStatus.Status.Success);
+            xodtResult = null;
+            try
+            {
+                xodtResult = BOCommand.SelectColumns(xiTable, xiCondition, xiColumnNames);
+            }
+            catch (Exception ex)
+            {
+                status = Failed(ex, xiTable);
+            }
+            return status;
+        }
+
+        internal static DateTime ToDate(object xiValue)
+        {
+            return (xiValue == null || xiValue == DBNull.Value) ? DateTime.MinValue : Convert.ToDateTime(xiValue);
         }
     }
 }

@@ -68,7 +68,7 @@ namespace CCMBusiness
             }
             catch (Exception ex)
             {
-                status = Failed(ex, "insert");
+                status = BOStatus.Failed(ex, TableName);
             }
             return status;
         }
@@ -90,24 +90,14 @@ namespace CCMBusiness
             }
             catch (Exception ex)
             {
-                status = Failed(ex, "update");
+                status = BOStatus.Failed(ex, TableName);
             }
             return status;
         }
 
         public static CProcessingStatus selectEntities(string xiCondition, out DataTable xodtResult, params string[] xiColumnNames)
         {
-            CProcessingStatus status = new CProcessingStatus(CProcessingStatus.Status.Success);
-            xodtResult = null;
-            try
-            {
-                xodtResult = BOCommand.SelectColumns(TableName, xiCondition, xiColumnNames);
-            }
-            catch (Exception ex)
-            {
-                status = Failed(ex, "selectEntities");
-            }
-            return status;
+            return BOStatus.Select(TableName, xiCondition, out xodtResult, xiColumnNames);
         }
 
         public static CProcessingStatus selectEntity(int xiCustomerRatePlanId, CustomerPlan xoPlan)
@@ -178,14 +168,6 @@ namespace CCMBusiness
             message.CType = (int)CustomerTypes.Member;
             message.MemberPlanList = new[] { memberPlan };
             return CommunicationProcessing.GetObject().SendAsynSerializeObjectToClient(message, xiTerminalName);
-        }
-
-        private static CProcessingStatus Failed(Exception xiException, string xiMethod)
-        {
-            Log.ErrorLog(typeof(CustomerPlanBO).Name, xiMethod, xiException.Message);
-            CProcessingStatus status = new CProcessingStatus(CProcessingStatus.Status.Failed);
-            status.Exception = xiException;
-            return status;
         }
     }
 }

@@ -184,39 +184,4 @@ namespace CCMBusiness
             }
         }
     }
-
-    /// <summary>
-    /// Shared failure and row helpers of the business objects written over BOCommand.
-    /// </summary>
-    internal static class BOStatus
-    {
-        internal static CProcessingStatus Failed(Exception xiException, string xiWhere)
-        {
-            Log.ErrorLog(xiWhere, xiException.TargetSite == null ? string.Empty : xiException.TargetSite.Name, xiException.Message);
-            CProcessingStatus status = new CProcessingStatus(CProcessingStatus.Status.Failed);
-            status.Exception = xiException;
-            status.ProcessingMessage = xiException.Message;
-            return status;
-        }
-
-        internal static CProcessingStatus Select(string xiTable, string xiCondition, out DataTable xodtResult, params string[] xiColumnNames)
-        {
-            CProcessingStatus status = new CProcessingStatus(CProcessingStatus.Status.Success);
-            xodtResult = null;
-            try
-            {
-                xodtResult = BOCommand.SelectColumns(xiTable, xiCondition, xiColumnNames);
-            }
-            catch (Exception ex)
-            {
-                status = Failed(ex, xiTable);
-            }
-            return status;
-        }
-
-        internal static DateTime ToDate(object xiValue)
-        {
-            return (xiValue == null || xiValue == DBNull.Value) ? DateTime.MinValue : Convert.ToDateTime(xiValue);
-        }
-    }
 }

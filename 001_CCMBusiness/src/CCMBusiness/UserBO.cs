@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Reflection;
 
 using GaldaRio;
 using CCMEntities;
@@ -23,17 +22,7 @@ namespace CCMBusiness
 
         public static CProcessingStatus selectEntities(string xiCondition, out DataTable xodtResult, params string[] xiColumnNames)
         {
-            CProcessingStatus status = new CProcessingStatus(CProcessingStatus.Status.Success);
-            xodtResult = null;
-            try
-            {
-                xodtResult = BOCommand.SelectColumns(TableName[0], xiCondition, xiColumnNames);
-            }
-            catch (Exception ex)
-            {
-                status = Failed(ex);
-            }
-            return status;
+            return BOStatus.Select(TableName[0], xiCondition, out xodtResult, xiColumnNames);
         }
 
         /// <summary>
@@ -48,7 +37,7 @@ namespace CCMBusiness
             }
             catch (Exception ex)
             {
-                Failed(ex);
+                BOStatus.Failed(ex, TableName[0]);
             }
             return result;
         }
@@ -73,7 +62,7 @@ namespace CCMBusiness
             }
             catch (Exception ex)
             {
-                Failed(ex);
+                BOStatus.Failed(ex, TableName[0]);
             }
         }
 
@@ -87,7 +76,7 @@ namespace CCMBusiness
             }
             catch (Exception ex)
             {
-                status = Failed(ex);
+                status = BOStatus.Failed(ex, TableName[0]);
             }
             return status;
         }
@@ -98,15 +87,6 @@ namespace CCMBusiness
         public static void update(UserEntity xiUser)
         {
             update(xiUser, string.Format("UId = {0}", xiUser.UId), "Name", "UserTypeId", "Pwd", "Active");
-        }
-
-        private static CProcessingStatus Failed(Exception xiException)
-        {
-            Log.ErrorLog(typeof(UserBO).Name, xiException.TargetSite == null ? string.Empty : xiException.TargetSite.Name, xiException.Message);
-            CProcessingStatus status = new CProcessingStatus(CProcessingStatus.Status.Failed);
-            status.Exception = xiException;
-            status.ProcessingMessage = xiException.Message;
-            return status;
         }
     }
 
@@ -130,7 +110,7 @@ namespace CCMBusiness
             }
             catch (Exception ex)
             {
-                Log.ErrorLog(typeof(UserLoginTrackingBO).Name, MethodBase.GetCurrentMethod().Name, ex.Message);
+                BOStatus.Failed(ex, TableName);
             }
         }
 
@@ -143,9 +123,7 @@ namespace CCMBusiness
             }
             catch (Exception ex)
             {
-                status = new CProcessingStatus(CProcessingStatus.Status.Failed);
-                status.Exception = ex;
-                Log.ErrorLog(typeof(UserLoginTrackingBO).Name, MethodBase.GetCurrentMethod().Name, ex.Message);
+                status = BOStatus.Failed(ex, TableName);
             }
             return status;
         }
@@ -158,7 +136,7 @@ namespace CCMBusiness
             }
             catch (Exception ex)
             {
-                Log.ErrorLog(typeof(UserLoginTrackingBO).Name, MethodBase.GetCurrentMethod().Name, ex.Message);
+                BOStatus.Failed(ex, TableName);
                 return int.MinValue;
             }
         }
