@@ -117,7 +117,7 @@ namespace CCMUI
             {
                 if (this.DoValidation())
                 {
-                    Customer entity = new Customer();
+                    CCMEntities.CustomerEntity entity = new CCMEntities.CustomerEntity();
                     // The same CustomerId clause selects and updates both the customer and the
                     // login rows.
                     string whereClause = "CustomerId=" + this.CustomerID.ToString();
@@ -145,7 +145,7 @@ namespace CCMUI
                                 bool flag2 = SystemObjectSyncBO.getCount(xiWhereClause) > 0;
                                 if ((status.ProcessingStatus == GaldaRio.CProcessingStatus.Status.OK) && !flag2)
                                 {
-                                    SystemObjectSync sync = new SystemObjectSync {
+                                    CCMEntities.SystemObjectSync sync = new CCMEntities.SystemObjectSync {
                                         Active = true,
                                         CreationDt = DateTime.Now
                                     };

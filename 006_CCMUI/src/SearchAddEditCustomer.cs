@@ -117,7 +117,7 @@ namespace CCMUI
 
         private string browsedPicturePath = string.Empty;
         private string browsedScannerPath = string.Empty;
-        private CCMBusiness.Customer tempCustomerObject = new Customer();
+        private CCMEntities.CustomerEntity tempCustomerObject = new CCMEntities.CustomerEntity();
 
         private string[] extensionArray = { ".jpg", ".gif", ".bmp", ".png", ".jpeg", ".tif" };
         private bool defaultImageInWebCamPictureBox = true;
@@ -650,7 +650,7 @@ namespace CCMUI
         private void PopulateControls()
         {
             GaldaRio.CProcessingStatus processingStatus;
-            Customer customerObject = new Customer();
+            CCMEntities.CustomerEntity customerObject = new CCMEntities.CustomerEntity();
             processingStatus = CustomerBO.selectEntity(CustomerID, customerObject);
             if (processingStatus.ProcessingStatus == GaldaRio.CProcessingStatus.Status.Success)
             {
@@ -1261,7 +1261,7 @@ namespace CCMUI
         /// and the name becomes read-only. CustomerName, Address1, MobileNo, OtherInformation and
         /// xiLoginId must not be null, because Trim is called on them before any try.
         /// </summary>
-        public void PopulateControls(Customer xiCustomerObject, string xiLoginId, int xiLiveCustomerID)
+        public void PopulateControls(CCMEntities.CustomerEntity xiCustomerObject, string xiLoginId, int xiLiveCustomerID)
         {
             addMode = false;
             //Remove the Accelerator key'&' from the controls.
@@ -1354,7 +1354,7 @@ namespace CCMUI
             xiCustomerExistsDoNotSave = false;
             if (!returnvalue)
             {
-                Customer customerObj = new Customer();
+                CCMEntities.CustomerEntity customerObj = new CCMEntities.CustomerEntity();
                 CCMEntities.CustomerLoginEntity LoginObj = new CCMEntities.CustomerLoginEntity();
                 // Matches a login either by user id or, only when xiLiveCustomerID is above 0, by
                 // LiveCustomerID. A zero or negative live id therefore can never match by id.
@@ -1671,7 +1671,7 @@ namespace CCMUI
         /// the ID card data differ. Null fields on xiDownloadCustomerObject are replaced with empty
         /// strings, so the passed object is changed.
         /// </summary>
-        public void AddCustomerToSync(Customer xiDownloadCustomerObject, out bool xoaddToSync,out bool xoIdCardtoSync)
+        public void AddCustomerToSync(CCMEntities.CustomerEntity xiDownloadCustomerObject, out bool xoaddToSync,out bool xoIdCardtoSync)
         {
             xoaddToSync = false;
             xoIdCardtoSync = false;
@@ -2327,7 +2327,7 @@ namespace CCMUI
                 {
                     pictureDevice.Stop();
                     photoDevice.Stop();
-                    Customer customerObject = new Customer();
+                    CCMEntities.CustomerEntity customerObject = new CCMEntities.CustomerEntity();
                     customerObject.CustomerName = NameTextBox.Text.Trim();
 
                     // In edit mode the stored photo names, type, email and registered flag are
@@ -2408,7 +2408,7 @@ namespace CCMUI
         /// sync rows. Returns true when the save succeeded. When a terminal is selected, the result
         /// of sending the assignment decides it instead.
         /// </summary>
-        private bool SaveCustomerData(Customer xiCustomer, bool isNewUser)
+        private bool SaveCustomerData(CCMEntities.CustomerEntity xiCustomer, bool isNewUser)
         {
             bool successSaving = false;
             try
@@ -2480,7 +2480,7 @@ namespace CCMUI
                     // as text (see the ToString() below). If a customer-synchronisation row
                     // already exists for this customer, no further sync rows are queued on this
                     // edit.
-                    string conditionSystemObjectsync = string.Format("{0}='{1}' AND {2} = {3}", "SystemObjectID", xiCustomer.CustomerId, "ServiceRequstID", (int)CCMBusiness.SystemObjectSync.EditServiceRequestID.SendCustomerSynchronizationData_IronRequest);
+                    string conditionSystemObjectsync = string.Format("{0}='{1}' AND {2} = {3}", "SystemObjectID", xiCustomer.CustomerId, "ServiceRequstID", (int)CCMEntities.SystemObjectSync.EditServiceRequestID.SendCustomerSynchronizationData_IronRequest);
                     bool sosfound = CCMBusiness.SystemObjectSyncBO.getCount(conditionSystemObjectsync) > 0 ? true : false;
                     string condition = string.Format("{0}={1}", "CustomerId", xiCustomer.CustomerId);
                     // Only these columns are written on update, so any other customer column keeps
@@ -2547,16 +2547,16 @@ namespace CCMUI
                             // get the non-registered one only when a field was edited.
                             if (isTextChanged || (tempCustomerObject != null && (tempCustomerObject.IDCardNo != xiCustomer.IDCardNo || tempCustomerObject.IDCardType != xiCustomer.IDCardType || tempCustomerObject.Email != xiCustomer.Email || tempCustomerObject.Gender != xiCustomer.Gender)))
                             {
-                                CCMBusiness.SystemObjectSync systemObjectSync = new CCMBusiness.SystemObjectSync();
+                                CCMEntities.SystemObjectSync systemObjectSync = new CCMEntities.SystemObjectSync();
                                 systemObjectSync.Active = true;
                                 systemObjectSync.CreationDt = systemObjectSync.SumitDt = DateTime.Now;
                                 if (xiCustomer.CustomerTypeStatus)
                                 {
-                                    systemObjectSync.ServiceRequstID = (int)CCMBusiness.SystemObjectSync.EditServiceRequestID.SendRegisteredClientData_IronRequest;
+                                    systemObjectSync.ServiceRequstID = (int)CCMEntities.SystemObjectSync.EditServiceRequestID.SendRegisteredClientData_IronRequest;
                                 }
                                 else if (isTextChanged && !xiCustomer.CustomerTypeStatus)
                                 {
-                                    systemObjectSync.ServiceRequstID = (int)CCMBusiness.SystemObjectSync.EditServiceRequestID.SendNonRegisteredClientData_IronRequest;
+                                    systemObjectSync.ServiceRequstID = (int)CCMEntities.SystemObjectSync.EditServiceRequestID.SendNonRegisteredClientData_IronRequest;
 
                                 }
 
@@ -2568,10 +2568,10 @@ namespace CCMUI
                             if (processingStatus.ProcessingStatus == GaldaRio.CProcessingStatus.Status.Success && (pictureCaptureClicked && !String.IsNullOrEmpty(browsedPicturePath))
                                 || (photoIDCaptureClicked && !String.IsNullOrEmpty(browsedScannerPath)) || ((tempCustomerObject != null && (tempCustomerObject.IDCardNo != xiCustomer.IDCardNo || tempCustomerObject.IDCardType != xiCustomer.IDCardType) && !xiCustomer.CustomerTypeStatus)))
                             {
-                                CCMBusiness.SystemObjectSync systemObjectSync = new CCMBusiness.SystemObjectSync();
+                                CCMEntities.SystemObjectSync systemObjectSync = new CCMEntities.SystemObjectSync();
                                 systemObjectSync.Active = true;
                                 systemObjectSync.CreationDt = systemObjectSync.SumitDt = DateTime.Now;
-                                systemObjectSync.ServiceRequstID = (int)CCMBusiness.SystemObjectSync.EditServiceRequestID.SendNonRegisteredClientImages_IronRequest;
+                                systemObjectSync.ServiceRequstID = (int)CCMEntities.SystemObjectSync.EditServiceRequestID.SendNonRegisteredClientImages_IronRequest;
                                 systemObjectSync.SystemObjectID = xiCustomer.CustomerId.ToString();
                                 CCMBusiness.SystemObjectSyncBO.insert(systemObjectSync);
                             }

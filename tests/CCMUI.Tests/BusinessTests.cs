@@ -19,7 +19,7 @@ namespace CCMUI.Tests
         private static int NewCustomer(string xiName, string xiLoginId, string xiPassword, int xiCustomerTypeId)
         {
             TestDatabase.Open();
-            Customer customer = new Customer { CustomerName = xiName, CustomerTypeId = xiCustomerTypeId, CustomerTypeStatus = true, Active = true, DOB = DateTime.MinValue };
+            CustomerEntity customer = new CustomerEntity { CustomerName = xiName, CustomerTypeId = xiCustomerTypeId, CustomerTypeStatus = true, Active = true, DOB = DateTime.MinValue };
             Assert.Equal(CProcessingStatus.Status.Success, CustomerBO.insert(customer).ProcessingStatus);
             CustomerLoginEntity login = new CustomerLoginEntity { CustomerId = customer.CustomerId, LoginId = xiLoginId, Pwd = xiPassword, Active = true, SubmitDt = DateTime.Now, UpdateDatetime = DateTime.Now };
             Assert.Equal(CProcessingStatus.Status.Success, CustomerLoginBO.insert(login).ProcessingStatus);
@@ -55,7 +55,7 @@ namespace CCMUI.Tests
             TestDatabase.Open();
             CustomerLoginEntity login;
             Assert.True(CustomerBO.CreateCustomer("Walk In", out login));
-            Customer customer = new Customer();
+            CustomerEntity customer = new CustomerEntity();
             CustomerBO.selectEntity(login.CustomerId, customer);
             Assert.Equal("Walk In", customer.CustomerName);
             Assert.Equal(3, customer.CustomerTypeId);
@@ -300,6 +300,20 @@ namespace CCMUI.Tests
             {
                 TerminalBO.ChangeCafeCode -= onChange;
             }
+        }
+
+        [Fact]
+        public void InternetUsageOfASessionIsOneInvoiceLineWhosePriceIsUpdated()
+        {
+            GaldaRio.Data.COleDbHelper db = TestDatabase.Open();
+            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (CustomerId, InvoiceDate, Active, InvoiceComplete) VALUES (1, now(), True, False)", "Select @@Identity");
+            InvoiceDetailEntity usage = new InvoiceDetailEntity { InvoiceId = invoiceId, ItemTypeId = 3, Quanity = 1, Price = 10, CustomerSessionId = 77, CustomerRatePlanId = int.MinValue, ItemId = int.MinValue, InvoiceDetailDesc = string.Empty, SubmitDt = DateTime.Now, Active = true };
+            Zalrodex.Business.C2R.MInvoiceDetailBO.insertupdateInternetUsage(usage);
+            usage.Price = 25;
+            Zalrodex.Business.C2R.MInvoiceDetailBO.insertupdateInternetUsage(usage);
+
+            DataTable lines = db.ExecuteDataTable("SELECT Price FROM tInvoiceDetail WHERE InvoiceId = " + invoiceId);
+            Assert.Equal(25.0, Convert.ToDouble(Assert.Single(lines.Rows.Cast<DataRow>())["Price"]));
         }
     }
 }
