@@ -279,9 +279,11 @@ namespace CCMLiveServer
             string loginID = Field(fields, "LoginID");
             if (loginID.Length == 0)
                 return Json("Status", "Invalid Parameter");
-            if (Find(loginID) != null && !fields.ContainsKey("Password"))
+            // A registration carries no password; a customer added carries it as Pwd.
+            string password = fields.ContainsKey("Password") ? fields["Password"] : fields.ContainsKey("Pwd") ? fields["Pwd"] : null;
+            if (Find(loginID) != null && password == null)
                 return Json("Status", "Exist");
-            Customer customer = Keep(loginID, fields.ContainsKey("Password") ? fields["Password"] : null, Field(fields, "CustomerName"), Field(fields, "Email"));
+            Customer customer = Keep(loginID, password, Field(fields, "CustomerName"), Field(fields, "Email"));
             // No mail is sent from here.
             return Json("Status", "Success", "LoginID", customer.LoginID, "CustomerID", customer.CustomerID, "EmailStatus", "False");
         }
