@@ -142,6 +142,7 @@ namespace CCMTerminal
             catch (Exception ex)
             {
                 Console.WriteLine("connection closed: " + ex.Message);
+                knockTimer.Dispose();
                 Received.CompleteAdding();
             }
         }
@@ -193,6 +194,9 @@ namespace CCMTerminal
                 case "GUESTAUTOLOGOUT":
                     Console.WriteLine("guest logout time now " + ((SerializeGuestLogout)xiMessage).GuestLogoutTime);
                     Send(xiMessage);
+                    break;
+                case "LOGOUT":
+                    CustomerId = int.MinValue;
                     break;
                 case "KILLSESSION":
                     CustomerId = int.MinValue;
