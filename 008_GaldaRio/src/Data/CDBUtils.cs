@@ -25,7 +25,7 @@ namespace GaldaRio.Data
             Long,
             // The names the other parts use for the same types.
             INT = Integer, INTEGER = Integer, Int32 = Integer, Tinyint = Integer, eINT_TYPE = Integer,
-            STRING = String, TEXT = String, Text = String, eSTRING_TYPE = String, Single = Float,
+            STRING = String, TEXT = String, Text = String, eSTRING_TYPE = String, Single = Double,
             BOOL = Boolean, BOOLEAN = Boolean, Bool = Boolean, DATE = DateTime, Date = DateTime, DATETIME = DateTime,
             DOUBLE = Double, DECIMAL = Decimal
         };
