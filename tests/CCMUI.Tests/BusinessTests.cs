@@ -43,6 +43,10 @@ namespace CCMUI.Tests
             }
             Assert.NotNull(found);
             Assert.Contains(found.Rows.Cast<DataRow>(), row => Convert.ToInt32(row["CustomerId"]) == customerId);
+
+            DataTable all = null;
+            Assert.Equal(CProcessingStatus.Status.Success, CustomerBO.GetCustomerList(ref all).ProcessingStatus);
+            Assert.Contains(all.Rows.Cast<DataRow>(), row => Convert.ToInt32(row["CustomerId"]) == customerId && row["CreditAmount"] == DBNull.Value);
         }
 
         [Fact]
@@ -229,6 +233,73 @@ namespace CCMUI.Tests
             URLTrackingBO.CalCulateTop20Sites(terminalFolder, "2_B_11.csv", folder);
 
             Assert.Equal(new[] { "b.example,3", "a.example,2" }, System.IO.File.ReadAllLines(System.IO.Path.Combine(folder, "Top20Sites.csv")));
+        }
+
+        [Fact]
+        public void ServerShutdownEndsTheSessionRowItsStartOpened()
+        {
+            GaldaRio.Data.COleDbHelper db = TestDatabase.Open();
+            ServerApplicationSessionBO.UpdateServerRunningTime();
+            object sessionId = Cache.GetFromCache("ServerApplicationSessionId");
+            Assert.NotNull(sessionId);
+            db.ExecuteQuery("UPDATE tServerApplicationSession SET EndTime = #01/01/2020# WHERE ServerApplicationSessionid = " + sessionId);
+
+            Assert.Equal(CProcessingStatus.Status.Success, ServerApplicationSessionBO.UpdateServerApplicationSession().ProcessingStatus);
+            Assert.Equal("0", db.ExecuteScaler("SELECT COUNT(1) FROM tServerApplicationSession WHERE EndTime < #01/01/2021# AND ServerApplicationSessionid = " + sessionId));
+        }
+
+        [Fact]
+        public void WatchedPrinterRecordsAJobForTheCustomerAtItsTerminal()
+        {
+            int customerId = NewCustomer("Job Person", "jobperson", "pw", 1);
+            TerminalBO.insert(new TerminalEntity { TerminalName = "PC-PRINT", Active = true, SubmitDate = DateTime.Now });
+            Assert.False(TempSessionBO.CreateCustomerSesion(customerId, "PC-PRINT", false, 0));
+            string printer = TestSpooler.NewPrinter();
+            Assert.Contains(printer, PrinterJobBO.GetPrinterList().Cast<PrinterInfo>().Select(info => info.PrinterName));
+            PrinterDetailsBO.Insert(new PrinterDetails { PrinterName = printer, DisplayPrinterName = printer, Selected = true, Active = true });
+
+            PrinterJobBO.StartWatcher();
+            try
+            {
+                Assert.Contains(printer, PrinterJobBO.SelectedPrinterList.Cast<string>());
+                TestSpooler.Feed(printer, "report.txt", "Machine=\\\\PC-PRINT\nUser=guest\nPages=2\nbody");
+                DataTable jobs = null;
+                for (int wait = 0; wait < 240 && (jobs == null || jobs.Rows.Count == 0); wait++)
+                {
+                    Thread.Sleep(250);
+                    jobs = PrinterJobBO.GetPrinterJobs(string.Format("PrinterName = '{0}'", printer));
+                }
+                DataRow job = Assert.Single(jobs.Rows.Cast<DataRow>());
+                Assert.Equal("PC-PRINT", job["TerminalName"]);
+                Assert.Equal(customerId, Convert.ToInt32(job["CustomerId"]));
+                Assert.Equal(2, Convert.ToInt32(job["NoOfPages"]));
+                Assert.Equal("report.txt", job["DocumentName"]);
+            }
+            finally
+            {
+                PrinterJobBO.RemoveFromSelectedPrinterList(printer);
+            }
+        }
+
+        [Fact]
+        public void ATerminalSetToAnotherCafeCodeIsOfferedToTheScreens()
+        {
+            ApplicationSettingBO.CafeCode = "CAFE1";
+            string reported = null;
+            TerminalBO.ChangeCafeCodeHandler onChange = (terminal, cafeCode) => reported = terminal + "/" + cafeCode;
+            TerminalBO.ChangeCafeCode += onChange;
+            try
+            {
+                SerializeClientLiveUpdate answer = ClientLiveUpdateBO.GetSettingObject(new SerializeClientLiveUpdate { TerminalName = "PC-CAFE", CafeCode = "cafe1" });
+                Assert.Null(reported);
+                Assert.Equal("CAFE1", answer.CafeCode);
+                ClientLiveUpdateBO.GetSettingObject(new SerializeClientLiveUpdate { TerminalName = "PC-CAFE", CafeCode = "CAFE2" });
+                Assert.Equal("PC-CAFE/CAFE2", reported);
+            }
+            finally
+            {
+                TerminalBO.ChangeCafeCode -= onChange;
+            }
         }
     }
 }
