@@ -15,7 +15,6 @@ using GaldaRio;
 using CCMBusiness;
 using CCMEntities;
 using Zalrodex.Business.C2R;
-using Zalrodex.Business.BO;
 using CCMBusiness.SystemMatrixBO;
 
 namespace CCMUI

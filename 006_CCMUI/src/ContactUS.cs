@@ -93,7 +93,7 @@ namespace CCMUI
                 {
                     Cursor = Cursors.WaitCursor;
                     string LiveSupportResponse = string.Empty;
-                    CCMBusiness.RealTimeSyncBO.RealTimeSyncBO.SendSMSToSupportRequest(ApplicationSettingBO.CafeCode, ref LiveSupportResponse);
+                    CCMBusiness.RealTimeSyncBO.RealTimeSyncBO.SendSMSToSupportRequest(ApplicationSettingBO.CafeCode, out LiveSupportResponse);
                     Cursor = Cursors.Default;
                     Close();
                 }
@@ -113,7 +113,7 @@ namespace CCMUI
                 string aMName = string.Empty;
                 string aMMobileNo = string.Empty;
                 string aMEmail = string.Empty;
-                stat = CafeKeyActivationBO.C3MContactUs(s, ref aMName, ref aMMobileNo, ref aMEmail);
+                stat = CafeKeyActivationBO.C3MContactUs(s, out aMName, out aMMobileNo, out aMEmail);
                 // A null status is treated the same as a failed lookup.
                 if ((stat != null) && (stat.ProcessingStatus == CProcessingStatus.Status.Success))
                 {

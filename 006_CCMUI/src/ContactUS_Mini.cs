@@ -102,7 +102,7 @@ namespace CCMUI
                 string AccountManagerContactNumber = string.Empty;
                 string AccountManagerEmailId = string.Empty;
 
-                objProcessingStatus = CafeKeyActivationBO.C3MContactUs(CafeCode, ref AccountManagerName, ref AccountManagerContactNumber, ref AccountManagerEmailId);
+                objProcessingStatus = CafeKeyActivationBO.C3MContactUs(CafeCode, out AccountManagerName, out AccountManagerContactNumber, out AccountManagerEmailId);
 
                 // A null status counts as a failed lookup.
                 if (objProcessingStatus != null && objProcessingStatus.ProcessingStatus == CProcessingStatus.Status.Successful)
@@ -246,7 +246,7 @@ namespace CCMUI
                     string strSMSResponse = string.Empty;
                     // The response text is not examined. The form closes after the call whatever
                     // the outcome.
-                    CCMBusiness.RealTimeSyncBO.RealTimeSyncBO.SendSMSToSupportRequest(ApplicationSettingBO.CafeCode, ref strSMSResponse);
+                    CCMBusiness.RealTimeSyncBO.RealTimeSyncBO.SendSMSToSupportRequest(ApplicationSettingBO.CafeCode, out strSMSResponse);
                     this.Cursor = Cursors.Default;
                     Close();
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CCMUI.UILibrary;
 using CCMBusiness.SystemMatrixBO;
 using System.Drawing.Drawing2D;
-using Zalrodex.TPFEForms;
 
 
 

@@ -697,7 +697,7 @@ namespace CCMUI
 				if (TempSessionBO.getCount(condition) == 0)
 				{
 					// A login is sent only when the customer has no temporary session.
-					bool isMessageSent = CustomerLoginBO.SendAssignTerminalMessageToClient(customerID, customername, customerLoginId, customertype, terminalId, version, ref errMsg);
+					bool isMessageSent = CustomerLoginBO.SendAssignTerminalMessageToClient(customerID, customername, customerLoginId, customertype, terminalId, version, out errMsg);
 					// An error text from the send takes precedence over the returned flag.
 					if (errMsg != null && errMsg.Length > 0)
 					{

@@ -339,7 +339,7 @@ namespace CCMUI.MiniCCMUI
             try
             {
                 DataTable dt = null;
-                ProcessingStatus = Zalrodex.Business.C2R.MCustomerSessionBO.GetOpenSessionDetails(ref dt);
+                ProcessingStatus = Zalrodex.Business.C2R.MCustomerSessionBO.GetOpenSessionDetails(out dt);
                 if (ProcessingStatus.ProcessingStatus == GaldaRio.CProcessingStatus.Status.Success)
                 {
                     if (dt != null)

@@ -48,7 +48,7 @@ namespace CCMUI.MiniCCMUI
         public void PopulateControls()
         {
             DataTable dt =null;
-            CProcessingStatus cps = Zalrodex.Business.C2R.MCustomerBO.GetMiniCustomerList(ref dt);
+            CProcessingStatus cps = Zalrodex.Business.C2R.MCustomerBO.GetMiniCustomerList(out dt);
             PopulateControls(cps,dt);
         }
         public void PopulateControls(CProcessingStatus xiProcessingStatusObject, DataTable xiDataTableObject)
