@@ -987,7 +987,7 @@ namespace CCMUI
 			Control[] titleLabels = { QH_UserTypesTitle,QH_AddNewCustomerTitle, QH_HowtoRegisterUserTitle, QH_CreateMembersTitle,QH_FindCustomerTitle,QH_ImportCustomerTitle };
 
 			Form form = new Form();
-			Form.ControlCollection quickHelpTitleControlCollection = new Form.ControlCollection(form);
+			Control.ControlCollection quickHelpTitleControlCollection = new Control.ControlCollection(form);
 			// Adding QH_UserTypesText to another form's collection moves it out of HelpPanel. It
 			// then has the same collection shape as the other text entries.
 			quickHelpTitleControlCollection.AddRange(new Control[] { QH_UserTypesText });
