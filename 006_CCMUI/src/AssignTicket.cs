@@ -466,7 +466,7 @@ namespace CCMUI
                 DataTable dtMinutes = new DataTable();
                 // Each level queries with the filters chosen so far, in the order minutes, price,
                 // expiry, then ticket; the last argument names the column being asked for.
-                CProcessingStatus processingStatus = TicketBO.GetTicketDetailsForAssignTicket(null, null, null, "tMTicketPlan.GrantedMinutes", out ticketPlanTable);
+                CProcessingStatus processingStatus = TicketBO.GetTicketDetailsForAssignTicket(null, null, null, "GrantedMinutes", out ticketPlanTable);
                 if (processingStatus.ProcessingStatus == CProcessingStatus.Status.Success && ticketPlanTable != null && ticketPlanTable.Rows.Count > 0)
                 {
                     // ToTable(true, ...) keeps only distinct values. For example, plan rows with
@@ -502,7 +502,7 @@ namespace CCMUI
             {
                 DataTable ticketPriceTable = new DataTable();
                 DataTable dtPrice = new DataTable();
-                CProcessingStatus processingStatus = TicketBO.GetTicketDetailsForAssignTicket(strGrantedMin, null, null, "tMTicketPlan.Price", out ticketPriceTable);
+                CProcessingStatus processingStatus = TicketBO.GetTicketDetailsForAssignTicket(strGrantedMin, null, null, "Price", out ticketPriceTable);
                 if (processingStatus.ProcessingStatus == CProcessingStatus.Status.Success && ticketPriceTable != null && ticketPriceTable.Rows.Count > 0)
                 {
                     dtPrice = ticketPriceTable.DefaultView.ToTable(true, "Price");
@@ -537,7 +537,7 @@ namespace CCMUI
             {
                 DataTable ticketExpiryTable = new DataTable();
                 DataTable dtExpiry = new DataTable();
-                CProcessingStatus processingStatus = TicketBO.GetTicketDetailsForAssignTicket(strGrantedMin, strPrice, null, "tMTicketPlan.ExpiryDate", out ticketExpiryTable);
+                CProcessingStatus processingStatus = TicketBO.GetTicketDetailsForAssignTicket(strGrantedMin, strPrice, null, "ExpiryDate", out ticketExpiryTable);
                 if (processingStatus.ProcessingStatus == CProcessingStatus.Status.Success && ticketExpiryTable != null && ticketExpiryTable.Rows.Count > 0)
                 {
                     dtExpiry = ticketExpiryTable.DefaultView.ToTable(true, "ExpiryDate");
@@ -569,7 +569,7 @@ namespace CCMUI
             try
             {
                 DataTable ticketDetailTable = new DataTable();                
-                CProcessingStatus processingStatus = TicketBO.GetTicketDetailsForAssignTicket(strGrantedMin, strPrice, strExpiryDt, "tTicketDetail.TicketDetailID", out ticketDetailTable);
+                CProcessingStatus processingStatus = TicketBO.GetTicketDetailsForAssignTicket(strGrantedMin, strPrice, strExpiryDt, "TicketDetailID", out ticketDetailTable);
                 if (processingStatus.ProcessingStatus == CProcessingStatus.Status.Success && ticketDetailTable != null && ticketDetailTable.Rows.Count > 0)
                 {
                     // Exactly one ticket is shown in txtTicketCode. For several tickets the combo
