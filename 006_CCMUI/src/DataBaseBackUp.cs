@@ -45,7 +45,7 @@ namespace CCMUI
     private static string backupPath = string.Empty;
     private string captionstring = string.Empty;
 
-    public static string srcPath = string.Empty;
+    public static string srcPath { get { return CCMConstant.srcDataBasePath; } }
     public static string dstPath = string.Empty;
 
     private static Object syncLock = new Object();
