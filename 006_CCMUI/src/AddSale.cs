@@ -1943,7 +1943,7 @@ namespace CCMUI
         private void btnEditUser_Click(object sender, EventArgs e)
         {
             this.SystemMatrixBOObject.SystemMatrixWriter("49");
-            AddEditCustomer Add_Edit_Customer = new AddEditCustomer();
+            SearchAddEditCustomer Add_Edit_Customer = new SearchAddEditCustomer();
             Add_Edit_Customer.CustomerID = this.CustomerId;
             Add_Edit_Customer.CloseSessionEdit = true;
             Add_Edit_Customer.ShowDialog();

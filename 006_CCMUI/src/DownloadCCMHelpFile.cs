@@ -82,7 +82,7 @@ namespace CCMUI
                 {
                     if (Directory.Exists(TempHelpDirPath))
                     {
-                        CCMLiveUpdate.ClearAttributes(TempHelpDirPath);
+                        Zalrodex.C2R.LiveUpdate.CCMLiveUpdate.ClearAttributes(TempHelpDirPath);
                         Directory.Delete(TempHelpDirPath, true);
                     }
                     TempHelpDirPathName.Create();

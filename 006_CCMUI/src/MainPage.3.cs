@@ -518,7 +518,7 @@ namespace CCMUI
 				switch (commandString.ToUpper())
 				{
 					case ADDCUSTOMER:
-						using (AddEditCustomer oAddEditCustomer = new AddEditCustomer())
+						using (SearchAddEditCustomer oAddEditCustomer = new SearchAddEditCustomer())
 						{
 							SystemMatrixBOObject.SystemMatrixWriter("1");
 							oAddEditCustomer.ShowDialog();

@@ -207,7 +207,7 @@ namespace CCMUI
             //5.	Title:Customers,Status:38
 
             SystemMatrixBOObject.SystemMatrixWriter("38");
-            using (AddEditCustomer objAddEditCustomer = new AddEditCustomer())
+            using (SearchAddEditCustomer objAddEditCustomer = new SearchAddEditCustomer())
             {
                 objAddEditCustomer.ShowDialog();
 

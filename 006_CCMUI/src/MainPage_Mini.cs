@@ -565,7 +565,7 @@ namespace CCMUI
         private void labelSettings_Click(object sender, EventArgs e)
         {
             SystemMatrixBOObject.SystemMatrixWriter("188");
-            ApplicationSettings_Mini objSetting = new ApplicationSettings_Mini();
+            ApplicationSettings objSetting = new ApplicationSettings();
             objSetting.ShowDialog();
         }
 

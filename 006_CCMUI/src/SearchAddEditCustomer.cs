@@ -1347,7 +1347,7 @@ namespace CCMUI
         /// skipped. Callers tell "skipped" apart through xiCustomerExistsDoNotSave, which is set
         /// only when the user declines to overwrite an active local login.
         /// </summary>
-        public bool SaveDataToLocalDB(int xiLiveCustomerID, string xiPwd, string xiQuestion, string xiAnswer, string xiEmail, string xiGender, out bool xiCustomerExistsDoNotSave)
+        public bool SaveDataToLocalDB(int xiLiveCustomerID, string xiPwd, string xiQuestion, string xiAnswer, string xiEmail, string xiGender, bool xiIsEMailSend, bool xiRegisterUser, out bool xiCustomerExistsDoNotSave)
         {
             bool returnvalue = DoValidation();
             bool active = false;
@@ -1411,7 +1411,8 @@ namespace CCMUI
                 customerObj.CustomerName = NameTextBox.Text.Trim();
                 customerObj.Address1 = AddressTextBox.Text.Trim();
                 customerObj.Active = true;
-                customerObj.CustomerTypeStatus = CustomerTypeStatus;
+                customerObj.CustomerTypeStatus = CustomerTypeStatus || xiRegisterUser;
+                LoginObj.IsEmailSend = xiIsEMailSend;
                 customerObj.MobileNo = MobileTextBox.Text;
                 if (maleRadioButton.Checked)
                 {

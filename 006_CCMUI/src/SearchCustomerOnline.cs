@@ -293,7 +293,7 @@ namespace CCMUI
 							xiIsEMailSend = GaldaRio.DataType.StringUtils.ObjectToBool(selectedRow["IsEmailSend"]);
 
 							#endregion
-							AddEditCustomer customerAddEdit = new AddEditCustomer();
+							SearchAddEditCustomer customerAddEdit = new SearchAddEditCustomer();
 
 							customerAddEdit.Text = this.Text;
 							customerAddEdit.FromOnlineSearch = true;
@@ -356,7 +356,7 @@ namespace CCMUI
                     // Previous clears it. So Controls[0] is that editor.
                     if (panel4.Controls.Count > 0)
                     {
-                        AddEditCustomer customerAddEdit = panel4.Controls[0] as AddEditCustomer;
+                        SearchAddEditCustomer customerAddEdit = panel4.Controls[0] as SearchAddEditCustomer;
                         customerAddEdit.Text = this.Text;
                         RegisterUserButton.TabIndex = 14;
                         PreviousButton.TabIndex = 13;
@@ -700,7 +700,7 @@ namespace CCMUI
         {
             if (panel4.Controls.Count > 0)
             {
-                AddEditCustomer customerAddEdit = panel4.Controls[0] as AddEditCustomer;
+                SearchAddEditCustomer customerAddEdit = panel4.Controls[0] as SearchAddEditCustomer;
                 customerAddEdit.Text = this.Text;
 
                 PreviousButton.TabIndex = 13;

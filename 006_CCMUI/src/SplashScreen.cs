@@ -389,7 +389,7 @@ namespace CCMUI
             }
             else if (GaldaRio.Cache.GetFromCache("PID").ToString() == "10")
             {
-                CCMUI.CCMLiveUpdate liveUdt = new CCMUI.CCMLiveUpdate();
+                Zalrodex.C2R.LiveUpdate.CCMLiveUpdate liveUdt = new Zalrodex.C2R.LiveUpdate.CCMLiveUpdate();
                 liveUdt.LiveUrlString = LiveUpdateURL;
                 liveUdt.Show();
                 this.Close();

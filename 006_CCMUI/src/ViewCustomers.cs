@@ -1126,7 +1126,7 @@ namespace CCMUI
 
 		private void ShowAddEditCustomerForm()
 		{
-			AddEditCustomer AddEditCustomerFormObject = new AddEditCustomer();
+			SearchAddEditCustomer AddEditCustomerFormObject = new SearchAddEditCustomer();
 			AddEditCustomerFormObject.CustomerID = StringUtils.StringToInteger(GetSelectedColumnValue("CustomerId"));
 			AddEditCustomerFormObject.CustomerType = (CustomerBO.CustomerType)StringUtils.StringToInteger(CustomerGrid.GetSelectedColumnValue("CustomerTypeId"));
 			AddEditCustomerFormObject.ShowDialog();
@@ -1148,7 +1148,7 @@ namespace CCMUI
 		private void ShowViewCustomerForm()
 		{
 			SystemMatrixBOObject.SystemMatrixWriter("50");
-			ViewCustomerDetails ViewCustomerDetailsObject = new ViewCustomerDetails();
+			MiniCCMUI.ViewCustomerDetails ViewCustomerDetailsObject = new MiniCCMUI.ViewCustomerDetails();
 			ViewCustomerDetailsObject.CustomerID = StringUtils.StringToInteger(GetSelectedColumnValue("CustomerId"));
 			ViewCustomerDetailsObject.ShowDialog();
 		}

@@ -602,7 +602,7 @@ namespace CCMUI
         private void LoginViewCustomerDetailsButton_Click(object sender, EventArgs e)
         {
             SystemMatrixBOObject.SystemMatrixWriter("158");
-            ViewCustomerDetails objViewCustomerDetails = new ViewCustomerDetails();
+            MiniCCMUI.ViewCustomerDetails objViewCustomerDetails = new MiniCCMUI.ViewCustomerDetails();
             CCMListViewItem selectedViewItem = this.getCCMListViewItemByLayout();
             if (selectedViewItem != null)
             {

@@ -28,6 +28,15 @@ namespace CCMBusiness
             BOStatus.Select(TableName, "Active = True ORDER BY PlanName", out xodtResult, Column_MemberRatePlanId, Column_PlanName);
         }
 
+        /// <summary>
+        /// Adds the package (ManageMembershipPackages) and sets its MemberRatePlanId on the entity.
+        /// </summary>
+        public static void insert(MemberRatePlan xiPlan)
+        {
+            xiPlan.MemberRatePlanId = BOCommand.Insert(TableName, new[] { Column_PlanName, "Price", "TotalMinutes", "SubmitDt", "Active", "ValidityDays", "ExpiryDays", "PlanDesc" },
+                new object[] { xiPlan.PlanName, xiPlan.Price, xiPlan.TotalMinutes, xiPlan.SubmitDt, xiPlan.Active, xiPlan.ValidityDays, xiPlan.ExpiryDays, xiPlan.PlanDesc });
+        }
+
         public static void selectEntity(int xiMemberRatePlanId, MemberRatePlan xoPlan)
         {
             DataTable table;

@@ -88,6 +88,14 @@ namespace CCMBusiness
         {
             update(xiUser, string.Format("UId = {0}", xiUser.UId), "Name", "UserTypeId", "Pwd", "Active");
         }
+
+        /// <summary>
+        /// Adds the user (AddEditUser) and sets its UId on the entity.
+        /// </summary>
+        public static void insert(UserEntity xiUser)
+        {
+            xiUser.UId = BOCommand.Insert(TableName[0], Columns, new object[] { xiUser.Name, xiUser.UserTypeId, xiUser.Pwd, xiUser.Active, xiUser.SubmitDt });
+        }
     }
 
     /// <summary>

@@ -1,0 +1,24 @@
+using System;
+using System.Data;
+using CCMBusiness;
+using GaldaRio.DataType;
+
+namespace CCMUI
+{
+    /// <summary>
+    /// Adjustment (discount) report: the invoices adjusted between two dates, for every customer and employee
+    /// (InvoiceBO.GetDataForAdjustmentReport).
+    /// </summary>
+    public class AdjustmentReport : ReportForm
+    {
+        public AdjustmentReport() : base("AdjustmentReport", "AdjustmentReport", true) { }
+
+        protected override DataTable GetData(DateTime xiFromDate, DateTime xiToDate)
+        {
+            DataTable adjustmentTable;
+            InvoiceBO.GetDataForAdjustmentReport(string.Empty, string.Empty, StringUtils.DateToString(xiFromDate),
+                StringUtils.DateToString(xiToDate.AddDays(1).AddSeconds(-1)), out adjustmentTable);
+            return adjustmentTable;
+        }
+    }
+}

@@ -1,0 +1,105 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using CCMBusiness;
+using GaldaRio.DataType;
+
+namespace CCMUI
+{
+    /// <summary>
+    /// URL blocking list: the blocked pages and sites (tURLBlockingList). Added rows are marked A and removed rows D
+    /// in the list's Status column, as URLBlockingBO.SaveURLList takes them; Save stores them and sends the list to
+    /// every terminal.
+    /// </summary>
+    public class BlockWebsites : CCMForm
+    {
+        private DataGridView URLGrid = new DataGridView();
+        private TextBox URLTextBox = new TextBox();
+        private CheckBox CompleteSiteCheckBox = new CheckBox();
+        private FlowLayoutPanel TopPanel = new FlowLayoutPanel();
+        private DataTable urlTable;
+
+        public BlockWebsites()
+        {
+            Text = HeaderString = ApplicationSettings.GetResourceString("BlockWebsite");
+            URLTextBox.Width = 260;
+            CompleteSiteCheckBox.Text = URLBlockingBO.CompleteSiteString;
+            CompleteSiteCheckBox.AutoSize = true;
+            TopPanel.Dock = DockStyle.Top;
+            TopPanel.Height = 34;
+            TopPanel.Controls.Add(URLTextBox);
+            TopPanel.Controls.Add(CompleteSiteCheckBox);
+            AddButton("Add", delegate { AddURL(); });
+            AddButton("Remove", delegate { RemoveURL(); });
+            AddButton("Save", delegate { SaveURLs(); });
+            URLGrid.Dock = DockStyle.Fill;
+            URLGrid.ReadOnly = true;
+            URLGrid.AllowUserToAddRows = false;
+            URLGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            Controls.Add(URLGrid);
+            Controls.Add(TopPanel);
+            PopulateURLs();
+        }
+
+        private void AddButton(string xiTextKey, EventHandler xiClick)
+        {
+            Button button = new Button { AutoSize = true, Name = xiTextKey + "Button", Text = ApplicationSettings.GetResourceString(xiTextKey) ?? xiTextKey };
+            button.Click += xiClick;
+            TopPanel.Controls.Add(button);
+        }
+
+        private void PopulateURLs()
+        {
+            urlTable = URLBlockingBO.PopulateUrls() ?? new DataTable();
+            if (!urlTable.Columns.Contains(URLBlockingBO.Column_TempStatus))
+            {
+                urlTable.Columns.Add(URLBlockingBO.Column_TempStatus, typeof(string));
+            }
+            urlTable.DefaultView.RowFilter = string.Format("ISNULL({0}, '') <> 'D'", URLBlockingBO.Column_TempStatus);
+            URLGrid.DataSource = urlTable.DefaultView;
+            isChange = false;
+        }
+
+        private void AddURL()
+        {
+            string url = URLTextBox.Text.Trim();
+            if (url == string.Empty || urlTable.Select(string.Format("{0} = '{1}'", URLBlockingBO.Column_Url, url.Replace("'", "''"))).Length > 0)
+            {
+                return;
+            }
+            DataRow row = urlTable.NewRow();
+            row[URLBlockingBO.Column_Url] = url;
+            row[URLBlockingBO.Column_UrlType] = (int)(CompleteSiteCheckBox.Checked ? URLBlockingBO.URLBlockingType.COMPLETESITE : URLBlockingBO.URLBlockingType.PAGE);
+            row[URLBlockingBO.Column_TempStatus] = "A";
+            urlTable.Rows.Add(row);
+            URLTextBox.Text = string.Empty;
+            isChange = true;
+        }
+
+        private void RemoveURL()
+        {
+            foreach (DataGridViewRow gridRow in URLGrid.SelectedRows)
+            {
+                DataRow row = ((DataRowView)gridRow.DataBoundItem).Row;
+                if (StringUtils.objectToString(row[URLBlockingBO.Column_TempStatus]) == "A")
+                {
+                    urlTable.Rows.Remove(row);
+                }
+                else
+                {
+                    row[URLBlockingBO.Column_TempStatus] = "D";
+                }
+                isChange = true;
+            }
+        }
+
+        private void SaveURLs()
+        {
+            if (URLBlockingBO.SaveURLList(urlTable, false))
+            {
+                URLBlockingBO.SendUrlBlockingListToClients(null);
+            }
+            PopulateURLs();
+        }
+    }
+}

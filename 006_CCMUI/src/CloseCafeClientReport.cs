@@ -1,0 +1,20 @@
+using System;
+using System.Data;
+using CCMBusiness;
+
+namespace CCMUI
+{
+    /// <summary>
+    /// Close-cafe-client report: the terminals' client programs closed between two dates, by any employee
+    /// (CloseCafeClientBO.GetDataForCloseCafeClientReport).
+    /// </summary>
+    public class CloseCafeClientReport : ReportForm
+    {
+        public CloseCafeClientReport() : base("CloseCafeClientReport", "CloseCafeClientReport", true) { }
+
+        protected override DataTable GetData(DateTime xiFromDate, DateTime xiToDate)
+        {
+            return CloseCafeClientBO.GetDataForCloseCafeClientReport(xiFromDate, xiToDate.AddDays(1).AddSeconds(-1), string.Empty, string.Empty, string.Empty);
+        }
+    }
+}

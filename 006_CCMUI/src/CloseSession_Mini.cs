@@ -1,0 +1,90 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using CCMEntities;
+using GaldaRio;
+using Zalrodex.Business.C2R;
+
+namespace CCMUI
+{
+    /// <summary>
+    /// Closes a token (the small edition's session): shows its minutes and amount, logs its terminal out when the
+    /// token is running, bills it (MInvoiceBO.GenerateInvoice), marks it closed and queues it for the live sync,
+    /// in the order OpenSessionDetails_Mini closes a token.
+    /// </summary>
+    public class CloseSession_Mini : CCMDialog
+    {
+        public int SessionID;
+        private DataGridView SessionGrid = new DataGridView();
+        private Label AmountLabel = new Label();
+        private Button CloseSessionButton = new Button();
+        private int minutes;
+        private double amount;
+
+        public CloseSession_Mini()
+        {
+            Text = ApplicationSettings.GetResourceString("CloseToken_Mini");
+            Size = new System.Drawing.Size(520, 320);
+            SessionGrid.Dock = DockStyle.Fill;
+            SessionGrid.ReadOnly = true;
+            SessionGrid.AllowUserToAddRows = false;
+            AmountLabel.Dock = DockStyle.Top;
+            CloseSessionButton.Dock = DockStyle.Bottom;
+            CloseSessionButton.Text = ApplicationSettings.GetResourceString("CloseToken_Mini") ?? "Close";
+            CloseSessionButton.Click += delegate { CloseToken(); };
+            Controls.Add(SessionGrid);
+            Controls.Add(AmountLabel);
+            Controls.Add(CloseSessionButton);
+            Load += delegate { PopulateSession(); };
+        }
+
+        private void PopulateSession()
+        {
+            DataTable sessionTable;
+            DateTime toDate;
+            MCloseSessionBO.GetCustomerSessionDetails(SessionID, out sessionTable);
+            SessionGrid.DataSource = sessionTable;
+            MSessionIDBO.GetSessionTotalMinsAmtMini(SessionID, out minutes, out amount, out toDate);
+            AmountLabel.Text = string.Format("{0} {1}   {2} {3}", SessionID, MApplicationSettingBO.TimeFormat(minutes), ZalrodexConstants.GlobalCurrencySymbolBrackets, amount);
+        }
+
+        private void CloseToken()
+        {
+            SessionIDEntity token;
+            MSessionIDBO.GetSessionIDInfo(SessionID, out token);
+            if (token == null)
+            {
+                return;
+            }
+            object logoutResult = null;
+            int pendingMinutes = 0;
+            DataTable terminalTable;
+            MCloseSessionBO.GetTerminalSessionDetails(SessionID, out terminalTable);
+            if (terminalTable != null && terminalTable.Rows.Count > 0 && terminalTable.Columns.Contains("TerminalName"))
+            {
+                MCloseSessionBO.logoutBeforeCloseSession(token.CustomerId, SessionID, Convert.ToString(terminalTable.Rows[0]["TerminalName"]), out logoutResult, out pendingMinutes);
+            }
+            MCloseSessionBO.ClearSession(SessionID, pendingMinutes, logoutResult);
+            int customerSessionID = Convert.ToInt32(MSessionIDBO.getCount("CustomerSessionId", string.Format("SessionId = {0}", SessionID)));
+            InvoiceEntity invoice = new InvoiceEntity();
+            invoice.InvoiceDate = invoice.SubmitDt = DateTime.Now;
+            invoice.CustomerId = token.CustomerId;
+            invoice.TotalAmount = amount;
+            invoice.CustomerName = invoice.CustomerAddress = invoice.AdjustmentNote = string.Empty;
+            invoice.InvoiceComplete = invoice.Active = true;
+            invoice.InUId = invoice.OutUId = ServerLogin.UId;
+            CProcessingStatus status = MInvoiceBO.GenerateInvoice(customerSessionID, invoice);
+            if (status.ProcessingStatus == CProcessingStatus.Status.Success || status.ProcessingStatus == CProcessingStatus.Status.SUCCESS)
+            {
+                MCloseSessionBO.changeStatusToClose(SessionID);
+                MCloseSessionBO.RealTimeSync(customerSessionID);
+            }
+            SessionScreen_Mini sessionScreen = SessionScreen_Mini.GetObject();
+            if (sessionScreen != null)
+            {
+                sessionScreen.ShowAllSessions();
+            }
+            Close();
+        }
+    }
+}

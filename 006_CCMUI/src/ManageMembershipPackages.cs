@@ -1,0 +1,94 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using CCMBusiness;
+using GaldaRio;
+using GaldaRio.DataType;
+
+namespace CCMUI
+{
+    /// <summary>
+    /// Membership packages: the prepaid packages on sale (tMMemberRatePlan: name, price, minutes, validity) and a
+    /// new one added. Opened for a customer (CustomerID set, from the customers screen or BuyPackage when no
+    /// package exists yet), it sells the selected package to the customer through BuyPackage.
+    /// </summary>
+    public class ManageMembershipPackages : CCMForm
+    {
+        public int CustomerID = int.MinValue;
+        public string CustomerName = string.Empty;
+        public bool isConvertToMember;
+        public bool isRenewPackage;
+        private DataGridView PackageGrid = new DataGridView();
+        private FlowLayoutPanel TopPanel = new FlowLayoutPanel();
+        private TextBox PlanNameTextBox = new TextBox();
+        private TextBox PriceTextBox = new TextBox { Width = 60 };
+        private TextBox MinutesTextBox = new TextBox { Width = 60 };
+        private TextBox ValidityTextBox = new TextBox { Width = 50 };
+        private Button BuyButton = new Button { AutoSize = true };
+
+        public ManageMembershipPackages()
+        {
+            Text = HeaderString = ApplicationSettings.GetResourceString("ManageMembershipPackages") ?? "Membership packages";
+            TopPanel.Dock = DockStyle.Top;
+            TopPanel.Height = 34;
+            foreach (Control box in new Control[] { PlanNameTextBox, PriceTextBox, MinutesTextBox, ValidityTextBox })
+            {
+                TopPanel.Controls.Add(box);
+            }
+            Button addButton = new Button { AutoSize = true, Text = ApplicationSettings.GetResourceString("Add") ?? "Add" };
+            addButton.Click += delegate { AddPackage(); };
+            BuyButton.Text = ApplicationSettings.GetResourceString("BuyPackage") ?? "Buy package";
+            BuyButton.Click += delegate { BuyPackage(); };
+            TopPanel.Controls.Add(addButton);
+            TopPanel.Controls.Add(BuyButton);
+            PackageGrid.Dock = DockStyle.Fill;
+            PackageGrid.ReadOnly = true;
+            PackageGrid.AllowUserToAddRows = false;
+            PackageGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            Controls.Add(PackageGrid);
+            Controls.Add(TopPanel);
+            Load += delegate { BuyButton.Visible = CustomerID > 0; };
+            PopulatePackages();
+        }
+
+        private void PopulatePackages()
+        {
+            DataTable packageTable;
+            MemberRatePlanBO.selectEntities("Active = True ORDER BY PlanName", out packageTable);
+            PackageGrid.DataSource = packageTable;
+        }
+
+        private void AddPackage()
+        {
+            double price = StringUtils.StringToDouble(PriceTextBox.Text.Trim());
+            double minutes = StringUtils.StringToDouble(MinutesTextBox.Text.Trim());
+            if (PlanNameTextBox.Text.Trim() == string.Empty || price <= 0 || minutes <= 0)
+            {
+                ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("AllFieldsMandatoryMessage"), Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            MemberRatePlan plan = new MemberRatePlan();
+            plan.PlanName = plan.PlanDesc = PlanNameTextBox.Text.Trim();
+            plan.Price = price;
+            plan.TotalMinutes = minutes;
+            plan.ValidityDays = plan.ExpiryDays = StringUtils.StringToInteger(ValidityTextBox.Text.Trim());
+            plan.SubmitDt = DateTime.Now;
+            plan.Active = true;
+            MemberRatePlanBO.insert(plan);
+            PlanNameTextBox.Text = PriceTextBox.Text = MinutesTextBox.Text = ValidityTextBox.Text = string.Empty;
+            PopulatePackages();
+        }
+
+        private void BuyPackage()
+        {
+            using (BuyPackage buyPackage = new BuyPackage())
+            {
+                buyPackage.CustomerID = CustomerID;
+                buyPackage.CustomerName = CustomerName;
+                buyPackage.isConvertToMember = isConvertToMember;
+                buyPackage.isRenewPackage = isRenewPackage;
+                buyPackage.ShowDialog();
+            }
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+
+namespace CCMUI.MiniCCMUI
+{
+    /// <summary>
+    /// URL tracking of the small edition: the sites the terminals visited most, as URLTrackingBO.CalCulateTop20Sites
+    /// counts them into the URL tracking folder (one "site,count" line per site).
+    /// </summary>
+    public class URLTracking_Mini : CCMDialog
+    {
+        private DataGridView URLGrid = new DataGridView();
+
+        public URLTracking_Mini()
+        {
+            Text = ApplicationSettings.GetResourceString("URLTracking") ?? "URL tracking";
+            Size = new System.Drawing.Size(480, 360);
+            URLGrid.Dock = DockStyle.Fill;
+            URLGrid.ReadOnly = true;
+            URLGrid.AllowUserToAddRows = false;
+            Controls.Add(URLGrid);
+            Load += delegate { PopulateURLs(); };
+        }
+
+        private void PopulateURLs()
+        {
+            DataTable urlTable = new DataTable();
+            urlTable.Columns.Add("URL");
+            urlTable.Columns.Add("Visits", typeof(int));
+            string top20File = Path.Combine(CCMBusiness.AdditionalSettingBO.UrlTrackingFilePath ?? string.Empty, CCMBusiness.URLTrackingBO.TOP20_FILENAME);
+            if (File.Exists(top20File))
+            {
+                foreach (string line in File.ReadAllLines(top20File))
+                {
+                    string[] parts = line.Split(',');
+                    int visits;
+                    if (parts.Length == 2 && int.TryParse(parts[1], out visits))
+                    {
+                        urlTable.Rows.Add(parts[0], visits);
+                    }
+                }
+            }
+            urlTable.DefaultView.Sort = "Visits DESC";
+            URLGrid.DataSource = urlTable;
+        }
+    }
+}

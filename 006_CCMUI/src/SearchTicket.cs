@@ -1,0 +1,68 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using CCMBusiness;
+using GaldaRio.DataType;
+
+namespace CCMUI
+{
+    /// <summary>
+    /// Tickets screen: the tickets issued (TicketBO.SelectTickets), found by ticket number; a double click shows
+    /// the ticket in ViewTicketDetails unless the right-click menu of the home screen is off
+    /// (isDisableRightClickTicket, set while the server is locked).
+    /// </summary>
+    public class SearchTicket : CCMForm
+    {
+        public static bool isDisableRightClickTicket;
+        private DataGridView TicketGrid = new DataGridView();
+        private TextBox TicketTextBox = new TextBox();
+        private Button SearchButton = new Button();
+        private FlowLayoutPanel TopPanel = new FlowLayoutPanel();
+
+        public SearchTicket()
+        {
+            Text = HeaderString = ApplicationSettings.GetResourceString("SearchTicket");
+            TicketTextBox.Width = 200;
+            SearchButton.Text = ApplicationSettings.GetResourceString("Search") ?? "Search";
+            SearchButton.Click += delegate { PopulateTickets(); };
+            TopPanel.Dock = DockStyle.Top;
+            TopPanel.Height = 34;
+            TopPanel.Controls.Add(TicketTextBox);
+            TopPanel.Controls.Add(SearchButton);
+            TicketGrid.Dock = DockStyle.Fill;
+            TicketGrid.ReadOnly = true;
+            TicketGrid.AllowUserToAddRows = false;
+            TicketGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            TicketGrid.CellDoubleClick += delegate { ShowTicket(); };
+            Controls.Add(TicketGrid);
+            Controls.Add(TopPanel);
+            AcceptButton = SearchButton;
+            PopulateTickets();
+        }
+
+        private void PopulateTickets()
+        {
+            DataTable ticketTable;
+            TicketBO.SelectTickets(string.Empty, out ticketTable);
+            if (ticketTable != null && ticketTable.Columns.Contains("TicketNumber"))
+            {
+                ticketTable.DefaultView.RowFilter = string.Format("Convert(TicketNumber, 'System.String') LIKE '%{0}%'",
+                    TicketTextBox.Text.Trim().Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]"));
+            }
+            TicketGrid.DataSource = ticketTable;
+        }
+
+        private void ShowTicket()
+        {
+            if (isDisableRightClickTicket || TicketGrid.CurrentRow == null || !TicketGrid.Columns.Contains("TicketDetailID"))
+            {
+                return;
+            }
+            using (ViewTicketDetails details = new ViewTicketDetails())
+            {
+                details.TicketDetailID = StringUtils.ObjectToInteger(TicketGrid.CurrentRow.Cells["TicketDetailID"].Value);
+                details.ShowDialog();
+            }
+        }
+    }
+}

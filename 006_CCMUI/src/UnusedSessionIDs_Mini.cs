@@ -1,0 +1,47 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using GaldaRio.DataType;
+using Zalrodex.Business.C2R;
+
+namespace CCMUI
+{
+    /// <summary>
+    /// The tokens issued and never used (MSessionIDBO.GetAllUnUsedSessionIDs); the selected one can be deleted.
+    /// </summary>
+    public class UnusedSessionIDs_Mini : CCMDialog
+    {
+        private DataGridView SessionGrid = new DataGridView();
+
+        public UnusedSessionIDs_Mini()
+        {
+            Text = ApplicationSettings.GetResourceString("ShowAllUnusedSessionIDs") ?? "Unused tokens";
+            Size = new System.Drawing.Size(480, 320);
+            SessionGrid.Dock = DockStyle.Fill;
+            SessionGrid.ReadOnly = true;
+            SessionGrid.AllowUserToAddRows = false;
+            SessionGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            Button deleteButton = new Button { Dock = DockStyle.Bottom, Text = ApplicationSettings.GetResourceString("Delete") ?? "Delete" };
+            deleteButton.Click += delegate { DeleteSessionID(); };
+            Controls.Add(SessionGrid);
+            Controls.Add(deleteButton);
+            Load += delegate { PopulateSessionIDs(); };
+        }
+
+        private void PopulateSessionIDs()
+        {
+            DataTable sessionTable;
+            MSessionIDBO.GetAllUnUsedSessionIDs(out sessionTable);
+            SessionGrid.DataSource = sessionTable;
+        }
+
+        private void DeleteSessionID()
+        {
+            if (SessionGrid.CurrentRow != null && SessionGrid.Columns.Contains("SessionId"))
+            {
+                MSessionIDBO.DeleteUnUsedSessionIDs(StringUtils.ObjectToInteger(SessionGrid.CurrentRow.Cells["SessionId"].Value));
+                PopulateSessionIDs();
+            }
+        }
+    }
+}

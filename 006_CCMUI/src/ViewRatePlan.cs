@@ -1,0 +1,100 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using CCMBusiness;
+using GaldaRio;
+using GaldaRio.DataType;
+
+namespace CCMUI
+{
+    /// <summary>
+    /// Guest rate plan: the hourly slabs (from minute, to minute, price) of tGuestRatePlanDetail that Calculator
+    /// charges a guest's session by. Save replaces the active slabs with the grid's rows.
+    /// </summary>
+    public class ViewRatePlan : CCMForm
+    {
+        protected DataGridView RatePlanGrid = new DataGridView();
+        protected Button SaveButton = new Button();
+        private DataTable ratePlanTable = new DataTable();
+
+        public ViewRatePlan()
+        {
+            Text = HeaderString = ApplicationSettings.GetResourceString("GuestRatePlan");
+            ratePlanTable.Columns.Add(RatePlanDetailBO.Column_FromMin, typeof(int));
+            ratePlanTable.Columns.Add(RatePlanDetailBO.Column_ToMin, typeof(int));
+            ratePlanTable.Columns.Add(RatePlanDetailBO.Column_Price, typeof(double));
+            RatePlanGrid.Dock = DockStyle.Fill;
+            RatePlanGrid.DataSource = ratePlanTable;
+            RatePlanGrid.CellValueChanged += delegate { isChange = true; };
+            SaveButton.Dock = DockStyle.Bottom;
+            SaveButton.Text = ApplicationSettings.GetResourceString("Save") ?? "Save";
+            SaveButton.Click += delegate { SaveRatePlan(); };
+            Controls.Add(RatePlanGrid);
+            Controls.Add(SaveButton);
+            PopulateGuestRatePlan();
+        }
+
+        /// <summary>
+        /// Reads the active slabs, in ascending order of their last minute.
+        /// </summary>
+        public void PopulateGuestRatePlan()
+        {
+            DataTable savedTable;
+            ratePlanTable.Rows.Clear();
+            if (RatePlanDetailBO.selectEntities(string.Format("{0} = {1} ORDER BY {2}", RatePlanDetailBO.Column_Active, true, RatePlanDetailBO.Column_ToMin),
+                out savedTable).ProcessingStatus == CProcessingStatus.Status.Success && savedTable != null)
+            {
+                foreach (DataRow row in savedTable.Rows)
+                {
+                    ratePlanTable.Rows.Add(row[RatePlanDetailBO.Column_FromMin], row[RatePlanDetailBO.Column_ToMin], row[RatePlanDetailBO.Column_Price]);
+                }
+            }
+            isChange = false;
+        }
+
+        /// <summary>
+        /// Drops the edits not saved.
+        /// </summary>
+        public void ClearText()
+        {
+            RatePlanGrid.CancelEdit();
+            isChange = false;
+        }
+
+        /// <summary>
+        /// Each slab must start after the one before it and end after it starts; the plan then replaces the saved one
+        /// and the calculator reads it again.
+        /// </summary>
+        public bool SaveRatePlan()
+        {
+            RatePlanGrid.EndEdit();
+            int lastToMin = -1;
+            foreach (DataRow row in ratePlanTable.Rows)
+            {
+                int fromMin = StringUtils.ObjectToInteger(row[0]), toMin = StringUtils.ObjectToInteger(row[1]);
+                if (fromMin <= lastToMin || toMin <= fromMin || StringUtils.ObjectToDouble(row[2]) < 0)
+                {
+                    ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("MSG_InvalidRatePlan") ?? "Invalid rate plan", Text,
+                        MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return false;
+                }
+                lastToMin = toMin;
+            }
+            RatePlanDetailBO.delete(string.Format("{0} = {1}", RatePlanDetailBO.Column_Active, true));
+            foreach (DataRow row in ratePlanTable.Rows)
+            {
+                RatePlanDetail slab = new RatePlanDetail();
+                slab.FromMin = StringUtils.ObjectToInteger(row[0]);
+                slab.ToMin = StringUtils.ObjectToInteger(row[1]);
+                slab.Price = StringUtils.ObjectToDouble(row[2]);
+                slab.SubmitDt = DateTime.Now;
+                slab.Active = true;
+                slab.RatePlanId = 1;
+                RatePlanDetailBO.insert(slab);
+            }
+            Calculator.FillGuestRatePlanList();
+            isChange = false;
+            return true;
+        }
+    }
+}
