@@ -17,7 +17,7 @@ namespace CCMUI
         {
             DataTable adjustmentTable;
             InvoiceBO.GetDataForAdjustmentReport(string.Empty, string.Empty, StringUtils.DateToString(xiFromDate),
-                StringUtils.DateToString(xiToDate.AddDays(1).AddSeconds(-1)), out adjustmentTable);
+                StringUtils.DateToString(xiToDate), out adjustmentTable);
             return adjustmentTable;
         }
     }

@@ -57,15 +57,15 @@ namespace CCMUI
                 return;
             }
             object logoutResult = null;
-            int pendingMinutes = 0;
-            DataTable terminalTable;
-            MCloseSessionBO.GetTerminalSessionDetails(SessionID, out terminalTable);
-            if (terminalTable != null && terminalTable.Rows.Count > 0 && terminalTable.Columns.Contains("TerminalName"))
+            int pendingMinutes = 0, customerSessionID = 0;
+            DataTable sessionTable = SessionGrid.DataSource as DataTable;
+            if (sessionTable != null && sessionTable.Rows.Count > 0)
             {
-                MCloseSessionBO.logoutBeforeCloseSession(token.CustomerId, SessionID, Convert.ToString(terminalTable.Rows[0]["TerminalName"]), out logoutResult, out pendingMinutes);
+                DataRow lastStint = sessionTable.Rows[sessionTable.Rows.Count - 1];
+                customerSessionID = Convert.ToInt32(lastStint["CustomerSessionId"]);
+                MCloseSessionBO.logoutBeforeCloseSession(token.CustomerId, SessionID, Convert.ToString(lastStint["TerminalName"]), out logoutResult, out pendingMinutes);
             }
             MCloseSessionBO.ClearSession(SessionID, pendingMinutes, logoutResult);
-            int customerSessionID = Convert.ToInt32(MSessionIDBO.getCount("CustomerSessionId", string.Format("SessionId = {0}", SessionID)));
             InvoiceEntity invoice = new InvoiceEntity();
             invoice.InvoiceDate = invoice.SubmitDt = DateTime.Now;
             invoice.CustomerId = token.CustomerId;

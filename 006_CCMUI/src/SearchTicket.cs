@@ -43,7 +43,7 @@ namespace CCMUI
         private void PopulateTickets()
         {
             DataTable ticketTable;
-            TicketBO.SelectTickets(string.Empty, out ticketTable);
+            TicketBO.SelectTickets("1 = 1", out ticketTable);
             if (ticketTable != null && ticketTable.Columns.Contains("TicketNumber"))
             {
                 ticketTable.DefaultView.RowFilter = string.Format("Convert(TicketNumber, 'System.String') LIKE '%{0}%'",
