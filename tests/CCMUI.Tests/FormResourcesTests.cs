@@ -15,6 +15,10 @@ namespace CCMUI.Tests
         [Fact]
         public void EveryLocalizableFormOfTheBuildCanBeConstructed()
         {
+            // What the start sets before any form opens: the database, the edition and the culture.
+            TestDatabase.Open();
+            GaldaRio.Cache.AddToCache(GaldaRio.ZalrodexConstants.PIDConst, GaldaRio.ZalrodexConstants.PID_CCM);
+            GaldaRio.ZalrodexConstants.SetCulture();
             var assembly = System.Reflection.Assembly.Load("CCMUI");
             var failures = new List<string>();
             foreach (string resource in assembly.GetManifestResourceNames().Where(name => name.EndsWith(".resources")))
