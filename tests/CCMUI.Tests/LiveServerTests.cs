@@ -58,6 +58,8 @@ namespace CCMUI.Tests
         public void AnErrorReportReachesTheLiveServer()
         {
             COleDbHelper db = TestDatabase.Open();
+            // Where the culture is India's, error reports go out only with the EWS log on.
+            ZalrodexConstants.EwsLogFlag = true;
             string message = "disk full " + Guid.NewGuid().ToString("N");
 
             using (TestLiveServer live = new TestLiveServer())
