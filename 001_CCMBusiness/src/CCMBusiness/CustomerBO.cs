@@ -259,6 +259,8 @@ namespace CCMBusiness
                 DataTable result;
                 CProcessingStatus status = MCustomerBO.SearchCustomers(xiCustomer, out result);
                 LocalSearchCompletedDelegate handler = LocalSearchCompleted;
+                // Each search answers the screens that asked for it once, as MCustomerBO does: ViewCustomers subscribes on every Find.
+                LocalSearchCompleted = null;
                 if (handler != null)
                 {
                     handler(status, result);

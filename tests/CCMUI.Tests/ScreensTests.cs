@@ -1,0 +1,251 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CCMUI;
+using GaldaRio.Data;
+using Xunit;
+
+namespace CCMUI.Tests
+{
+    /// <summary>The existing screens of 006_CCMUI, driven through their own controls and handlers.</summary>
+    public class ScreensTests
+    {
+        public ScreensTests()
+        {
+            // What the start sets before any screen opens.
+            if (GaldaRio.ZalrodexConstants.culture == null)
+            {
+                GaldaRio.ZalrodexConstants.SetCulture();
+            }
+            // What ServerLogin sets when the seeded admin logs in.
+            TestDatabase.Open();
+            ServerLogin.UserName = "Admin";
+            ServerLogin.UId = 6;
+            ServerLogin.Permission = CCMBusiness.SecurityPermissionGroupBO.getHashTableSecurityPermissionGroup(ServerLogin.UId);
+        }
+
+        private static T Find<T>(Control xiForm, string xiName) where T : Control
+        {
+            return (T)xiForm.Controls.Find(xiName, true).Single();
+        }
+
+        /// <summary>Runs the action while answering every modal message box the screen raises with OK; gives their texts.</summary>
+        private static List<string> AnsweringMessages(Action xiAction)
+        {
+            List<string> shown = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (form.Modal && form.Visible)
+                    {
+                        shown.Add(form.Text + ": " + form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form));
+                        form.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            timer.Start();
+            try { xiAction(); }
+            finally { timer.Dispose(); }
+            return shown;
+        }
+
+        [Fact]
+        public void AddSale_BillsAProductToAWalkInAndWritesTheInvoice()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            // Two products, so that the one sold is not the list's first (already selected) entry.
+            db.ExecuteQuery("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Coffee', 1, 1.5, 50, 5, True, now())");
+            int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Tea', 1, 2.5, 50, 5, True, now())", "Select @@Identity");
+
+            List<string> messages = AnsweringMessages(() =>
+            {
+                using (AddSale sale = new AddSale { CustomerType = "Walkin" })
+                {
+                    sale.Show();
+                    Find<ComboBox>(sale, "cmbProduct").SelectedValue = itemId;
+                    Find<TextBox>(sale, "txtQuantity").Text = "3";
+                    Find<Button>(sale, "btnAddProduct").PerformClick();
+                    Find<TextBox>(sale, "txtCustomerName").Text = "Walk In Guest";
+                    Find<TextBox>(sale, "txtAmountReceived").Text = "10";
+                    Find<Button>(sale, "btnPay").PerformClick();
+                    Assert.True(sale.DataSaved);
+                }
+            });
+            Assert.Empty(messages);
+
+            DataTable invoice = db.ExecuteDataTable("SELECT InvoiceId, TotalAmount, InvoiceComplete FROM tInvoice WHERE CustomerName = 'Walk In Guest'");
+            DataRow row = Assert.Single(invoice.Rows.Cast<DataRow>());
+            Assert.Equal(7.5, Convert.ToDouble(row["TotalAmount"]));
+            DataRow detail = Assert.Single(db.ExecuteDataTable("SELECT ItemId, Quanity, Price FROM tInvoiceDetail WHERE InvoiceId = " + row["InvoiceId"]).Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { itemId, 3, 2.5 }, new object[] { Convert.ToInt32(detail["ItemId"]), Convert.ToInt32(detail["Quanity"]), Convert.ToDouble(detail["Price"]) });
+            Assert.Equal(47, Convert.ToInt32(db.ExecuteScaler("SELECT AvailableQuantity FROM tItem WHERE ItemId = " + itemId)));
+        }
+
+        [Fact]
+        public void ViewCustomers_FindsARegisteredCustomerByName()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Email, Gender, Active, CustomerTypeId) VALUES ('Screens Findme', '5550123', 'findme@example.com', 'M', True, 2)", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tCustomerLogin (CustomerId, UserId, Pwd, Active, SubmitDt) VALUES (" + customerId + ", 'findme', 'x', True, now())");
+            db.ExecuteQuery("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Screens Other', '5550999', 'F', True, 1)");
+
+            List<string> names = null;
+            List<string> messages = AnsweringMessages(() =>
+            {
+                using (ViewCustomers customers = new ViewCustomers())
+                {
+                    customers.Show();
+                    DataGridView grid = Find<DataGridView>(customers, "CustomerGrid");
+                    Assert.True(grid.Rows.Count >= 2);
+                    Find<TextBox>(customers, "NameTextBox").Text = "Findme";
+                    Find<Button>(customers, "FindButton").PerformClick();
+                    // The search runs on a worker thread and fills the grid through the message loop.
+                    for (int wait = 0; wait < 1000 && (grid.DataSource == null || grid.Rows.Count == 0); wait++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(10);
+                    }
+                    names = grid.Rows.Cast<DataGridViewRow>().Select(gridRow => ((DataRowView)gridRow.DataBoundItem)["CustomerName"].ToString()).ToList();
+                }
+            });
+            Assert.Empty(messages);
+            Assert.Equal(new[] { "Screens Findme" }, names);
+        }
+
+        [Fact]
+        public void BuyPackage_MakesTheCustomerAPrepaidMemberAndInvoicesThePackage()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Screens Member', '5550456', 'F', True, 1)", "Select @@Identity");
+            int planId = db.ExecuteQueryWithIdentity("INSERT INTO tMMemberRatePlan (PlanName, Price, TotalMinutes, ValidityDays, ExpiryDays, Active, SubmitDt) VALUES ('Screens Gold', 100, 600, 30, 60, True, now())", "Select @@Identity");
+
+            List<string> messages = AnsweringMessages(() =>
+            {
+                using (BuyPackage package = new BuyPackage { CustomerID = customerId, isConvertToMember = true })
+                {
+                    package.Show();
+                    Find<ComboBox>(package, "PackageDropDownList").SelectedValue = planId;
+                    Assert.Equal("600", Find<TextBox>(package, "MinutesTetxBox").Text);
+                    Find<Button>(package, "PayButton").PerformClick();
+                    Assert.False(package.isCancel);
+                }
+            });
+            Assert.Empty(messages);
+
+            Assert.Equal(2, Convert.ToInt32(db.ExecuteScaler("SELECT CustomerTypeId FROM tCustomer WHERE CustomerId = " + customerId)));
+            DataRow plan = Assert.Single(db.ExecuteDataTable("SELECT MemberRatePlanId, TotalMinuteGranted, Price FROM tCustomerPlan WHERE Active = True AND CustomerId = " + customerId).Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { planId, 600.0, 100.0 }, new object[] { Convert.ToInt32(plan["MemberRatePlanId"]), Convert.ToDouble(plan["TotalMinuteGranted"]), Convert.ToDouble(plan["Price"]) });
+            Assert.Equal(100.0, Convert.ToDouble(db.ExecuteScaler("SELECT TotalAmount FROM tInvoice WHERE CustomerId = " + customerId)));
+        }
+
+        [Fact]
+        public void AddTicket_GeneratesTheTicketsOfANewPlan()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            AnsweringMessages(() =>
+            {
+                using (AddTicket tickets = new AddTicket())
+                {
+                    tickets.Show();
+                    Find<TextBox>(tickets, "txtNumberOfTickets").Text = "3";
+                    Find<TextBox>(tickets, "txtPrice").Text = "20";
+                    Find<TextBox>(tickets, "txtMinutes").Text = "90";
+                    Find<CheckBox>(tickets, "chkPasswordRequired").Checked = true;
+                    Find<DateTimePicker>(tickets, "datePickerExpiry").Value = DateTime.Now.AddDays(10);
+                    Find<Button>(tickets, "btnSavePrint").PerformClick();
+                    Assert.Equal(string.Empty, Find<TextBox>(tickets, "txtNumberOfTickets").Text);
+                }
+            });
+            // The tickets then go to the printer; here the machine has none, which the screen reports in a message.
+
+            int planId = Convert.ToInt32(db.ExecuteScaler("SELECT MAX(TicketPlanID) FROM tMTicketPlan WHERE Price = 20 AND GrantedMinutes = 90"));
+            DataTable issued = db.ExecuteDataTable("SELECT TicketNumber, Pwd FROM tTicketDetail WHERE TicketPlanID = " + planId);
+            Assert.Equal(3, issued.Rows.Count);
+            Assert.Equal(3, issued.Rows.Cast<DataRow>().Select(ticket => ticket["TicketNumber"].ToString()).Distinct().Count());
+            Assert.All(issued.Rows.Cast<DataRow>(), ticket => Assert.False(string.IsNullOrEmpty(ticket["Pwd"].ToString())));
+        }
+
+        private static void SelectByValue(ComboBox xiComboBox, string xiValue)
+        {
+            if (xiComboBox.Visible)
+            {
+                xiComboBox.SelectedIndex = Enumerable.Range(0, xiComboBox.Items.Count).Single(index => xiComboBox.GetItemText(((DataRowView)xiComboBox.Items[index])[xiComboBox.ValueMember]) == xiValue);
+            }
+        }
+
+        [Fact]
+        public void AssignTicket_SellsAnUnsoldTicketToAWalkInAndInvoicesIt()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            CCMEntities.TicketPlanEntity plan = new CCMEntities.TicketPlanEntity { Active = true, Price = 35, GrantedMinutes = 77, TicketCount = 1, ExpiryDate = DateTime.Now.AddDays(5), PasswordRequired = false, ThankNote = "Thanks", CafeNameRequired = false, CafeAddressRequired = false };
+            Assert.Equal(GaldaRio.CProcessingStatus.Status.Success, CCMBusiness.TicketBO.Insert(plan).ProcessingStatus);
+            Assert.Equal(GaldaRio.CProcessingStatus.Status.Success, CCMBusiness.TicketBO.GenerateTickets(plan).ProcessingStatus);
+            string ticketNumber = db.ExecuteScaler("SELECT TicketNumber FROM tTicketDetail WHERE TicketPlanID = " + plan.TicketPlanId);
+
+            AnsweringMessages(() =>
+            {
+                using (AssignTicket assign = new AssignTicket())
+                {
+                    assign.Show();
+                    SelectByValue(Find<ComboBox>(assign, "cmbMinutes"), "77");
+                    SelectByValue(Find<ComboBox>(assign, "cmbPrice"), "35");
+                    Assert.Equal(ticketNumber, Find<TextBox>(assign, "txtTicketCode").Text);
+                    Find<TextBox>(assign, "txtCustName").Text = "Ticket Buyer";
+                    Find<Button>(assign, "btnSold").PerformClick();
+                    Assert.Equal(DialogResult.OK, assign.DialogResult);
+                }
+            });
+
+            DataRow ticket = Assert.Single(db.ExecuteDataTable("SELECT Status, CustomerID FROM tTicketDetail WHERE TicketNumber = '" + ticketNumber + "'").Rows.Cast<DataRow>());
+            Assert.Equal((int)CCMBusiness.TicketBO.Status.Sold, Convert.ToInt32(ticket["Status"]));
+            Assert.Equal("Ticket Buyer", db.ExecuteScaler("SELECT CustomerName FROM tCustomer WHERE CustomerId = " + ticket["CustomerID"]));
+            Assert.Equal(35.0, Convert.ToDouble(db.ExecuteScaler("SELECT TotalAmount FROM tInvoice WHERE InvoiceComplete = True AND CustomerId = " + ticket["CustomerID"])));
+        }
+
+        [Fact]
+        public void DataBaseBackUp_ZipsACopyOfTheDatabaseAndRecordsTheBackup()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            // What the start sets: the database file, and the edition.
+            CCMConstant.srcDataBasePath = TestDatabase.FilePath;
+            GaldaRio.Cache.AddToCache(GaldaRio.ZalrodexConstants.PIDConst, GaldaRio.ZalrodexConstants.PID_CCM);
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "screens-backup-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            string zipFile = null;
+            try
+            {
+                AnsweringMessages(() =>
+                {
+                    DataBaseBackUp backup = new DataBaseBackUp();
+                    backup.Show();
+                    // The folder as the folder browser leaves it.
+                    Find<TextBox>(backup, "BackupPathTextBox").Text = folder;
+                    Find<Button>(backup, "StartBackupButton").Enabled = true;
+                    zipFile = System.IO.Path.Combine(folder, Find<TextBox>(backup, "BackupFileNameTextbox").Text + ".zip");
+                    Find<Button>(backup, "StartBackupButton").PerformClick();
+                    // The zip is made on a worker thread; the form closes itself when it is done.
+                    for (int wait = 0; wait < 3000 && !backup.IsDisposed; wait++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(10);
+                    }
+                    Assert.True(backup.IsDisposed);
+                });
+                using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(zipFile))
+                {
+                    Assert.Contains(zip.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>(), entry => entry.Name == "TempData1/CCM.c3m" && entry.Size == new System.IO.FileInfo(TestDatabase.FilePath).Length);
+                }
+                // The restore screen offers this backup first.
+                Assert.Equal(zipFile, CCMBusiness.ApplicationSettingBO.GetApplicationSettingsValue("LatestBackupPath"));
+            }
+            finally
+            {
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+    }
+}
