@@ -58,8 +58,10 @@ namespace CCMUI.Tests
         public void AnErrorReportReachesTheLiveServer()
         {
             COleDbHelper db = TestDatabase.Open();
-            // Where the culture is India's, error reports go out only with the EWS log on.
+            // Error reports go out where the culture is India's only with the EWS log on, and in the full edition
+            // only with the EWS service on.
             ZalrodexConstants.EwsLogFlag = true;
+            CCMService.Service.ServicesConfiguration.EWSServiceStatus = true;
             string message = "disk full " + Guid.NewGuid().ToString("N");
 
             using (TestLiveServer live = new TestLiveServer())
