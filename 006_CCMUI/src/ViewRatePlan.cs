@@ -35,14 +35,13 @@ namespace CCMUI
         }
 
         /// <summary>
-        /// Reads the active slabs, in ascending order of their last minute.
+        /// Reads the active slabs (the BO orders them by their last minute).
         /// </summary>
         public void PopulateGuestRatePlan()
         {
             DataTable savedTable;
             ratePlanTable.Rows.Clear();
-            if (RatePlanDetailBO.selectEntities(string.Format("{0} = {1} ORDER BY {2}", RatePlanDetailBO.Column_Active, true, RatePlanDetailBO.Column_ToMin),
-                out savedTable).ProcessingStatus == CProcessingStatus.Status.Success && savedTable != null)
+            if (RatePlanDetailBO.selectEntities(string.Format("{0} = {1}", RatePlanDetailBO.Column_Active, true), out savedTable).ProcessingStatus == CProcessingStatus.Status.Success && savedTable != null)
             {
                 foreach (DataRow row in savedTable.Rows)
                 {
