@@ -301,7 +301,12 @@ namespace CCMUI
                     string errorMessage;
                     if (TempSessionBO.SendTransferSessionMessageToTerminal(oldSession, newTerminalName, out errorMessage))
                     {
-                        TempSessionBO.CreateCustomerSesion(oldSession, TerminalSpecificSettingBO.getTerminalID(newTerminalName), newTerminalName);
+                        // The session now runs on the new terminal: the screens show the old one idle and the new one busy.
+                        if (!TempSessionBO.CreateCustomerSesion(oldSession, TerminalSpecificSettingBO.getTerminalID(newTerminalName), newTerminalName))
+                        {
+                            TerminalBO.ChangeTerminalStatusOnUI(item.TerminalName, TerminalBO.TerminalStatus.Idle, CCMCommand.TRANSFERSESSION, item.Version);
+                            TerminalBO.ChangeTerminalStatusOnUI(newTerminalName, TerminalBO.TerminalStatus.Busy, CCMCommand.TRANSFERSESSION, string.Empty);
+                        }
                     }
                     else
                     {

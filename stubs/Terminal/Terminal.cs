@@ -198,6 +198,15 @@ namespace CCMTerminal
                 case "LOGOUT":
                     CustomerId = int.MinValue;
                     break;
+                case "SESSIONHANDSHAKE":
+                    // SessionStatus 0: the server holds no session on this terminal (it was moved or closed there).
+                    SerializeHandshake handshake = xiMessage as SerializeHandshake;
+                    if (handshake != null && handshake.SessionStatus == 0 && CustomerId != int.MinValue)
+                    {
+                        Console.WriteLine("no session on the server for this terminal: session ended");
+                        CustomerId = int.MinValue;
+                    }
+                    break;
                 case "KILLSESSION":
                     CustomerId = int.MinValue;
                     Send(xiMessage);

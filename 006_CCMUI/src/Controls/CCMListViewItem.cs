@@ -8,9 +8,24 @@ namespace CCMUI
     /// </summary>
     public class CCMListViewItem : ListViewItem
     {
+        private TerminalBO.TerminalStatus terminalStatus;
+
         public int TerminalId { get; set; }
         public string TerminalName { get; set; }
-        public TerminalBO.TerminalStatus TerminalStatus { get; set; }
+
+        /// <summary>
+        /// A new status moves the terminal in the screen's idle and busy counts and gives the tile its image.
+        /// </summary>
+        public TerminalBO.TerminalStatus TerminalStatus
+        {
+            get { return terminalStatus; }
+            set
+            {
+                ViewTerminals.UpdateStatusCount(terminalStatus, value);
+                terminalStatus = value;
+                ImageIndex = ViewTerminals.GetImageIndexFromTerminalStatus(value, CustomerLoginType, CreditAmount);
+            }
+        }
         public string Version { get; set; }
         public int TempSessionId { get; set; }
         public int CustomerId { get; set; }
@@ -26,9 +41,23 @@ namespace CCMUI
     /// </summary>
     public class CCMListLabelItem : Label
     {
+        private TerminalBO.TerminalStatus terminalStatus;
+
         public int TerminalId { get; set; }
         public string TerminalName { get; set; }
-        public TerminalBO.TerminalStatus TerminalStatus { get; set; }
+
+        /// <summary>
+        /// A new status moves the terminal in the session screen's idle and busy counts.
+        /// </summary>
+        public TerminalBO.TerminalStatus TerminalStatus
+        {
+            get { return terminalStatus; }
+            set
+            {
+                SessionScreen_Mini.UpdateStatusCount(terminalStatus, value);
+                terminalStatus = value;
+            }
+        }
         public string Version { get; set; }
     }
 }
