@@ -1,6 +1,9 @@
+using System;
 using System.Data;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 
 using CCMBusiness;
 using CCMCommunication;
@@ -62,6 +65,80 @@ namespace CCMUI.Tests
             finally
             {
                 communication.StopServer();
+            }
+        }
+
+        /// <summary>The Home screen (ViewTerminals, which starts the server) counts two connected terminals as idle, the one
+        /// a customer logs in on as busy, and lets the operator shut down only the idle one.</summary>
+        [Fact]
+        public void TheHomeScreenShowsConnectedTerminalsIdleAndTheOneACustomerLogsInOnBusy()
+        {
+            TestDatabase.Open();
+            CustomerEntity customer = new CustomerEntity { CustomerName = "Home Person", CustomerTypeId = 1, CustomerTypeStatus = true, Active = true, DOB = DateTime.MinValue };
+            Assert.Equal(CProcessingStatus.Status.Success, CustomerBO.insert(customer).ProcessingStatus);
+            CustomerLoginBO.insert(new CustomerLoginEntity { CustomerId = customer.CustomerId, LoginId = "homeperson", Pwd = "pw", Active = true, SubmitDt = DateTime.Now, UpdateDatetime = DateTime.Now });
+            // What the start and the admin's login set before the Home screen opens.
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            ServerLogin.UserName = "Admin";
+            ServerLogin.UId = 6;
+            ServerLogin.Permission = SecurityPermissionGroupBO.getHashTableSecurityPermissionGroup(ServerLogin.UId);
+            ApplicationSettingBO.SetApplicationSetting("TCPListenPort", LiveServiceTests.FreePort().ToString());
+            ApplicationSettingBO.SetApplicationSetting("UDPListenPort", LiveServiceTests.FreePort().ToString());
+            ApplicationSettingBO.SetApplicationSetting("UDPSendPort", LiveServiceTests.FreePort().ToString());
+
+            // A Home screen that other screens opened before is let go, so that this one starts the server on these ports; it runs
+            // on this thread, and the server's status changes reach it through its message loop.
+            TerminalBO.UnRegisterEvents();
+            Cache.AddToCache("MainScreen", null);
+            new Server().StopServer(false);
+            new Server().CloseUDPSocket();
+            ViewTerminals home = ViewTerminals.GetObject();
+            home.Show();
+            Func<Func<bool>, bool> pumpUntil = done =>
+            {
+                for (int wait = 0; wait < 3000 && !done(); wait++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                return done();
+            };
+            Func<string, string> count = name => home.Controls.Find(name, true)[0].Text;
+            Func<string, string, bool> shows = (idle, busy) => pumpUntil(() => count("IdleCount") == idle && count("BusyCount") == busy);
+            Func<string, bool> shutdownEnabled = name =>
+            {
+                ListView terminals = (ListView)home.Controls.Find("TerminalListView", true)[0];
+                terminals.SelectedItems.Clear();
+                terminals.Items[name].Selected = true;
+                Application.DoEvents();
+                return terminals.ContextMenuStrip.Items["ShutdownTerminalMenuItem"].Enabled;
+            };
+            try
+            {
+                using (Terminal busy = new Terminal("home-busy", "127.0.0.1", CommunicationProcessing.TCPListen))
+                using (Terminal idle = new Terminal("home-idle", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    Assert.NotNull(busy.Next("HANDSHAKE"));
+                    Assert.NotNull(idle.Next("HANDSHAKE"));
+                    Assert.True(shows("2", "0"));
+                    Assert.Equal("2", count("ConnectedCount"));
+
+                    busy.Login(Communication.COMMAND_LOGIN, new SerializeCustomerLogin { LoginId = "homeperson", Pwd = "pw" });
+                    Assert.NotNull(busy.Next("LOGINCONFIRMED"));
+                    Assert.True(shows("1", "1"));
+                    Assert.False(shutdownEnabled("HOME-BUSY"));
+                    Assert.True(shutdownEnabled("HOME-IDLE"));
+                }
+            }
+            finally
+            {
+                // The Home screen stays, hidden, as in the program (its event log still takes the business events).
+                home.Hide();
+                new Server().StopServer(false);
+                new Server().CloseUDPSocket();
             }
         }
     }
