@@ -61,17 +61,22 @@ namespace CCMUI
         }
 
         /// <summary>
-        /// Each slab must start after the one before it and end after it starts; the plan then replaces the saved one
+        /// Each slab must start where the one before it ends or later, and end after it starts; the plan then replaces the saved one
         /// and the calculator reads it again.
         /// </summary>
         public bool SaveRatePlan()
         {
             RatePlanGrid.EndEdit();
+            // Rows left blank in the grid are no slabs.
+            foreach (DataRow blank in ratePlanTable.Select(RatePlanDetailBO.Column_ToMin + " IS NULL"))
+            {
+                ratePlanTable.Rows.Remove(blank);
+            }
             int lastToMin = -1;
             foreach (DataRow row in ratePlanTable.Rows)
             {
                 int fromMin = StringUtils.ObjectToInteger(row[0]), toMin = StringUtils.ObjectToInteger(row[1]);
-                if (fromMin <= lastToMin || toMin <= fromMin || StringUtils.ObjectToDouble(row[2]) < 0)
+                if (fromMin < lastToMin || toMin <= fromMin || StringUtils.ObjectToDouble(row[2]) < 0)
                 {
                     ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("MSG_InvalidRatePlan") ?? "Invalid rate plan", Text,
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -1,0 +1,236 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CCMBusiness;
+using CCMUI;
+using GaldaRio.Data;
+using Microsoft.Reporting.WinForms;
+using Xunit;
+
+namespace CCMUI.Tests
+{
+    /// <summary>The screens of issue 9, driven through their own buttons as their menus open them.</summary>
+    public class FormsTests
+    {
+        public FormsTests()
+        {
+            // What the start and the admin's login set before any screen opens.
+            if (GaldaRio.ZalrodexConstants.culture == null)
+            {
+                GaldaRio.ZalrodexConstants.SetCulture();
+            }
+            TestDatabase.Open();
+            GaldaRio.Cache.AddToCache(GaldaRio.ZalrodexConstants.PIDConst, GaldaRio.ZalrodexConstants.PID_CCM);
+            ServerLogin.UserName = "Admin";
+            ServerLogin.UId = 6;
+            ServerLogin.Permission = SecurityPermissionGroupBO.getHashTableSecurityPermissionGroup(ServerLogin.UId);
+        }
+
+        private static T Find<T>(Control xiForm, string xiName) where T : Control
+        {
+            return (T)xiForm.Controls.Find(xiName, true).Single();
+        }
+
+        private static T Only<T>(Control xiForm) where T : Control
+        {
+            return xiForm.Controls.OfType<T>().Single();
+        }
+
+        /// <summary>Runs the action while a timer takes each modal form it opens: a message box is answered OK and its
+        /// caption kept, any other dialog goes to xiDialog. Gives the captions of the message boxes.</summary>
+        private static List<string> Driving(Action xiAction, Action<Form> xiDialog = null)
+        {
+            List<string> messages = new List<string>();
+            List<Form> taken = new List<Form>();
+            Exception failure = null;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(open => open.Modal && open.Visible && !taken.Contains(open)).ToArray())
+                    {
+                        taken.Add(form);
+                        if (form.GetType().Name == "MessageBoxForm" || xiDialog == null)
+                        {
+                            messages.Add(form.Text);
+                            form.DialogResult = DialogResult.OK;
+                            continue;
+                        }
+                        try { xiDialog(form); }
+                        catch (Exception ex) { failure = ex; form.Close(); }
+                    }
+                };
+                timer.Start();
+                xiAction();
+            }
+            if (failure != null)
+            {
+                throw new Exception("dialog", failure);
+            }
+            return messages;
+        }
+
+        /// <summary>Types the values into the dialog's text boxes in their order and presses its accept button.</summary>
+        private static void Fill(Form xiDialog, params string[] xiValues)
+        {
+            foreach (var box in xiDialog.Controls.OfType<TextBox>().Zip(xiValues, (box, value) => new { box, value }))
+            {
+                box.box.Text = box.value;
+            }
+            ((Button)xiDialog.AcceptButton).PerformClick();
+        }
+
+        private static DataTable Shown(ReportForm xiReport)
+        {
+            xiReport.Show();
+            return (DataTable)Only<ReportViewer>(xiReport).LocalReport.DataSources.Single().Value;
+        }
+
+        [Fact]
+        public void ProductsServices_AddsAProductThatAddSaleSellsAndAServiceBesideIt()
+        {
+            Assert.Empty(Driving(() =>
+            {
+                using (ProductsServices products = new ProductsServices())
+                {
+                    products.Show();
+                    DataGridView grid = Only<DataGridView>(products);
+                    // Name, price, notes, then the product's opening stock, cost and warning level.
+                    Find<Button>(products, "AddNewProductButton").PerformClick();
+                    DataGridViewCellCollection added = grid.CurrentRow.Cells;
+                    Assert.Equal(new object[] { "Forms Juice", 3.5, 12, (int)CProductService.ProductService.Product }, new object[] { added["ItemName"].Value,
+                        Convert.ToDouble(added["SalesPrice"].Value), Convert.ToInt32(added["AvailableQuantity"].Value), Convert.ToInt32(added["ItemTypeId"].Value) });
+                    Find<Button>(products, "AddNewServiceButton").PerformClick();
+                    Assert.Equal(new object[] { "Forms Scanning", (int)CProductService.ProductService.Serivce },
+                        new[] { grid.CurrentRow.Cells["ItemName"].Value, Convert.ToInt32(grid.CurrentRow.Cells["ItemTypeId"].Value) });
+                }
+                using (AddSale sale = new AddSale { CustomerType = "Walkin" })
+                {
+                    sale.Show();
+                    Assert.Contains("Forms Juice", Find<ComboBox>(sale, "cmbProduct").Items.Cast<DataRowView>().Select(item => item["ItemName"]));
+                }
+                using (InventoryReport report = new InventoryReport())
+                {
+                    Assert.Equal(2, Shown(report).Select("ItemName IN ('Forms Juice', 'Forms Scanning')").Length);
+                }
+            }, dialog => Fill(dialog, dialog is AddNewPurchase ? new[] { "Forms Juice", "3.5", "", "12", "2", "3" } : new[] { "Forms Scanning", "4.5" })));
+            // The opening stock is recorded as the product's first purchase.
+            Assert.Equal(12, Convert.ToInt32(TestDatabase.Open().ExecuteScaler("SELECT Quanity FROM tPurchaseDetail INNER JOIN tItem ON tItem.ItemId = tPurchaseDetail.ItemId WHERE ItemName = 'Forms Juice'")));
+        }
+
+        private static bool SavePlan(params double[][] xiSlabs)
+        {
+            using (ViewRatePlan plan = new ViewRatePlan())
+            {
+                DataTable slabs = (DataTable)Only<DataGridView>(plan).DataSource;
+                slabs.Rows.Clear();
+                foreach (double[] slab in xiSlabs)
+                {
+                    slabs.Rows.Add((int)slab[0], (int)slab[1], slab[2]);
+                }
+                return plan.SaveRatePlan();
+            }
+        }
+
+        [Fact]
+        public void ViewRatePlan_SavesTheGuestPlanThatPricesASession()
+        {
+            try
+            {
+                Assert.Empty(Driving(() => Assert.True(SavePlan(new[] { 0, 30, 10.0 }, new[] { 30, 90, 25.0 }))));
+                Assert.Equal(25, Calculator.CalculateInternetUsageAmount(DateTime.Today, 45));
+                // Past the top slab, whole top slabs are charged, then the rest by its slab.
+                Assert.Equal(35, Calculator.CalculateInternetUsageAmount(DateTime.Today, 100));
+                // Overlapping slabs are refused with a message and the saved plan stays.
+                Assert.Single(Driving(() => Assert.False(SavePlan(new[] { 0, 30, 10.0 }, new[] { 20, 90, 25.0 }))));
+                Assert.Equal(25, Calculator.CalculateInternetUsageAmount(DateTime.Today, 45));
+            }
+            finally
+            {
+                // The seeded plan, which other tests price by.
+                Driving(() => SavePlan(new[] { 0, 60, 20.0 }));
+            }
+        }
+
+        [Fact]
+        public void AddEditUser_AddsAnEmployeeWhoCanLogInWithTheGroupsPermissions()
+        {
+            int userId = 0;
+            Assert.Empty(Driving(() =>
+            {
+                using (AddEditUser user = new AddEditUser())
+                {
+                    user.Show();
+                    Find<TextBox>(user, "UserName").Text = "Forms Clerk";
+                    Find<TextBox>(user, "Password").Text = "clerkpw";
+                    Assert.NotEmpty(Find<CheckedListBox>(user, "SecurityGroup").CheckedItems);
+                    ((Button)user.AcceptButton).PerformClick();
+                    Assert.False(user.addNewCancelClicked);
+                    userId = user.InsertedUserID;
+                }
+            }));
+            // As ServerLogin checks the name and password, then reads the permissions.
+            DataTable login;
+            UserBO.VerifyUserData("forms clerk", "clerkpw", out login);
+            DataRow row = Assert.Single(login.Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { userId, "clerkpw" }, new object[] { Convert.ToInt32(row["UId"]), row["Pwd"] });
+            Assert.NotEmpty(SecurityPermissionGroupBO.getHashTableSecurityPermissionGroup(userId));
+        }
+
+        [Fact]
+        public void BlockWebsites_SavesTheBlockedSitesThatTheReportLists()
+        {
+            Assert.Empty(Driving(() =>
+            {
+                using (BlockWebsites block = new BlockWebsites())
+                {
+                    block.Show();
+                    Only<FlowLayoutPanel>(block).Controls.OfType<TextBox>().Single().Text = "forms.example.org";
+                    Find<Button>(block, "AddButton").PerformClick();
+                    Find<Button>(block, "SaveButton").PerformClick();
+                }
+                using (URLBlokingReport report = new URLBlokingReport())
+                {
+                    Assert.Single(Shown(report).Select("Url = 'forms.example.org'"));
+                }
+            }));
+            Assert.Single(URLBlockingBO.PopulateUrls().Select("URL = 'forms.example.org' AND URLBlockingTypeId = " + (int)URLBlockingBO.URLBlockingType.PAGE));
+        }
+
+        [Fact]
+        public void Reports_ShowTheDaysSalesAdjustmentsAndClosedClients()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            Func<DataRow> today = () =>
+            {
+                using (SummaryCollectionReport report = new SummaryCollectionReport())
+                {
+                    return Assert.Single(Shown(report).Rows.Cast<DataRow>());
+                }
+            };
+            DataRow before = null, after = null;
+            Assert.Empty(Driving(() => before = today()));
+            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, TotalAmount, AdjustmentAmount, CustomerName, InvoiceComplete, Active, SubmitDt) VALUES (now(), 10, 2, 'Forms Buyer', True, True, now())", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, ItemId, ItemTypeId, Price, Quanity, SubmitDt, Active) VALUES (" + invoiceId + ", 1, 1, 4, 3, now(), True)");
+            // An invoice not completed is no sale yet.
+            int openId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, TotalAmount, CustomerName, InvoiceComplete, Active, SubmitDt) VALUES (now(), 7, 'Forms Open', False, True, now())", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, ItemId, ItemTypeId, Price, Quanity, SubmitDt, Active) VALUES (" + openId + ", 1, 1, 7, 1, now(), True)");
+            CloseCafeClientBO.CreateCloseEntry(6, "FORMS-PC", DateTime.Now, DateTime.Now.AddHours(-1), true);
+            Assert.Empty(Driving(() =>
+            {
+                after = today();
+                using (AdjustmentReport report = new AdjustmentReport())
+                {
+                    Assert.Equal(2.0, Convert.ToDouble(Assert.Single(Shown(report).Select("CustomerName = 'Forms Buyer'"))["DiscountPrice"]));
+                }
+                using (CloseCafeClientReport report = new CloseCafeClientReport())
+                {
+                    Assert.Equal("Admin", Assert.Single(Shown(report).Select("TerminalName = 'FORMS-PC'"))["UserName"]);
+                }
+            }));
+            Assert.Equal(new[] { 12.0, 2.0 }, new[] { "TotalSale", "TotalDiscount" }.Select(column => Convert.ToDouble(after[column]) - Convert.ToDouble(before[column])));
+        }
+    }
+}
