@@ -43,7 +43,9 @@ namespace CCMUI
 
         private void AddButton(string xiTextKey, EventHandler xiClick)
         {
-            Button button = new Button { AutoSize = true, Name = xiTextKey + "Button", Text = ApplicationSettings.GetResourceString(xiTextKey) ?? xiTextKey };
+            Button button = new Button { AutoSize = true, Name = xiTextKey + "Button", Text = ApplicationSettings.GetResourceString(xiTextKey) };
+            // A key that names a picture in the language resources gives no text.
+            button.Text = string.IsNullOrEmpty(button.Text) ? xiTextKey : button.Text;
             button.Click += xiClick;
             TopPanel.Controls.Add(button);
         }

@@ -31,9 +31,12 @@ namespace CCMUI
             Text = HeaderString = ApplicationSettings.GetResourceString("ManageMembershipPackages") ?? "Membership packages";
             TopPanel.Dock = DockStyle.Top;
             TopPanel.Height = 34;
-            foreach (Control box in new Control[] { PlanNameTextBox, PriceTextBox, MinutesTextBox, ValidityTextBox })
+            string[] labelKeys = { "PlanName", "Price", "TotalMinutes", "ValidityDays" };
+            Control[] boxes = { PlanNameTextBox, PriceTextBox, MinutesTextBox, ValidityTextBox };
+            for (int i = 0; i < boxes.Length; i++)
             {
-                TopPanel.Controls.Add(box);
+                TopPanel.Controls.Add(new Label { AutoSize = true, Margin = new Padding(3, 8, 0, 0), Text = ApplicationSettings.GetResourceString(labelKeys[i]) ?? labelKeys[i] });
+                TopPanel.Controls.Add(boxes[i]);
             }
             Button addButton = new Button { AutoSize = true, Text = ApplicationSettings.GetResourceString("Add") ?? "Add" };
             addButton.Click += delegate { AddPackage(); };

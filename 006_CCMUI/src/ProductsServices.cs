@@ -38,7 +38,9 @@ namespace CCMUI
 
         private void AddButton(string xiTextKey, EventHandler xiClick)
         {
-            Button button = new Button { AutoSize = true, Text = ApplicationSettings.GetResourceString(xiTextKey) ?? xiTextKey, Name = xiTextKey + "Button" };
+            Button button = new Button { AutoSize = true, Text = ApplicationSettings.GetResourceString(xiTextKey), Name = xiTextKey + "Button" };
+            // A key that names a picture in the language resources gives no text.
+            button.Text = string.IsNullOrEmpty(button.Text) ? xiTextKey : button.Text;
             button.Click += xiClick;
             ButtonPanel.Controls.Add(button);
         }

@@ -35,10 +35,10 @@ namespace CCMUI
             FromDatePicker.CustomFormat = ToDatePicker.CustomFormat = ZalrodexConstants.ShortDateFormat;
             FromDatePicker.Value = DateTime.Today;
             ViewButton.SetBounds(244, 7, 90, 24);
-            ViewButton.Text = ApplicationSettings.GetResourceString("ViewReport");
+            ViewButton.Text = ApplicationSettings.GetResourceString("ViewReport") ?? "View";
             ViewButton.Click += delegate { ShowReport(); };
             BackButton.SetBounds(342, 7, 90, 24);
-            BackButton.Text = ApplicationSettings.GetResourceString("Back");
+            BackButton.Text = ApplicationSettings.GetResourceString("Back") ?? "Back";
             BackButton.Click += delegate { Close(); };
             TopPanel.Controls.AddRange(new Control[] { FromDatePicker, ToDatePicker, ViewButton, BackButton });
             ReportViewerControl.Dock = DockStyle.Fill;

@@ -67,6 +67,7 @@ namespace CCMUI
         public bool SaveRatePlan()
         {
             RatePlanGrid.EndEdit();
+            BindingContext[ratePlanTable].EndCurrentEdit();
             // Rows left blank in the grid are no slabs.
             foreach (DataRow blank in ratePlanTable.Select(RatePlanDetailBO.Column_ToMin + " IS NULL"))
             {
