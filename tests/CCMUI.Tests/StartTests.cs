@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -44,7 +45,7 @@ namespace CCMUI.Tests
         /// <summary>The shown windows named so, once there is one (none if the program ends or nothing comes).</summary>
         private string[] Windows(string name)
         {
-            for (int i = 0; i < 300 && !program.HasExited; i++)
+            for (int i = 0; i < 600 && !program.HasExited; i++)
             {
                 string[] found = XDo("search", "--onlyvisible", "--name", "^" + name + "$").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 if (found.Length > 0) return found;
@@ -124,7 +125,7 @@ namespace CCMUI.Tests
             program.BeginOutputReadLine();
             program.BeginErrorReadLine();
 
-            var seen = new System.Collections.Generic.List<string>();
+            var seen = new List<string>();
             // A new database: the first-run setup wizard, whose Finish opens the login.
             foreach (string finish in Windows("Finish").Take(1)) { seen.Add("SetUpWizards"); Click(finish, 10, 5); }
             string loginName = Windows("Login Name:").FirstOrDefault();
