@@ -910,7 +910,7 @@ namespace CCMUI
                 // DataPropertyName must match a column name returned by GetPrinterJobs. JobStatus
                 // displays the StatusString text, not the numeric status.
                 PausedGrid.AutoGenerateColumns = false;
-                PausedGrid.Columns["JobId"].DataPropertyName = "JobId";
+                PausedGrid.Columns[Column_JobID].DataPropertyName = "JobId";
                 PausedGrid.Columns["PrinterName"].DataPropertyName = "PrinterName";
                 PausedGrid.Columns["DisplayPrinterName"].DataPropertyName = "DisplayPrinterName";
                 PausedGrid.Columns["DocumentName"].DataPropertyName = "DocumentName";

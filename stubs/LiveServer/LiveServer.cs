@@ -210,7 +210,11 @@ namespace CCMLiveServer
             XElement items = new XElement("DataSyncResponseItems");
             foreach (XElement item in request.Descendants("CustomerDataSyncRequestItem").Where(item => item.Element("RequestXml") != null))
             {
-                XElement customerXml = XElement.Parse((string)item.Element("RequestXml"));
+                // The customer XML comes as text wrapped in "<![CDATA[ ... ]]>".
+                string requestXml = ((string)item.Element("RequestXml")).Trim();
+                if (requestXml.StartsWith("<![CDATA[") && requestXml.EndsWith("]]>"))
+                    requestXml = requestXml.Substring(9, requestXml.Length - 12);
+                XElement customerXml = XElement.Parse(requestXml);
                 Customer customer = Keep((string)customerXml.Element("LID"), (string)customerXml.Element("PWD"),
                                          (string)customerXml.Element("CN"), (string)customerXml.Element("Email"));
                 items.Add(new XElement("CustomerDataSyncResponseItem",

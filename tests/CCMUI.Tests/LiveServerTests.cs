@@ -55,6 +55,31 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void TheCustomerSyncSendsTheQueuedCustomerAndKeepsTheLiveIdTheServerGives()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_CCM);
+            string loginId = "sync" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
+            // Only this customer waits in the customer-sync queue (request 110, priority 5).
+            db.ExecuteQuery("DELETE FROM tSystemObjectSync WHERE ServiceRequstID = 110");
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Email, Active) VALUES ('Sync Customer', '" + loginId + "', True)", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tCustomerLogin (CustomerId, UserId, Pwd, Active) VALUES (" + customerId + ", '" + loginId + "', 'secret', True)");
+            int syncId = db.ExecuteQueryWithIdentity("INSERT INTO tSystemObjectSync (ServiceRequstID, SystemObjectID, CreationDt, Active) VALUES (110, '" + customerId + "', now(), True)", "Select @@Identity");
+            string xmlData, status;
+
+            using (TestLiveServer live = new TestLiveServer())
+            {
+                // What the customer-sync thread does each round.
+                AddCustomerLiveSync.SynchrizeForAddCustomer("5", "10", "1", "1", string.Empty, "CAFE1", "KEY1", out xmlData, out status);
+                Initialization.DeleteAfterSynchrizeForAddCustomer(xmlData, status, string.Empty);
+                Assert.Contains(live.Server.Received("AddCustomerSync"), post => post.Fields["XMLData"].Contains(loginId));
+            }
+
+            Assert.Equal(0, Convert.ToInt32(db.ExecuteScaler("SELECT COUNT(*) FROM tSystemObjectSync WHERE SystemObjectSyncID = " + syncId)));
+            Assert.True(Convert.ToInt32(db.ExecuteScaler("SELECT LiveCustomerID FROM tCustomerLogin WHERE CustomerId = " + customerId)) > 0);
+        }
+
+        [Fact]
         public void AnErrorReportReachesTheLiveServer()
         {
             COleDbHelper db = TestDatabase.Open();
