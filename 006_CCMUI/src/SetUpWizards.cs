@@ -7,7 +7,8 @@ namespace CCMUI
 {
     /// <summary>
     /// First-run setup, opened by the splash screen while no WizardStatus setting exists: the guest rate plan the
-    /// cafe charges by (ViewRatePlan), then Finish records WizardStatus and opens the login of the edition.
+    /// cafe charges by (ViewRatePlan), then Finish records WizardStatus and opens the login of the edition (the small
+    /// edition asks for its password only when EnablePassword is Y, as the splash screen does).
     /// dispalyRegLessInfo shows the note that the install runs unregistered.
     /// </summary>
     public class SetUpWizards : CCMDialog
@@ -44,13 +45,17 @@ namespace CCMUI
             wizardStatus.SettingValue = "1";
             ApplicationSettingBO.AddApplicationSettingsInDataBase(wizardStatus);
             Hide();
-            if (Convert.ToString(GaldaRio.Cache.GetFromCache("PID")) == "5")
+            if (Convert.ToString(GaldaRio.Cache.GetFromCache("PID")) != "5")
+            {
+                new ServerLogin().Show();
+            }
+            else if (Zalrodex.Business.C2R.MApplicationSettingBO.ReadEnablePasswordStatus().ToUpper().Trim() == "Y")
             {
                 new MiniCCMUI.UserLogin().Show();
             }
             else
             {
-                new ServerLogin().Show();
+                new MainPage_Mini().Show();
             }
             Close();
         }
