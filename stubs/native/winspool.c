@@ -806,8 +806,9 @@ int32_t FindNextPrinterChangeNotification(win32_handle *h, int32_t *change, cons
     }
     for (i = 0; i < c->njobs; i++)
         if (!find_job(jobs, n, c->known[i].id)) {
+            /* As at Windows, the job keeps its status bits (a printed job stays printed) and is deleted. */
             report[nreport] = c->known[i];
-            report[nreport++].status = JOB_STATUS_DELETING | JOB_STATUS_DELETED;
+            report[nreport++].status |= JOB_STATUS_DELETING | JOB_STATUS_DELETED;
         }
     memcpy(c->known, jobs, n * sizeof *jobs);
     c->njobs = n;
