@@ -729,7 +729,7 @@ namespace CCMUI
             // UID
             // 
             resources.ApplyResources(this.UID, "UID");
-            this.UID.Name = "UID";
+            this.UID.Name = "UId";
             this.UID.ReadOnly = true;
             // 
             // EmployeeName

@@ -188,11 +188,11 @@ namespace CCMUI
         private void ApplicationSettings_Load(object sender, EventArgs e)
         {
             FillLanguageDropDown();
+            SetlistViewItemName();
             GetLanguageSettings();
             availabelList = PrinterJobBO.GetPrinterList();
             this.Visible = false;
             FillDropdown();
-            SetlistViewItemName();
             AllFieldsMandatoryLabel.Text = UILibrary.ApplicationSettings.GetResourceString("AllFieldsMandatoryMessage");
             AllfieldRatePlanLabel.Text = UILibrary.ApplicationSettings.GetResourceString("AllFieldsMandatoryMessage");
             AllfieldCafeDetailsLabel.Text = UILibrary.ApplicationSettings.GetResourceString("AllFieldsMandatoryMessage");
@@ -1429,13 +1429,14 @@ namespace CCMUI
                 if (dtUsers != null)
                 {
                     dgvUserData.AutoGenerateColumns = false;
-                    dgvUserData.DataSource = dtUsers;
                     dtUsers.DefaultView.Sort = string.Format("[{0}] asc", dtUsers.Columns["Name"]);
                    
 
                     dgvUserData.Columns["UId"].DataPropertyName = "UId";
                     dgvUserData.Columns[Column_EmployeeName].DataPropertyName = "Name";
                     dgvUserData.Columns[Column_Type].DataPropertyName = "UserType";
+                    // Bound after the columns name their fields: Mono fills the cells only on binding.
+                    dgvUserData.DataSource = dtUsers;
                 }
 
                 // Only disables; selecting a row enables the buttons again by permission.
@@ -1868,7 +1869,8 @@ namespace CCMUI
         /// </summary>
         private void GetLanguageSettings()
         {
-            if (CCMBusiness.ApplicationSettingBO.isIndia)
+            // Mono raises Load again when the form is docked into the main page; the tab is gone by then.
+            if (CCMBusiness.ApplicationSettingBO.isIndia && listViewSettingTabs.Items.ContainsKey("Language"))
             {
                 listViewSettingTabs.Items["Language"].Remove();
             }
