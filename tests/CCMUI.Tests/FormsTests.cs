@@ -232,5 +232,85 @@ namespace CCMUI.Tests
             }));
             Assert.Equal(new[] { 12.0, 2.0 }, new[] { "TotalSale", "TotalDiscount" }.Select(column => Convert.ToDouble(after[column]) - Convert.ToDouble(before[column])));
         }
+
+        [Fact]
+        public void ManageMembershipPackages_AddsAPackageThatBuyPackageSells()
+        {
+            int customerId = TestDatabase.Open().ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Forms Member', '5550777', 'F', True, 1)", "Select @@Identity");
+            List<object> offered = null;
+            Assert.Empty(Driving(() =>
+            {
+                using (ManageMembershipPackages packages = new ManageMembershipPackages { CustomerID = customerId })
+                {
+                    packages.Show();
+                    FlowLayoutPanel top = Only<FlowLayoutPanel>(packages);
+                    // Name, price, minutes, validity days.
+                    foreach (var box in top.Controls.OfType<TextBox>().Zip(new[] { "Forms Silver", "60", "300", "15" }, (box, value) => new { box, value }))
+                    {
+                        box.box.Text = box.value;
+                    }
+                    top.Controls.OfType<Button>().First().PerformClick();
+                    Assert.Single(((DataTable)Only<DataGridView>(packages).DataSource).Select("PlanName = 'Forms Silver' AND TotalMinutes = 300"));
+                    top.Controls.OfType<Button>().Last().PerformClick();
+                }
+            }, dialog =>
+            {
+                offered = Find<ComboBox>(dialog, "PackageDropDownList").Items.Cast<DataRowView>().Select(item => item["PlanName"]).ToList();
+                dialog.Close();
+            }));
+            Assert.Contains("Forms Silver", offered);
+        }
+
+        [Fact]
+        public void SearchTicket_FindsATicketByItsNumber()
+        {
+            CCMEntities.TicketPlanEntity plan = new CCMEntities.TicketPlanEntity { Active = true, Price = 15, GrantedMinutes = 45, TicketCount = 2, ExpiryDate = DateTime.Now.AddDays(5), ThankNote = "Thanks" };
+            TicketBO.Insert(plan);
+            TicketBO.GenerateTickets(plan);
+            string ticketNumber = TestDatabase.Open().ExecuteScaler("SELECT TicketNumber FROM tTicketDetail WHERE TicketPlanID = " + plan.TicketPlanId);
+            Assert.Empty(Driving(() =>
+            {
+                using (SearchTicket search = new SearchTicket())
+                {
+                    search.Show();
+                    DataGridView grid = Only<DataGridView>(search);
+                    Assert.True(grid.Rows.Count >= 2);
+                    Only<FlowLayoutPanel>(search).Controls.OfType<TextBox>().Single().Text = ticketNumber;
+                    ((Button)search.AcceptButton).PerformClick();
+                    Assert.Equal(ticketNumber, Convert.ToString(Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["TicketNumber"].Value));
+                }
+            }));
+        }
+
+        [Fact]
+        public void SmallEdition_UnusedTokensAreDeletedAndATokensTimerIsSet()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('Forms Token', True, 1)", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tSession (SessionId, CustomerId, SessionStatus, SlotTime, SubmitDT, PaidTime) VALUES (9101, " + customerId + ", 1, 0, now(), 0)");
+            db.ExecuteQuery("INSERT INTO tSession (SessionId, CustomerId, SessionStatus, SlotTime, SubmitDT, PaidTime) VALUES (9102, " + customerId + ", 1, 0, now(), 0)");
+            Func<DataGridView, int[]> tokens = grid => grid.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToInt32(row.Cells["SessionId"].Value)).Where(id => id > 9100).ToArray();
+            Assert.Empty(Driving(() =>
+            {
+                using (UnusedSessionIDs_Mini unused = new UnusedSessionIDs_Mini())
+                {
+                    unused.Show();
+                    DataGridView grid = Only<DataGridView>(unused);
+                    Assert.Equal(new[] { 9101, 9102 }, tokens(grid));
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(row => Convert.ToInt32(row.Cells["SessionId"].Value) == 9101).Cells["SessionId"];
+                    Only<Button>(unused).PerformClick();
+                    Assert.Equal(new[] { 9102 }, tokens(grid));
+                }
+                using (SessionTimer_Mini timer = new SessionTimer_Mini { SessionID = 9102 })
+                {
+                    timer.Show();
+                    Only<NumericUpDown>(timer).Value = 45;
+                    ((Button)timer.AcceptButton).PerformClick();
+                }
+            }));
+            CCMEntities.SessionIDEntity token;
+            Zalrodex.Business.C2R.MSessionIDBO.GetSessionIDInfo(9102, out token);
+            Assert.Equal(45, token.SlotTime);
+        }
     }
 }
