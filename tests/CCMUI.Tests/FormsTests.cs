@@ -287,21 +287,25 @@ namespace CCMUI.Tests
         {
             COleDbHelper db = TestDatabase.Open();
             int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('Forms Token', True, 1)", "Select @@Identity");
-            db.ExecuteQuery("INSERT INTO tSession (SessionId, CustomerId, SessionStatus, SlotTime, SubmitDT, PaidTime) VALUES (9101, " + customerId + ", 1, 0, now(), 0)");
-            db.ExecuteQuery("INSERT INTO tSession (SessionId, CustomerId, SessionStatus, SlotTime, SubmitDT, PaidTime) VALUES (9102, " + customerId + ", 1, 0, now(), 0)");
-            Func<DataGridView, int[]> tokens = grid => grid.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToInt32(row.Cells["SessionId"].Value)).Where(id => id > 9100).ToArray();
+            // Two unused tokens after the last one issued.
+            int first = Convert.ToInt32("0" + db.ExecuteScaler("SELECT MAX(SessionId) FROM tSession")) + 1, second = first + 1;
+            foreach (int id in new[] { first, second })
+            {
+                db.ExecuteQuery("INSERT INTO tSession (SessionId, CustomerId, SessionStatus, SlotTime, SubmitDT, PaidTime) VALUES (" + id + ", " + customerId + ", 1, 0, now(), 0)");
+            }
+            Func<DataGridView, int[]> tokens = grid => grid.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToInt32(row.Cells["SessionId"].Value)).Where(id => id >= first).ToArray();
             Assert.Empty(Driving(() =>
             {
                 using (UnusedSessionIDs_Mini unused = new UnusedSessionIDs_Mini())
                 {
                     unused.Show();
                     DataGridView grid = Only<DataGridView>(unused);
-                    Assert.Equal(new[] { 9101, 9102 }, tokens(grid));
-                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(row => Convert.ToInt32(row.Cells["SessionId"].Value) == 9101).Cells["SessionId"];
+                    Assert.Equal(new[] { first, second }, tokens(grid));
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(row => Convert.ToInt32(row.Cells["SessionId"].Value) == first).Cells["SessionId"];
                     Only<Button>(unused).PerformClick();
-                    Assert.Equal(new[] { 9102 }, tokens(grid));
+                    Assert.Equal(new[] { second }, tokens(grid));
                 }
-                using (SessionTimer_Mini timer = new SessionTimer_Mini { SessionID = 9102 })
+                using (SessionTimer_Mini timer = new SessionTimer_Mini { SessionID = second })
                 {
                     timer.Show();
                     Only<NumericUpDown>(timer).Value = 45;
@@ -309,7 +313,7 @@ namespace CCMUI.Tests
                 }
             }));
             CCMEntities.SessionIDEntity token;
-            Zalrodex.Business.C2R.MSessionIDBO.GetSessionIDInfo(9102, out token);
+            Zalrodex.Business.C2R.MSessionIDBO.GetSessionIDInfo(second, out token);
             Assert.Equal(45, token.SlotTime);
         }
     }
