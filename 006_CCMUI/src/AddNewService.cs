@@ -86,6 +86,8 @@ namespace CCMUI
             Item.SalesPrice = price;
             Item.Notes = NotesTextBox.Text.Trim();
             Item.ItemTypeId = ItemTypeId;
+            // A new item starts with no stock (a service keeps none).
+            Item.AvailableQuantity = ItemID > 0 ? Item.AvailableQuantity : 0;
             Item.Active = true;
             Item.SubmitDt = DateTime.Now;
             return true;

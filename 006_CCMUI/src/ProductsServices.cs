@@ -25,6 +25,7 @@ namespace CCMUI
             ItemGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             ItemGrid.MultiSelect = false;
             ItemGrid.CellDoubleClick += delegate { EditItem(); };
+            ItemGrid.DataBindingComplete += delegate { HideIdColumns(); };
             ButtonPanel.Dock = DockStyle.Top;
             ButtonPanel.Height = 34;
             AddButton("AddNewProduct", delegate { AddItem(new AddNewPurchase { Insert = true }); });
@@ -54,6 +55,11 @@ namespace CCMUI
             ProductServicesBO.selectEntities("Active = True ORDER BY ItemName", out itemTable,
                 "ItemId", "ItemName", "ItemTypeId", "SalesPrice", "AvailableQuantity", "WarningLevel");
             ItemGrid.DataSource = itemTable;
+            HideIdColumns();
+        }
+
+        private void HideIdColumns()
+        {
             if (ItemGrid.Columns.Contains("ItemId"))
             {
                 ItemGrid.Columns["ItemId"].Visible = false;
