@@ -173,7 +173,7 @@ namespace CCMUI.Tests
         {
             if (xiComboBox.Visible)
             {
-                xiComboBox.SelectedIndex = Enumerable.Range(0, xiComboBox.Items.Count).Single(index => xiComboBox.GetItemText(((DataRowView)xiComboBox.Items[index])[xiComboBox.ValueMember]) == xiValue);
+                xiComboBox.SelectedIndex = Enumerable.Range(0, xiComboBox.Items.Count).Single(index => Convert.ToString(((DataRowView)xiComboBox.Items[index])[xiComboBox.ValueMember]) == xiValue);
             }
         }
 
