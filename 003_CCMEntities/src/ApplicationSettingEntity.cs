@@ -13,7 +13,7 @@ namespace CCMEntities
         private int m_applicationSettingId = int.MinValue;
         private string m_settingName;
         private string m_settingValue;
-        private bool m_active;
+        private bool m_active = true;
         private DateTime m_submitDt = DateTime.MinValue;
         private int m_userId = int.MinValue;
 

@@ -20,7 +20,7 @@ namespace CCMEntities
         private double m_price = double.MinValue;
         private int m_quanity = int.MinValue;
         private DateTime m_submitDt = DateTime.MinValue;
-        private bool m_active;
+        private bool m_active = true;
         private string m_invoiceDetailDesc;
 
         public int InvoiceDetailId

@@ -188,11 +188,12 @@ namespace CCMUI
         private void ApplicationSettings_Load(object sender, EventArgs e)
         {
             FillLanguageDropDown();
-            GetLanguageSettings();
             availabelList = PrinterJobBO.GetPrinterList();
             this.Visible = false;
             FillDropdown();
             SetlistViewItemName();
+            // The tabs are found by the names SetlistViewItemName gives them.
+            GetLanguageSettings();
             AllFieldsMandatoryLabel.Text = UILibrary.ApplicationSettings.GetResourceString("AllFieldsMandatoryMessage");
             AllfieldRatePlanLabel.Text = UILibrary.ApplicationSettings.GetResourceString("AllFieldsMandatoryMessage");
             AllfieldCafeDetailsLabel.Text = UILibrary.ApplicationSettings.GetResourceString("AllFieldsMandatoryMessage");
@@ -1870,7 +1871,8 @@ namespace CCMUI
         {
             if (CCMBusiness.ApplicationSettingBO.isIndia)
             {
-                listViewSettingTabs.Items["Language"].Remove();
+                // Load can run twice under Mono; the second time the tab is already gone.
+                listViewSettingTabs.Items.RemoveByKey("Language");
             }
         }
 

@@ -179,11 +179,18 @@ namespace CCMBusiness
         }
 
         /// <summary>
-        /// CustomerId and CustomerName for a condition on tCustomer/tCustomerLogin.
+        /// CustomerId and CustomerName for a condition on tCustomer/tCustomerLogin, after a first "select" row
+        /// (no CustomerId): the customer drop-downs take index 0 as no customer chosen.
         /// </summary>
         public static void GetCustomerListForDropDown(string xiCondition, out DataTable xodtResult)
         {
             GetCustomerDetailForComboBox(xiCondition, out xodtResult);
+            if (xodtResult != null)
+            {
+                DataRow selectRow = xodtResult.NewRow();
+                selectRow["CustomerName"] = CCMResources.GetMessage(ResourceConstant.ML_SelectDropDown);
+                xodtResult.Rows.InsertAt(selectRow, 0);
+            }
         }
 
         public static CProcessingStatus GetCustomerDetailForComboBox(string xiCondition, out DataTable xodtResult)
