@@ -42,7 +42,7 @@ namespace CCMUI.Tests
                 string day = StringUtils.DateToString(DateTime.Today);
                 DataTable list;
                 Assert.Equal(Success, InvoiceDetailBO.GetDataForInvoiceListReport(out list, day, day).ProcessingStatus);
-                DataRow row = list.Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["InvoiceNumber"]) == 99031);
+                DataRow row = list.Rows.Cast<DataRow>().Single(r => Convert.ToString(r["InvoiceNumber"]) == "99031");
                 Assert.Equal(100.0, Convert.ToDouble(row["MembershipPackage"]));
             });
         }
