@@ -267,19 +267,29 @@ namespace CCMUI.Tests
             CCMEntities.TicketPlanEntity plan = new CCMEntities.TicketPlanEntity { Active = true, Price = 15, GrantedMinutes = 45, TicketCount = 2, ExpiryDate = DateTime.Now.AddDays(5), ThankNote = "Thanks" };
             TicketBO.Insert(plan);
             TicketBO.GenerateTickets(plan);
-            string ticketNumber = TestDatabase.Open().ExecuteScaler("SELECT TicketNumber FROM tTicketDetail WHERE TicketPlanID = " + plan.TicketPlanId);
-            Assert.Empty(Driving(() =>
+            COleDbHelper db = TestDatabase.Open();
+            string ticketNumber = db.ExecuteScaler("SELECT TicketNumber FROM tTicketDetail WHERE TicketPlanID = " + plan.TicketPlanId);
+            try
             {
-                using (SearchTicket search = new SearchTicket())
+                Assert.Empty(Driving(() =>
                 {
-                    search.Show();
-                    DataGridView grid = Only<DataGridView>(search);
-                    Assert.True(grid.Rows.Count >= 2);
-                    Only<FlowLayoutPanel>(search).Controls.OfType<TextBox>().Single().Text = ticketNumber;
-                    ((Button)search.AcceptButton).PerformClick();
-                    Assert.Equal(ticketNumber, Convert.ToString(Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["TicketNumber"].Value));
-                }
-            }));
+                    using (SearchTicket search = new SearchTicket())
+                    {
+                        search.Show();
+                        DataGridView grid = Only<DataGridView>(search);
+                        Assert.True(grid.Rows.Count >= 2);
+                        Only<FlowLayoutPanel>(search).Controls.OfType<TextBox>().Single().Text = ticketNumber;
+                        ((Button)search.AcceptButton).PerformClick();
+                        Assert.Equal(ticketNumber, Convert.ToString(Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["TicketNumber"].Value));
+                    }
+                }));
+            }
+            finally
+            {
+                // AssignTicket's test sells from the unsold tickets; a second plan on sale trips its list under Mono.
+                db.ExecuteQuery("DELETE FROM tTicketDetail WHERE TicketPlanID = " + plan.TicketPlanId);
+                db.ExecuteQuery("DELETE FROM tMTicketPlan WHERE TicketPlanID = " + plan.TicketPlanId);
+            }
         }
 
         [Fact]
