@@ -326,5 +326,30 @@ namespace CCMUI.Tests
             Zalrodex.Business.C2R.MSessionIDBO.GetSessionIDInfo(second, out token);
             Assert.Equal(45, token.SlotTime);
         }
+
+        [Fact]
+        public void SetUpWizards_FinishSavesThePlanRecordsTheSetupAndOpensTheLogin()
+        {
+            try
+            {
+                Assert.Empty(Driving(() =>
+                {
+                    using (SetUpWizards wizard = new SetUpWizards())
+                    {
+                        wizard.Show();
+                        DataTable slabs = (DataTable)Only<DataGridView>(Only<ViewRatePlan>(wizard)).DataSource;
+                        slabs.Rows.Add(60, 120, 30.0);
+                        Only<Button>(wizard).PerformClick();
+                    }
+                    Application.OpenForms.OfType<ServerLogin>().Single().Dispose();
+                }));
+                Assert.Equal("1", ApplicationSettingBO.GetApplicationSettingsValue("WizardStatus"));
+                Assert.Equal(30, Calculator.CalculateInternetUsageAmount(DateTime.Today, 90));
+            }
+            finally
+            {
+                Driving(() => SavePlan(new[] { 0, 60, 20.0 }));
+            }
+        }
     }
 }
