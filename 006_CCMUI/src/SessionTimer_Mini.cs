@@ -6,8 +6,9 @@ using Zalrodex.Business.C2R;
 namespace CCMUI
 {
     /// <summary>
-    /// Sets a token's session timer: the minutes (SlotTime of tSession) after which the token's terminal is logged
-    /// out, as MCustomerSessionBO.GetGuestLogOutTime reads them back.
+    /// Sets a token's session timer: the minutes after which the token's terminal is logged out. They are kept as the
+    /// token's slot (tSession) and as the logout time of its sessions, which MCustomerSessionBO.GetGuestLogOutTime
+    /// reads back and the terminal is sent at login; a terminal the token runs on is told at once.
     /// </summary>
     public class SessionTimer_Mini : CCMDialog
     {
@@ -34,6 +35,16 @@ namespace CCMUI
             token.SessionIDS = SessionID;
             token.SlotTime = (int)MinutesUpDown.Value + MTempSessionBO.GetTotalSessionTimeforMini(SessionID);
             MSessionIDBO.updateTimeSlot(token);
+            CustomerSessionEntity session = new CustomerSessionEntity();
+            session.GuestLogoutTime = token.SlotTime;
+            CCMBusiness.CustomerSessionBO.update(session, string.Format("SessionId = {0}", SessionID), CCMBusiness.CustomerSessionBO.Column_GuestLogoutTime);
+            System.Data.DataTable running;
+            CCMBusiness.TempSessionBO.selectEntities(string.Format("SessionId = {0}", SessionID), out running, "CustomerId", "TerminalName");
+            if (running != null && running.Rows.Count > 0)
+            {
+                int logoutTime;
+                CCMBusiness.CustomerSessionBO.SendUpdatedMinutesToClient(Convert.ToInt32(running.Rows[0]["CustomerId"]), Convert.ToString(running.Rows[0]["TerminalName"]), (int)MinutesUpDown.Value, out logoutTime);
+            }
             Close();
         }
     }

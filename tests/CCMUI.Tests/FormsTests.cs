@@ -303,6 +303,8 @@ namespace CCMUI.Tests
             {
                 db.ExecuteQuery("INSERT INTO tSession (SessionId, CustomerId, SessionStatus, SlotTime, SubmitDT, PaidTime) VALUES (" + id + ", " + customerId + ", 1, 0, now(), 0)");
             }
+            // The second token's session, whose logout time the terminal is sent.
+            db.ExecuteQuery("INSERT INTO tCustomerSession (CustomerId, SessionId, Minutes, FromDt, Active) VALUES (" + customerId + ", " + second + ", 0, now(), True)");
             Func<DataGridView, int[]> tokens = grid => grid.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToInt32(row.Cells["SessionId"].Value)).Where(id => id >= first).ToArray();
             Assert.Empty(Driving(() =>
             {
@@ -322,9 +324,10 @@ namespace CCMUI.Tests
                     ((Button)timer.AcceptButton).PerformClick();
                 }
             }));
-            CCMEntities.SessionIDEntity token;
-            Zalrodex.Business.C2R.MSessionIDBO.GetSessionIDInfo(second, out token);
-            Assert.Equal(45, token.SlotTime);
+            bool timerSet;
+            int remaining;
+            Zalrodex.Business.C2R.MCustomerSessionBO.GetGuestLogOutTime(second, out timerSet, out remaining);
+            Assert.Equal(new object[] { true, 45 }, new object[] { timerSet, remaining });
         }
 
         [Fact]
