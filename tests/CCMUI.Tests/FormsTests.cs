@@ -267,19 +267,29 @@ namespace CCMUI.Tests
             CCMEntities.TicketPlanEntity plan = new CCMEntities.TicketPlanEntity { Active = true, Price = 15, GrantedMinutes = 45, TicketCount = 2, ExpiryDate = DateTime.Now.AddDays(5), ThankNote = "Thanks" };
             TicketBO.Insert(plan);
             TicketBO.GenerateTickets(plan);
-            string ticketNumber = TestDatabase.Open().ExecuteScaler("SELECT TicketNumber FROM tTicketDetail WHERE TicketPlanID = " + plan.TicketPlanId);
-            Assert.Empty(Driving(() =>
+            COleDbHelper db = TestDatabase.Open();
+            string ticketNumber = db.ExecuteScaler("SELECT TicketNumber FROM tTicketDetail WHERE TicketPlanID = " + plan.TicketPlanId);
+            try
             {
-                using (SearchTicket search = new SearchTicket())
+                Assert.Empty(Driving(() =>
                 {
-                    search.Show();
-                    DataGridView grid = Only<DataGridView>(search);
-                    Assert.True(grid.Rows.Count >= 2);
-                    Only<FlowLayoutPanel>(search).Controls.OfType<TextBox>().Single().Text = ticketNumber;
-                    ((Button)search.AcceptButton).PerformClick();
-                    Assert.Equal(ticketNumber, Convert.ToString(Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["TicketNumber"].Value));
-                }
-            }));
+                    using (SearchTicket search = new SearchTicket())
+                    {
+                        search.Show();
+                        DataGridView grid = Only<DataGridView>(search);
+                        Assert.True(grid.Rows.Count >= 2);
+                        Only<FlowLayoutPanel>(search).Controls.OfType<TextBox>().Single().Text = ticketNumber;
+                        ((Button)search.AcceptButton).PerformClick();
+                        Assert.Equal(ticketNumber, Convert.ToString(Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["TicketNumber"].Value));
+                    }
+                }));
+            }
+            finally
+            {
+                // AssignTicket's test sells from the unsold tickets; a second plan on sale trips its list under Mono.
+                db.ExecuteQuery("DELETE FROM tTicketDetail WHERE TicketPlanID = " + plan.TicketPlanId);
+                db.ExecuteQuery("DELETE FROM tMTicketPlan WHERE TicketPlanID = " + plan.TicketPlanId);
+            }
         }
 
         [Fact]
@@ -293,6 +303,8 @@ namespace CCMUI.Tests
             {
                 db.ExecuteQuery("INSERT INTO tSession (SessionId, CustomerId, SessionStatus, SlotTime, SubmitDT, PaidTime) VALUES (" + id + ", " + customerId + ", 1, 0, now(), 0)");
             }
+            // The second token's session, whose logout time the terminal is sent.
+            db.ExecuteQuery("INSERT INTO tCustomerSession (CustomerId, SessionId, Minutes, FromDt, Active) VALUES (" + customerId + ", " + second + ", 0, now(), True)");
             Func<DataGridView, int[]> tokens = grid => grid.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToInt32(row.Cells["SessionId"].Value)).Where(id => id >= first).ToArray();
             Assert.Empty(Driving(() =>
             {
@@ -312,9 +324,35 @@ namespace CCMUI.Tests
                     ((Button)timer.AcceptButton).PerformClick();
                 }
             }));
-            CCMEntities.SessionIDEntity token;
-            Zalrodex.Business.C2R.MSessionIDBO.GetSessionIDInfo(second, out token);
-            Assert.Equal(45, token.SlotTime);
+            bool timerSet;
+            int remaining;
+            Zalrodex.Business.C2R.MCustomerSessionBO.GetGuestLogOutTime(second, out timerSet, out remaining);
+            Assert.Equal(new object[] { true, 45 }, new object[] { timerSet, remaining });
+        }
+
+        [Fact]
+        public void SetUpWizards_FinishSavesThePlanRecordsTheSetupAndOpensTheLogin()
+        {
+            try
+            {
+                Assert.Empty(Driving(() =>
+                {
+                    using (SetUpWizards wizard = new SetUpWizards())
+                    {
+                        wizard.Show();
+                        DataTable slabs = (DataTable)Only<DataGridView>(Only<ViewRatePlan>(wizard)).DataSource;
+                        slabs.Rows.Add(60, 120, 30.0);
+                        Only<Button>(wizard).PerformClick();
+                    }
+                    Application.OpenForms.OfType<ServerLogin>().Single().Dispose();
+                }));
+                Assert.Equal("1", ApplicationSettingBO.GetApplicationSettingsValue("WizardStatus"));
+                Assert.Equal(30, Calculator.CalculateInternetUsageAmount(DateTime.Today, 90));
+            }
+            finally
+            {
+                Driving(() => SavePlan(new[] { 0, 60, 20.0 }));
+            }
         }
     }
 }
