@@ -30,9 +30,10 @@ namespace CCMDAL
                                                        "tCustomerSessionTerminal.Minutes, tCustomerSession.TotalAmount FROM tCustomerSession INNER JOIN tCustomerSessionTerminal " +
                                                        "ON tCustomerSession.CustomerSessionId = tCustomerSessionTerminal.CustomerSessionId) AS tSessionTerminal WHERE {0} ORDER BY FromDt";
 
-        private const string QUERY_SESSIONS = "SELECT tSession.SessionId, tSession.SessionStatus, tSession.PaidTime, tSession.CustomerId, tCustomer.CustomerName, " +
+        // Status and minutes are text: the C2R session screens write each state's name and the time's text in their place.
+        private const string QUERY_SESSIONS = "SELECT tSession.SessionId, CStr(tSession.SessionStatus) AS SessionStatus, tSession.PaidTime, tSession.CustomerId, tCustomer.CustomerName, " +
                                               "tCustomerSession.CustomerSessionId, tCustomerSession.TerminalName, tCustomerSession.FromDt, tCustomerSession.ToDt, " +
-                                              "tCustomerSession.Minutes, tCustomerSession.TotalAmount, " +
+                                              "CStr(tCustomerSession.Minutes) AS Minutes, tCustomerSession.TotalAmount, " +
                                               "IIF((SELECT SUM(tInvoice.OtherProductPrice) FROM tInvoice WHERE tInvoice.Active = True AND tInvoice.InvoiceId IN " +
                                               "(SELECT tInvoiceDetail.InvoiceId FROM tInvoiceDetail WHERE tInvoiceDetail.CustomerSessionId = tCustomerSession.CustomerSessionId)) IS NULL, 0.0, " +
                                               "(SELECT SUM(tInvoice.OtherProductPrice) FROM tInvoice WHERE tInvoice.Active = True AND tInvoice.InvoiceId IN " +

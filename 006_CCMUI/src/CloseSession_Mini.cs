@@ -9,7 +9,7 @@ namespace CCMUI
 {
     /// <summary>
     /// Closes a token (the small edition's session): shows its minutes and amount, logs its terminal out when the
-    /// token is running, bills it (MInvoiceBO.GenerateInvoice), marks it closed and queues it for the live sync,
+    /// token is running, bills it (MInvoiceBO.GenerateInvoice and its internet-usage line), marks it closed and queues it for the live sync,
     /// in the order OpenSessionDetails_Mini closes a token.
     /// </summary>
     public class CloseSession_Mini : CCMDialog
@@ -65,6 +65,7 @@ namespace CCMUI
                 customerSessionID = Convert.ToInt32(lastStint["CustomerSessionId"]);
                 MCloseSessionBO.logoutBeforeCloseSession(token.CustomerId, SessionID, Convert.ToString(lastStint["TerminalName"]), out logoutResult, out pendingMinutes);
             }
+            bool running = MCloseSessionBO.isSessionUsedAtClient(SessionID);
             MCloseSessionBO.ClearSession(SessionID, pendingMinutes, logoutResult);
             InvoiceEntity invoice = new InvoiceEntity();
             invoice.InvoiceDate = invoice.SubmitDt = DateTime.Now;
@@ -74,6 +75,11 @@ namespace CCMUI
             invoice.InvoiceComplete = invoice.Active = true;
             invoice.InUId = invoice.OutUId = ServerLogin.UId;
             CProcessingStatus status = MInvoiceBO.GenerateInvoice(customerSessionID, invoice);
+            if (amount > 0 && (status.ProcessingStatus == CProcessingStatus.Status.Success || status.ProcessingStatus == CProcessingStatus.Status.SUCCESS))
+            {
+                status = MInvoiceDetailBO.insertupdateInternetUsage(new InvoiceDetailEntity { InvoiceId = invoice.InvoiceId, Active = true, ItemTypeId = 3, Quanity = 1,
+                    Price = amount, CustomerSessionId = customerSessionID, InvoiceDetailDesc = string.Empty, SubmitDt = DateTime.Now });
+            }
             if (status.ProcessingStatus == CProcessingStatus.Status.Success || status.ProcessingStatus == CProcessingStatus.Status.SUCCESS)
             {
                 MCloseSessionBO.changeStatusToClose(SessionID);
@@ -82,6 +88,11 @@ namespace CCMUI
             SessionScreen_Mini sessionScreen = SessionScreen_Mini.GetObject();
             if (sessionScreen != null)
             {
+                if (running)
+                {
+                    string terminalName = Convert.ToString(sessionTable.Rows[sessionTable.Rows.Count - 1]["TerminalName"]);
+                    sessionScreen.TerminalStatusChanged(terminalName, CCMBusiness.TerminalBO.TerminalStatus.Idle, "LOGOUT", CCMBusiness.TerminalBO.GetTerminalVersion(terminalName));
+                }
                 sessionScreen.ShowAllSessions();
             }
             Close();

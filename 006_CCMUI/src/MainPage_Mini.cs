@@ -796,15 +796,15 @@ namespace CCMUI
         {
             try
             {
-                // The flags are in the order pause, open, close, timer. OPEN and PAUSED enable all
-                // but Open, CLOSED enables all but Pause, and RESERVED, UNUSED and BLOCKED disable
-                // all four. Any other status leaves the buttons as they are.
-                if (xiTokenStatus == StringUtils.objectToString(MSessionIDBO.SessionStatus.PAUSED) ||
+                // The flags are in the order pause, open, close, timer. Active and OPEN enable all
+                // but Open, PAUSED (which MSessionIDBO.OpenSessionID reopens) enables all but Pause,
+                // and RESERVED, UNUSED and BLOCKED disable all four. Any other status leaves the buttons as they are.
+                if (xiTokenStatus == StringUtils.objectToString(MSessionIDBO.SessionStatus.Active) ||
                      xiTokenStatus == StringUtils.objectToString(MSessionIDBO.SessionStatus.OPEN))
                 {
                     EnableDisableTokenButtons(true, false, true, true);
                 }
-                if (xiTokenStatus == StringUtils.objectToString(MSessionIDBO.SessionStatus.CLOSED))
+                if (xiTokenStatus == StringUtils.objectToString(MSessionIDBO.SessionStatus.PAUSED))
                 {
                     EnableDisableTokenButtons(false, true, true, true);
                 }
@@ -886,10 +886,10 @@ namespace CCMUI
                 case "OPENSESSION":
                     SystemMatrixBOObject.SystemMatrixWriter("201");
                     SessionScreen_Mini openForm = SessionScreen_Mini.GetObject();
-                    // Reopening is offered only when the session screen's own status reads CLOSED.
+                    // Reopening is offered only when the session screen's own status reads PAUSED.
                     // Unlike pause and close, the status is not checked again through
                     // VerifySessionIdStatus.
-                    if (openForm.SessionStatus == StringUtils.objectToString(MSessionIDBO.SessionStatus.CLOSED))
+                    if (openForm.SessionStatus == StringUtils.objectToString(MSessionIDBO.SessionStatus.PAUSED))
                     {
                         DialogResult result = MessageBox.Show("Token Number " + openForm.iSessionID +
                                                    " has been assigned to '" + openForm.CustomerName.ToUpper() +

@@ -1,13 +1,16 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
-using CCMEntities;
+using CCMBusiness;
+using GaldaRio.DataType;
 using Zalrodex.Business.C2R;
 
 namespace CCMUI
 {
     /// <summary>
-    /// Sets a token's session timer: the minutes (SlotTime of tSession) after which the token's terminal is logged
-    /// out, as MCustomerSessionBO.GetGuestLogOutTime reads them back.
+    /// Sets a token's session timer: the minutes after which the token's terminal is logged out, kept as its customer
+    /// session's GuestLogoutTime (minutes used so far plus the timer) that MCustomerSessionBO.GetGuestLogOutTime reads
+    /// back and the token's next login sends; a running terminal is sent the timer at once.
     /// </summary>
     public class SessionTimer_Mini : CCMDialog
     {
@@ -30,10 +33,19 @@ namespace CCMUI
 
         private void SetTimer()
         {
-            SessionIDEntity token = new SessionIDEntity();
-            token.SessionIDS = SessionID;
-            token.SlotTime = (int)MinutesUpDown.Value + MTempSessionBO.GetTotalSessionTimeforMini(SessionID);
-            MSessionIDBO.updateTimeSlot(token);
+            DataTable session, terminal;
+            CustomerSessionBO.selectEntities(string.Format("SessionId = {0}", SessionID), out session, "CustomerSessionId", "CustomerId", "Minutes");
+            if (session != null && session.Rows.Count > 0)
+            {
+                int minutes = (int)MinutesUpDown.Value, logoutMinutes;
+                int used = Math.Max(0, StringUtils.ObjectToInteger(session.Rows[0]["Minutes"])) + MTempSessionBO.GetTotalSessionTimeforMini(SessionID);
+                CustomerSessionBO.UpdateGuestAutoLogoutTime(StringUtils.ObjectToInteger(session.Rows[0]["CustomerSessionId"]), used, minutes);
+                TempSessionBO.selectEntities(string.Format("SessionId = {0}", SessionID), out terminal, "TerminalName");
+                if (terminal != null && terminal.Rows.Count > 0)
+                {
+                    CustomerSessionBO.SendUpdatedMinutesToClient(StringUtils.ObjectToInteger(session.Rows[0]["CustomerId"]), StringUtils.objectToString(terminal.Rows[0]["TerminalName"]), minutes, out logoutMinutes);
+                }
+            }
             Close();
         }
     }

@@ -305,6 +305,8 @@ namespace CCMUI.Tests
                     Only<Button>(unused).PerformClick();
                     Assert.Equal(new[] { second }, tokens(grid));
                 }
+                // The timer is kept on the token's customer session.
+                db.ExecuteQuery("INSERT INTO tCustomerSession (CustomerId, SessionId, Minutes, Active, FromDt, SubmitDt) VALUES (" + customerId + ", " + second + ", 0, True, now(), now())");
                 using (SessionTimer_Mini timer = new SessionTimer_Mini { SessionID = second })
                 {
                     timer.Show();
@@ -312,9 +314,11 @@ namespace CCMUI.Tests
                     ((Button)timer.AcceptButton).PerformClick();
                 }
             }));
-            CCMEntities.SessionIDEntity token;
-            Zalrodex.Business.C2R.MSessionIDBO.GetSessionIDInfo(second, out token);
-            Assert.Equal(45, token.SlotTime);
+            bool timerSet;
+            int remaining;
+            Zalrodex.Business.C2R.MCustomerSessionBO.GetGuestLogOutTime(second, out timerSet, out remaining);
+            Assert.True(timerSet);
+            Assert.Equal(45, remaining);
         }
     }
 }

@@ -1081,7 +1081,7 @@ namespace CCMUI.MiniCCMUI
 
                             sessionObj.CustomerId = CustomerID;
                             sessionObj.SessionIDS = nextSessionID + 1;
-                            sessionObj.SessionStatus = MSessionIDBO.GetSessionState(MSessionIDBO.SessionStatus.Active);
+                            sessionObj.SessionStatus = MSessionIDBO.GetSessionState(MSessionIDBO.SessionStatus.Unused);
                             sessionObj.SlotTime = -1;
                             sessionObj.SubmitDT = DateTime.Now.ToString();
                             sessionObj.PrimaryKey = sessionObj.SessionIDS;

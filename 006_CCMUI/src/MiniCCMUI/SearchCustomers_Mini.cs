@@ -359,7 +359,7 @@ namespace CCMUI.MiniCCMUI
                         CCMEntities.SessionIDEntity sessionIdEntityObject = new CCMEntities.SessionIDEntity();
                         sessionIdEntityObject.CustomerId = iSelectedCustomerID;
                         sessionIdEntityObject.SessionIDS = maxSessionId + 1;
-                        sessionIdEntityObject.SessionStatus = Zalrodex.Business.C2R.MSessionIDBO.GetSessionState(Zalrodex.Business.C2R.MSessionIDBO.SessionStatus.OPEN);
+                        sessionIdEntityObject.SessionStatus = Zalrodex.Business.C2R.MSessionIDBO.GetSessionState(Zalrodex.Business.C2R.MSessionIDBO.SessionStatus.UNUSED);
                         sessionIdEntityObject.SlotTime = -1;
                         sessionIdEntityObject.SubmitDT = DateTime.Now.ToString();
                         // The session's primary key is the token number itself, so two sessions
@@ -550,7 +550,7 @@ namespace CCMUI.MiniCCMUI
             if (CustomerGrid.SelectedRows.Count > 0)
             {
                 string customerID = CustomerGrid.SelectedRows[0].Cells["CustomerID"].Value.ToString();
-                string query = Zalrodex.Business.C2R.MSessionIDBO.getUnusedOpenActivePauseCountQuery(customerID, Zalrodex.Business.C2R.MSessionIDBO.GetSessionState(Zalrodex.Business.C2R.MSessionIDBO.SessionStatus.PAUSE).ToString());
+                string query = Zalrodex.Business.C2R.MSessionIDBO.getUnusedOpenActivePauseCountQuery(customerID, Zalrodex.Business.C2R.MSessionIDBO.GetSessionState(Zalrodex.Business.C2R.MSessionIDBO.SessionStatus.CLOSED).ToString());
                 int Count = Zalrodex.Business.C2R.MSessionIDBO.getCount("SessionId", query);
                 if (Count == 0)
                 {

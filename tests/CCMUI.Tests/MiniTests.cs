@@ -1,0 +1,114 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+using CCMBusiness;
+using CCMCommunication;
+using CCMCommunication.SerializeClass;
+using CCMEntities;
+using GaldaRio;
+using GaldaRio.Data;
+using Zalrodex.Business.C2R;
+using Terminal = CCMTerminal.Terminal;
+using Xunit;
+
+namespace CCMUI.Tests
+{
+    /// <summary>The small edition's tokens at a stand-in terminal (stubs/Terminal) against the server's CommunicationProcessing.</summary>
+    [Collection("CCMSocket")]
+    public class MiniTests
+    {
+        /// <summary>Issues a token as AddEditCustomer_Mini does and logs it in at a new terminal; gives the token.</summary>
+        private static int LoggedInToken(Terminal xiTerminal, string xiCustomerName)
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('" + xiCustomerName + "', True, 1)", "Select @@Identity");
+            int token = MSessionIDBO.GetMaxSessionID(0) + 1;
+            MSessionIDBO.insert(new SessionIDEntity { CustomerId = customerId, SessionIDS = token, SessionStatus = MSessionIDBO.GetSessionState(MSessionIDBO.SessionStatus.Unused), SlotTime = -1, SubmitDT = DateTime.Now.ToString(), PrimaryKey = token });
+            Assert.NotNull(xiTerminal.Next("HANDSHAKE"));
+            xiTerminal.Login("SESSION", new SerializeCustomerLogin { SessionIDS = token });
+            Assert.NotNull(xiTerminal.Next("LOGINCONFIRMED"));
+            Assert.Equal(MSessionIDBO.SessionStatus.Active, MSessionIDBO.GetSessionState(Convert.ToInt32(MSessionIDBO.GetSessionIdStatus(token))));
+            Assert.Equal(1, TempSessionBO.getCount("SessionId = " + token));
+            return token;
+        }
+
+        private static void WithServer(Action<CommunicationProcessing> xiAction)
+        {
+            // The small edition's start puts its PID in the cache.
+            object edition = Cache.GetFromCache(ZalrodexConstants.PIDConst);
+            Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_C2R);
+            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
+            CommunicationProcessing communication = CommunicationProcessing.GetObject();
+            ClassMap.DoMapping();
+            communication.StartServer();
+            try { xiAction(communication); }
+            finally
+            {
+                communication.StopServer();
+                Cache.AddToCache(ZalrodexConstants.PIDConst, edition);
+            }
+        }
+
+        [Fact]
+        public void ATokenLogsInAtATerminalIsPausedThenReopenedAndLogsInAgain()
+        {
+            WithServer(communication =>
+            {
+                using (Terminal terminal = new Terminal("mini-pc1", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    int token = LoggedInToken(terminal, "Mini Token");
+                    Assert.Equal(CProcessingStatus.Status.Success, MSessionIDBO.PauseSessionID(token, 0).ProcessingStatus);
+                    Assert.True(Assert.IsType<SerializeCustomerLogout>(terminal.Next("LOGOUT")).CloseSession);
+                    Assert.Equal(0, TempSessionBO.getCount("SessionId = " + token));
+                    // A paused token is refused until it is opened again.
+                    Assert.IsType<SerializeCCMError>(MSessionIDBO.SessionAuthentication(token, "MINI-PC1"));
+
+                    Assert.Equal(CProcessingStatus.Status.Success, MSessionIDBO.OpenSessionID(token, 0).ProcessingStatus);
+                    terminal.Login("SESSION", new SerializeCustomerLogin { SessionIDS = token });
+                    Assert.NotNull(terminal.Next("LOGINCONFIRMED"));
+                    // The same customer session goes on, on a second stint.
+                    Assert.Equal(2, CustomerSessionTerminalBO.getCount("CustomerSessionId IN (SELECT CustomerSessionId FROM tCustomerSession WHERE SessionId = " + token + ")"));
+                }
+            });
+        }
+
+        [Fact]
+        public void CloseSession_MiniLogsOutARunningTokenAndBillsItWithItsInvoiceLine()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            WithServer(communication =>
+            {
+                using (Terminal terminal = new Terminal("mini-pc2", "127.0.0.1", CommunicationProcessing.TCPListen))
+                using (SessionScreen_Mini screen = new SessionScreen_Mini())
+                {
+                    int token = LoggedInToken(terminal, "Mini Close");
+                    // The session screen CloseSession_Mini refreshes (SessionScreen_Mini.GetObject would start a second server).
+                    Cache.AddToCache("MainScreen", screen);
+                    try
+                    {
+                        using (CloseSession_Mini close = new CloseSession_Mini { SessionID = token })
+                        {
+                            close.Show();
+                            close.Controls.OfType<Button>().Single().PerformClick();
+                        }
+                    }
+                    finally
+                    {
+                        Cache.AddToCache("MainScreen", null);
+                    }
+                    Assert.Equal(MSessionIDBO.SessionStatus.Closed, MSessionIDBO.GetSessionState(Convert.ToInt32(MSessionIDBO.GetSessionIdStatus(token))));
+                    Assert.Equal(0, TempSessionBO.getCount("SessionId = " + token));
+                    COleDbHelper db = new COleDbHelper();
+                    string line = "FROM tInvoiceDetail INNER JOIN tCustomerSession ON tInvoiceDetail.CustomerSessionId = tCustomerSession.CustomerSessionId WHERE tInvoiceDetail.ItemTypeId = 3 AND tCustomerSession.SessionId = " + token;
+                    Assert.Equal("1", db.ExecuteScaler("SELECT COUNT(1) " + line));
+                    Assert.Equal(db.ExecuteScaler("SELECT tInvoice.TotalAmount FROM tInvoice WHERE tInvoice.InvoiceId IN (SELECT tInvoiceDetail.InvoiceId " + line + ")"),
+                        db.ExecuteScaler("SELECT tInvoiceDetail.Price " + line));
+                }
+            });
+        }
+    }
+}
