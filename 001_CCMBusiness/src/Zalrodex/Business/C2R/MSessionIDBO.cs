@@ -20,7 +20,7 @@ namespace Zalrodex.Business.C2R
         public static string SessionId = string.Empty;
         public static string CustomerId = string.Empty;
         public enum SessionStatus { Error = 0, Unused = 1, Deleted = 2, Open = 3, Active = 4, Paused = 5, Closed = 6, Billable = 7, ADMIN=8,
-            BLOCKED = 9, RESERVED = 10, Offline = 11, UNUSED = Unused, New = Active, OPEN = Open, PAUSED = Paused, PAUSE = Paused, Pause = Paused, CLOSED = Closed, Close = Closed }
+            BLOCKED = 9, RESERVED = 10, Offline = 11, UNUSED = Unused, New = Unused, OPEN = Open, PAUSED = Paused, PAUSE = Paused, Pause = Paused, CLOSED = Closed, Close = Closed }
         public const string TableName = "tSession";
         public const string TableName_tCustomer = "tCustomer";
         public const string TableName_tCustomerSession = "tCustomerSession";
