@@ -848,7 +848,7 @@ namespace CCMUI.MiniCCMUI
             // 
             this.CustomerId.FillWeight = 5F;
             this.CustomerId.HeaderText = "CustomerId";
-            this.CustomerId.Name = "CustomerId";
+            this.CustomerId.Name = "CustomerID";
             this.CustomerId.ReadOnly = true;
             this.CustomerId.Visible = false;
             // 
@@ -856,7 +856,7 @@ namespace CCMUI.MiniCCMUI
             // 
             this.CustomerSessionId.FillWeight = 5F;
             this.CustomerSessionId.HeaderText = "CustomerSessionId";
-            this.CustomerSessionId.Name = "CustomerSessionId";
+            this.CustomerSessionId.Name = "CustomerSessionID";
             this.CustomerSessionId.ReadOnly = true;
             this.CustomerSessionId.Visible = false;
             // 

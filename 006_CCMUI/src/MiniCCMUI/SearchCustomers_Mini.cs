@@ -112,7 +112,7 @@ namespace CCMUI.MiniCCMUI
             {
                 foreach (DataGridViewRow gridRow in this.CustomerGrid.Rows)
                 {
-                    if (StringUtils.ObjectToInteger(gridRow.Cells["CustomerId"].Value) == xiSelectedCustomerId)
+                    if (StringUtils.ObjectToInteger(gridRow.Cells["CustomerID"].Value) == xiSelectedCustomerId)
                     {
                         gridRow.Selected = true;
                         CustomerGrid.Rows[gridRow.Index].Selected = true;
