@@ -197,7 +197,9 @@ namespace CCMUI
             AllfieldRatePlanLabel.Text = UILibrary.ApplicationSettings.GetResourceString("AllFieldsMandatoryMessage");
             AllfieldCafeDetailsLabel.Text = UILibrary.ApplicationSettings.GetResourceString("AllFieldsMandatoryMessage");
             CCMForm.HeaderString = UILibrary.ApplicationSettings.GetResourceString("ApplicationSetting");
-            ShowPanel(GeneralPanel, string.Empty, ListViewItem_General, 1054);
+            // Mono raises Load again when MainPage docks the form, after setPanelToShow chose the
+            // tab; the Bandwidth menu's choice stays.
+            ShowPanel(BandwidthCall ? PanelBandwidthMonitor : GeneralPanel, string.Empty, BandwidthCall ? ListViewItem_BandwidthMonitor : ListViewItem_General, 1054);
             PopulateControl();
             // Populating controls fires their change handlers, so the flags are cleared
             // afterwards.
@@ -711,6 +713,8 @@ namespace CCMUI
                     {
                         panelObject.Location = new Point(0, 0);
                         panelObject.Size = new Size(PanelBackground.Width, PanelBackground.Height);
+                        // Follows PanelBackground when the docked form is laid out after this.
+                        panelObject.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
                         
                         for (int i = 0; i < panelObject.Controls.Count; i++)
                         {
