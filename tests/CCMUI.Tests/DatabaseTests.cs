@@ -33,6 +33,8 @@ namespace CCMUI.Tests
                     Directory.CreateDirectory(folder);
                     File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Database", "CCM.sql"), Path.Combine(folder, "CCM.sql"));
                     FilePath = Path.Combine(folder, "CCM.c3m");
+                    // The stand-in spooler takes its folder at its first call, which any screen's printer list may make.
+                    Directory.CreateDirectory(TestSpooler.Folder);
                     COleDbHelper.ConnectionString = "Provider = Microsoft.Jet.OLEDB.4.0;Data Source =" + FilePath + ";Jet OLEDB:Database Password=";
                 }
                 return new COleDbHelper();
