@@ -380,26 +380,26 @@ namespace CCMUI
 
         private void ShutdownTerminalMenuItem_Click(object sender, EventArgs e)
         {
-            CCMListViewItem item = getCCMListViewItemByLayout();
-            if (item != null && !CCMAppToolBO.Shutdown(item.TerminalName))
-            {
-                CommonClass.ShowMessage("TerminalNotContacted", "ViewTerminal", MessageBoxButtons.OK);
-            }
+            SendAppToolToTerminal(CCMAppToolBO.Shutdown);
         }
 
         private void RestartTerminalMenuItem_Click(object sender, EventArgs e)
         {
-            CCMListViewItem item = getCCMListViewItemByLayout();
-            if (item != null && !CCMAppToolBO.Restart(item.TerminalName))
-            {
-                CommonClass.ShowMessage("TerminalNotContacted", "ViewTerminal", MessageBoxButtons.OK);
-            }
+            SendAppToolToTerminal(CCMAppToolBO.Restart);
         }
 
         private void CloseCafeClientMenuItem_Click(object sender, EventArgs e)
         {
+            SendAppToolToTerminal(CCMAppToolBO.CloseCafeClient);
+        }
+
+        /// <summary>
+        /// Sends the command to the chosen terminal; one that does not answer is reported.
+        /// </summary>
+        private void SendAppToolToTerminal(Func<string, bool> xiSend)
+        {
             CCMListViewItem item = getCCMListViewItemByLayout();
-            if (item != null && !CCMAppToolBO.CloseCafeClient(item.TerminalName))
+            if (item != null && !xiSend(item.TerminalName))
             {
                 CommonClass.ShowMessage("TerminalNotContacted", "ViewTerminal", MessageBoxButtons.OK);
             }
