@@ -247,5 +247,35 @@ namespace CCMUI.Tests
                 System.IO.Directory.Delete(folder, true);
             }
         }
+
+        /// <summary>The Application Settings screen as MainPage opens it.</summary>
+        [Fact]
+        public void ApplicationSettings_DockedFromTheBandwidthMenu_ShowsTheBandwidthMonitorTab()
+        {
+            using (Form host = new Form { Width = 1024, Height = 600 })
+            using (ApplicationSettings settings = new ApplicationSettings(true))
+            {
+                host.Show();
+                // MainPage.setApplicationSetting(true), then MainPage.SetCurrentForm docking it.
+                settings.BandwidthCall = true;
+                settings.setPanelToShow();
+                settings.TopLevel = false;
+                settings.FormBorderStyle = FormBorderStyle.None;
+                settings.Dock = DockStyle.Fill;
+                host.Controls.Add(settings);
+                settings.SuspendLayout();
+                settings.Show();
+                settings.ResumeLayout();
+                Application.DoEvents();
+
+                ListView tabs = (ListView)settings.Controls.Find("listViewSettingTabs", true).Single();
+                Panel bandwidth = (Panel)settings.Controls.Find("PanelBandwidthMonitor", true).Single();
+                Assert.Equal("Bandwidth Monitor", tabs.SelectedItems.Cast<ListViewItem>().Single().Name);
+                Assert.True(bandwidth.Visible);
+                // The holder of the tab panels fills PanelBackground once the docked form is laid out, not
+                // the zero width of the unfinished layout the second Load saw.
+                Assert.Equal(bandwidth.Parent.Parent.Width, bandwidth.Parent.Width);
+            }
+        }
     }
 }
