@@ -1168,11 +1168,14 @@ namespace CCMUI
                 DialogResult result = ZalrodexConstants.ShowMessageBox(UILibrary.ApplicationSettings.GetResourceString("CancelButtonClick"), UILibrary.ApplicationSettings.GetResourceString("ApplicationSetting"), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
                 if (result == DialogResult.Yes)
                 {
+                    // The edits are dropped, so the next screen opens without asking again.
+                    CCMForm.isChange = false;
                     Close();
                 }
             }
             else
             {
+                CCMForm.isChange = false;
                 Close();
             }
         }

@@ -47,7 +47,8 @@ namespace CCMUI
         /// </summary>
         private void setApplicationSetting(bool isBandwidthSetting)
         {
-            if (oApplicationSettings == null)
+            // Cancel closes the screen, which disposes it; a new one is made then.
+            if (oApplicationSettings == null || oApplicationSettings.IsDisposed)
             {
                 oApplicationSettings = new ApplicationSettings(true);
             }

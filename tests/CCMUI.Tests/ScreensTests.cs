@@ -275,6 +275,15 @@ namespace CCMUI.Tests
                 // The holder of the tab panels fills PanelBackground once the docked form is laid out, not
                 // the zero width of the unfinished layout the second Load saw.
                 Assert.Equal(bandwidth.Parent.Parent.Width, bandwidth.Parent.Width);
+
+                // Cancel stands beside Submit, wherever the layout puts Submit; it closes the screen (MainPage makes a new one) and
+                // leaves no edit pending for the next screen to ask about.
+                Button cancel = Find<Button>(settings, "CancelButton"), submit = Find<Button>(settings, "SubmitButton");
+                Assert.True(cancel.Right < submit.Left && cancel.Top == submit.Top, cancel.Bounds + " " + submit.Bounds);
+                CCMForm.isChange = true;
+                cancel.PerformClick();
+                Assert.True(settings.IsDisposed);
+                Assert.False(CCMForm.isChange);
             }
         }
     }
