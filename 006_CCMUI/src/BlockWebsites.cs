@@ -9,13 +9,14 @@ namespace CCMUI
     /// <summary>
     /// URL blocking list: the blocked pages and sites (tURLBlockingList). Added rows are marked A and removed rows D
     /// in the list's Status column, as URLBlockingBO.SaveURLList takes them; Save stores them and sends the list to
-    /// every terminal.
+    /// every terminal. The switch sets EnableUrlBlocking, without which URLBlockingBO sends the terminals empty lists.
     /// </summary>
     public class BlockWebsites : CCMForm
     {
         private DataGridView URLGrid = new DataGridView();
         private TextBox URLTextBox = new TextBox();
         private CheckBox CompleteSiteCheckBox = new CheckBox();
+        private CheckBox EnableCheckBox = new CheckBox();
         private FlowLayoutPanel TopPanel = new FlowLayoutPanel();
         private DataTable urlTable;
 
@@ -29,6 +30,13 @@ namespace CCMUI
             TopPanel.Height = 34;
             TopPanel.Controls.Add(URLTextBox);
             TopPanel.Controls.Add(CompleteSiteCheckBox);
+            EnableCheckBox.Text = ApplicationSettings.GetResourceString(AdditionalSettingBO.EnableUrlBlocking);
+            EnableCheckBox.Text = string.IsNullOrEmpty(EnableCheckBox.Text) ? "Enable URL blocking" : EnableCheckBox.Text;
+            EnableCheckBox.AutoSize = true;
+            EnableCheckBox.Name = "EnableCheckBox";
+            EnableCheckBox.Checked = string.Compare(AdditionalSettingBO.GetAdditionalSettingValue(AdditionalSettingBO.EnableUrlBlocking), bool.TrueString, true) == 0;
+            EnableCheckBox.CheckedChanged += delegate { isChange = true; };
+            TopPanel.Controls.Add(EnableCheckBox);
             AddButton("Add", delegate { AddURL(); });
             AddButton("Remove", delegate { RemoveURL(); });
             AddButton("Save", delegate { SaveURLs(); });
@@ -97,6 +105,7 @@ namespace CCMUI
 
         private void SaveURLs()
         {
+            new UILibrary.ApplicationSettings().SaveAdditinalSetting(AdditionalSettingBO.EnableUrlBlocking, EnableCheckBox.Checked.ToString());
             if (URLBlockingBO.SaveURLList(urlTable, false))
             {
                 URLBlockingBO.SendUrlBlockingListToClients(null);

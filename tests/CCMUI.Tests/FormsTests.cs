@@ -189,8 +189,11 @@ namespace CCMUI.Tests
                     block.Show();
                     Only<FlowLayoutPanel>(block).Controls.OfType<TextBox>().Single().Text = "forms.example.org";
                     Find<Button>(block, "AddButton").PerformClick();
+                    // Switched on, so that URLBlockingBO sends the terminals the list rather than empty ones.
+                    Find<CheckBox>(block, "EnableCheckBox").Checked = true;
                     Find<Button>(block, "SaveButton").PerformClick();
                 }
+                Assert.Equal(bool.TrueString, AdditionalSettingBO.GetAdditionalSettingValue(AdditionalSettingBO.EnableUrlBlocking));
                 using (URLBlokingReport report = new URLBlokingReport())
                 {
                     Assert.Single(Shown(report).Select("Url = 'forms.example.org'"));
