@@ -222,7 +222,7 @@ namespace CCMUI
                                             latesttime = string.Empty;
                                             // Invariant culture keeps the stored time string the
                                             // same whatever regional settings the operator uses.
-                                            latesttime = TimePicker.Value.ToString(ApplicationSettings.GetResourceString("ML_DateTimeCustomFormatSmall"), DateTimeFormatInfo.InvariantInfo);
+                                            latesttime = TimePicker.Value.ToString(ZalrodexConstants.ShortTimeFormat, DateTimeFormatInfo.InvariantInfo);
                                             applicationSettingEntityObj.SettingName = "TakeBackupBetweenTime";
                                             applicationSettingEntityObj.SettingValue = latesttime;
                                             condition4 = ApplicationSettingBO.AddApplicationSettingsInDataBase(applicationSettingEntityObj);

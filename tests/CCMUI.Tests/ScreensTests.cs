@@ -248,6 +248,38 @@ namespace CCMUI.Tests
             }
         }
 
+        [Fact]
+        public void ScheduleBackup_StoresThePickedTimeAsTheScheduledBackupComparesIt()
+        {
+            TestDatabase.Open();
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "screens-schedule-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Assert.Empty(AnsweringMessages(() =>
+                {
+                    using (ScheduleBackup schedule = new ScheduleBackup())
+                    {
+                        schedule.Show();
+                        Find<CheckBox>(schedule, "CheckBoxForScheduledBackup").Checked = true;
+                        // The folder as the folder browser leaves it.
+                        Find<TextBox>(schedule, "ScheduledBackupPathTextBox").Text = folder;
+                        Find<TextBox>(schedule, "BackupAfterDaysTextBox").Text = "1";
+                        Find<TextBox>(schedule, "KeepLastBackupFiles_ScheduleBackupTextBox").Text = "3";
+                        Find<DateTimePicker>(schedule, "TimePicker").Value = new DateTime(2020, 1, 1, 14, 5, 0);
+                        Find<Button>(schedule, "SaveScheduleButton").PerformClick();
+                    }
+                }));
+                // DataBaseBackupBO.ScheduledAutoBackup compares the clock's "hh:mm tt" with it.
+                Assert.Equal("02:05 PM", CCMBusiness.DatabaseBackup.DataBaseBackupBO.TakeBackupBetweenTime);
+                Assert.Equal("02:05 PM", CCMBusiness.ApplicationSettingBO.GetApplicationSettingsValue("TakeBackupBetweenTime"));
+            }
+            finally
+            {
+                CCMBusiness.ApplicationSettingBO.AddApplicationSettingsInDataBase(new CCMEntities.ApplicationSettingEntity { SettingName = "IsScheduledBackupSet", SettingValue = bool.FalseString });
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+
         /// <summary>The Application Settings screen as MainPage opens it.</summary>
         [Fact]
         public void ApplicationSettings_DockedFromTheBandwidthMenu_ShowsTheBandwidthMonitorTab()
