@@ -13,6 +13,15 @@ namespace CCMUI
         public const int NumInt2 = 2;
         public const double Number_256 = 256;
 
+        /// <summary>
+        /// The full edition's terminals screen, which the settings refresh; the small edition, which opens these
+        /// settings in place of its own, has none, and ViewTerminals.GetObject would make one with a second server.
+        /// </summary>
+        private static ViewTerminals GetViewTerminals()
+        {
+            return GaldaRio.Cache.GetFromCache(GaldaRio.ZalrodexConstants.PIDConst) as string == GaldaRio.ZalrodexConstants.PID_C2R ? null : ViewTerminals.GetObject();
+        }
+
         public static string GetResourceString(string ResourceName)
         {
             return UILibrary.ApplicationSettings.GetResourceString(ResourceName);

@@ -1047,7 +1047,7 @@ namespace CCMUI
         private void SendApplicationSettings()
         {
             ZalrodexConstants.ShowMessageBox(UILibrary.ApplicationSettings.GetResourceString("SynchronizeSettingsWithClient"), UILibrary.ApplicationSettings.GetResourceString("ApplicationSetting"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            ViewTerminals viewTerminalForm = ViewTerminals.GetObject();
+            ViewTerminals viewTerminalForm = GetViewTerminals();
 
             if (isTextChanged || isAutoServerModeChanged || isTerminalSecurityChanged || isDisplayPulseBaseInformationChange || isPulseCheckBoxChanged || ischeckBoxEnableDirectLogin || ischeckBoxEnableUserLogin)
             {
@@ -1466,7 +1466,7 @@ namespace CCMUI
                 buttonAddNewEmployee.Top = dgvUserData.Bottom + 10;
                 buttonDeleteEmployee.Top = dgvUserData.Bottom + 10;
                 buttonEditEmployee.Top = dgvUserData.Bottom + 10;
-                ViewTerminals viewTerminalForm = ViewTerminals.GetObject();
+                ViewTerminals viewTerminalForm = GetViewTerminals();
 
                 if (viewTerminalForm != null)
                 {

@@ -565,7 +565,7 @@ namespace CCMUI
         private void labelSettings_Click(object sender, EventArgs e)
         {
             SystemMatrixBOObject.SystemMatrixWriter("188");
-            ApplicationSettings objSetting = new ApplicationSettings();
+            ApplicationSettings objSetting = new ApplicationSettings(true);
             objSetting.ShowDialog();
         }
 

@@ -74,6 +74,57 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void Settings_OpenWithTheirPagesWithoutAServerLoginAndSendTheCafeNameToTheTerminals()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            TestDatabase.Open();
+            // The small edition has no server login, so no permissions are filled.
+            string userName = ServerLogin.UserName;
+            System.Collections.Hashtable permission = ServerLogin.Permission;
+            ServerLogin.UserName = string.Empty;
+            ServerLogin.Permission = new System.Collections.Hashtable();
+            try
+            {
+                WithServer(communication =>
+                {
+                    using (Terminal terminal = new Terminal("mini-pc3", "127.0.0.1", CommunicationProcessing.TCPListen))
+                    {
+                        Assert.NotNull(terminal.Next("HANDSHAKE"));
+                        ScreensTests.AnsweringMessages(() =>
+                        {
+                            // As MainPage_Mini's Settings opens it.
+                            using (ApplicationSettings settings = new ApplicationSettings(true))
+                            {
+                                settings.Show();
+                                Assert.True(settings.Controls.Find("GeneralPanel", true).Single().Visible);
+                                settings.Controls.Find("txtCyberCafeName", true).Single().Text = "Mini Settings Cafe";
+                                settings.Controls.Find("txtCafeAddress", true).Single().Text = "1 Mini Road";
+                                Button submit = (Button)settings.Controls.Find("SubmitButton", true).Single();
+                                submit.PerformClick();
+                                // The push to the terminals is posted back to the screen's thread, which enables Submit again.
+                                for (int wait = 0; wait < 3000 && !submit.Enabled; wait++)
+                                {
+                                    Application.DoEvents();
+                                    System.Threading.Thread.Sleep(10);
+                                }
+                            }
+                        });
+                        SerializeSettings sent = (SerializeSettings)terminal.Next("DATASYNC");
+                        Assert.Contains(sent.ApplicationSettingList, setting => setting.SettingName == "CyberCafeName" && setting.SettingValue == "Mini Settings Cafe");
+                    }
+                });
+            }
+            finally
+            {
+                ServerLogin.UserName = userName;
+                ServerLogin.Permission = permission;
+            }
+        }
+
+        [Fact]
         public void CloseSession_MiniLogsOutARunningTokenAndBillsItWithItsInvoiceLine()
         {
             if (ZalrodexConstants.culture == null)

@@ -32,7 +32,7 @@ namespace CCMUI.Tests
         }
 
         /// <summary>Runs the action while answering every modal message box the screen raises with OK; gives their texts.</summary>
-        private static List<string> AnsweringMessages(Action xiAction)
+        internal static List<string> AnsweringMessages(Action xiAction)
         {
             List<string> shown = new List<string>();
             Timer timer = new Timer { Interval = 50 };

@@ -22,12 +22,13 @@ namespace CCMUI.UILibrary
     public static partial class CommonClass
     {
         /// <summary>
-        /// The "supportteam" user, compared case-insensitively, always passes. Everyone else passes
+        /// The "supportteam" user, compared case-insensitively, always passes, and so does the small edition, which
+        /// has no server login to fill the map (as PrinterHowToSetup's own check shows). Everyone else passes
         /// only if the number is among the values of their permission map.
         /// </summary>
         public static bool SetUserPermission(int xiPermissionNumber)
         {
-            if (ServerLogin.UserName.ToUpper() == "supportteam".ToUpper())
+            if (ServerLogin.UserName.ToUpper() == "supportteam".ToUpper() || StringUtils.objectToString(Cache.GetFromCache(ZalrodexConstants.PIDConst)) == ZalrodexConstants.PID_C2R)
                 return true;
 
             if (ServerLogin.Permission.ContainsValue(xiPermissionNumber) == true)
