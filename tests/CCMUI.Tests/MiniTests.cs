@@ -125,6 +125,37 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void ALogoutAtTheTerminalShowsItIdleOnTheSessionScreen()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            WithServer(communication =>
+            {
+                using (Terminal terminal = new Terminal("mini-pc4", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    LoggedInToken(terminal, "Mini Logout");
+                    using (SessionScreen_Mini screen = new SessionScreen_Mini())
+                    {
+                        screen.Show();
+                        terminal.Logout();
+                        // The screen takes the status reports on its own thread.
+                        CCMListLabelItem item = null;
+                        for (int wait = 0; wait < 3000 && (item == null || item.TerminalStatus != TerminalBO.TerminalStatus.Idle); wait++)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(10);
+                            item = screen.Controls.Find("MINI-PC4", true).OfType<CCMListLabelItem>().SingleOrDefault();
+                        }
+                        Assert.Equal(TerminalBO.TerminalStatus.Idle, item.TerminalStatus);
+                        Assert.True(item.Visible);
+                    }
+                }
+            });
+        }
+
+        [Fact]
         public void CloseSession_MiniLogsOutARunningTokenAndBillsItWithItsInvoiceLine()
         {
             if (ZalrodexConstants.culture == null)

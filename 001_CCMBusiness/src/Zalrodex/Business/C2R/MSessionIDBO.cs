@@ -852,7 +852,8 @@ namespace Zalrodex.Business.C2R
                         //4..Delete tTempsession row => customer has left
                         //Only reason we delete here, because tempsession is not used any more..customer is not any more there in the cafe
                         returnStatus = TempSessionBO.delete(string.Format("{0} = {1}", Column_CustomerId, xiLogoutObject.CustomerId));
-                        TerminalBO.ChangeTerminalStatusOnUI(xiLogoutObject.TerminalName, TerminalBO.TerminalStatus.CloseSession, "LOGOUT", xiLogoutObject.VersionNumber);
+                        // The customer has left: the terminal is free, as the session screen's own logout shows it.
+                        TerminalBO.ChangeTerminalStatusOnUI(xiLogoutObject.TerminalName, TerminalBO.TerminalStatus.Idle, "LOGOUT", xiLogoutObject.VersionNumber);
 
                         #endregion
                     }
