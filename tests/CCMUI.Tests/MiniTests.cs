@@ -156,6 +156,28 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void NewCustomer_StoresNoIdCardTypeWhenNoneIsChosen()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            COleDbHelper db = TestDatabase.Open();
+            ScreensTests.AnsweringMessages(() =>
+            {
+                using (CCMUI.MiniCCMUI.AddEditCustomer_Mini form = new CCMUI.MiniCCMUI.AddEditCustomer_Mini())
+                {
+                    form.Show();
+                    // The ID card type list offers its placeholder first, and it is left there.
+                    Assert.Equal(0, ((ComboBox)form.Controls.Find("IDCardTypeDropDownList", true).Single()).SelectedIndex);
+                    form.Controls.Find("NameTextBox", true).Single().Text = "Mini No Card";
+                    ((Button)form.Controls.Find("FinishButton", true).Single()).PerformClick();
+                }
+            });
+            Assert.Equal(string.Empty, db.ExecuteScaler("SELECT IDCardType FROM tCustomer WHERE CustomerName = 'Mini No Card'") ?? string.Empty);
+        }
+
+        [Fact]
         public void CloseSession_MiniLogsOutARunningTokenAndBillsItWithItsInvoiceLine()
         {
             if (ZalrodexConstants.culture == null)

@@ -453,7 +453,8 @@ namespace Zalrodex.Business.C2R
                 if (resultTable != null && resultTable.Rows.Count > 0)
                 {
                     DataRow row = resultTable.NewRow();
-                    row[1] = "---select---";
+                    // The placeholder text the customer forms compare with, so an unchosen type is stored as none.
+                    row[1] = ZalrodexConstants.GetResourceString("SelectDropDown");
                     resultTable.Rows.InsertAt(row, 0);
 
                     DataRow rowOther = resultTable.NewRow();
