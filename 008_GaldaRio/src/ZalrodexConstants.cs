@@ -436,10 +436,9 @@ namespace GaldaRio
                     culture = CultureInfo.GetCultureInfo(Language);
                 }
 
-                // Base name for the file-based resource set, for example "Resources.fr-FR" when
-                // Language is fr-FR.
+                // Base name for the file-based resource set: the culture picks Resources.fr-FR.resources when
+                // Language is fr-FR, and a language with no file of its own falls back to the neutral Resources.resources.
                 string filePath = "Resources";
-                filePath = filePath + "." + Language;
 
 
                 // If culture is null at this point, this throws and every step below is skipped,
