@@ -1,7 +1,7 @@
 namespace CCMUI
 {
     /// <summary>
-    /// The small edition's guest rate plan: ViewRatePlan shown as a dialog.
+    /// The small edition's guest rate plan: ViewRatePlan shown as a dialog, which its Close button (or Escape) closes.
     /// </summary>
     public class GuestRatePlan : ViewRatePlan
     {
@@ -9,6 +9,10 @@ namespace CCMUI
         {
             StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             Size = new System.Drawing.Size(420, 360);
+            System.Windows.Forms.Button closeButton = new System.Windows.Forms.Button { Dock = System.Windows.Forms.DockStyle.Bottom, Text = ApplicationSettings.GetResourceString("Close") ?? "Close" };
+            closeButton.Click += delegate { Close(); };
+            Controls.Add(closeButton);
+            CancelButton = closeButton;
         }
     }
 }

@@ -7,7 +7,8 @@ using Zalrodex.Business.C2R;
 namespace CCMUI
 {
     /// <summary>
-    /// The tokens issued and never used (MSessionIDBO.GetAllUnUsedSessionIDs); the selected one can be deleted.
+    /// The tokens issued and never used (MSessionIDBO.GetAllUnUsedSessionIDs); the selected one can be deleted, and the
+    /// session screen then counts it no more.
     /// </summary>
     public class UnusedSessionIDs_Mini : CCMDialog
     {
@@ -21,10 +22,14 @@ namespace CCMUI
             SessionGrid.ReadOnly = true;
             SessionGrid.AllowUserToAddRows = false;
             SessionGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            Button deleteButton = new Button { Dock = DockStyle.Bottom, Text = ApplicationSettings.GetResourceString("Delete") ?? "Delete" };
+            Button deleteButton = new Button { Name = "DeleteButton", Dock = DockStyle.Bottom, Text = ApplicationSettings.GetResourceString("Delete") ?? "Delete" };
             deleteButton.Click += delegate { DeleteSessionID(); };
+            Button closeButton = new Button { Dock = DockStyle.Bottom, Text = ApplicationSettings.GetResourceString("Close") ?? "Close" };
+            closeButton.Click += delegate { Close(); };
             Controls.Add(SessionGrid);
             Controls.Add(deleteButton);
+            Controls.Add(closeButton);
+            CancelButton = closeButton;
             Load += delegate { PopulateSessionIDs(); };
         }
 
@@ -41,6 +46,7 @@ namespace CCMUI
             {
                 MSessionIDBO.DeleteUnUsedSessionIDs(StringUtils.ObjectToInteger(SessionGrid.CurrentRow.Cells["SessionId"].Value));
                 PopulateSessionIDs();
+                SessionScreen_Mini.GetObject().ShowAllSessions();
             }
         }
     }

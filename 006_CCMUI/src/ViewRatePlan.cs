@@ -19,7 +19,7 @@ namespace CCMUI
 
         public ViewRatePlan()
         {
-            Text = HeaderString = ApplicationSettings.GetResourceString("GuestRatePlan");
+            Text = HeaderString = ApplicationSettings.GetResourceString("GuestRatePlan") ?? "Guest Rate Plan";
             ratePlanTable.Columns.Add(RatePlanDetailBO.Column_FromMin, typeof(int));
             ratePlanTable.Columns.Add(RatePlanDetailBO.Column_ToMin, typeof(int));
             ratePlanTable.Columns.Add(RatePlanDetailBO.Column_Price, typeof(double));

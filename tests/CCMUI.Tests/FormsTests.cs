@@ -311,14 +311,21 @@ namespace CCMUI.Tests
             Func<DataGridView, int[]> tokens = grid => grid.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToInt32(row.Cells["SessionId"].Value)).Where(id => id >= first).ToArray();
             Assert.Empty(Driving(() =>
             {
+                using (SessionScreen_Mini screen = new SessionScreen_Mini())
                 using (UnusedSessionIDs_Mini unused = new UnusedSessionIDs_Mini())
                 {
+                    // The session screen the deletion refreshes (SessionScreen_Mini.GetObject would start a server).
+                    GaldaRio.Cache.AddToCache("MainScreen", screen);
+                    screen.Show();
+                    screen.ShowAllSessions();
                     unused.Show();
                     DataGridView grid = Only<DataGridView>(unused);
                     Assert.Equal(new[] { first, second }, tokens(grid));
                     grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(row => Convert.ToInt32(row.Cells["SessionId"].Value) == first).Cells["SessionId"];
-                    Only<Button>(unused).PerformClick();
+                    Find<Button>(unused, "DeleteButton").PerformClick();
+                    GaldaRio.Cache.AddToCache("MainScreen", null);
                     Assert.Equal(new[] { second }, tokens(grid));
+                    Assert.DoesNotContain(first, Find<DataGridView>(screen, "SessionGrid").Rows.Cast<DataGridViewRow>().Select(row => Convert.ToInt32(row.Cells["SessionID"].Value)));
                 }
                 using (SessionTimer_Mini timer = new SessionTimer_Mini { SessionID = second })
                 {
