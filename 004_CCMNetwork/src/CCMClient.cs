@@ -272,7 +272,8 @@ namespace CCMNetwork
         {
             if (socketObject.Connected)
             {
-                socketObject.Shutdown(SocketShutdown.Both);
+                // Another thread may close the socket between the test and the shutdown.
+                try { socketObject.Shutdown(SocketShutdown.Both); } catch (ObjectDisposedException) { }
                 socketObject.Close();
             }
             try

@@ -195,5 +195,37 @@ namespace CCMUI.Tests
                 communication.StopServer();
             }
         }
+
+        /// <summary>Shut down / restart all terminals sends each idle terminal the command once; the terminal's reply ends the exchange.</summary>
+        [Fact]
+        public void AnAppToolCommandIsSentOnceAndItsReplyStartsNoOther()
+        {
+            TestDatabase.Open();
+            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
+            CommunicationProcessing communication = CommunicationProcessing.GetObject();
+            ClassMap.DoMapping();
+            communication.StartServer();
+            try
+            {
+                using (TestTerminal terminal = new TestTerminal(CommunicationProcessing.TCPListen))
+                {
+                    SerializeHandshake handshake = new SerializeHandshake { Command = "HANDSHAKE", TerminalName = "COMM-T2", IPAddress = "127.0.0.1", VersionNumber = "4.1", TerminalCode = "8" };
+                    terminal.Send(handshake);
+                    Assert.IsType<SerializeHandshake>(terminal.Receive());
+
+                    CCMAppToolBO.SendAppCommandToClient(CCMAppToolBO.AppCommand.Restart, "COMM-T2");
+                    SerializeCCMAppTool tool = Assert.IsType<SerializeCCMAppTool>(terminal.Receive());
+                    Assert.Equal((int)CCMAppToolBO.AppCommand.Restart, tool.AppCommand);
+                    terminal.Send(tool);
+                    // The reply is taken in order before the next handshake: the next message is the handshake's answer.
+                    terminal.Send(handshake);
+                    Assert.IsType<SerializeHandshake>(terminal.Receive());
+                }
+            }
+            finally
+            {
+                communication.StopServer();
+            }
+        }
     }
 }

@@ -42,7 +42,7 @@ namespace CCMCommunication
             Map<CCMList>(null, (message, address) => string.IsNullOrEmpty(((CCMList)message).LoginId)
                 ? SecretQuestionBO.GetSecretQuestionList((CCMList)message)
                 : CustomerLoginBO.GetAvailableLoginIdList((CCMList)message));
-            Map<SerializeCCMAppTool>(null, ExitClient);
+            Map<SerializeCCMAppTool>("EXITCLIENT", ExitClient);
             Map<SerializeClientLiveUpdate>(null, LiveUpdate);
             Map<SerializeUrlBlocking>(null, (message, address) => SendSettings(() => URLBlockingBO.SendUrlBlockingListToClients(message.TerminalName)));
             Map<SerializeBandwidth>(null, (message, address) => SendSettings(() => BandwidthBO.SendBandwidthSettingsToClients(message.TerminalName)));
