@@ -100,13 +100,18 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>A registered user (tMCustomerType 1) logs in with its login id as a guest; a customer of type 3 (the token
+        /// kind: walk-ins, ticket buyers, customers added at the server) is not let in by login id and password.</summary>
         [Fact]
         public void LoginAcceptsTheRightPasswordAndAnswersAWrongOneWithAnError()
         {
             NewCustomer("Login Person", "loginperson", "secret", 1);
+            NewCustomer("Token Person", "tokenperson", "secret", 3);
             CCMMessage right = CustomerLoginBO.CustomerAuthentication("loginperson", "secret", "PC-LOGIN");
             SerializeCustomerLogin login = Assert.IsType<SerializeCustomerLogin>(right);
             Assert.Equal("loginperson", login.LoginId, true);
+            Assert.Equal((int)CCMCommunication.CustomerTypes.Guest, login.CType);
+            Assert.IsType<SerializeCCMError>(CustomerLoginBO.CustomerAuthentication("tokenperson", "secret", "PC-LOGIN"));
             Assert.IsType<SerializeCCMError>(CustomerLoginBO.CustomerAuthentication("loginperson", "wrong", "PC-LOGIN"));
             Assert.IsType<SerializeCCMError>(CustomerLoginBO.CustomerAuthentication("nobody", "secret", "PC-LOGIN"));
         }

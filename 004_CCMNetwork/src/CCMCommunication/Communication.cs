@@ -22,7 +22,11 @@ namespace CCMCommunication
     }
 
     /// <summary>
-    /// Customer types as the terminal and the login handlers exchange them (CType).
+    /// Customer types as the terminal and the login handlers exchange them (CType). They are the ids of tMCustomerType,
+    /// which the login sends as they are: 1 the registered user, who pays as a guest; 2 the member; 3 the user the
+    /// server, a walk-in or a ticket made, who is let in by the server (token, assignment, ticket) and never by login id
+    /// and password (the login query and the secret-question query leave type 3 out; TempSessionBO matches a type 3
+    /// session by customer alone).
     /// </summary>
     public enum CustomerTypes
     {
