@@ -522,9 +522,9 @@ namespace CCMUI
         private void FillDropDown()
         {
             //fill item ddl
-            cmbProduct.DataSource = ProductServicesBO.GetItemNameList();
             cmbProduct.DisplayMember = "ItemName";
             cmbProduct.ValueMember = "ItemId";
+            cmbProduct.DataSource = ProductServicesBO.GetItemNameList();
 
             //Fill discount type
             ArrayList lstDiscount = new ArrayList();
