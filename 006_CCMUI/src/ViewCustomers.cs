@@ -1206,8 +1206,8 @@ namespace CCMUI
             BuyPackageObject.CustomerID = StringUtils.StringToInteger(GetSelectedColumnValue("CustomerId"));
             BuyPackageObject.CustomerName = CustomerGrid.GetSelectedColumnValue(Column_CustomerName);
 
-            // The path is chosen by comparing display text with resource strings. Text that
-            // matches neither renew nor buy does nothing.
+            // The path is chosen by comparing display text with resource strings: the menu's
+            // convert text buys like the button. Text that matches neither does nothing.
             if (xiControlText == ApplicationSettings.GetResourceString("RenewPrePaidRatePlanButton"))
             {
                 BuyPackageObject.isRenewPackage = true;
@@ -1221,7 +1221,7 @@ namespace CCMUI
                 SelectRow(BuyPackageObject.CustomerID);
 
             }
-            else if (xiControlText == ApplicationSettings.GetResourceString("BuyPackageButton"))
+            else if (xiControlText == ApplicationSettings.GetResourceString("BuyPackageButton") || xiControlText == ApplicationSettings.GetResourceString("convertToMemberMenuItem"))
 			{
                 ShowMembershipForm(ref DataTableObject, BuyPackageObject);
 			}

@@ -262,6 +262,48 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void ViewCustomers_ConvertToMemberBuysAPackageThatMakesTheCustomerAPrepaidMember()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Forms Convert', '5550456', 'F', True, 3)", "Select @@Identity");
+            int planId = db.ExecuteQueryWithIdentity("INSERT INTO tMMemberRatePlan (PlanName, Price, TotalMinutes, ValidityDays, ExpiryDays, Active, SubmitDt) VALUES ('Forms Gold', 100, 600, 30, 60, True, now())", "Select @@Identity");
+            // The menu's texts, which the program reads from beside it (the tests run from elsewhere).
+            System.Resources.ResourceManager texts = GaldaRio.ZalrodexConstants.oResourceManager;
+            GaldaRio.ZalrodexConstants.oResourceManager = System.Resources.ResourceManager.CreateFileBasedResourceManager("Resources.en-in", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LanguageResources"), null);
+            try
+            {
+                Assert.Empty(Driving(() =>
+                {
+                    using (ViewCustomers customers = new ViewCustomers())
+                    {
+                        customers.Show();
+                        DataGridView grid = Find<DataGridView>(customers, "CustomerGrid");
+                        int row = grid.Rows.Cast<DataGridViewRow>().Single(gridRow => Convert.ToInt32(gridRow.Cells["CustomerId"].Value) == customerId).Index;
+                        // The right-click on the customer's row, then its menu's "Convert to member".
+                        typeof(ViewCustomers).GetMethod("CustomerGrid_CellMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(customers, new object[] { grid, new DataGridViewCellMouseEventArgs(0, row, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)) });
+                        ToolStripMenuItem convert = (ToolStripMenuItem)typeof(ViewCustomers).GetField("convertToMemberMenuItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(customers);
+                        convert.PerformClick();
+                    }
+                }, dialog =>
+                {
+                    Find<ComboBox>(dialog, "PackageDropDownList").SelectedValue = planId;
+                    Assert.Equal("600", Find<TextBox>(dialog, "MinutesTetxBox").Text);
+                    Find<Button>(dialog, "PayButton").PerformClick();
+                }));
+            }
+            finally
+            {
+                GaldaRio.ZalrodexConstants.oResourceManager = texts;
+            }
+
+            Assert.Equal(2, Convert.ToInt32(db.ExecuteScaler("SELECT CustomerTypeId FROM tCustomer WHERE CustomerId = " + customerId)));
+            DataRow plan = Assert.Single(db.ExecuteDataTable("SELECT MemberRatePlanId, TotalMinuteGranted, Price FROM tCustomerPlan WHERE Active = True AND CustomerId = " + customerId).Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { planId, 600.0, 100.0 }, new object[] { Convert.ToInt32(plan["MemberRatePlanId"]), Convert.ToDouble(plan["TotalMinuteGranted"]), Convert.ToDouble(plan["Price"]) });
+            Assert.Equal(100.0, Convert.ToDouble(db.ExecuteScaler("SELECT TotalAmount FROM tInvoice WHERE CustomerId = " + customerId)));
+        }
+
+        [Fact]
         public void SearchTicket_FindsATicketByItsNumber()
         {
             CCMEntities.TicketPlanEntity plan = new CCMEntities.TicketPlanEntity { Active = true, Price = 15, GrantedMinutes = 45, TicketCount = 2, ExpiryDate = DateTime.Now.AddDays(5), ThankNote = "Thanks" };

@@ -124,32 +124,6 @@ namespace CCMUI.Tests
         }
 
         [Fact]
-        public void BuyPackage_MakesTheCustomerAPrepaidMemberAndInvoicesThePackage()
-        {
-            COleDbHelper db = TestDatabase.Open();
-            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Screens Member', '5550456', 'F', True, 1)", "Select @@Identity");
-            int planId = db.ExecuteQueryWithIdentity("INSERT INTO tMMemberRatePlan (PlanName, Price, TotalMinutes, ValidityDays, ExpiryDays, Active, SubmitDt) VALUES ('Screens Gold', 100, 600, 30, 60, True, now())", "Select @@Identity");
-
-            List<string> messages = AnsweringMessages(() =>
-            {
-                using (BuyPackage package = new BuyPackage { CustomerID = customerId, isConvertToMember = true })
-                {
-                    package.Show();
-                    Find<ComboBox>(package, "PackageDropDownList").SelectedValue = planId;
-                    Assert.Equal("600", Find<TextBox>(package, "MinutesTetxBox").Text);
-                    Find<Button>(package, "PayButton").PerformClick();
-                    Assert.False(package.isCancel);
-                }
-            });
-            Assert.Empty(messages);
-
-            Assert.Equal(2, Convert.ToInt32(db.ExecuteScaler("SELECT CustomerTypeId FROM tCustomer WHERE CustomerId = " + customerId)));
-            DataRow plan = Assert.Single(db.ExecuteDataTable("SELECT MemberRatePlanId, TotalMinuteGranted, Price FROM tCustomerPlan WHERE Active = True AND CustomerId = " + customerId).Rows.Cast<DataRow>());
-            Assert.Equal(new object[] { planId, 600.0, 100.0 }, new object[] { Convert.ToInt32(plan["MemberRatePlanId"]), Convert.ToDouble(plan["TotalMinuteGranted"]), Convert.ToDouble(plan["Price"]) });
-            Assert.Equal(100.0, Convert.ToDouble(db.ExecuteScaler("SELECT TotalAmount FROM tInvoice WHERE CustomerId = " + customerId)));
-        }
-
-        [Fact]
         public void AddTicket_GeneratesTheTicketsOfANewPlan()
         {
             COleDbHelper db = TestDatabase.Open();
