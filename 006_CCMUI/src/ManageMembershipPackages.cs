@@ -24,6 +24,7 @@ namespace CCMUI
         private TextBox PriceTextBox = new TextBox { Width = 60 };
         private TextBox MinutesTextBox = new TextBox { Width = 60 };
         private TextBox ValidityTextBox = new TextBox { Width = 50 };
+        private TextBox GraceDaysTextBox = new TextBox { Width = 50 };
         private Button BuyButton = new Button { AutoSize = true };
 
         public ManageMembershipPackages()
@@ -31,8 +32,9 @@ namespace CCMUI
             Text = HeaderString = ApplicationSettings.GetResourceString("ManageMembershipPackages") ?? "Membership packages";
             TopPanel.Dock = DockStyle.Top;
             TopPanel.Height = 34;
-            string[] labelKeys = { "PlanName", "Price", "TotalMinutes", "ValidityDays" };
-            Control[] boxes = { PlanNameTextBox, PriceTextBox, MinutesTextBox, ValidityTextBox };
+            // The last box is the plan's grace days (ExpiryDays): days its minutes stay usable after the validity.
+            string[] labelKeys = { "PlanName", "Price", "TotalMinutes", "ValidityDays", "ExpiryDays" };
+            Control[] boxes = { PlanNameTextBox, PriceTextBox, MinutesTextBox, ValidityTextBox, GraceDaysTextBox };
             for (int i = 0; i < boxes.Length; i++)
             {
                 TopPanel.Controls.Add(new Label { AutoSize = true, Margin = new Padding(3, 8, 0, 0), Text = ApplicationSettings.GetResourceString(labelKeys[i]) ?? labelKeys[i] });
@@ -74,11 +76,12 @@ namespace CCMUI
             plan.PlanName = plan.PlanDesc = PlanNameTextBox.Text.Trim();
             plan.Price = price;
             plan.TotalMinutes = minutes;
-            plan.ValidityDays = plan.ExpiryDays = StringUtils.StringToInteger(ValidityTextBox.Text.Trim());
+            plan.ValidityDays = StringUtils.StringToInteger(ValidityTextBox.Text.Trim());
+            plan.ExpiryDays = Math.Max(0, StringUtils.StringToInteger(GraceDaysTextBox.Text.Trim()));
             plan.SubmitDt = DateTime.Now;
             plan.Active = true;
             MemberRatePlanBO.insert(plan);
-            PlanNameTextBox.Text = PriceTextBox.Text = MinutesTextBox.Text = ValidityTextBox.Text = string.Empty;
+            PlanNameTextBox.Text = PriceTextBox.Text = MinutesTextBox.Text = ValidityTextBox.Text = GraceDaysTextBox.Text = string.Empty;
             PopulatePackages();
         }
 

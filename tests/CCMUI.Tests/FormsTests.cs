@@ -244,13 +244,13 @@ namespace CCMUI.Tests
                 {
                     packages.Show();
                     FlowLayoutPanel top = Only<FlowLayoutPanel>(packages);
-                    // Name, price, minutes, validity days.
-                    foreach (var box in top.Controls.OfType<TextBox>().Zip(new[] { "Forms Silver", "60", "300", "15" }, (box, value) => new { box, value }))
+                    // Name, price, minutes, validity days, grace days.
+                    foreach (var box in top.Controls.OfType<TextBox>().Zip(new[] { "Forms Silver", "60", "300", "15", "2" }, (box, value) => new { box, value }))
                     {
                         box.box.Text = box.value;
                     }
                     top.Controls.OfType<Button>().First().PerformClick();
-                    Assert.Single(((DataTable)Only<DataGridView>(packages).DataSource).Select("PlanName = 'Forms Silver' AND TotalMinutes = 300"));
+                    Assert.Single(((DataTable)Only<DataGridView>(packages).DataSource).Select("PlanName = 'Forms Silver' AND TotalMinutes = 300 AND ValidityDays = 15 AND ExpiryDays = 2"));
                     top.Controls.OfType<Button>().Last().PerformClick();
                 }
             }, dialog =>
