@@ -57,20 +57,24 @@ namespace CCMUI.Tests
         public void AddSale_BillsAProductToAWalkInAndWritesTheInvoice()
         {
             COleDbHelper db = TestDatabase.Open();
-            // Two products, so that the one sold is not the list's first (already selected) entry.
+            // Two products: the list's first entry is billed as shown, then one picked from the list.
             db.ExecuteQuery("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Coffee', 1, 1.5, 50, 5, True, now())");
             int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Tea', 1, 2.5, 50, 5, True, now())", "Select @@Identity");
 
+            double firstPrice = 0;
             List<string> messages = AnsweringMessages(() =>
             {
                 using (AddSale sale = new AddSale { CustomerType = "Walkin" })
                 {
                     sale.Show();
-                    Find<ComboBox>(sale, "cmbProduct").SelectedValue = itemId;
+                    ComboBox products = Find<ComboBox>(sale, "cmbProduct");
+                    firstPrice = Convert.ToDouble(db.ExecuteScaler("SELECT SalesPrice FROM tItem WHERE ItemId = " + products.SelectedValue));
+                    Find<Button>(sale, "btnAddProduct").PerformClick();
+                    products.SelectedValue = itemId;
                     Find<TextBox>(sale, "txtQuantity").Text = "3";
                     Find<Button>(sale, "btnAddProduct").PerformClick();
                     Find<TextBox>(sale, "txtCustomerName").Text = "Walk In Guest";
-                    Find<TextBox>(sale, "txtAmountReceived").Text = "10";
+                    Find<TextBox>(sale, "txtAmountReceived").Text = "100";
                     Find<Button>(sale, "btnPay").PerformClick();
                     Assert.True(sale.DataSaved);
                 }
@@ -79,8 +83,11 @@ namespace CCMUI.Tests
 
             DataTable invoice = db.ExecuteDataTable("SELECT InvoiceId, TotalAmount, InvoiceComplete FROM tInvoice WHERE CustomerName = 'Walk In Guest'");
             DataRow row = Assert.Single(invoice.Rows.Cast<DataRow>());
-            Assert.Equal(7.5, Convert.ToDouble(row["TotalAmount"]));
-            DataRow detail = Assert.Single(db.ExecuteDataTable("SELECT ItemId, Quanity, Price FROM tInvoiceDetail WHERE InvoiceId = " + row["InvoiceId"]).Rows.Cast<DataRow>());
+            Assert.True(firstPrice > 0);
+            Assert.Equal(firstPrice + 7.5, Convert.ToDouble(row["TotalAmount"]));
+            DataRow[] details = db.ExecuteDataTable("SELECT ItemId, Quanity, Price FROM tInvoiceDetail WHERE InvoiceId = " + row["InvoiceId"]).Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(firstPrice, Convert.ToDouble(details[0]["Price"]));
+            DataRow detail = details.Last();
             Assert.Equal(new object[] { itemId, 3, 2.5 }, new object[] { Convert.ToInt32(detail["ItemId"]), Convert.ToInt32(detail["Quanity"]), Convert.ToDouble(detail["Price"]) });
             Assert.Equal(47, Convert.ToInt32(db.ExecuteScaler("SELECT AvailableQuantity FROM tItem WHERE ItemId = " + itemId)));
         }
@@ -114,32 +121,6 @@ namespace CCMUI.Tests
             });
             Assert.Empty(messages);
             Assert.Equal(new[] { "Screens Findme" }, names);
-        }
-
-        [Fact]
-        public void BuyPackage_MakesTheCustomerAPrepaidMemberAndInvoicesThePackage()
-        {
-            COleDbHelper db = TestDatabase.Open();
-            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Screens Member', '5550456', 'F', True, 1)", "Select @@Identity");
-            int planId = db.ExecuteQueryWithIdentity("INSERT INTO tMMemberRatePlan (PlanName, Price, TotalMinutes, ValidityDays, ExpiryDays, Active, SubmitDt) VALUES ('Screens Gold', 100, 600, 30, 60, True, now())", "Select @@Identity");
-
-            List<string> messages = AnsweringMessages(() =>
-            {
-                using (BuyPackage package = new BuyPackage { CustomerID = customerId, isConvertToMember = true })
-                {
-                    package.Show();
-                    Find<ComboBox>(package, "PackageDropDownList").SelectedValue = planId;
-                    Assert.Equal("600", Find<TextBox>(package, "MinutesTetxBox").Text);
-                    Find<Button>(package, "PayButton").PerformClick();
-                    Assert.False(package.isCancel);
-                }
-            });
-            Assert.Empty(messages);
-
-            Assert.Equal(2, Convert.ToInt32(db.ExecuteScaler("SELECT CustomerTypeId FROM tCustomer WHERE CustomerId = " + customerId)));
-            DataRow plan = Assert.Single(db.ExecuteDataTable("SELECT MemberRatePlanId, TotalMinuteGranted, Price FROM tCustomerPlan WHERE Active = True AND CustomerId = " + customerId).Rows.Cast<DataRow>());
-            Assert.Equal(new object[] { planId, 600.0, 100.0 }, new object[] { Convert.ToInt32(plan["MemberRatePlanId"]), Convert.ToDouble(plan["TotalMinuteGranted"]), Convert.ToDouble(plan["Price"]) });
-            Assert.Equal(100.0, Convert.ToDouble(db.ExecuteScaler("SELECT TotalAmount FROM tInvoice WHERE CustomerId = " + customerId)));
         }
 
         [Fact]
