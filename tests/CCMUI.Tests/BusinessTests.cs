@@ -119,6 +119,11 @@ namespace CCMUI.Tests
             Assert.False(TempSessionBO.CreateCustomerSesion(customerId, "PC-SESSION", false, 0));
             Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND TerminalName = 'PC-SESSION'", customerId)));
             Assert.Equal(1, CustomerSessionTerminalBO.getCount(string.Format("TerminalName = 'PC-SESSION' AND CustomerSessionId IN (SELECT CustomerSessionId FROM tCustomerSession WHERE CustomerId = {0})", customerId)));
+            // The session row carries the date the daily register and customer history filter on.
+            DataTable history;
+            string day = GaldaRio.DataType.StringUtils.DateToString(DateTime.Today);
+            CustomerSessionBO.GetDataForCustomerHistoryReport(out history, customerId.ToString(), day, day);
+            Assert.Equal(1, history.Rows.Count);
 
             // No terminal is connected to take the LOGOUT, which CloseSession reports; the session is closed all the same.
             TempSessionBO.CloseSession(customerId, "PC-SESSION", null);

@@ -706,6 +706,7 @@ namespace CCMBusiness
                 {
                     CustomerSessionEntity customerSessionObject = new CustomerSessionEntity();
                     customerSessionObject.FromDate = DateTime.Now;
+                    customerSessionObject.SubmitDate = customerSessionObject.FromDate;
                     customerSessionObject.CustomerId = xiSerializeCustomerLogin.CustomerId;
                     customerSessionObject.InUId = GaldaRio.DataType.StringUtils.ObjectToInteger(GaldaRio.Cache.GetFromCache("LoggedInUserId"));
                     customerSessionObject.Active = true;
