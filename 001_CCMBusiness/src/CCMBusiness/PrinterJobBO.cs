@@ -30,7 +30,7 @@ namespace CCMBusiness
             "LEFT JOIN tInvoiceDetail ON tPrinterJob.InvoiceDetailId = tInvoiceDetail.InvoiceDetailId WHERE ";
         private const string QUERY_TERMINALUSAGE = "SELECT tPrinterJob.TerminalName, tPrinterJob.DisplayPrinterName, COUNT(tPrinterJob.PrinterJobId) AS Jobs, " +
             "SUM(tPrinterJob.NoOfPages) AS Pages FROM tPrinterJob WHERE {0} GROUP BY tPrinterJob.TerminalName, tPrinterJob.DisplayPrinterName";
-        private const string QUERY_PRINTERSNAME = "SELECT DISTINCT DisplayPrinterName FROM tPrinterJob WHERE DisplayPrinterName IS NOT NULL ORDER BY DisplayPrinterName";
+        private const string QUERY_PRINTERSNAME = "SELECT DISTINCT DisplayPrinterName AS PrinterName FROM tPrinterJob WHERE DisplayPrinterName IS NOT NULL ORDER BY DisplayPrinterName";
         private const string QUERY_TERMINALSNAME = "SELECT DISTINCT TerminalName FROM tPrinterJob WHERE TerminalName IS NOT NULL ORDER BY TerminalName";
         private const string CONDITION_SELECTEDPRINTERS = "Selected = True AND Active = True";
 
