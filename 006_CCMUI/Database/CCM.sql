@@ -95,7 +95,7 @@ WITH RECURSIVE d(x) AS (SELECT '2010-01-01' UNION ALL SELECT date(x, '+1 day') F
 INSERT INTO tMItemType VALUES (1,'PRODUCT','Product','2010-01-01',1),(2,'SERVICE','Service','2010-01-01',1),(3,'INTERNETUSAGE','Internet usage','2010-01-01',1),(4,'MEMBER','Member','2010-01-01',1),(6,'Credit','Credit','2010-01-01',1),(7,'Ticket','Ticket','2010-01-01',1);
 INSERT INTO tURLBlockingType VALUES (1,'PAGE'),(2,'Complete Site');
 INSERT INTO tMCustomerType VALUES (1,'Registered User','MS_RegisteredUser','2010-01-01',1),(2,'Member','MS_Member','2010-01-01',1),(3,'User','MS_User','2010-01-01',1);
-INSERT INTO tMUserType VALUES (1,'Administrator',1,'2010-01-01'),(2,'Employee',1,'2010-01-01');
+INSERT INTO tMUserType VALUES (1,'MS_Administrator',1,'2010-01-01'),(2,'MS_Employee',1,'2010-01-01');
 INSERT INTO tIDCardType VALUES (1,'Passport',1),(2,'Driving Licence',1),(3,'Voter ID',1),(4,'PAN Card',1);
 INSERT INTO tMSecretQuestion VALUES (1,'What is your pet''s name?',1,'MS_SecretQuestion1'),(2,'What is your mother''s maiden name?',1,'MS_SecretQuestion2'),(3,'What is your favourite colour?',1,'MS_SecretQuestion3');
 INSERT INTO tGuestRatePlanDetail (FromMin, ToMin, Price, Active, SubmitDt, RatePlanId) VALUES (0, 60, 20, 1, '2010-01-01', 1);

@@ -64,6 +64,7 @@ namespace CCMUI
         {
             DataTable typeTable;
             UserTypeBO.selectEntities(out typeTable);
+            typeTable = ApplicationSettings.MasterpopulateKeyValues("UserType", "UserType", typeTable);
             UserTypeComboBox.DataSource = typeTable;
             UserTypeComboBox.DisplayMember = "UserType";
             UserTypeComboBox.ValueMember = "UserTypeId";

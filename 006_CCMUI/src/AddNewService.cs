@@ -29,7 +29,7 @@ namespace CCMUI
 
         public AddNewService()
         {
-            Text = ApplicationSettings.GetResourceString("AddNewService");
+            Text = ApplicationSettings.GetResourceString("AddServiceFormName");
             AddRow("ServiceName", NameTextBox);
             AddRow("Price", PriceTextBox);
             AddRow("Notes", NotesTextBox);

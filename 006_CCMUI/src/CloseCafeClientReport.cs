@@ -10,11 +10,13 @@ namespace CCMUI
     /// </summary>
     public class CloseCafeClientReport : ReportForm
     {
-        public CloseCafeClientReport() : base("CloseCafeClientReport", "CloseCafeClientReport", true) { }
+        public CloseCafeClientReport() : base("Re_CloseCafeClientReport", "CloseCafeClientReport", true) { }
 
         protected override DataTable GetData(DateTime xiFromDate, DateTime xiToDate)
         {
-            return CloseCafeClientBO.GetDataForCloseCafeClientReport(xiFromDate, xiToDate.AddDays(1).AddSeconds(-1), string.Empty, string.Empty, string.Empty);
+            // The user type column holds language keys (tMUserType's, or ML_OnlineVerification for a terminal's own close).
+            return ApplicationSettings.MasterpopulateKeyValues("UserType", "UserType",
+                CloseCafeClientBO.GetDataForCloseCafeClientReport(xiFromDate, xiToDate.AddDays(1).AddSeconds(-1), string.Empty, string.Empty, string.Empty));
         }
     }
 }

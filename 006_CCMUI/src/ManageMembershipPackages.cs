@@ -31,13 +31,10 @@ namespace CCMUI
             Text = HeaderString = ApplicationSettings.GetResourceString("ManageMembershipPackages") ?? "Membership packages";
             TopPanel.Dock = DockStyle.Top;
             TopPanel.Height = 34;
-            string[] labelKeys = { "PlanName", "Price", "TotalMinutes", "ValidityDays" };
-            Control[] boxes = { PlanNameTextBox, PriceTextBox, MinutesTextBox, ValidityTextBox };
-            for (int i = 0; i < boxes.Length; i++)
-            {
-                TopPanel.Controls.Add(new Label { AutoSize = true, Margin = new Padding(3, 8, 0, 0), Text = ApplicationSettings.GetResourceString(labelKeys[i]) ?? labelKeys[i] });
-                TopPanel.Controls.Add(boxes[i]);
-            }
+            AddBox("PlanName", PlanNameTextBox);
+            AddBox("Price", PriceTextBox);
+            AddBox("TotalMinutes", MinutesTextBox);
+            AddBox("ValidityDays", ValidityTextBox);
             Button addButton = new Button { AutoSize = true, Text = ApplicationSettings.GetResourceString("Add") ?? "Add" };
             addButton.Click += delegate { AddPackage(); };
             BuyButton.Text = ApplicationSettings.GetResourceString("BuyPackage") ?? "Buy package";
@@ -52,6 +49,12 @@ namespace CCMUI
             Controls.Add(TopPanel);
             Load += delegate { BuyButton.Visible = CustomerID > 0; };
             PopulatePackages();
+        }
+
+        private void AddBox(string xiLabelKey, Control xiBox)
+        {
+            TopPanel.Controls.Add(new Label { AutoSize = true, Margin = new Padding(3, 8, 0, 0), Text = ApplicationSettings.GetResourceString(xiLabelKey) ?? xiLabelKey });
+            TopPanel.Controls.Add(xiBox);
         }
 
         private void PopulatePackages()

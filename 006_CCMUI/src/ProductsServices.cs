@@ -28,8 +28,8 @@ namespace CCMUI
             ItemGrid.DataBindingComplete += delegate { HideIdColumns(); };
             ButtonPanel.Dock = DockStyle.Top;
             ButtonPanel.Height = 34;
-            AddButton("AddNewProduct", delegate { AddItem(new AddNewPurchase { Insert = true }); });
-            AddButton("AddNewService", delegate { AddItem(new AddNewService { Insert = true }); });
+            AddButton("AddProductFormName", delegate { AddItem(new AddNewPurchase { Insert = true }); });
+            AddButton("AddServiceFormName", delegate { AddItem(new AddNewService { Insert = true }); });
             AddButton("AddPurachase", delegate { Purchase(); });
             AddButton("Edit", delegate { EditItem(); });
             Controls.Add(ItemGrid);
@@ -40,8 +40,6 @@ namespace CCMUI
         private void AddButton(string xiTextKey, EventHandler xiClick)
         {
             Button button = new Button { AutoSize = true, Text = ApplicationSettings.GetResourceString(xiTextKey), Name = xiTextKey + "Button" };
-            // A key that names a picture in the language resources gives no text.
-            button.Text = string.IsNullOrEmpty(button.Text) ? xiTextKey : button.Text;
             button.Click += xiClick;
             ButtonPanel.Controls.Add(button);
         }

@@ -21,7 +21,7 @@ namespace CCMUI
 
         public SearchTicket()
         {
-            Text = HeaderString = ApplicationSettings.GetResourceString("SearchTicket");
+            Text = HeaderString = ApplicationSettings.GetResourceString("ML_SearchTicket");
             TicketTextBox.Width = 200;
             SearchButton.Text = ApplicationSettings.GetResourceString("Search") ?? "Search";
             SearchButton.Click += delegate { PopulateTickets(); };

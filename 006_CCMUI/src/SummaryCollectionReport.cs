@@ -10,7 +10,7 @@ namespace CCMUI
     /// </summary>
     public class SummaryCollectionReport : ReportForm
     {
-        public SummaryCollectionReport() : base("SummaryCollectionReport", "SummaryCollectionReport", true) { }
+        public SummaryCollectionReport() : base("Re_SummaryCollectionReport", "SummaryCollectionReport", true) { }
 
         protected override DataTable GetData(DateTime xiFromDate, DateTime xiToDate)
         {

@@ -98,11 +98,11 @@ namespace CCMUI.Tests
                     products.Show();
                     DataGridView grid = Only<DataGridView>(products);
                     // Name, price, notes, then the product's opening stock, cost and warning level.
-                    Find<Button>(products, "AddNewProductButton").PerformClick();
+                    Find<Button>(products, "AddProductFormNameButton").PerformClick();
                     DataGridViewCellCollection added = grid.CurrentRow.Cells;
                     Assert.Equal(new object[] { "Forms Juice", 3.5, 12, (int)CProductService.ProductService.Product }, new object[] { added["ItemName"].Value,
                         Convert.ToDouble(added["SalesPrice"].Value), Convert.ToInt32(added["AvailableQuantity"].Value), Convert.ToInt32(added["ItemTypeId"].Value) });
-                    Find<Button>(products, "AddNewServiceButton").PerformClick();
+                    Find<Button>(products, "AddServiceFormNameButton").PerformClick();
                     Assert.Equal(new object[] { "Forms Scanning", (int)CProductService.ProductService.Serivce },
                         new[] { grid.CurrentRow.Cells["ItemName"].Value, Convert.ToInt32(grid.CurrentRow.Cells["ItemTypeId"].Value) });
                 }

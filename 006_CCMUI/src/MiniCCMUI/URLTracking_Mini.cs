@@ -14,7 +14,8 @@ namespace CCMUI.MiniCCMUI
 
         public URLTracking_Mini()
         {
-            Text = ApplicationSettings.GetResourceString("URLTracking") ?? "URL tracking";
+            // The caption of the main page's button that opens it.
+            Text = UILibrary.ApplicationSettings.GetResourceString("labelUrlTracking.Text", typeof(MainPage_Mini));
             Size = new System.Drawing.Size(480, 360);
             URLGrid.Dock = DockStyle.Fill;
             URLGrid.ReadOnly = true;
