@@ -167,8 +167,8 @@ namespace CCMUI
                         }
                         UId = StringUtils.StringToInteger(dtVerifyUser.Rows[0]["UId"].ToString());
 						name = UserName;
-						this.Hide();
 						ShowInTaskbar = false;
+						if (Modal) DialogResult = DialogResult.OK; else this.Hide();
 
 						
 
@@ -307,6 +307,7 @@ namespace CCMUI
 				restartAfteReg = false;
 				return;
 			}
+			if (DialogResult == DialogResult.OK) return;
 			CancelEvent = true;
 
             if (MainPage.homepage != ServerLogin.mainPage)

@@ -180,6 +180,32 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void ServerLogin_TheLoginMainPageAsksForOnSwitchOrUnlockEndsAcceptedSoMainPageWorksAgain()
+        {
+            string homepage = MainPage.homepage;
+            MainPage.homepage = ServerLogin.mainPage;
+            try
+            {
+                using (ServerLogin login = new ServerLogin { ShowInTaskbar = false })
+                {
+                    DialogResult result = DialogResult.None;
+                    Driving(() => result = login.ShowDialog(), dialog =>
+                    {
+                        Find<TextBox>(dialog, "txtLoginName").Text = "admin";
+                        Find<TextBox>(dialog, "txtPassword").Text = "admin";
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    });
+                    // Accepted, not cancelled: MainPage then offers the backup prompt (tsButtonSwitchEmployee_Click).
+                    Assert.Equal(new object[] { DialogResult.OK, false }, new object[] { result, login.CancelEvent });
+                }
+            }
+            finally
+            {
+                MainPage.homepage = homepage;
+            }
+        }
+
+        [Fact]
         public void BlockWebsites_SavesTheBlockedSitesThatTheReportLists()
         {
             Assert.Empty(Driving(() =>
