@@ -22,7 +22,7 @@ namespace CCMTerminal
     public class Terminal : IDisposable
     {
         public const string Version = "4.1";
-        private const string Help = "login ID PWD | walkin NAME | register NAME | token SESSIONID | logout | sync PENDING TOTAL\n"
+        private const string Help = "login ID PWD | walkin NAME | register NAME | token SESSIONID | logout | sync PENDING TOTAL [DOWNLOAD UPLOAD]\n"
             + "password OLD NEW | forgot ID [QUESTION ANSWER] | reset ID NEW | list [ID] | exit USER | liveupdate\n"
             + "urlblocking | bandwidth | settings | quit";
 
@@ -31,6 +31,8 @@ namespace CCMTerminal
         public int CustomerId = int.MinValue;
         public string LoginId;
         public int PendingTickTime;
+        /// <summary>The session's traffic so far (the terminal counts it from the login on and reports the totals).</summary>
+        public double Download, Upload;
         private DateTime loginTime;
         /// <summary>Every message received, in order.</summary>
         public readonly BlockingCollection<CCMMessage> Received = new BlockingCollection<CCMMessage>();
@@ -100,7 +102,8 @@ namespace CCMTerminal
 
         public void SyncTime(int xiPending, int xiTotal)
         {
-            Send(new SerializeHandshake { Command = "SESSIONHANDSHAKE", CustomerId = CustomerId, PendingTickTime = xiPending, TotalTickTime = xiTotal, VersionNumber = Version });
+            Send(new SerializeHandshake { Command = "SESSIONHANDSHAKE", CustomerId = CustomerId, PendingTickTime = xiPending, TotalTickTime = xiTotal, VersionNumber = Version,
+                Download = Download, Upload = Upload, BandWidth = Download + Upload });
         }
 
         public void Login(string xiCommand, SerializeCustomerLogin xiLogin)
@@ -112,8 +115,15 @@ namespace CCMTerminal
 
         public void Logout()
         {
-            Send(new SerializeCustomerLogout { Command = "LOGOUT", CustomerId = CustomerId, LoginId = LoginId, PendingTickTime = PendingTickTime, TotalTickTime = TotalTickTime, VersionNumber = Version });
+            Send(LogoutMessage("LOGOUT"));
             CustomerId = int.MinValue;
+        }
+
+        /// <summary>The session's minutes and traffic, as a logout reports them.</summary>
+        private SerializeCustomerLogout LogoutMessage(string xiCommand)
+        {
+            return new SerializeCustomerLogout { Command = xiCommand, CustomerId = CustomerId, LoginId = LoginId, PendingTickTime = PendingTickTime, TotalTickTime = TotalTickTime,
+                VersionNumber = Version, Download = Download, Upload = Upload, BandWidth = Download + Upload };
         }
 
         #region Receiving
@@ -170,6 +180,8 @@ namespace CCMTerminal
                 CustomerId = login.CustomerId;
                 LoginId = login.LoginId;
                 loginTime = DateTime.Now;
+                Download = login.Download;
+                Upload = login.Upload;
             }
             if (xiMessage is SerializeCCMError)
                 loginAsked = false;
@@ -188,7 +200,7 @@ namespace CCMTerminal
                     Console.WriteLine("session open for " + LoginId);
                     break;
                 case "CLOSESESSIONLOGOUT":
-                    Send(new SerializeCustomerLogout { Command = xiMessage.Command, CustomerId = CustomerId, LoginId = LoginId, PendingTickTime = PendingTickTime, TotalTickTime = TotalTickTime, VersionNumber = Version });
+                    Send(LogoutMessage(xiMessage.Command));
                     CustomerId = int.MinValue;
                     break;
                 case "GUESTAUTOLOGOUT":
@@ -270,7 +282,15 @@ namespace CCMTerminal
                 case "register": Login("REGISTRATION", new SerializeCustomerLogin { CustomerName = rest }); break;
                 case "token": Login("SESSION", new SerializeCustomerLogin { SessionIDS = int.Parse(first) }); break;
                 case "logout": Logout(); break;
-                case "sync": PendingTickTime = int.Parse(first); SyncTime(PendingTickTime, int.Parse(second)); break;
+                case "sync":
+                    PendingTickTime = int.Parse(first);
+                    if (xiWords.Length > 4)
+                    {
+                        Download = double.Parse(xiWords[3]);
+                        Upload = double.Parse(xiWords[4]);
+                    }
+                    SyncTime(PendingTickTime, int.Parse(second));
+                    break;
                 case "password": Send(new SerializeChangePassword { Command = "CHANGEPASSWORD", LoginId = LoginId, OldPwd = first, NewPwd = second }); break;
                 case "forgot": Send(new SerializeForgotPassword { Command = "FORGOTPASSWORD", LoginId = first, QuestionText = second, AnswerText = xiWords.Length > 3 ? xiWords[3] : null }); break;
                 case "reset": Send(new SerializeResetPassword { Command = "RESETPASSWORD", LoginId = first, NewPwd = second }); break;

@@ -31,6 +31,8 @@ namespace CCMUI.Tests
             CommunicationProcessing communication = CommunicationProcessing.GetObject();
             ClassMap.DoMapping();
             communication.StartServer();
+            AdditionalSettingBO.isBandwithEnabled = true;
+            Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_CCM);
             try
             {
                 using (Terminal busy = new Terminal("term-busy", "127.0.0.1", CommunicationProcessing.TCPListen))
@@ -48,6 +50,15 @@ namespace CCMUI.Tests
                     Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND TerminalName = 'TERM-BUSY'", customer.CustomerId)));
                     Assert.Equal(1, CustomerSessionTerminalBO.getCount(string.Format("TerminalName = 'TERM-BUSY' AND CustomerSessionId IN (SELECT CustomerSessionId FROM tCustomerSession WHERE CustomerId = {0})", customer.CustomerId)));
 
+                    // With the bandwidth monitor on, the traffic the terminal reports (its session totals) is kept on the
+                    // time sync and goes with the logout into the session's terminal row, which the bandwidth report reads.
+                    busy.Download = 120;
+                    busy.Upload = 30;
+                    busy.SyncTime(2, 2);
+                    Assert.NotNull(busy.Next("SESSIONHANDSHAKE"));
+                    Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND Download = 120 AND BandWidth = 150", customer.CustomerId)));
+                    busy.Download = 200;
+
                     // A guest's logout bills the session and leaves it for the operator, whose close ends it.
                     busy.Logout();
                     Assert.False(Assert.IsType<SerializeCustomerLogout>(busy.Next("LOGOUT")).CloseSession);
@@ -55,6 +66,7 @@ namespace CCMUI.Tests
                     Assert.True(InvoiceBO.getCount(string.Format("CustomerId = {0}", customer.CustomerId)) > 0);
                     TempSessionBO.CloseSession(customer.CustomerId, "TERM-BUSY", null);
                     Assert.Equal(0, TempSessionBO.getCount(string.Format("CustomerId = {0}", customer.CustomerId)));
+                    Assert.Equal(1, CustomerSessionTerminalBO.getCount(string.Format("TerminalName = 'TERM-BUSY' AND Download = 200 AND Upload = 30 AND CustomerSessionId IN (SELECT CustomerSessionId FROM tCustomerSession WHERE CustomerId = {0})", customer.CustomerId)));
 
                     Task<bool> shutdown = Task.Run(() => CCMAppToolBO.Shutdown("TERM-IDLE"));
                     SerializeCCMAppTool tool = Assert.IsType<SerializeCCMAppTool>(idle.Next("SYSTEMTOOL"));
@@ -64,6 +76,7 @@ namespace CCMUI.Tests
             }
             finally
             {
+                AdditionalSettingBO.isBandwithEnabled = false;
                 communication.StopServer();
             }
         }
