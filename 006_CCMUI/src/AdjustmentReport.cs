@@ -11,7 +11,7 @@ namespace CCMUI
     /// </summary>
     public class AdjustmentReport : ReportForm
     {
-        public AdjustmentReport() : base("AdjustmentReport", "AdjustmentReport", true) { }
+        public AdjustmentReport() : base("AdjustmentReport", "AdjustmentReport", true) { isBackButtonEnable = true; }
 
         protected override DataTable GetData(DateTime xiFromDate, DateTime xiToDate)
         {

@@ -10,7 +10,7 @@ namespace CCMUI
     /// </summary>
     public class CloseCafeClientReport : ReportForm
     {
-        public CloseCafeClientReport() : base("CloseCafeClientReport", "CloseCafeClientReport", true) { }
+        public CloseCafeClientReport() : base("CloseCafeClientReport", "CloseCafeClientReport", true) { isBackButtonEnable = true; }
 
         protected override DataTable GetData(DateTime xiFromDate, DateTime xiToDate)
         {

@@ -9,7 +9,8 @@ namespace CCMUI
     /// <summary>
     /// Base of the date-range reports that the report menu opens (summary collection, adjustment, close-cafe-client,
     /// inventory, URL blocking): From/To pickers, a View button and the report viewer the other reports use.
-    /// A report fills GetData; the rows go to the viewer under the report's DataSetName.
+    /// A report fills GetData; the rows go to the viewer under the report's DataSetName. Back returns to More Reports;
+    /// it shows when the opener sets isBackButtonEnable, and always on the reports that only More Reports opens.
     /// </summary>
     public class ReportForm : CCMForm
     {
@@ -39,7 +40,7 @@ namespace CCMUI
             ViewButton.Click += delegate { ShowReport(); };
             BackButton.SetBounds(342, 7, 90, 24);
             BackButton.Text = ApplicationSettings.GetResourceString("Back") ?? "Back";
-            BackButton.Click += delegate { Close(); };
+            BackButton.Click += delegate { UILibrary.CommonClass.ShowAllReportsButtonForm(); };
             TopPanel.Controls.AddRange(new Control[] { FromDatePicker, ToDatePicker, ViewButton, BackButton });
             ReportViewerControl.Dock = DockStyle.Fill;
             Controls.Add(ReportViewerControl);

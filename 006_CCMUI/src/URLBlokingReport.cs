@@ -9,7 +9,7 @@ namespace CCMUI
     /// </summary>
     public class URLBlokingReport : ReportForm
     {
-        public URLBlokingReport() : base("URLBlockingReport", "URLBlockingReport", false) { }
+        public URLBlokingReport() : base("URLBlockingReport", "URLBlockingReport", false) { isBackButtonEnable = true; }
 
         protected override DataTable GetData(DateTime xiFromDate, DateTime xiToDate)
         {
