@@ -177,8 +177,9 @@ tInvoice.CustomerName,tCustomer.CustomerName) Asc";
         /// Query to get the data for Discount-Report
         /// </summary>
         private const string QUERY_ADJUSTMENT_REPORT = @"Select Cstr(Format$ (InvoiceDate,""{0}"")) as AdjDate, IIF(tCustomer.CustomerName IS NULL,
-tInvoice.CustomerName,tCustomer.CustomerName) as [CustomerName],AdjustmentAmount as DiscountPrice, AdjustmentNote as Remark, InUId as LogInStaffName,
-OutUId as LogOutStaffName FROM tInvoice LEFT JOIN tCustomer ON tInvoice.CustomerId = tCustomer.CustomerId WHERE Int([InvoiceDate])
+tInvoice.CustomerName,tCustomer.CustomerName) as [CustomerName],AdjustmentAmount as DiscountPrice, AdjustmentNote as Remark, tInUser.Name as LogInStaffName,
+tOutUser.Name as LogOutStaffName FROM ((tInvoice LEFT JOIN tCustomer ON tInvoice.CustomerId = tCustomer.CustomerId) LEFT JOIN tUser AS tInUser ON
+tInvoice.InUId = tInUser.UId) LEFT JOIN tUser AS tOutUser ON tInvoice.OutUId = tOutUser.UId WHERE Int([InvoiceDate])
 Between #{1}# and #{2}# And tInvoice.Active = True And AdjustmentAmount is not null And AdjustmentAmount <> 0 And InvoiceComplete = True";
 
         /// <summary>

@@ -212,7 +212,7 @@ namespace CCMUI.Tests
             };
             DataRow before = null, after = null;
             Assert.Empty(Driving(() => before = today()));
-            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, TotalAmount, AdjustmentAmount, CustomerName, InvoiceComplete, Active, SubmitDt) VALUES (now(), 10, 2, 'Forms Buyer', True, True, now())", "Select @@Identity");
+            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, TotalAmount, AdjustmentAmount, CustomerName, InvoiceComplete, InUId, OutUId, Active, SubmitDt) VALUES (now(), 10, 2, 'Forms Buyer', True, 6, 6, True, now())", "Select @@Identity");
             db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, ItemId, ItemTypeId, Price, Quanity, SubmitDt, Active) VALUES (" + invoiceId + ", 1, 1, 4, 3, now(), True)");
             // An invoice not completed is no sale yet.
             int openId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, TotalAmount, CustomerName, InvoiceComplete, Active, SubmitDt) VALUES (now(), 7, 'Forms Open', False, True, now())", "Select @@Identity");
@@ -223,7 +223,8 @@ namespace CCMUI.Tests
                 after = today();
                 using (AdjustmentReport report = new AdjustmentReport())
                 {
-                    Assert.Equal(2.0, Convert.ToDouble(Assert.Single(Shown(report).Select("CustomerName = 'Forms Buyer'"))["DiscountPrice"]));
+                    DataRow adjusted = Assert.Single(Shown(report).Select("CustomerName = 'Forms Buyer'"));
+                    Assert.Equal(new object[] { 2.0, "Admin", "Admin" }, new[] { Convert.ToDouble(adjusted["DiscountPrice"]), adjusted["LogInStaffName"], adjusted["LogOutStaffName"] });
                 }
                 using (CloseCafeClientReport report = new CloseCafeClientReport())
                 {
