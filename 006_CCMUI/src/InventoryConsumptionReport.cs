@@ -168,8 +168,10 @@ namespace CCMUI
         {
             try
             {
-                // ItemName is shown, and ItemId is the SelectedValue used in the report filter.
-                CommonClass.BindDataSource(cmbProduct, ProductServicesBO.GetItemNameList(), "ItemName", "ItemId");
+                // ItemName is shown, and ItemId is the SelectedValue used in the report filter; the "All" row at index 0 takes every item.
+                DataTable items = ProductServicesBO.GetItemNameList();
+                CommonClass.InsertDataRow(items, "ItemName", ApplicationSettings.GetResourceString("ML_AllDropDown"), 0);
+                CommonClass.BindDataSource(cmbProduct, items, "ItemName", "ItemId");
             }
             catch (Exception ex)
             {

@@ -235,6 +235,28 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void InventoryConsumption_ListsAllFirstSoThatTheFirstProductCanBePickedAlone()
+        {
+            // The first product by name, sold once today.
+            COleDbHelper db = TestDatabase.Open();
+            int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Active, SubmitDt) VALUES ('AAA Consumed', 1, 4, 9, True, now())", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tInvoiceDetail (ItemId, ItemTypeId, Price, Quanity, SubmitDt, Active) VALUES (" + itemId + ", 1, 4, 1, now(), True)");
+            Assert.Empty(Driving(() =>
+            {
+                using (InventoryConsumptionReport report = new InventoryConsumptionReport())
+                {
+                    report.Show();
+                    ComboBox products = Find<ComboBox>(report, "cmbProduct");
+                    Assert.Equal(ApplicationSettings.GetResourceString("ML_AllDropDown"), ((DataRowView)products.Items[0])["ItemName"]);
+                    products.SelectedIndex = 1;
+                    Find<Button>(report, "btnInventoryReport").PerformClick();
+                    DataTable shown = (DataTable)Find<ReportViewer>(report, "InventoryConsumptionReportViewer").LocalReport.DataSources.Single().Value;
+                    Assert.Equal(new object[] { "AAA Consumed" }, shown.Rows.Cast<DataRow>().Select(row => row["ItemName"]).Distinct());
+                }
+            }));
+        }
+
+        [Fact]
         public void ManageMembershipPackages_AddsAPackageThatBuyPackageSells()
         {
             int customerId = TestDatabase.Open().ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Forms Member', '5550777', 'F', True, 1)", "Select @@Identity");
