@@ -17,7 +17,9 @@ namespace System.Data.OleDb
             return d.ToString(d.TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
-        /// <summary>Reads a value the way Jet turns it into a date: ISO text, text in the current culture, or a day number.</summary>
+        /// <summary>Reads a value the way Jet turns it into a date: ISO text, text in the current culture, or a day number.
+        /// Text in the program's short date format (ZalrodexConstants.ShortDateFormat) is read in it first: the program's SQL
+        /// formats dates in it and reads them back (CDate(Format(..))).</summary>
         public static bool TryDate(object v, out DateTime d)
         {
             d = DateTime.MinValue;
@@ -27,6 +29,7 @@ namespace System.Data.OleDb
             if (s == null) return false;
             s = s.Trim();
             return DateTime.TryParseExact(s, IsoFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out d)
+                || DateTime.TryParseExact(s, GaldaRio.ZalrodexConstants.ShortDateFormat, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)
                 || DateTime.TryParse(s, CultureInfo.CurrentCulture, DateTimeStyles.AllowWhiteSpaces, out d);
         }
 

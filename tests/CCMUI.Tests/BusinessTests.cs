@@ -124,6 +124,9 @@ namespace CCMUI.Tests
             string day = GaldaRio.DataType.StringUtils.DateToString(DateTime.Today);
             CustomerSessionBO.GetDataForCustomerHistoryReport(out history, customerId.ToString(), day, day);
             Assert.Equal(1, history.Rows.Count);
+            // The daily bandwidth report gives the stint's day in the program's date format.
+            BandwidthBO.GetFilterBandwidthConsumptionReport(DateTime.Today, DateTime.Today, out history);
+            Assert.Equal(DateTime.Today.ToString(ZalrodexConstants.ShortDateFormat), Assert.Single(history.Select("TerminalName = 'PC-SESSION'"))["FromDt"]);
 
             // No terminal is connected to take the LOGOUT, which CloseSession reports; the session is closed all the same.
             TempSessionBO.CloseSession(customerId, "PC-SESSION", null);
