@@ -238,7 +238,7 @@ namespace CCMUI.Tests
             };
             DataRow before = null, after = null;
             Assert.Empty(Driving(() => before = today()));
-            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, TotalAmount, AdjustmentAmount, CustomerName, InvoiceComplete, Active, SubmitDt) VALUES (now(), 10, 2, 'Forms Buyer', True, True, now())", "Select @@Identity");
+            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, TotalAmount, AdjustmentAmount, CustomerName, InvoiceComplete, InUId, OutUId, Active, SubmitDt) VALUES (now(), 10, 2, 'Forms Buyer', True, 6, 6, True, now())", "Select @@Identity");
             db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, ItemId, ItemTypeId, Price, Quanity, SubmitDt, Active) VALUES (" + invoiceId + ", 1, 1, 4, 3, now(), True)");
             // An invoice not completed is no sale yet.
             int openId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, TotalAmount, CustomerName, InvoiceComplete, Active, SubmitDt) VALUES (now(), 7, 'Forms Open', False, True, now())", "Select @@Identity");
@@ -249,7 +249,8 @@ namespace CCMUI.Tests
                 after = today();
                 using (AdjustmentReport report = new AdjustmentReport())
                 {
-                    Assert.Equal(2.0, Convert.ToDouble(Assert.Single(Shown(report).Select("CustomerName = 'Forms Buyer'"))["DiscountPrice"]));
+                    DataRow adjusted = Assert.Single(Shown(report).Select("CustomerName = 'Forms Buyer'"));
+                    Assert.Equal(new object[] { 2.0, "Admin", "Admin" }, new[] { Convert.ToDouble(adjusted["DiscountPrice"]), adjusted["LogInStaffName"], adjusted["LogOutStaffName"] });
                 }
                 using (CloseCafeClientReport report = new CloseCafeClientReport())
                 {
@@ -257,6 +258,28 @@ namespace CCMUI.Tests
                 }
             }));
             Assert.Equal(new[] { 12.0, 2.0 }, new[] { "TotalSale", "TotalDiscount" }.Select(column => Convert.ToDouble(after[column]) - Convert.ToDouble(before[column])));
+        }
+
+        [Fact]
+        public void InventoryConsumption_ListsAllFirstSoThatTheFirstProductCanBePickedAlone()
+        {
+            // The first product by name, sold once today.
+            COleDbHelper db = TestDatabase.Open();
+            int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Active, SubmitDt) VALUES ('AAA Consumed', 1, 4, 9, True, now())", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tInvoiceDetail (ItemId, ItemTypeId, Price, Quanity, SubmitDt, Active) VALUES (" + itemId + ", 1, 4, 1, now(), True)");
+            Assert.Empty(Driving(() =>
+            {
+                using (InventoryConsumptionReport report = new InventoryConsumptionReport())
+                {
+                    report.Show();
+                    ComboBox products = Find<ComboBox>(report, "cmbProduct");
+                    Assert.Equal(ApplicationSettings.GetResourceString("ML_AllDropDown"), ((DataRowView)products.Items[0])["ItemName"]);
+                    products.SelectedIndex = 1;
+                    Find<Button>(report, "btnInventoryReport").PerformClick();
+                    DataTable shown = (DataTable)Find<ReportViewer>(report, "InventoryConsumptionReportViewer").LocalReport.DataSources.Single().Value;
+                    Assert.Equal(new object[] { "AAA Consumed" }, shown.Rows.Cast<DataRow>().Select(row => row["ItemName"]).Distinct());
+                }
+            }));
         }
 
         [Fact]
