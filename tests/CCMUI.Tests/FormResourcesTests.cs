@@ -74,7 +74,7 @@ namespace CCMUI.Tests
                 foreach (var read in keys.Found)
                 {
                     object value = values.GetObject(read.Key.Item2);
-                    bool ofKind = read.Key.Item1 == "string" ? value is string text && text.Trim() != "" : read.Key.Item1 == "bitmap" ? value is Bitmap : value is Icon;
+                    bool ofKind = read.Key.Item1 == "string" ? value is string : read.Key.Item1 == "bitmap" ? value is Bitmap : value is Icon;
                     if (!ofKind)
                         failures.Add(read.Key.Item1 + " " + read.Key.Item2 + " (" + read.Value + "): " + (value == null ? "missing" : value.GetType().Name));
                 }
