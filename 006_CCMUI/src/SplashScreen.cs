@@ -876,6 +876,7 @@ namespace CCMUI
             {
                 //Get ApplicationSettings details
                 CCMBusiness.ApplicationSettingBO.GetCafeInformation();
+                CCMBusiness.ApplicationSettingBO.GetAutoFeatureInformation();
 
                 //Get AdditionalSetting details
                 CCMBusiness.AdditionalSettingBO.GetAdditionalSettingFromDatabase();

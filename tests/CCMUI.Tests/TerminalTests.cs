@@ -81,6 +81,42 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>With Auto Close Session (auto logoff) on, a walk-in's logout at the terminal closes and bills the session:
+        /// no session is left for the operator, the invoice is complete and the terminal is told the session is closed.</summary>
+        [Fact]
+        public void ALogoutWithAutoCloseOnClosesAndBillsTheSession()
+        {
+            TestDatabase.Open();
+            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
+            CommunicationProcessing communication = CommunicationProcessing.GetObject();
+            ClassMap.DoMapping();
+            communication.StartServer();
+            ApplicationSettingBO.AutoCloseSession = true;
+            try
+            {
+                using (Terminal terminal = new Terminal("term-auto", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    Assert.NotNull(terminal.Next("HANDSHAKE"));
+                    terminal.Login("WALKINLOGIN", new SerializeCustomerLogin { CustomerName = "Auto Close" });
+                    Assert.NotNull(terminal.Next("LOGINCONFIRMED"));
+                    int customerId = terminal.CustomerId;
+                    terminal.Logout();
+                    Assert.True(Assert.IsType<SerializeCustomerLogout>(terminal.Next("LOGOUT")).CloseSession);
+                    // Messages are handled in turn: the answer to the next one comes once the close is done.
+                    terminal.SyncTime(0, 0);
+                    Assert.NotNull(terminal.Next("SESSIONHANDSHAKE"));
+                    Assert.Equal(0, TempSessionBO.getCount(string.Format("CustomerId = {0}", customerId)));
+                    Assert.Equal(0, InvoiceBO.getCount(string.Format("CustomerId = {0} AND InvoiceComplete = False", customerId)));
+                    Assert.Equal(1, InvoiceBO.getCount(string.Format("CustomerId = {0} AND InvoiceComplete = True", customerId)));
+                }
+            }
+            finally
+            {
+                ApplicationSettingBO.AutoCloseSession = false;
+                communication.StopServer();
+            }
+        }
+
         /// <summary>The Home screen (ViewTerminals, which starts the server) counts two connected terminals as idle, the one
         /// a customer logs in on as busy, and lets the operator shut down only the idle one.</summary>
         [Fact]

@@ -33,9 +33,7 @@ namespace CCMCommunication
             Map<SerializeCustomerLogin>("WALKINLOGIN", WalkInLogin);
             Map<SerializeCustomerLogin>("REGISTRATION", WalkInLogin);
             Map<SerializeCustomerLogin>(COMMAND_LOGINCONFIRMED, LoginConfirmed);
-            Map<SerializeCustomerLogout>("LOGOUT", (message, address) => IsMiniEdition()
-                ? MSessionIDBO.LogoutCustomerMini((SerializeCustomerLogout)message)
-                : TempSessionBO.LogoutCustomer((SerializeCustomerLogout)message));
+            Map<SerializeCustomerLogout>("LOGOUT", Logout);
             Map<SerializeChangePassword>(null, (message, address) => CustomerLoginBO.ChangePassword((SerializeChangePassword)message));
             Map<SerializeForgotPassword>(null, ForgotPassword);
             Map<SerializeResetPassword>(null, (message, address) => CustomerLoginBO.ResetPassword((SerializeResetPassword)message));
@@ -99,6 +97,24 @@ namespace CCMCommunication
             TerminalBO.ChangeTerminalStatusOnUI(login.TerminalName, TerminalBO.TerminalStatus.Busy, Communication.COMMAND_LOGIN, string.Empty);
             login.Status = (int)CustomerLoginMessageStatus.Success;
             return login;
+        }
+
+        /// <summary>
+        /// The customer logged out (or the time ran out) at the terminal: the session is billed. A session the logout leaves
+        /// for the operator is closed at once when the Auto Close Session setting (auto logoff) is on; CloseSession then
+        /// tells the terminal.
+        /// </summary>
+        private static CCMMessage Logout(CCMMessage xiMessage, string xiIPAddress)
+        {
+            SerializeCustomerLogout logout = (SerializeCustomerLogout)xiMessage;
+            if (IsMiniEdition())
+                return MSessionIDBO.LogoutCustomerMini(logout);
+            CCMMessage answer = TempSessionBO.LogoutCustomer(logout);
+            SerializeCustomerLogout loggedOut = answer as SerializeCustomerLogout;
+            if (loggedOut == null || loggedOut.CloseSession || !ApplicationSettingBO.AutoCloseSession)
+                return answer;
+            TempSessionBO.CloseSession(logout.TerminalName, logout.VersionNumber);
+            return null;
         }
 
         private static CCMMessage ForgotPassword(CCMMessage xiMessage, string xiIPAddress)
