@@ -196,6 +196,38 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>The time sync of a session the server no longer holds on that terminal ends it there: the terminal is sent
+        /// KILLSESSION and answers it before the sync's own answer.</summary>
+        [Fact]
+        public void ATimeSyncOfASessionNotHeldOnTheTerminalIsKilled()
+        {
+            TestDatabase.Open();
+            CustomerLoginEntity login;
+            Assert.True(CustomerBO.CreateCustomer("Killed Session", out login));
+            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
+            CommunicationProcessing communication = CommunicationProcessing.GetObject();
+            ClassMap.DoMapping();
+            communication.StartServer();
+            try
+            {
+                using (TestTerminal terminal = new TestTerminal(CommunicationProcessing.TCPListen))
+                {
+                    terminal.Send(new SerializeHandshake { Command = "HANDSHAKE", TerminalName = "COMM-T3", IPAddress = "127.0.0.1", VersionNumber = "4.1", TerminalCode = "9" });
+                    Assert.IsType<SerializeHandshake>(terminal.Receive());
+
+                    terminal.Send(new SerializeHandshake { Command = "SESSIONHANDSHAKE", TerminalName = "COMM-T3", CustomerId = login.CustomerId, PendingTickTime = 3, TotalTickTime = 3, VersionNumber = "4.1" });
+                    SerializeKillSession kill = Assert.IsType<SerializeKillSession>(terminal.Receive());
+                    Assert.Equal(login.LoginId, kill.LoginId);
+                    terminal.Send(kill);
+                    Assert.Equal(0, Assert.IsType<SerializeHandshake>(terminal.Receive()).SessionStatus);
+                }
+            }
+            finally
+            {
+                communication.StopServer();
+            }
+        }
+
         /// <summary>Shut down / restart all terminals sends each idle terminal the command once; the terminal's reply ends the exchange.</summary>
         [Fact]
         public void AnAppToolCommandIsSentOnceAndItsReplyStartsNoOther()

@@ -1,6 +1,7 @@
 using System;
 
 using GaldaRio;
+using GaldaRio.Data;
 using GaldaRio.DataType;
 using CCMBusiness;
 using CCMEntities;
@@ -65,14 +66,27 @@ namespace CCMCommunication
 
         /// <summary>
         /// A terminal that (re)connects or reports its session: the terminal row and the session's minutes are
-        /// updated, and the screens learn the terminal's state.
+        /// updated, and the screens learn the terminal's state. The time sync of a session the server no longer holds
+        /// on that terminal (closed, or moved to another terminal) goes to TempSessionBO's time sync, which ends it
+        /// there with KILLSESSION.
         /// </summary>
         private static CCMMessage Handshake(CCMMessage xiMessage, string xiIPAddress)
         {
             SerializeHandshake handshake = (SerializeHandshake)xiMessage;
+            // HandshakeBO puts its own figure in PendingTickTime; the time sync takes the terminal's.
+            int pendingTickTime = handshake.PendingTickTime;
             CCMMessage answer = HandshakeBO.ChangeTerminalStatus(handshake);
             if (answer is SerializeHandshake)
                 TerminalBO.ChangeTerminalStatusOnUI(handshake.TerminalName, TerminalBO.TerminalStatus.Idle, handshake.Command, handshake.VersionNumber);
+            if (handshake.Command == CCMCommand.SESSIONHANDSHAKE && handshake.CustomerId != int.MinValue && TempSessionBO.getCount(string.Format(
+                CustomerLoginBO.conditionTerminalNameANDCustomerId, CDBUtils.convertTextToDBString(handshake.TerminalName), handshake.CustomerId)) == 0)
+            {
+                if (StringUtils.objectToString(Cache.GetFromCache("PID")) == "10")
+                    TempSessionBO.SynchronizeClientTime(handshake.CustomerId, handshake.TerminalName, pendingTickTime, handshake.TotalTickTime,
+                        handshake.Download, handshake.Upload, handshake.BandWidth, handshake.ClinckDownload, handshake.ClinckUpload, handshake.ClinckBandWidth);
+                else
+                    TempSessionBO.SynchronizeClientTime(handshake.CustomerId, handshake.TerminalName, pendingTickTime, handshake.TotalTickTime);
+            }
             return answer;
         }
 
