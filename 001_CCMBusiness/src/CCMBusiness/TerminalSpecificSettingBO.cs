@@ -718,9 +718,8 @@ namespace CCMBusiness
                             SaveSettingsForTerminal(powerSaveTypeID, cSMSetting, terminalId, false);
                         }
                     }
-                    // Nothing is sent unless a power-save id is known (>= 0), even when a CSM
-                    // setting exists.
-                    if (powerSaveTypeID >= 0)
+                    // Without a power-save id the terminal is sent the default one
+                    // (getPowerSaveTypeValue), so it always gets an answer.
                     {
                         cSMSetting = (string.IsNullOrEmpty(cSMSetting) ? string.Empty : cSMSetting);
                         SerilizeTerminalSpecificSettingObj = TerminalSpecificSettingBO.GetSettingObject(TerminalSpecificSettingBO.getPowerSaveTypeValue(powerSaveTypeID), cSMSetting);
