@@ -384,6 +384,12 @@ namespace CCMBusiness
                     _Obj = _CCMError;
                 }
             }
+            else
+            {
+                SerializeCCMError _CCMError = new SerializeCCMError();
+                _CCMError.ErrorMessage = CCMResources.GetMessage("BLoginIdNotExists");
+                _Obj = _CCMError;
+            }
             return _Obj;
         }
 
