@@ -22,7 +22,7 @@ namespace CCMTerminal
     public class Terminal : IDisposable
     {
         public const string Version = "4.1";
-        private const string Help = "login ID PWD | walkin NAME | register NAME | token SESSIONID | logout | sync PENDING TOTAL [DOWNLOAD UPLOAD]\n"
+        private const string Help = "login ID PWD | walkin NAME | register NAME [LOGINID PWD EMAIL] | token SESSIONID | logout | sync PENDING TOTAL [DOWNLOAD UPLOAD]\n"
             + "password OLD NEW | forgot ID [QUESTION ANSWER] | reset ID NEW | list [ID] | exit USER | liveupdate\n"
             + "urlblocking | bandwidth | settings | quit";
 
@@ -279,7 +279,12 @@ namespace CCMTerminal
             {
                 case "login": Login(Communication.COMMAND_LOGIN, new SerializeCustomerLogin { LoginId = first, Pwd = second }); break;
                 case "walkin": Login("WALKINLOGIN", new SerializeCustomerLogin { CustomerName = rest }); break;
-                case "register": Login("REGISTRATION", new SerializeCustomerLogin { CustomerName = rest }); break;
+                case "register":
+                    // register NAME, or register NAME LOGINID PWD EMAIL (a one-word name then)
+                    Login("REGISTRATION", xiWords.Length > 4
+                        ? new SerializeCustomerLogin { CustomerName = first, LoginId = second, Pwd = xiWords[3], Email = xiWords[4] }
+                        : new SerializeCustomerLogin { CustomerName = rest });
+                    break;
                 case "token": Login("SESSION", new SerializeCustomerLogin { SessionIDS = int.Parse(first) }); break;
                 case "logout": Logout(); break;
                 case "sync":

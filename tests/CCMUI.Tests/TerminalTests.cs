@@ -117,6 +117,42 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>A customer who registers at a terminal becomes a registered user (type 1) with the login id and password
+        /// given, and so logs in with them from a terminal later.</summary>
+        [Fact]
+        public void ACustomerRegisteredAtATerminalLogsInWithItsLoginIdLater()
+        {
+            TestDatabase.Open();
+            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
+            CommunicationProcessing communication = CommunicationProcessing.GetObject();
+            ClassMap.DoMapping();
+            communication.StartServer();
+            try
+            {
+                using (Terminal terminal = new Terminal("term-register", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    Assert.NotNull(terminal.Next("HANDSHAKE"));
+                    terminal.Login("REGISTRATION", new SerializeCustomerLogin { CustomerName = "Reg Person", LoginId = "regperson", Pwd = "pw", Email = "reg@example.org" });
+                    Assert.NotNull(terminal.Next("LOGINCONFIRMED"));
+                    CustomerEntity customer = new CustomerEntity();
+                    CustomerBO.selectEntity(terminal.CustomerId, customer);
+                    Assert.Equal((int)CustomerTypes.Guest, customer.CustomerTypeId);
+                    Assert.Equal(1, CustomerLoginBO.getCount(string.Format("CustomerId = {0} AND UserId = 'regperson' AND Pwd = 'pw'", customer.CustomerId)));
+
+                    terminal.Logout();
+                    Assert.NotNull(terminal.Next("LOGOUT"));
+                    TempSessionBO.CloseSession("TERM-REGISTER", Terminal.Version);
+                    terminal.Login(Communication.COMMAND_LOGIN, new SerializeCustomerLogin { LoginId = "regperson", Pwd = "pw" });
+                    Assert.NotNull(terminal.Next("LOGINCONFIRMED"));
+                    Assert.Equal(customer.CustomerId, terminal.CustomerId);
+                }
+            }
+            finally
+            {
+                communication.StopServer();
+            }
+        }
+
         /// <summary>The Home screen (ViewTerminals, which starts the server) counts two connected terminals as idle, the one
         /// a customer logs in on as busy, and lets the operator shut down only the idle one.</summary>
         [Fact]

@@ -32,7 +32,7 @@ namespace CCMCommunication
                 CustomerLoginBO.CustomerAuthentication(Login(message).LoginId, Login(message).Pwd, message.TerminalName));
             Map<SerializeCustomerLogin>("SESSION", (message, address) => MSessionIDBO.SessionAuthentication(Login(message).SessionIDS, message.TerminalName));
             Map<SerializeCustomerLogin>("WALKINLOGIN", WalkInLogin);
-            Map<SerializeCustomerLogin>("REGISTRATION", WalkInLogin);
+            Map<SerializeCustomerLogin>(CCMCommand.REGISTRATION, Registration);
             Map<SerializeCustomerLogin>(COMMAND_LOGINCONFIRMED, LoginConfirmed);
             Map<SerializeCustomerLogout>("LOGOUT", Logout);
             Map<SerializeChangePassword>(null, (message, address) => CustomerLoginBO.ChangePassword((SerializeChangePassword)message));
@@ -95,6 +95,31 @@ namespace CCMCommunication
             bool isCustomerCreationError;
             CCMMessage answer = CustomerLoginBO.UserLogin(Login(xiMessage).CustomerName, new CustomerLoginEntity(), xiMessage.TerminalName, out isCustomerCreationError);
             return answer ?? new SerializeCCMError();
+        }
+
+        /// <summary>
+        /// Self-registration at a terminal (CustomerName, and LoginId, Pwd and Email when the customer gives them): the
+        /// customer and its login are made and logged in as for a walk-in, become a registered user (tMCustomerType 1)
+        /// with that login id, password and e-mail, and are registered with the live server (UpdateRegistration).
+        /// </summary>
+        private static CCMMessage Registration(CCMMessage xiMessage, string xiIPAddress)
+        {
+            SerializeCustomerLogin registration = Login(xiMessage);
+            SerializeCustomerLogin login = WalkInLogin(xiMessage, xiIPAddress) as SerializeCustomerLogin;
+            if (login == null)
+                return new SerializeCCMError();
+            string customerCondition = string.Format(CustomerLoginBO.CustomerIDCondition, login.CustomerId);
+            if (!string.IsNullOrEmpty(registration.LoginId))
+                login.LoginId = registration.LoginId;
+            CustomerBO.update(new CustomerEntity { CustomerTypeId = (int)CustomerTypes.Guest, Email = registration.Email },
+                customerCondition, "CustomerTypeId", CustomerBO.Column_Email);
+            bool isEmailSend;
+            CustomerLoginBO.UpdateRegistration(login.CustomerName, login.LoginId, registration.Email, int.MinValue, out isEmailSend);
+            CustomerLoginBO.update(new CustomerLoginEntity { LoginId = login.LoginId, Pwd = registration.Pwd ?? string.Empty, IsEmailSend = isEmailSend },
+                customerCondition, CustomerLoginBO.Column_LoginId, CustomerLoginBO.Column_Pwd, CustomerLoginBO.Column_IsEmailSend);
+            login.CType = (int)CustomerTypes.Guest;
+            login.Email = registration.Email;
+            return login;
         }
 
         /// <summary>
