@@ -300,7 +300,8 @@ namespace CCMTerminal
                 case "forgot": Send(new SerializeForgotPassword { Command = "FORGOTPASSWORD", LoginId = first, QuestionText = second, AnswerText = xiWords.Length > 3 ? xiWords[3] : null }); break;
                 case "reset": Send(new SerializeResetPassword { Command = "RESETPASSWORD", LoginId = first, NewPwd = second }); break;
                 case "list": Send(new CCMList { Command = "LIST", LoginId = first }); break;
-                case "exit": Send(new SerializeCCMAppTool { Command = "EXITCLIENT", UserName = first, ClientTime = DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss tt") }); break;
+                // The client closes now: the server stamps the close, and the start when the client connects again.
+                case "exit": Send(new SerializeCCMAppTool { Command = "EXITCLIENT", UserName = first }); break;
                 case "liveupdate": liveUpdateAsked = true; Send(new SerializeClientLiveUpdate { Command = "LIVEUPDATE", CurrentVersion = Version }); break;
                 case "urlblocking": Send(new SerializeUrlBlocking { Command = "URLBLOCKING" }); break;
                 case "bandwidth": Send(new SerializeBandwidth { Command = "BANDWIDTH" }); break;

@@ -65,7 +65,11 @@ namespace CCMBusiness
 
         public static bool CloseCafeClient(string xiTerminalName)
         {
-            return CreateAndSendAppCommandToClient(CCMAppToolBO.AppCommand.CloseCafeClient, xiTerminalName);
+            bool lIsSuccess = CreateAndSendAppCommandToClient(CCMAppToolBO.AppCommand.CloseCafeClient, xiTerminalName);
+            // The close is recorded as made from the server by the user logged in; the start is stamped when the client is back.
+            if (lIsSuccess)
+                CloseCafeClientBO.CreateCloseEntry(GaldaRio.DataType.StringUtils.ObjectToInteger(GaldaRio.Cache.GetFromCache("LoggedInUserId")), xiTerminalName, System.DateTime.Now, System.DateTime.MinValue, true);
+            return lIsSuccess;
         }
     }
 }

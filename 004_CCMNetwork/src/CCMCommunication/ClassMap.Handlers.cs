@@ -66,7 +66,7 @@ namespace CCMCommunication
 
         /// <summary>
         /// A terminal that (re)connects or reports its session: the terminal row and the session's minutes are
-        /// updated, and the screens learn the terminal's state. The time sync of a session the server no longer holds
+        /// updated, the screens learn the terminal's state and a client's start is stamped on its close entries. The time sync of a session the server no longer holds
         /// on that terminal (closed, or moved to another terminal) goes to TempSessionBO's time sync, which ends it
         /// there with KILLSESSION.
         /// </summary>
@@ -78,6 +78,9 @@ namespace CCMCommunication
             CCMMessage answer = HandshakeBO.ChangeTerminalStatus(handshake);
             if (answer is SerializeHandshake)
                 TerminalBO.ChangeTerminalStatusOnUI(handshake.TerminalName, TerminalBO.TerminalStatus.Idle, handshake.Command, handshake.VersionNumber);
+            // A client that starts again ends the close entries left open for its terminal.
+            if (handshake.Command == CCMCommand.HANDSHAKE)
+                CloseCafeClientBO.SetStartTime(handshake.TerminalName);
             if (handshake.Command == CCMCommand.SESSIONHANDSHAKE && handshake.CustomerId != int.MinValue && TempSessionBO.getCount(string.Format(
                 CustomerLoginBO.conditionTerminalNameANDCustomerId, CDBUtils.convertTextToDBString(handshake.TerminalName), handshake.CustomerId)) == 0)
             {
