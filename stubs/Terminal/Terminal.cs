@@ -22,8 +22,8 @@ namespace CCMTerminal
     public class Terminal : IDisposable
     {
         public const string Version = "4.1";
-        private const string Help = "login ID PWD | walkin NAME | register NAME [LOGINID PWD EMAIL] | token SESSIONID | logout | sync PENDING TOTAL [DOWNLOAD UPLOAD]\n"
-            + "password OLD NEW | forgot ID [QUESTION ANSWER] | reset ID NEW | list [ID] | exit USER | liveupdate\n"
+        private const string Help = "login ID PWD | walkin NAME | register NAME [LOGINID PWD EMAIL [ANSWER]] | token SESSIONID | logout | sync PENDING TOTAL [DOWNLOAD UPLOAD]\n"
+            + "password OLD NEW | forgot ID [ANSWER] | reset ID NEW | list [ID] | exit USER | liveupdate\n"
             + "urlblocking | bandwidth | settings | quit";
 
         public readonly string Name;
@@ -43,6 +43,8 @@ namespace CCMTerminal
         private int knocks;
         private object sendLock = new object();
         private bool loginAsked, liveUpdateAsked;
+        /// <summary>The first secret question of the last list received (list, forgot ID), for register and forgot.</summary>
+        private string question;
 
         public Terminal(string xiName, string xiServer, int xiPort)
         {
@@ -145,6 +147,9 @@ namespace CCMTerminal
                         continue;
                     if (message is SerializeClientLiveUpdate)
                         liveUpdateAsked = false;
+                    CCMList list = message as CCMList;
+                    if (list != null && list.SecretQuestionList != null && list.SecretQuestionList.Length > 0)
+                        question = list.SecretQuestionList[0].QuestionText;
                     Answer(message);
                     Received.Add(message);
                 }
@@ -280,9 +285,11 @@ namespace CCMTerminal
                 case "login": Login(Communication.COMMAND_LOGIN, new SerializeCustomerLogin { LoginId = first, Pwd = second }); break;
                 case "walkin": Login("WALKINLOGIN", new SerializeCustomerLogin { CustomerName = rest }); break;
                 case "register":
-                    // register NAME, or register NAME LOGINID PWD EMAIL (a one-word name then)
+                    // register NAME, or register NAME LOGINID PWD EMAIL [ANSWER] (a one-word name then; the answer is to the
+                    // first question of the last list)
                     Login("REGISTRATION", xiWords.Length > 4
-                        ? new SerializeCustomerLogin { CustomerName = first, LoginId = second, Pwd = xiWords[3], Email = xiWords[4] }
+                        ? new SerializeCustomerLogin { CustomerName = first, LoginId = second, Pwd = xiWords[3], Email = xiWords[4],
+                            QuestionText = xiWords.Length > 5 ? question : null, AnswerText = xiWords.Length > 5 ? xiWords[5] : null }
                         : new SerializeCustomerLogin { CustomerName = rest });
                     break;
                 case "token": Login("SESSION", new SerializeCustomerLogin { SessionIDS = int.Parse(first) }); break;
@@ -297,7 +304,8 @@ namespace CCMTerminal
                     SyncTime(PendingTickTime, int.Parse(second));
                     break;
                 case "password": Send(new SerializeChangePassword { Command = "CHANGEPASSWORD", LoginId = LoginId, OldPwd = first, NewPwd = second }); break;
-                case "forgot": Send(new SerializeForgotPassword { Command = "FORGOTPASSWORD", LoginId = first, QuestionText = second, AnswerText = xiWords.Length > 3 ? xiWords[3] : null }); break;
+                // forgot ID asks for the login's secret question; forgot ID ANSWER answers it
+                case "forgot": Send(new SerializeForgotPassword { Command = "FORGOTPASSWORD", LoginId = first, QuestionText = second == null ? null : question, AnswerText = second }); break;
                 case "reset": Send(new SerializeResetPassword { Command = "RESETPASSWORD", LoginId = first, NewPwd = second }); break;
                 case "list": Send(new CCMList { Command = "LIST", LoginId = first }); break;
                 // The client closes now: the server stamps the close, and the start when the client connects again.

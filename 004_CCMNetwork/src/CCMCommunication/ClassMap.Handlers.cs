@@ -101,9 +101,9 @@ namespace CCMCommunication
         }
 
         /// <summary>
-        /// Self-registration at a terminal (CustomerName, and LoginId, Pwd and Email when the customer gives them): the
-        /// customer and its login are made and logged in as for a walk-in, become a registered user (tMCustomerType 1)
-        /// with that login id, password and e-mail, and are registered with the live server (UpdateRegistration).
+        /// Self-registration at a terminal (CustomerName, and LoginId, Pwd, Email and a secret question and answer when the
+        /// customer gives them): the customer and its login are made and logged in as for a walk-in, become a registered
+        /// user (tMCustomerType 1) with those, and are registered with the live server (UpdateRegistration).
         /// </summary>
         private static CCMMessage Registration(CCMMessage xiMessage, string xiIPAddress)
         {
@@ -118,8 +118,9 @@ namespace CCMCommunication
                 customerCondition, "CustomerTypeId", CustomerBO.Column_Email);
             bool isEmailSend;
             CustomerLoginBO.UpdateRegistration(login.CustomerName, login.LoginId, registration.Email, int.MinValue, out isEmailSend);
-            CustomerLoginBO.update(new CustomerLoginEntity { LoginId = login.LoginId, Pwd = registration.Pwd ?? string.Empty, IsEmailSend = isEmailSend },
-                customerCondition, CustomerLoginBO.Column_LoginId, CustomerLoginBO.Column_Pwd, CustomerLoginBO.Column_IsEmailSend);
+            CustomerLoginBO.update(new CustomerLoginEntity { LoginId = login.LoginId, Pwd = registration.Pwd ?? string.Empty, IsEmailSend = isEmailSend,
+                SecretQuestion = registration.QuestionText, SecretAnswer = registration.AnswerText }, customerCondition, CustomerLoginBO.Column_LoginId,
+                CustomerLoginBO.Column_Pwd, CustomerLoginBO.Column_IsEmailSend, "SecretQuestion", "SecretAnswer");
             login.CType = (int)CustomerTypes.Guest;
             login.Email = registration.Email;
             return login;

@@ -23,6 +23,9 @@ namespace CCMCommunication.SerializeClass
         public string ServerTime;
         public string OldSessionStartTime;
         public string TicketNumber;
+        /// <summary>The secret question (one of the LIST the server gives) and its answer, chosen at a registration.</summary>
+        public string QuestionText;
+        public string AnswerText;
         public bool FirstTimeUpdate;
         public bool NeedConfirmation;
         public decimal TotalProductAmount;
