@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using GaldaRio;
 
@@ -16,6 +17,23 @@ namespace CCMUI
         /// A cached screen is kept for reuse when another takes its place; any other is disposed.
         /// </summary>
         public bool Cached { get; set; }
+
+        private bool loaded;
+
+        /// <summary>
+        /// Load runs until the screen has loaded where it is docked, then no more, as on Windows where it runs once:
+        /// Mono raises it again each time MainPage docks a kept screen again (adding the form to a panel makes a new
+        /// handle), which would fill the screen afresh and lose its live state. A screen that was first shown on its
+        /// own (ApplicationSettings.setPanelToShow) loads again when it is docked, at its docked size.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (!loaded)
+            {
+                loaded = !TopLevel;
+                base.OnLoad(e);
+            }
+        }
 
         /// <summary>
         /// Locks the screen while the server is locked, and unlocks it.

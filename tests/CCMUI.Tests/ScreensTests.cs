@@ -116,6 +116,32 @@ namespace CCMUI.Tests
             Assert.Equal(new[] { "Screens Findme" }, names);
         }
 
+        /// <summary>Leaving Customers for another screen and coming back twice, as MainPage docks its kept screen again.</summary>
+        [Fact]
+        public void ViewCustomers_DockedAgainByMainPage_IsFilledOnce()
+        {
+            using (Form host = new Form { Width = 1024, Height = 600 })
+            using (ViewCustomers customers = new ViewCustomers { Cached = true })
+            {
+                int loads = 0;
+                customers.Load += (sender, e) => loads++;
+                host.Show();
+                for (int visit = 0; visit < 3; visit++)
+                {
+                    // MainPage.OpenForm: the panel is cleared, then SetCurrentForm docks the screen.
+                    host.Controls.Clear();
+                    customers.TopLevel = false;
+                    customers.FormBorderStyle = FormBorderStyle.None;
+                    customers.Dock = DockStyle.Fill;
+                    host.Controls.Add(customers);
+                    customers.Show();
+                    Application.DoEvents();
+                }
+                Assert.Equal(1, loads);
+                Assert.True(Find<Button>(customers, "FindButton").Visible);
+            }
+        }
+
         [Fact]
         public void BuyPackage_MakesTheCustomerAPrepaidMemberAndInvoicesThePackage()
         {

@@ -166,7 +166,9 @@ namespace CCMUI.Controls
         private void ExpandCollapseSplitContUC_Load(object sender, EventArgs e)
         {
             // Layout runs first, then colors and images, so the ColorManager colors replace those
-            // set in the designer.
+            // set in the designer. Mono raises Load again when the hosting screen is docked again (its handle is
+            // made anew); the split containers are laid out once, as on Windows.
+            if (Controls.Contains(objNavigationSplitContainer)) return;
             AddingSplitContainer(objNavigationSplitContainer);
             SetControlsColor();
             setQuickHelpImages();
