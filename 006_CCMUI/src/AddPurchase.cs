@@ -99,7 +99,8 @@ namespace CCMUI
                     }
                     if (ItemID.ToString() != string.Empty)
                     {
-                        ProductServicesBO.GetProductServices(ItemID, objProductServicesEntity);
+                        // The stock of the item picked in the list, the one its purchase row is written for.
+                        ProductServicesBO.GetProductServices(StringUtils.ObjectToInteger(cmbProductList.SelectedValue), objProductServicesEntity);
                         // The new stock is the stored available quantity plus the entered
                         // quantity. For example, 40 in stock plus 12 purchased gives 52.
                         int quantity = StringUtils.StringToInteger(txtQuantity.Text.Trim()) + objProductServicesEntity.AvailableQuantity;
@@ -277,7 +278,7 @@ namespace CCMUI
         private void FillDropdown()
         {
             DataTable dtProductlist = new DataTable();
-            ProductServicesBO.GetProductList((int)CProductService.ProductService.Serivce, out dtProductlist);
+            ProductServicesBO.GetProductList((int)CProductService.ProductService.Product, out dtProductlist);
             cmbProductList.DataSource = dtProductlist;
             cmbProductList.DisplayMember = "ItemName";
             cmbProductList.ValueMember = "ItemId";
@@ -381,9 +382,8 @@ namespace CCMUI
                 datePicker.Focus();
                 return true;
             }
-            // A missing product is detected by comparing the shown text with the placeholder
-            // resource string.
-            if (cmbProductList.Text == ApplicationSettings.GetResourceString("SelectDropDown"))
+            // A missing product: none picked, or the placeholder resource string shown.
+            if (cmbProductList.SelectedValue == null || cmbProductList.Text == ApplicationSettings.GetResourceString("SelectDropDown"))
             {
                 ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("AddNewPurchaseName"), ApplicationSettings.GetResourceString("AddPurachase"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 cmbProductList.Focus();

@@ -105,7 +105,7 @@ namespace CCMUI
             int itemId = SelectedValue("ItemId");
             if (itemId > 0 && SelectedValue("ItemTypeId") == (int)CProductService.ProductService.Product)
             {
-                using (AddPurchase purchase = new AddPurchase { ItemID = itemId })
+                using (AddPurchase purchase = new AddPurchase { ItemID = itemId, AvailableQuantity = SelectedValue("AvailableQuantity") })
                 {
                     purchase.ShowDialog();
                 }

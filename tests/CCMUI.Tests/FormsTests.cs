@@ -120,6 +120,32 @@ namespace CCMUI.Tests
             Assert.Equal(12, Convert.ToInt32(TestDatabase.Open().ExecuteScaler("SELECT Quanity FROM tPurchaseDetail INNER JOIN tItem ON tItem.ItemId = tPurchaseDetail.ItemId WHERE ItemName = 'Forms Juice'")));
         }
 
+        [Fact]
+        public void ProductsServices_RestocksTheSelectedProductOnceAndWritesItsPurchase()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Forms Restock', 1, 2, 10, 1, True, now())", "Select @@Identity");
+            Assert.Empty(Driving(() =>
+            {
+                using (ProductsServices products = new ProductsServices())
+                {
+                    products.Show();
+                    products.SelectRow(itemId);
+                    Find<Button>(products, "AddPurachaseButton").PerformClick();
+                }
+            }, dialog =>
+            {
+                Assert.Equal(itemId, Find<ComboBox>(dialog, "cmbProductList").SelectedValue);
+                Find<TextBox>(dialog, "txtQuantity").Text = "5";
+                Find<TextBox>(dialog, "txtCost").Text = "1.5";
+                // Saved from the dialog's own loop, so that the timer answers any message it shows; a save that fails leaves it open.
+                dialog.BeginInvoke((Action)delegate { dialog.AcceptButton.PerformClick(); dialog.Close(); });
+            }));
+            Assert.Equal(15, Convert.ToInt32(db.ExecuteScaler("SELECT AvailableQuantity FROM tItem WHERE ItemId = " + itemId)));
+            DataRow purchase = Assert.Single(db.ExecuteDataTable("SELECT Quanity, Price FROM tPurchaseDetail WHERE ItemId = " + itemId).Rows.Cast<DataRow>());
+            Assert.Equal(new[] { 5.0, 1.5 }, new[] { Convert.ToDouble(purchase["Quanity"]), Convert.ToDouble(purchase["Price"]) });
+        }
+
         private static bool SavePlan(params double[][] xiSlabs)
         {
             using (ViewRatePlan plan = new ViewRatePlan())

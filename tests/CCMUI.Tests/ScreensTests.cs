@@ -57,18 +57,17 @@ namespace CCMUI.Tests
         public void AddSale_BillsAProductToAWalkInAndWritesTheInvoice()
         {
             COleDbHelper db = TestDatabase.Open();
-            // Two products: the list's first entry is billed as shown, then one picked from the list.
-            db.ExecuteQuery("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Coffee', 1, 1.5, 50, 5, True, now())");
+            // Two products: the list's first entry (by name) is billed as shown, then one picked from the list.
+            int firstId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('(first) Screens Coffee', 1, 1.5, 50, 5, True, now())", "Select @@Identity");
             int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Tea', 1, 2.5, 50, 5, True, now())", "Select @@Identity");
 
-            double firstPrice = 0;
             List<string> messages = AnsweringMessages(() =>
             {
                 using (AddSale sale = new AddSale { CustomerType = "Walkin" })
                 {
                     sale.Show();
                     ComboBox products = Find<ComboBox>(sale, "cmbProduct");
-                    firstPrice = Convert.ToDouble(db.ExecuteScaler("SELECT SalesPrice FROM tItem WHERE ItemId = " + products.SelectedValue));
+                    Assert.Equal(firstId, products.SelectedValue);
                     Find<Button>(sale, "btnAddProduct").PerformClick();
                     products.SelectedValue = itemId;
                     Find<TextBox>(sale, "txtQuantity").Text = "3";
@@ -83,10 +82,9 @@ namespace CCMUI.Tests
 
             DataTable invoice = db.ExecuteDataTable("SELECT InvoiceId, TotalAmount, InvoiceComplete FROM tInvoice WHERE CustomerName = 'Walk In Guest'");
             DataRow row = Assert.Single(invoice.Rows.Cast<DataRow>());
-            Assert.True(firstPrice > 0);
-            Assert.Equal(firstPrice + 7.5, Convert.ToDouble(row["TotalAmount"]));
+            Assert.Equal(9.0, Convert.ToDouble(row["TotalAmount"]));
             DataRow[] details = db.ExecuteDataTable("SELECT ItemId, Quanity, Price FROM tInvoiceDetail WHERE InvoiceId = " + row["InvoiceId"]).Rows.Cast<DataRow>().ToArray();
-            Assert.Equal(firstPrice, Convert.ToDouble(details[0]["Price"]));
+            Assert.Equal(new object[] { firstId, 1.5 }, new object[] { Convert.ToInt32(details[0]["ItemId"]), Convert.ToDouble(details[0]["Price"]) });
             DataRow detail = details.Last();
             Assert.Equal(new object[] { itemId, 3, 2.5 }, new object[] { Convert.ToInt32(detail["ItemId"]), Convert.ToInt32(detail["Quanity"]), Convert.ToDouble(detail["Price"]) });
             Assert.Equal(47, Convert.ToInt32(db.ExecuteScaler("SELECT AvailableQuantity FROM tItem WHERE ItemId = " + itemId)));
