@@ -276,7 +276,7 @@ namespace CCMUI
             // CustomerID
             // 
             resources.ApplyResources(this.CustomerID, "CustomerID");
-            this.CustomerID.Name = "CustomerID";
+            this.CustomerID.Name = "CustomerId";
             this.CustomerID.ReadOnly = true;
             // 
             // CustomerName

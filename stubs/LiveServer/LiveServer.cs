@@ -29,6 +29,8 @@ namespace CCMLiveServer
         public class Customer
         {
             public string CustomerID, LoginID, Password, CustomerName, Email;
+            // The details the customer search and details calls answer with.
+            public string Phone, Gender, Address, OtherInformation, SecretQuestion, SecretAnswer;
         }
 
         private readonly HttpListener listener = new HttpListener();
@@ -149,6 +151,13 @@ namespace CCMLiveServer
                     return AddCustomer(fields);
                 case "ForgotPassword":
                     return ForgotPassword(fields);
+                case "SearchCustomer":
+                    return SearchCustomer(fields);
+                case "GetCustomerDetails":
+                    return GetCustomerDetails(fields);
+                case "BlockOnlineCustomerSearch":
+                    // It blocks no cafe's customer search.
+                    return Json("Status", "Success");
                 case "GetUrlWhiteList":
                     return GetUrlWhiteList();
                 case "LiveUpdate":
@@ -217,6 +226,8 @@ namespace CCMLiveServer
                 XElement customerXml = XElement.Parse(requestXml);
                 Customer customer = Keep((string)customerXml.Element("LID"), (string)customerXml.Element("PWD"),
                                          (string)customerXml.Element("CN"), (string)customerXml.Element("Email"));
+                KeepDetails(customer, (string)customerXml.Element("PH"), (string)customerXml.Element("GEN"), (string)customerXml.Element("ADDR"),
+                            (string)customerXml.Element("OIF"), null, null);
                 items.Add(new XElement("CustomerDataSyncResponseItem",
                     new XElement("Status", customer == null ? "Fail" : "Success"),
                     new XElement("SystemObjectSyncID", (string)item.Element("SystemObjectSyncID")),
@@ -288,8 +299,79 @@ namespace CCMLiveServer
             if (Find(loginID) != null && password == null)
                 return Json("Status", "Exist");
             Customer customer = Keep(loginID, password, Field(fields, "CustomerName"), Field(fields, "Email"));
+            KeepDetails(customer, Field(fields, "MobileNo"), Field(fields, "Gender"), Field(fields, "Address"), Field(fields, "OtherInformation"),
+                        Field(fields, "SecretQuestion"), Field(fields, "SecretAnswer"));
             // No mail is sent from here.
             return Json("Status", "Success", "LoginID", customer.LoginID, "CustomerID", customer.CustomerID, "EmailStatus", "False");
+        }
+
+        /// <summary>The details given (empty ones leave what is kept).</summary>
+        private void KeepDetails(Customer customer, string phone, string gender, string address, string otherInformation, string question, string answer)
+        {
+            if (customer == null)
+                return;
+            lock (customers)
+            {
+                customer.Phone = string.IsNullOrEmpty(phone) ? customer.Phone : phone;
+                customer.Gender = string.IsNullOrEmpty(gender) ? customer.Gender : gender;
+                customer.Address = string.IsNullOrEmpty(address) ? customer.Address : address;
+                customer.OtherInformation = string.IsNullOrEmpty(otherInformation) ? customer.OtherInformation : otherInformation;
+                customer.SecretQuestion = string.IsNullOrEmpty(question) ? customer.SecretQuestion : question;
+                customer.SecretAnswer = string.IsNullOrEmpty(answer) ? customer.SecretAnswer : answer;
+            }
+        }
+
+        /// <summary>
+        /// The customers kept that match every criterion given: the login id alone when it is given, else a part of
+        /// the name, the e-mail and the end of the contact number.
+        /// </summary>
+        private string SearchCustomer(Dictionary<string, string> fields)
+        {
+            string loginID = Field(fields, "LoginID"), name = Field(fields, "CustomerName"), email = Field(fields, "Email"), contact = Field(fields, "ContactNo");
+            if (loginID.Length + name.Length + email.Length + contact.Length == 0)
+                return Json("Status", "Invalid Parameter");
+            DataTable found = CustomerTable("CustomerId", "CustomerName", "UserId", "Phone", "Email", "CustomerType", "OldCCMCustomer", "IsVerified");
+            lock (customers)
+                foreach (Customer customer in customers.Values)
+                    if (loginID.Length > 0 ? string.Equals(customer.LoginID, loginID, StringComparison.OrdinalIgnoreCase)
+                        : (name.Length == 0 || (customer.CustomerName ?? "").IndexOf(name, StringComparison.OrdinalIgnoreCase) >= 0)
+                          && (email.Length == 0 || string.Equals(customer.Email, email, StringComparison.OrdinalIgnoreCase))
+                          && (contact.Length == 0 || (customer.Phone ?? "").EndsWith(contact)))
+                        // A customer registered here is no old (local-only) customer; it is verified once it has a password.
+                        found.Rows.Add(customer.CustomerID, customer.CustomerName, customer.LoginID, customer.Phone, customer.Email, "Business", "No",
+                                       (!string.IsNullOrEmpty(customer.Password)).ToString());
+            return Json("Status", "Success", "XMLData", TableXml(found));
+        }
+
+        /// <summary>The customer of that live id with its login, or no row.</summary>
+        private string GetCustomerDetails(Dictionary<string, string> fields)
+        {
+            string liveID = Field(fields, "LiveCustomerID");
+            DataTable found = CustomerTable("CustomerId", "CustomerName", "Address1", "Phone", "Email", "Gender", "IDCardType", "IDCardNo", "OtherInformation",
+                                            "PhotoURL", "IDCardPhotoURL", "UserId", "Pwd", "SecretQuestion", "SecretAnswer", "IsEmailSend");
+            lock (customers)
+                foreach (Customer customer in customers.Values.Where(customer => customer.CustomerID == liveID))
+                    found.Rows.Add(customer.CustomerID, customer.CustomerName, customer.Address, customer.Phone, customer.Email, customer.Gender, "", "",
+                                   customer.OtherInformation, "", "", customer.LoginID, customer.Password, customer.SecretQuestion, customer.SecretAnswer, "False");
+            return Json("Status", "Success", "XMLData", TableXml(found));
+        }
+
+        private static DataTable CustomerTable(params string[] columns)
+        {
+            DataTable table = new DataTable("Customer");
+            foreach (string column in columns)
+                table.Columns.Add(column);
+            return table;
+        }
+
+        /// <summary>The table with its schema, so that columns empty in every row still come.</summary>
+        private static string TableXml(DataTable table)
+        {
+            DataSet dataSet = new DataSet("Customers");
+            dataSet.Tables.Add(table);
+            StringWriter xml = new StringWriter();
+            dataSet.WriteXml(xml, XmlWriteMode.WriteSchema);
+            return xml.ToString();
         }
 
         private string ForgotPassword(Dictionary<string, string> fields)

@@ -122,6 +122,44 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void SearchCustomerOnline_ImportsACustomerTheLiveServerHolds()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            string login = "online" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            List<string> messages;
+            using (TestLiveServer live = new TestLiveServer())
+            {
+                // A customer registered on the live server (from another cafe).
+                string status, liveLogin;
+                CCMService.UserData.UserDataDetailsService.AddCustomer("CAFE2", "1", "10", "2", "KEY2", new CCMService.UserData.RegistrationDetails
+                    { CustomerName = "Online " + login, LoginId = login, Pwd = "secret", MobileNo = "9876500000", Gender = "F", Email = login + "@example.com" }, out status, out liveLogin);
+                messages = AnsweringMessages(() =>
+                {
+                    using (SearchCustomerOnline search = new SearchCustomerOnline { UserLoginID = string.Empty, CustName = "Online " + login })
+                    {
+                        search.Show();
+                        DataGridView grid = Find<DataGridView>(search, "CustomerGrid");
+                        // The search runs on a worker thread and fills the grid through the message loop.
+                        for (int wait = 0; wait < 1000 && grid.Rows.Count == 0 && search.Visible; wait++)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(10);
+                        }
+                        Assert.Equal(login, Convert.ToString(Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["LoginID"].Value));
+                        // Next fetches the details into the customer form, Finish stores them.
+                        Button next = Find<Button>(search, "NextButton");
+                        next.PerformClick();
+                        next.PerformClick();
+                    }
+                });
+            }
+            Assert.Single(messages);
+            DataRow imported = Assert.Single(db.ExecuteDataTable("SELECT c.CustomerName, c.Phone, c.Gender, l.Pwd, l.LiveCustomerID FROM tCustomer c INNER JOIN tCustomerLogin l ON l.CustomerId = c.CustomerId WHERE l.UserId = '" + login + "'").Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "Online " + login, "9876500000", "F", "secret" }, new object[] { imported["CustomerName"], imported["Phone"], imported["Gender"], imported["Pwd"] });
+            Assert.True(Convert.ToInt32(imported["LiveCustomerID"]) > 0);
+        }
+
+        [Fact]
         public void AddTicket_GeneratesTheTicketsOfANewPlan()
         {
             COleDbHelper db = TestDatabase.Open();

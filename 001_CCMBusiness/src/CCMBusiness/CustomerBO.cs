@@ -6,6 +6,8 @@ using GaldaRio;
 using GaldaRio.DataType;
 using CCMDAL;
 using CCMEntities;
+using CCMService.UserData;
+using CCMService.ValueTypeClasses;
 using Zalrodex.Business.C2R;
 
 namespace CCMBusiness
@@ -276,33 +278,55 @@ namespace CCMBusiness
         }
 
         /// <summary>
-        /// The live server offers no customer search in this code: the search ends at once with
-        /// no server and no rows.
+        /// Searches the customers held on the live server on a worker thread and raises OnlineSearchCompleted
+        /// once, with the server status false when the live server did not answer. The out values stay empty:
+        /// the result comes with the event.
         /// </summary>
         public static void OnlineSearchCustomerAsync(string xiLoginId, string xiEmail, string xiContactNo, string xiCustomerName, out DataTable xodtResult, out bool xoServerStatus)
         {
             xodtResult = null;
             xoServerStatus = false;
-            OnlineSearchCompletedDelegate handler = OnlineSearchCompleted;
-            if (handler != null)
+            new Thread(delegate()
             {
-                handler(new CProcessingStatus(CProcessingStatus.Status.Failed), false, null);
-            }
+                DataTable result;
+                string answer;
+                CProcessingStatus status = UserDataDetailsService.SearchCustomer(LiveIdentity(), xiLoginId, xiEmail, xiContactNo, xiCustomerName, out result, out answer);
+                OnlineSearchCompletedDelegate handler = OnlineSearchCompleted;
+                OnlineSearchCompleted = null;
+                if (handler != null)
+                {
+                    handler(status, status.ProcessingStatus == CProcessingStatus.Status.Success, result);
+                }
+            }) { IsBackground = true }.Start();
         }
 
         /// <summary>
-        /// Failed with no message: the online search cannot be reached.
+        /// Asks the live server whether this cafe may search its customers: Ok with the message "Block" when it
+        /// may not, an error with no message when the live server does not answer.
         /// </summary>
         public static CProcessingStatus BlockOnlineCustomerSearch(out string xoMessage)
         {
-            xoMessage = string.Empty;
-            return new CProcessingStatus(CProcessingStatus.Status.Failed);
+            string answer;
+            CProcessingStatus status = UserDataDetailsService.BlockOnlineCustomerSearch(LiveIdentity(), out answer);
+            xoMessage = status.ProcessingStatus == CProcessingStatus.Status.Success ? answer : string.Empty;
+            return status;
         }
 
+        /// <summary>
+        /// The details and login of one customer of the live server by its live id; the server status is false
+        /// when the live server did not answer.
+        /// </summary>
         public static void GetCustomerDetailsOnline(int xiCustomerId, out DataTable xodtResult, out bool xoServerStatus)
         {
-            xodtResult = null;
-            xoServerStatus = false;
+            string answer;
+            CProcessingStatus status = UserDataDetailsService.GetCustomerDetails(LiveIdentity(), xiCustomerId, out xodtResult, out answer);
+            xoServerStatus = status.ProcessingStatus == CProcessingStatus.Status.Success;
+        }
+
+        private static CommonParameter LiveIdentity()
+        {
+            return new CommonParameter { CafeCode = ApplicationSettingBO.CafeCode, CafeKey = ApplicationSettingBO.CafeKey, PID = ApplicationSettingBO.PID,
+                                         ServerID = ApplicationSettingBO.ServerID, CityID = ApplicationSettingBO.CityID };
         }
         #endregion
 

@@ -40,7 +40,10 @@ namespace CCMService.Service
             ForgotPassword,
             AddCustomer,
             CafeRevenueServices,
-            CafeDailyRevenueServices
+            CafeDailyRevenueServices,
+            SearchCustomer,
+            GetCustomerDetails,
+            BlockOnlineCustomerSearch
         }
 
         public enum CMSLiveURL

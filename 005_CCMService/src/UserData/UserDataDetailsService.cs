@@ -29,15 +29,55 @@ namespace CCMService.UserData
         /// </summary>
         public static CProcessingStatus CheckLoginIDAvalibility(CheckLoginIDAvalibilityParmeter xiParameter, out DataTable xoAvailableLogins, out string xoStatus)
         {
+            return TableRequest(RequestService.LiveURL.CheckLoginIDAvalibility, RequestService.Parameters(xiParameter), out xoAvailableLogins, out xoStatus);
+        }
+
+        /// <summary>
+        /// The customers held on the live server that match what is given of login id, e-mail, contact number and
+        /// name: CustomerId (the live id), CustomerName, UserId, Phone, CustomerType, OldCCMCustomer, IsVerified.
+        /// </summary>
+        public static CProcessingStatus SearchCustomer(CommonParameter xiParameter, string xiLoginId, string xiEmail, string xiContactNo, string xiCustomerName,
+                                                       out DataTable xoCustomers, out string xoStatus)
+        {
+            return TableRequest(RequestService.LiveURL.SearchCustomer, RequestService.Parameters(xiParameter,
+                new { LoginID = xiLoginId, Email = xiEmail, ContactNo = xiContactNo, CustomerName = xiCustomerName }), out xoCustomers, out xoStatus);
+        }
+
+        /// <summary>
+        /// One customer of the live server by its live id: its details (CustomerName, Address1, Phone, Email, Gender,
+        /// IDCardType, IDCardNo, OtherInformation, PhotoURL, IDCardPhotoURL) and login (UserId, Pwd, SecretQuestion,
+        /// SecretAnswer, IsEmailSend).
+        /// </summary>
+        public static CProcessingStatus GetCustomerDetails(CommonParameter xiParameter, int xiLiveCustomerId, out DataTable xoCustomer, out string xoStatus)
+        {
+            return TableRequest(RequestService.LiveURL.GetCustomerDetails, RequestService.Parameters(xiParameter, new { LiveCustomerID = xiLiveCustomerId }),
+                out xoCustomer, out xoStatus);
+        }
+
+        /// <summary>
+        /// Whether the live server lets this cafe search its customers: xoStatus "Block" when it does not.
+        /// </summary>
+        public static CProcessingStatus BlockOnlineCustomerSearch(CommonParameter xiParameter, out string xoStatus)
+        {
             string response;
-            CProcessingStatus status = RequestService.Request(RequestService.LiveURL.CheckLoginIDAvalibility,
-                RequestService.Parameters(xiParameter), out response);
+            CProcessingStatus status = RequestService.Request(RequestService.LiveURL.BlockOnlineCustomerSearch, RequestService.Parameters(xiParameter), out response);
             xoStatus = ConcatClass.StringValue(response, "Status");
-            xoAvailableLogins = null;
+            return status;
+        }
+
+        /// <summary>
+        /// A call whose answer carries a table (DataSet XML in XMLData); the table is null when the server did not answer.
+        /// </summary>
+        private static CProcessingStatus TableRequest(RequestService.LiveURL xiLiveURL, string xiRequestQuery, out DataTable xoTable, out string xoStatus)
+        {
+            string response;
+            CProcessingStatus status = RequestService.Request(xiLiveURL, xiRequestQuery, out response);
+            xoStatus = ConcatClass.StringValue(response, "Status");
+            xoTable = null;
             if (status.ProcessingStatus == CProcessingStatus.Status.Success)
             {
-                DataSet logins = XMLHelper.ConvertXMLToDataSet(ConcatClass.StringValue(response, "XMLData"));
-                xoAvailableLogins = logins.Tables.Count > 0 ? logins.Tables[0] : new DataTable();
+                DataSet tables = XMLHelper.ConvertXMLToDataSet(ConcatClass.StringValue(response, "XMLData"));
+                xoTable = tables.Tables.Count > 0 ? tables.Tables[0] : new DataTable();
             }
             return status;
         }
