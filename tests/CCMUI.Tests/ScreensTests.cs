@@ -57,18 +57,17 @@ namespace CCMUI.Tests
         public void AddSale_BillsAProductToAWalkInAndWritesTheInvoice()
         {
             COleDbHelper db = TestDatabase.Open();
-            // Two products: the list's first entry is billed as shown, then one picked from the list.
-            db.ExecuteQuery("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Coffee', 1, 1.5, 50, 5, True, now())");
+            // Two products: the list's first entry (by name) is billed as shown, then one picked from the list.
+            int firstId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('(first) Screens Coffee', 1, 1.5, 50, 5, True, now())", "Select @@Identity");
             int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Tea', 1, 2.5, 50, 5, True, now())", "Select @@Identity");
 
-            double firstPrice = 0;
             List<string> messages = AnsweringMessages(() =>
             {
                 using (AddSale sale = new AddSale { CustomerType = "Walkin" })
                 {
                     sale.Show();
                     ComboBox products = Find<ComboBox>(sale, "cmbProduct");
-                    firstPrice = Convert.ToDouble(db.ExecuteScaler("SELECT SalesPrice FROM tItem WHERE ItemId = " + products.SelectedValue));
+                    Assert.Equal(firstId, products.SelectedValue);
                     Find<Button>(sale, "btnAddProduct").PerformClick();
                     products.SelectedValue = itemId;
                     Find<TextBox>(sale, "txtQuantity").Text = "3";
@@ -83,10 +82,9 @@ namespace CCMUI.Tests
 
             DataTable invoice = db.ExecuteDataTable("SELECT InvoiceId, TotalAmount, InvoiceComplete FROM tInvoice WHERE CustomerName = 'Walk In Guest'");
             DataRow row = Assert.Single(invoice.Rows.Cast<DataRow>());
-            Assert.True(firstPrice > 0);
-            Assert.Equal(firstPrice + 7.5, Convert.ToDouble(row["TotalAmount"]));
+            Assert.Equal(9.0, Convert.ToDouble(row["TotalAmount"]));
             DataRow[] details = db.ExecuteDataTable("SELECT ItemId, Quanity, Price FROM tInvoiceDetail WHERE InvoiceId = " + row["InvoiceId"]).Rows.Cast<DataRow>().ToArray();
-            Assert.Equal(firstPrice, Convert.ToDouble(details[0]["Price"]));
+            Assert.Equal(new object[] { firstId, 1.5 }, new object[] { Convert.ToInt32(details[0]["ItemId"]), Convert.ToDouble(details[0]["Price"]) });
             DataRow detail = details.Last();
             Assert.Equal(new object[] { itemId, 3, 2.5 }, new object[] { Convert.ToInt32(detail["ItemId"]), Convert.ToInt32(detail["Quanity"]), Convert.ToDouble(detail["Price"]) });
             Assert.Equal(47, Convert.ToInt32(db.ExecuteScaler("SELECT AvailableQuantity FROM tItem WHERE ItemId = " + itemId)));
@@ -147,6 +145,44 @@ namespace CCMUI.Tests
                 Assert.Equal(1, loads);
                 Assert.True(Find<Button>(customers, "FindButton").Visible);
             }
+        }
+
+        [Fact]
+        public void SearchCustomerOnline_ImportsACustomerTheLiveServerHolds()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            string login = "online" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            List<string> messages;
+            using (TestLiveServer live = new TestLiveServer())
+            {
+                // A customer registered on the live server (from another cafe).
+                string status, liveLogin;
+                CCMService.UserData.UserDataDetailsService.AddCustomer("CAFE2", "1", "10", "2", "KEY2", new CCMService.UserData.RegistrationDetails
+                    { CustomerName = "Online " + login, LoginId = login, Pwd = "secret", MobileNo = "9876500000", Gender = "F", Email = login + "@example.com" }, out status, out liveLogin);
+                messages = AnsweringMessages(() =>
+                {
+                    using (SearchCustomerOnline search = new SearchCustomerOnline { UserLoginID = string.Empty, CustName = "Online " + login })
+                    {
+                        search.Show();
+                        DataGridView grid = Find<DataGridView>(search, "CustomerGrid");
+                        // The search runs on a worker thread and fills the grid through the message loop.
+                        for (int wait = 0; wait < 1000 && grid.Rows.Count == 0 && search.Visible; wait++)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(10);
+                        }
+                        Assert.Equal(login, Convert.ToString(Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["LoginID"].Value));
+                        // Next fetches the details into the customer form, Finish stores them.
+                        Button next = Find<Button>(search, "NextButton");
+                        next.PerformClick();
+                        next.PerformClick();
+                    }
+                });
+            }
+            Assert.Single(messages);
+            DataRow imported = Assert.Single(db.ExecuteDataTable("SELECT c.CustomerName, c.Phone, c.Gender, l.Pwd, l.LiveCustomerID FROM tCustomer c INNER JOIN tCustomerLogin l ON l.CustomerId = c.CustomerId WHERE l.UserId = '" + login + "'").Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "Online " + login, "9876500000", "F", "secret" }, new object[] { imported["CustomerName"], imported["Phone"], imported["Gender"], imported["Pwd"] });
+            Assert.True(Convert.ToInt32(imported["LiveCustomerID"]) > 0);
         }
 
         [Fact]
