@@ -282,8 +282,6 @@ namespace CCMUI.Tests
                 Assert.Equal(customerId, Convert.ToInt32(job["CustomerId"]));
                 Assert.Equal(2, Convert.ToInt32(job["NoOfPages"]));
                 Assert.Equal("report.txt", job["DocumentName"]);
-                // The printer lists of the print reports read the column PrinterName.
-                Assert.Contains(printer, PrinterJobBO.GetAllPrintersName().Rows.Cast<DataRow>().Select(row => row["PrinterName"]));
             }
             finally
             {

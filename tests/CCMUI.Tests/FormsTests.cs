@@ -257,6 +257,33 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void PrinterSummary_ListsTheDaysJobsAndFiltersThemByThePrinterPicked()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            foreach (string printer in new[] { "Summary Laser", "Summary Ink" })
+            {
+                db.ExecuteQuery("INSERT INTO tPrinterJob (PrinterName, DisplayPrinterName, JobId, JobStatus, Active, SubmitDt, TerminalName, NoOfPages) VALUES ('" + printer + "', '" + printer + "', 1, 128, True, now(), 'PC-SUMMARY', 2)");
+            }
+            Assert.Empty(Driving(() =>
+            {
+                using (PrinterSummaryReport report = new PrinterSummaryReport())
+                {
+                    report.Show();
+                    Func<IEnumerable<object>> shown = () =>
+                    {
+                        Find<Button>(report, "ShowButton").PerformClick();
+                        DataTable rows = (DataTable)Find<ReportViewer>(report, "PrinterSummaryReportViewer").LocalReport.DataSources.Single().Value;
+                        return rows.Select("TerminalName = 'PC-SUMMARY'").Select(row => row["DisplayPrinterName"]).OrderBy(name => name);
+                    };
+                    Assert.Equal(new object[] { "Summary Ink", "Summary Laser" }, shown());
+                    ComboBox printers = Find<ComboBox>(report, "PrinterNameDropDown");
+                    printers.SelectedIndex = printers.FindStringExact("Summary Laser");
+                    Assert.Equal(new object[] { "Summary Laser" }, shown());
+                }
+            }));
+        }
+
+        [Fact]
         public void ManageMembershipPackages_AddsAPackageThatBuyPackageSells()
         {
             int customerId = TestDatabase.Open().ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Forms Member', '5550777', 'F', True, 1)", "Select @@Identity");

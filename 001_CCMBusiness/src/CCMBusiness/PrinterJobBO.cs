@@ -28,8 +28,9 @@ namespace CCMBusiness
         private const string QUERY_USAGE = "SELECT tPrinterJob.*, tCustomer.CustomerName, tUser.Name AS EmployeeName, tInvoiceDetail.Price, tInvoiceDetail.Quanity " +
             "FROM ((tPrinterJob LEFT JOIN tCustomer ON tPrinterJob.CustomerId = tCustomer.CustomerId) LEFT JOIN tUser ON tPrinterJob.UId = tUser.UId) " +
             "LEFT JOIN tInvoiceDetail ON tPrinterJob.InvoiceDetailId = tInvoiceDetail.InvoiceDetailId WHERE ";
-        private const string QUERY_TERMINALUSAGE = "SELECT tPrinterJob.TerminalName, tPrinterJob.DisplayPrinterName, COUNT(tPrinterJob.PrinterJobId) AS Jobs, " +
-            "SUM(tPrinterJob.NoOfPages) AS Pages FROM tPrinterJob WHERE {0} GROUP BY tPrinterJob.TerminalName, tPrinterJob.DisplayPrinterName";
+        // The printer summary's condition names the table tp.
+        private const string QUERY_TERMINALUSAGE = "SELECT tp.TerminalName, tp.DisplayPrinterName, COUNT(tp.PrinterJobId) AS Jobs, " +
+            "SUM(tp.NoOfPages) AS Pages FROM tPrinterJob AS tp WHERE {0} GROUP BY tp.TerminalName, tp.DisplayPrinterName";
         private const string QUERY_PRINTERSNAME = "SELECT DISTINCT DisplayPrinterName AS PrinterName FROM tPrinterJob WHERE DisplayPrinterName IS NOT NULL ORDER BY DisplayPrinterName";
         private const string QUERY_TERMINALSNAME = "SELECT DISTINCT TerminalName FROM tPrinterJob WHERE TerminalName IS NOT NULL ORDER BY TerminalName";
         private const string CONDITION_SELECTEDPRINTERS = "Selected = True AND Active = True";
