@@ -805,10 +805,11 @@ int32_t FindNextPrinterChangeNotification(win32_handle *h, int32_t *change, cons
             report[nreport++] = jobs[i];
     }
     for (i = 0; i < c->njobs; i++)
-        if (!find_job(jobs, n, c->known[i].id)) {
-            /* As at Windows, the job keeps its status bits (a printed job stays printed) and is deleted. */
+        if (!find_job(jobs, n, c->known[i].id) && !(c->known[i].status & JOB_STATUS_PRINTED)) {
+            /* A job leaving the queue unprinted is reported deleted; a printed one leaves as last reported, printed
+               (the program keeps a job's last state: printed or deleted). */
             report[nreport] = c->known[i];
-            report[nreport++].status |= JOB_STATUS_DELETING | JOB_STATUS_DELETED;
+            report[nreport++].status = JOB_STATUS_DELETED;
         }
     memcpy(c->known, jobs, n * sizeof *jobs);
     c->njobs = n;
