@@ -124,6 +124,7 @@ namespace CCMUI
                 {
                     mainPageObj.RestoreApplication = true;
                     mainPageObj.Close();
+                    mainPageObj.Dispose(); // Mono ignores Close while a modal form is active
                     // ShowDialog blocks, so this dialog stays open until the splash screen closes.
                     new SplashScreen().ShowDialog();
                 }

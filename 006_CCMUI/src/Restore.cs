@@ -723,6 +723,8 @@ namespace CCMUI
                         {
                             mainPageObject_Mini.RestoreApplication = true;
                             mainPageObject_Mini.Close();
+                            mainPageObject_Mini.Dispose(); // Mono ignores Close while a modal form is active
+                            Close(); // as Windows ends this dialog with its owner
                             SplashScreen splashScreen = new SplashScreen();
                             splashScreen.ShowDialog();
                         }
@@ -735,6 +737,8 @@ namespace CCMUI
                         {
                             mainPageObject.RestoreApplication = true;
                             mainPageObject.Close();
+                            mainPageObject.Dispose(); // Mono ignores Close while a modal form is active
+                            Close(); // as Windows ends this dialog with its owner
                             SplashScreen splashScreen = new SplashScreen();
                             splashScreen.restore = true;
                             splashScreen.ShowDialog();
