@@ -6,9 +6,9 @@ using CCMEntities;
 namespace CCMUI
 {
     /// <summary>
-    /// First-run setup, opened by the splash screen while no WizardStatus setting exists: the guest rate plan the
-    /// cafe charges by (ViewRatePlan), then Finish records WizardStatus and opens the login of the edition (the small
-    /// edition asks for its password only when EnablePassword is Y, as the splash screen does).
+    /// First-run setup, shown as a dialog by the splash screen on the first-run path: the guest rate plan the cafe
+    /// charges by (ViewRatePlan), then Finish records WizardStatus and ends the dialog with OK, after which the splash
+    /// screen goes on to its next form.
     /// dispalyRegLessInfo shows the note that the install runs unregistered.
     /// </summary>
     public class SetUpWizards : CCMDialog
@@ -44,20 +44,7 @@ namespace CCMUI
             wizardStatus.SettingName = "WizardStatus";
             wizardStatus.SettingValue = "1";
             ApplicationSettingBO.AddApplicationSettingsInDataBase(wizardStatus);
-            Hide();
-            if (Convert.ToString(GaldaRio.Cache.GetFromCache("PID")) != "5")
-            {
-                new ServerLogin().Show();
-            }
-            else if (Zalrodex.Business.C2R.MApplicationSettingBO.ReadEnablePasswordStatus().ToUpper().Trim() == "Y")
-            {
-                new MiniCCMUI.UserLogin().Show();
-            }
-            else
-            {
-                new MainPage_Mini().Show();
-            }
-            Close();
+            DialogResult = DialogResult.OK;
         }
     }
 }

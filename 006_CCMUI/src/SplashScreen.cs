@@ -261,10 +261,12 @@ namespace CCMUI
 
                     bool isEnglishCafe = (GaldaRio.ZalrodexConstants.culture.Name.ToLower() == "en-IN".ToLower());
 
+                    bool continueStart = true;
                     // First-run branch: no WizardStatus row and no CafeCode version value, or a
                     // CafeCode value equal to "iCafe" ignoring case.
                     if (((getCount == 0) && string.IsNullOrEmpty(currString)) || currString.ToUpper().Trim() == "iCafe".ToUpper().Trim())
                     {
+                        continueStart = false; // the setup wizard's Finish goes on below, as a later start does
                         if (GaldaRio.Cache.GetFromCache("PID").ToString() == "10")
                         {
                             CafeKeyActivationBO.AsyncGetSniffIDList();
@@ -296,7 +298,7 @@ namespace CCMUI
                             if (StartupFormMode == 3)
                             {
                                 SetUpWizards setUp = new SetUpWizards();
-                                setUp.ShowDialog();
+                                continueStart = setUp.ShowDialog() == DialogResult.OK;
                             }
                             else if (StartupFormMode == ApplicationSettings.NumInt2)
                             {
@@ -312,7 +314,7 @@ namespace CCMUI
                             {
                                 SetUpWizards setUp = new SetUpWizards();
                                 setUp.dispalyRegLessInfo = false;
-                                setUp.ShowDialog();
+                                continueStart = setUp.ShowDialog() == DialogResult.OK;
                             }
                             else
                             {
@@ -325,10 +327,10 @@ namespace CCMUI
                         else
                         {
                             SetUpWizards setUp = new SetUpWizards();
-                            setUp.ShowDialog();
+                            continueStart = setUp.ShowDialog() == DialogResult.OK;
                         }
                     }
-                    else
+                    if (continueStart)
                     {
                         try
                         {

@@ -357,21 +357,25 @@ namespace CCMUI.Tests
         }
 
         [Fact]
-        public void SetUpWizards_FinishSavesThePlanRecordsTheSetupAndOpensTheLogin()
+        public void SetUpWizards_FinishSavesThePlanRecordsTheSetupAndEndsAcceptedForTheSplashScreensNextForm()
         {
             try
             {
+                DialogResult result = DialogResult.None;
                 Assert.Empty(Driving(() =>
                 {
                     using (SetUpWizards wizard = new SetUpWizards())
                     {
-                        wizard.Show();
-                        DataTable slabs = (DataTable)Only<DataGridView>(Only<ViewRatePlan>(wizard)).DataSource;
-                        slabs.Rows.Add(60, 120, 30.0);
-                        Only<Button>(wizard).PerformClick();
+                        result = wizard.ShowDialog();
                     }
-                    Application.OpenForms.OfType<ServerLogin>().Single().Dispose();
+                }, wizard =>
+                {
+                    DataTable slabs = (DataTable)Only<DataGridView>(Only<ViewRatePlan>(wizard)).DataSource;
+                    slabs.Rows.Add(60, 120, 30.0);
+                    Only<Button>(wizard).PerformClick();
                 }));
+                // SplashScreen.SplashScreenProcess goes on to its live-update check and NextDisplayForm on OK.
+                Assert.Equal(DialogResult.OK, result);
                 Assert.Equal("1", ApplicationSettingBO.GetApplicationSettingsValue("WizardStatus"));
                 Assert.Equal(30, Calculator.CalculateInternetUsageAmount(DateTime.Today, 90));
             }
