@@ -28,6 +28,7 @@ namespace CCMUI
         private void DailyRegisterReport_Load(object sender, EventArgs e)
         {
             AcceptButton = ShowButton;
+            CommonClass.SetDatePickerFormat(DatePicker);
             ShowDailyRegisterReport();
             lblNoData.Location = new Point((SystemInformation.PrimaryMonitorSize.Width - 170 - lblNoData.Width) / 2,
                 (SystemInformation.PrimaryMonitorSize.Height - 80 - ReportPanelPCUsage.Height) / 2);

@@ -284,6 +284,22 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void SmallEditionReports_ShowTheirDateInTheProgramsFormat()
+        {
+            Assert.Empty(Driving(() =>
+            {
+                foreach (CCMForm report in new CCMForm[] { new DailyRegisterReport_Mini(), new MiniCCMUI.OtherProductsReport_Mini(), new MiniCCMUI.DiscountReport_Mini(), new MiniCCMUI.AdminSessionReport_Mini() })
+                {
+                    using (report)
+                    {
+                        report.Show();
+                        Assert.Equal(DateTime.Today.ToString(GaldaRio.ZalrodexConstants.ShortDateFormat), Find<DateTimePicker>(report, "DatePicker").Text);
+                    }
+                }
+            }));
+        }
+
+        [Fact]
         public void ManageMembershipPackages_AddsAPackageThatBuyPackageSells()
         {
             int customerId = TestDatabase.Open().ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Forms Member', '5550777', 'F', True, 1)", "Select @@Identity");

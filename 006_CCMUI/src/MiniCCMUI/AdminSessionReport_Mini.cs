@@ -57,6 +57,7 @@ namespace CCMUI.MiniCCMUI
         private void AdminSessionReport_Mini_Load(object sender, EventArgs e)
         {
             AcceptButton = ShowButton;
+            CommonClass.SetDatePickerFormat(DatePicker);
             ShowAdminSessionReport();
             lblNoData.Location = new Point((this.Size.Width / 2) - (lblNoData.Width / 2),
                                            (this.Size.Height / 2) - (lblNoData.Height));

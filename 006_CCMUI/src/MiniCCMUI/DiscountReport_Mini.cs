@@ -50,6 +50,7 @@ namespace CCMUI.MiniCCMUI
         private void DiscountReport_Mini_Load(object sender, EventArgs e)
         {
             this.AcceptButton = this.ShowButton;
+            CommonClass.SetDatePickerFormat(DatePicker);
             // The first load uses the picker's starting value without validation.
             ShowDiscountReport();
             // Centers the label horizontally and puts its bottom at half the form height, e.g.

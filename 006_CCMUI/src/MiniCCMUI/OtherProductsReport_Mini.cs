@@ -44,6 +44,7 @@ namespace CCMUI.MiniCCMUI
         private void OtherProductsReport_Mini_Load(object sender, EventArgs e)
         {
             AcceptButton = ShowButton;
+            CommonClass.SetDatePickerFormat(DatePicker);
             ShowOtherProductsReport();
             // This centres the label across the form. For example, a form 800 wide and a label 200
             // wide give x = 300.
