@@ -292,10 +292,8 @@ namespace CCMUI.Tests
         [Fact]
         public void InventoryConsumption_ListsAllFirstSoThatTheFirstProductCanBePickedAlone()
         {
-            // The first product by name, sold once today.
             COleDbHelper db = TestDatabase.Open();
-            int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Active, SubmitDt) VALUES ('AAA Consumed', 1, 4, 9, True, now())", "Select @@Identity");
-            db.ExecuteQuery("INSERT INTO tInvoiceDetail (ItemId, ItemTypeId, Price, Quanity, SubmitDt, Active) VALUES (" + itemId + ", 1, 4, 1, now(), True)");
+            db.ExecuteQuery("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Active, SubmitDt) VALUES ('Consumed', 1, 4, 9, True, now())");
             Assert.Empty(Driving(() =>
             {
                 using (InventoryConsumptionReport report = new InventoryConsumptionReport())
@@ -303,10 +301,13 @@ namespace CCMUI.Tests
                     report.Show();
                     ComboBox products = Find<ComboBox>(report, "cmbProduct");
                     Assert.Equal(ApplicationSettings.GetResourceString("ML_AllDropDown"), ((DataRowView)products.Items[0])["ItemName"]);
+                    // The first product listed, sold once today.
+                    DataRowView first = (DataRowView)products.Items[1];
+                    db.ExecuteQuery("INSERT INTO tInvoiceDetail (ItemId, ItemTypeId, Price, Quanity, SubmitDt, Active) VALUES (" + first["ItemId"] + ", 1, 4, 1, now(), True)");
                     products.SelectedIndex = 1;
                     Find<Button>(report, "btnInventoryReport").PerformClick();
                     DataTable shown = (DataTable)Find<ReportViewer>(report, "InventoryConsumptionReportViewer").LocalReport.DataSources.Single().Value;
-                    Assert.Equal(new object[] { "AAA Consumed" }, shown.Rows.Cast<DataRow>().Select(row => row["ItemName"]).Distinct());
+                    Assert.Equal(new[] { first["ItemName"] }, shown.Rows.Cast<DataRow>().Select(row => row["ItemName"]).Distinct());
                 }
             }));
         }
