@@ -50,11 +50,15 @@ namespace CCMUI
             xiBox.Name = xiLabelKey + "TextBox";
             Controls.Add(label);
             Controls.Add(xiBox);
+            // The rows in their order, then the buttons, in the tab order.
+            xiBox.TabIndex = rowTop;
             rowTop += 30;
             SaveButton.SetBounds(160, rowTop + 8, 85, 25);
             CancelDialogButton.SetBounds(255, rowTop + 8, 85, 25);
             Controls.Add(SaveButton);
             Controls.Add(CancelDialogButton);
+            SaveButton.TabIndex = rowTop;
+            CancelDialogButton.TabIndex = rowTop + 1;
             ClientSize = new System.Drawing.Size(356, rowTop + 45);
         }
 

@@ -115,7 +115,17 @@ namespace CCMUI.Tests
                 {
                     Assert.Equal(2, Shown(report).Select("ItemName IN ('Forms Juice', 'Forms Scanning')").Length);
                 }
-            }, dialog => Fill(dialog, dialog is AddNewPurchase ? new[] { "Forms Juice", "3.5", "", "12", "2", "3" } : new[] { "Forms Scanning", "4.5" })));
+            }, dialog =>
+            {
+                // Tab goes through the boxes in their order, then Save and Cancel.
+                List<Control> tabOrder = new List<Control>();
+                for (Control next = dialog.GetNextControl(null, true); next != null; next = dialog.GetNextControl(next, true))
+                {
+                    tabOrder.AddRange(next.TabStop ? new[] { next } : new Control[0]);
+                }
+                Assert.Equal(dialog.Controls.OfType<TextBox>().Cast<Control>().Concat(new[] { (Control)dialog.AcceptButton, (Control)dialog.CancelButton }), tabOrder);
+                Fill(dialog, dialog is AddNewPurchase ? new[] { "Forms Juice", "3.5", "", "12", "2", "3" } : new[] { "Forms Scanning", "4.5" });
+            }));
             // The opening stock is recorded as the product's first purchase.
             Assert.Equal(12, Convert.ToInt32(TestDatabase.Open().ExecuteScaler("SELECT Quanity FROM tPurchaseDetail INNER JOIN tItem ON tItem.ItemId = tPurchaseDetail.ItemId WHERE ItemName = 'Forms Juice'")));
         }

@@ -145,7 +145,10 @@ namespace CCMUI.Tests
                             Application.DoEvents();
                             System.Threading.Thread.Sleep(10);
                         }
-                        Assert.Equal(login, Convert.ToString(Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["LoginID"].Value));
+                        DataGridViewRow found = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+                        Assert.Equal(login, Convert.ToString(found.Cells["LoginID"].Value));
+                        // Each start of the stand-in numbers its customers from 1: a customer of an earlier test may hold the live id.
+                        db.ExecuteQuery("UPDATE tCustomerLogin SET LiveCustomerID = NULL WHERE LiveCustomerID = " + Convert.ToInt32(found.Cells["CustomerId"].Value));
                         // Next fetches the details into the customer form, Finish stores them.
                         Button next = Find<Button>(search, "NextButton");
                         next.PerformClick();
