@@ -227,7 +227,7 @@ namespace CCMUI
             bool sent = true;
             if (item.CustomerId > 0 && LoginState == "RELOGINWALKIN")
             {
-                sent = CustomerLoginBO.SendReLoginMessageToClient(item.CustomerId, item.TerminalName, out errorMessage);
+                ReLoginMenuItem_Click(sender, e);
             }
             else if (item.CustomerId > 0 && LoginState == "LOGIN")
             {
@@ -272,10 +272,13 @@ namespace CCMUI
                 return;
             }
             string errorMessage;
-            if (TempSessionBO.UndoCustomerLogout(item.CustomerId, item.TerminalName)
-                && CustomerLoginBO.SendReLoginMessageToClient(item.CustomerId, item.TerminalName, out errorMessage))
+            if (CustomerLoginBO.SendReLoginMessageToClient(item.CustomerId, item.TerminalName, out errorMessage))
             {
-                TerminalBO.ChangeTerminalStatusOnUI(item.TerminalName, TerminalBO.TerminalStatus.Busy, Communication.COMMAND_RELOGIN, item.Version);
+                // As the close-session screen's relogin: the logout is undone (false: no error) and the session runs again.
+                if (!TempSessionBO.UndoCustomerLogout(item.CustomerId, item.TerminalName))
+                {
+                    TerminalBO.ChangeTerminalStatusOnUI(item.TerminalName, TerminalBO.TerminalStatus.Busy, Communication.COMMAND_RELOGIN, item.Version);
+                }
             }
             else
             {

@@ -40,7 +40,7 @@ namespace CCMTerminal
         private Timer knockTimer;
         private int knocks;
         private object sendLock = new object();
-        private bool loginAsked, liveUpdateAsked;
+        private bool loginAsked, liveUpdateAsked, loggedOff;
 
         public Terminal(string xiName, string xiServer, int xiPort)
         {
@@ -82,13 +82,19 @@ namespace CCMTerminal
         }
 
         /// <summary>A KNOCK every 5 s keeps the connection (the server drops it after 15 s of silence); once a minute
-        /// an open session reports its minutes (SESSIONHANDSHAKE).</summary>
+        /// an open session reports its minutes (SESSIONHANDSHAKE), and after a logout typed here the terminal reports once
+        /// that it is back at its login screen (LOGOFFHANDSHAKE).</summary>
         private void Knock(object xiState)
         {
             try
             {
                 if (++knocks % 12 == 0 && CustomerId != int.MinValue)
                     SyncTime(PendingTickTime, TotalTickTime);
+                else if (knocks % 12 == 0 && loggedOff)
+                {
+                    loggedOff = false;
+                    Send(new SerializeHandshake { Command = "LOGOFFHANDSHAKE", VersionNumber = Version });
+                }
                 else
                     Send(new SerializeHandshake { Command = "KNOCK" });
             }
@@ -114,6 +120,7 @@ namespace CCMTerminal
         {
             Send(new SerializeCustomerLogout { Command = "LOGOUT", CustomerId = CustomerId, LoginId = LoginId, PendingTickTime = PendingTickTime, TotalTickTime = TotalTickTime, VersionNumber = Version });
             CustomerId = int.MinValue;
+            loggedOff = true;
         }
 
         #region Receiving
@@ -216,6 +223,7 @@ namespace CCMTerminal
                     Console.WriteLine("system tool " + ((SerializeCCMAppTool)xiMessage).AppCommand + " (1 shut down, 2 restart, 3 close the client)");
                     break;
                 case "LOGIN": case "TEMPLOGIN": case "ASSIGNTERMINAL": case "RELOGIN": case "TRANSFERSESSION": case "ADDSALE":
+                    loggedOff = false;
                     Send(xiMessage);
                     break;
             }

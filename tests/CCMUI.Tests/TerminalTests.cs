@@ -108,14 +108,15 @@ namespace CCMUI.Tests
             };
             Func<string, string> count = name => home.Controls.Find(name, true)[0].Text;
             Func<string, string, bool> shows = (idle, busy) => pumpUntil(() => count("IdleCount") == idle && count("BusyCount") == busy);
-            Func<string, bool> shutdownEnabled = name =>
+            Func<string, string, ToolStripItem> menuItem = (name, item) =>
             {
                 ListView terminals = (ListView)home.Controls.Find("TerminalListView", true)[0];
                 terminals.SelectedItems.Clear();
                 terminals.Items[name].Selected = true;
                 Application.DoEvents();
-                return terminals.ContextMenuStrip.Items["ShutdownTerminalMenuItem"].Enabled;
+                return terminals.ContextMenuStrip.Items[item];
             };
+            Func<string, bool> shutdownEnabled = name => menuItem(name, "ShutdownTerminalMenuItem").Enabled;
             try
             {
                 using (Terminal busy = new Terminal("home-busy", "127.0.0.1", CommunicationProcessing.TCPListen))
@@ -131,6 +132,16 @@ namespace CCMUI.Tests
                     Assert.True(shows("1", "1"));
                     Assert.False(shutdownEnabled("HOME-BUSY"));
                     Assert.True(shutdownEnabled("HOME-IDLE"));
+
+                    // The registered customer logs out there and the terminal reports itself back at its login screen: the
+                    // session waits to be closed, and the operator may log the customer in again instead.
+                    busy.Logout();
+                    Assert.NotNull(busy.Next("LOGOUT"));
+                    busy.Send(new SerializeHandshake { Command = "LOGOFFHANDSHAKE" });
+                    Assert.True(pumpUntil(() => menuItem("HOME-BUSY", "ReLoginSessionMenuItem").Enabled));
+                    menuItem("HOME-BUSY", "ReLoginSessionMenuItem").PerformClick();
+                    Assert.NotNull(busy.Next("RELOGIN"));
+                    Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND SessionStatus = 'Login'", customer.CustomerId)));
                 }
             }
             finally

@@ -43,25 +43,20 @@ namespace CCMBusiness
         /// <summary>
         /// Kinds of customer as the screens show them. The numbers 1-3 are the ids of
         /// tMCustomerType (registered user, member, walk-in); names in other case or wording for
-        /// the same kind stand for the same number.
+        /// the same kind stand for the same number: the terminal screen names a customer without a
+        /// plan Regular or REDIALLERLOGIN, one on a member plan RateOrPackage or MERCHANTADMIN and a
+        /// walk-in Prospect, SYSTEMADMIN or ANONYMOUS.
         /// </summary>
         public enum CustomerType
         {
             None = 0, NONE = None,
-            RegisterUser = 1, RegisteredUser = RegisterUser, REGISTERED = RegisterUser,
-            Member = 2, MEMBER = Member,
-            NonMember = 3, Walkin = NonMember,
+            RegisterUser = 1, RegisteredUser = RegisterUser, REGISTERED = RegisterUser, Regular = RegisterUser, REDIALLERLOGIN = RegisterUser,
+            Member = 2, MEMBER = Member, RateOrPackage = Member, MERCHANTADMIN = Member,
+            NonMember = 3, Walkin = NonMember, Prospect = NonMember, ANONYMOUS = NonMember, SYSTEMADMIN = NonMember,
             Monthly = 4,
             NonMembership,
-            RateOrPackage,
-            Regular,
-            Prospect,
             TEMPORARY,
-            ANONYMOUS,
             GENERALCUSTOMER,
-            MERCHANTADMIN,
-            REDIALLERLOGIN,
-            SYSTEMADMIN,
             WEALTHY,
             Business,
             Sole_Trader

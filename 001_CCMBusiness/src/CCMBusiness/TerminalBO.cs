@@ -30,23 +30,24 @@ namespace CCMBusiness
         /// <summary>
         /// The numbers are the image indexes of the terminal screen (SWITCHEDOFF 0 ... LOGGEDOUT 6,
         /// as MTerminalBO.TerminalStatus); names in other case or wording stand for the same state.
+        /// The terminal menus test the image index against these names: a running session is the one
+        /// whose plan and logout time may change (CHANGE_RATEPLAN); a terminal back at its start while its
+        /// session is open awaits the relogin (LogoutRequestReceived, the AwaitingRelogin image); one that
+        /// logged off waits for the session to be closed and paid (CLOSE_SESSION_PENDING).
         /// </summary>
         public enum TerminalStatus
         {
             SwitchedOff = 0, SWITCHEDOFF = SwitchedOff, SwitchOff = SwitchedOff, PoweredOff = SwitchedOff, OFFLINE = SwitchedOff,
             Idle = 1, IDLE = Idle, ENABLE = Idle, Enabled = Idle, Active = Idle,
-            Busy = 2, BUSY = Busy, LoggedIn = Busy,
+            Busy = 2, BUSY = Busy, LoggedIn = Busy, CHANGE_RATEPLAN = Busy,
             ABNORMALEXIT = 3,
             CloseSession = 4, CLOSESESSION = CloseSession, ClosingSession = CloseSession,
             RESTART_AFTER_OFF = 5,
-            LOGGEDOUT = 6, LOGOUT = LOGGEDOUT, AwaitingLogin = LOGGEDOUT,
-            LogoutRequestReceived = 18,
-            WaitingForCustomerPayment,
+            LOGGEDOUT = 6, LOGOUT = LOGGEDOUT, AwaitingLogin = LOGGEDOUT, LogoutRequestReceived = LOGGEDOUT,
+            WaitingForCustomerPayment = 19, CLOSE_SESSION_PENDING = WaitingForCustomerPayment,
             TerminateSessionRequestReceived,
-            CHANGE_RATEPLAN,
             CHANGE_RATEPLAN_PENDING,
             CHANGERATEPLAN_THROUGHCSP,
-            CLOSE_SESSION_PENDING,
             EXTEND_TIME,
             EXTEND_TIME_OUTOFSYNC,
             PASSWORD_EXPIRED,

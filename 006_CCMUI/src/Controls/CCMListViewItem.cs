@@ -14,7 +14,8 @@ namespace CCMUI
         public string TerminalName { get; set; }
 
         /// <summary>
-        /// A new status moves the terminal in the screen's idle and busy counts and gives the tile its image.
+        /// A new status moves the terminal in the screen's idle and busy counts and gives the tile its image; a status
+        /// that has none of the seven pictures keeps its own number, which the terminal menus test the image index against.
         /// </summary>
         public TerminalBO.TerminalStatus TerminalStatus
         {
@@ -23,7 +24,7 @@ namespace CCMUI
             {
                 ViewTerminals.UpdateStatusCount(terminalStatus, value);
                 terminalStatus = value;
-                ImageIndex = ViewTerminals.GetImageIndexFromTerminalStatus(value, CustomerLoginType, CreditAmount);
+                ImageIndex = value > TerminalBO.TerminalStatus.LOGGEDOUT ? (int)value : ViewTerminals.GetImageIndexFromTerminalStatus(value, CustomerLoginType, CreditAmount);
             }
         }
         public string Version { get; set; }
