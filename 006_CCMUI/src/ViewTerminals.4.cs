@@ -88,11 +88,11 @@ namespace CCMUI
         #region MyRegion
         private void SetSessionButton_Click(object sender, EventArgs e)
         {
-            // Depends on the item at index 6 of the context menu being the extend/logout entry.
+            // Depends on the item at index 7 of the context menu being the extend/logout entry.
             // The Tag must be copied before the handler runs so it acts on the button's terminal.
-            if(RightClickMenu != null && RightClickMenu.Items.Count>6)
+            if(RightClickMenu != null && RightClickMenu.Items.Count>7)
             {
-                ToolStripItem ExtendLogoutMenuItem = RightClickMenu.Items[6];
+                ToolStripItem ExtendLogoutMenuItem = RightClickMenu.Items[7];
                 ExtendLogoutMenuItem.Tag = SetSessionButton.Tag;
                 ExtendLogoutMenuItem_Click(ExtendLogoutMenuItem, e);
             }

@@ -329,6 +329,8 @@ namespace CCMUI
             }
             using (RenewSessionObject = new RenewSession())
             {
+                // The item's Tag is true while the session has no logout time yet: the time is set, not extended.
+                RenewSessionObject.FirstTimeSet = true.Equals(((ToolStripItem)sender).Tag);
                 RenewSessionObject.CustomerId = item.CustomerId;
                 RenewSessionObject.TerminalName = item.TerminalName;
                 RenewSessionObject.ShowDialog(this);
