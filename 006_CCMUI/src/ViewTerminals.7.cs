@@ -102,9 +102,12 @@ namespace CCMUI
                 EventLogObjectGrid.Dock = DockStyle.Fill;
                 EventLogPanel.Controls.Add(EventLogObjectGrid);
                 EventLogObjectGrid.Show();
+                // The Terminal Info grid takes the terminal table's columns before its first fill.
+                EventLogObjectGrid.SetTerminalInforDataTableStructure(TerminalListGridTable);
                 ShowTerminalsOnScreen();
                 fillInCollapsiable(sender);
                 SetAuoServerModeStatus();
+                TerminalInfoTimer_Tick(null, EventArgs.Empty);
                 TerminalInfoTimer.Start();
             }
             catch (Exception ex)

@@ -130,6 +130,9 @@ namespace CCMUI.Tests
                     busy.Login(Communication.COMMAND_LOGIN, new SerializeCustomerLogin { LoginId = "homeperson", Pwd = "pw" });
                     Assert.NotNull(busy.Next("LOGINCONFIRMED"));
                     Assert.True(shows("1", "1"));
+                    // The Terminal Info grid lists the running session with its amounts.
+                    DataGridView info = (DataGridView)home.Controls.Find("terminalInfoGrid", true)[0];
+                    Assert.True(pumpUntil(() => info.Rows.Cast<DataGridViewRow>().Any(row => "HOME-BUSY".Equals(((DataRowView)row.DataBoundItem)["TerminalName"]) && ((DataRowView)row.DataBoundItem)["TotalAmountRs"] != DBNull.Value)));
                     Assert.False(shutdownEnabled("HOME-BUSY"));
                     Assert.True(shutdownEnabled("HOME-IDLE"));
 
