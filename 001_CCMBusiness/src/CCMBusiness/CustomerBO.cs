@@ -236,8 +236,21 @@ namespace CCMBusiness
             return MCustomerBO.FillDropDownForIDCardType();
         }
 
+        /// <summary>
+        /// The text of the kind of customer in the language resources (registered user, member, user); other kinds
+        /// by their name.
+        /// </summary>
         public static string GetCustomerType(CustomerType xiCustomerType)
         {
+            switch (xiCustomerType)
+            {
+                case CustomerType.RegisterUser:
+                    return CCMResources.GetMessage(ResourceConstant.MS_RegisteredUser);
+                case CustomerType.Member:
+                    return CCMResources.GetMessage(ResourceConstant.MS_Member);
+                case CustomerType.NonMember:
+                    return CCMResources.GetMessage(ResourceConstant.MS_User);
+            }
             return xiCustomerType.ToString();
         }
 
