@@ -238,8 +238,14 @@ namespace CCMUI
             }
             else if (MainPageObject != null)
             {
-                // A customer is logged in on an idle terminal from the customer list ("Assign terminal").
-                MainPageObject.ShowStartupFormOnMenuClicked("CUSTOMERS", null);
+                // "Add user" on an idle terminal: the customer dialog with this terminal chosen, which logs the
+                // customer in there, then the customer list, switched to as MainPage's own menus do.
+                using (SearchAddEditCustomer addCustomer = new SearchAddEditCustomer())
+                {
+                    addCustomer.TerminalName = item.TerminalName;
+                    addCustomer.ShowDialog(this);
+                }
+                MainPageObject.ShowBuyPackageToUsers(null);
             }
             if (!sent)
             {
