@@ -402,9 +402,10 @@ namespace CCMUI
                     switch (xiOldStatus)
                     {
                         // Leaving an uncounted state only adds to one total, because nothing was
-                        // counted for this terminal before.
+                        // counted for this terminal before (an abnormal end, shown at start, is not counted either).
                         case CCMBusiness.TerminalBO.TerminalStatus.TerminateSessionRequestReceived:
                         case CCMBusiness.TerminalBO.TerminalStatus.SwitchOff:
+                        case CCMBusiness.TerminalBO.TerminalStatus.ABNORMALEXIT:
                             switch (xiNewStatus)
                             {
                                 case CCMBusiness.TerminalBO.TerminalStatus.Idle:
