@@ -21,6 +21,7 @@ namespace CCMUI
         public bool IsCloseSession;
         private DataGridView BillGrid = new DataGridView();
         private Label UsageLabel = new Label { Dock = DockStyle.Top };
+        private Button CloseDialogButton = new Button { Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
 
         public ViewBillDetail()
         {
@@ -29,8 +30,11 @@ namespace CCMUI
             BillGrid.Dock = DockStyle.Fill;
             BillGrid.ReadOnly = true;
             BillGrid.AllowUserToAddRows = false;
+            CloseDialogButton.Text = ApplicationSettings.GetResourceString("Close") ?? "Close";
+            CancelButton = CloseDialogButton;
             Controls.Add(BillGrid);
             Controls.Add(UsageLabel);
+            Controls.Add(CloseDialogButton);
             Load += delegate { PopulateBill(); };
         }
 
@@ -44,21 +48,12 @@ namespace CCMUI
             else
             {
                 // The session running on the terminal: its minutes so far as the guest rate plan prices them, and
-                // the lines billed to it (products and services sold to it); a session logged out and not yet paid
-                // shows its pending invoice.
+                // the lines of the customer's open invoice, where Add Sale bills what is sold in the session and a
+                // logout its usage (read as the close-session screen reads them).
                 int minutes = TempSessionBO.GetTotalSessionTime(CustomerID);
                 UsageLabel.Text = string.Format("{0}: {1} min  {2} {3}", ApplicationSettings.GetResourceString("InternetUsage") ?? "Internet usage",
                     minutes, ZalrodexConstants.GlobalCurrencySymbolBrackets, Calculator.CalculateInternetUsageAmount(DateTime.MinValue, minutes));
-                DataTable session = TempSessionBO.GetTempSessionInfo(TerminalName);
-                int invoiceId = session != null && session.Rows.Count > 0 ? StringUtils.ObjectToInteger(session.Rows[0]["InvoiceId"]) : 0;
-                if (invoiceId > 0)
-                {
-                    InvoiceDetailBO.selectEntities(string.Format("InvoiceId = {0} AND Active = True", invoiceId), out billTable);
-                }
-                else
-                {
-                    billTable = InvoiceBO.GetPendingInvoice(CustomerID, TerminalName);
-                }
+                InvoiceBO.GetInvoiceDetails(string.Format("{0} = {1} AND {2} = false", "CustomerId", CustomerID, "InvoiceComplete"), out billTable);
             }
             Text = string.Format("{0} {1} {2}", Text, TerminalName, CustomerType).Trim();
             BillGrid.DataSource = billTable;

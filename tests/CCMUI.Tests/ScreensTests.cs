@@ -142,6 +142,24 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>Login View Details on a running session: the open invoice's lines, as Add Sale leaves them during the session.</summary>
+        [Fact]
+        public void ViewBillDetail_ListsWhatWasSoldInTheRunningSession()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Gender, Active, CustomerTypeId) VALUES ('Screens Running', 'M', True, 3)", "Select @@Identity");
+            int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Juice', 1, 3, 20, 2, True, now())", "Select @@Identity");
+            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (CustomerId, InvoiceDate, Active, InvoiceComplete, SubmitDt) VALUES (" + customerId + ", now(), True, False, now())", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, ItemId, ItemTypeId, Quanity, Price, Active) VALUES (" + invoiceId + ", " + itemId + ", 1, 2, 3, True)");
+
+            using (ViewBillDetail bill = new ViewBillDetail { CustomerID = customerId, TerminalName = "PC-9" })
+            {
+                bill.Show();
+                DataGridView grid = bill.Controls.OfType<DataGridView>().Single();
+                Assert.Equal(new[] { "Screens Juice" }, grid.Rows.Cast<DataGridViewRow>().Select(row => ((DataRowView)row.DataBoundItem)["ItemName"].ToString()));
+            }
+        }
+
         [Fact]
         public void BuyPackage_MakesTheCustomerAPrepaidMemberAndInvoicesThePackage()
         {
