@@ -102,9 +102,12 @@ namespace CCMUI
                 EventLogObjectGrid.Dock = DockStyle.Fill;
                 EventLogPanel.Controls.Add(EventLogObjectGrid);
                 EventLogObjectGrid.Show();
+                // The Terminal Info grid takes the terminal table's columns before its first fill.
+                EventLogObjectGrid.SetTerminalInforDataTableStructure(TerminalListGridTable);
                 ShowTerminalsOnScreen();
                 fillInCollapsiable(sender);
                 SetAuoServerModeStatus();
+                TerminalInfoTimer_Tick(null, EventArgs.Empty);
                 TerminalInfoTimer.Start();
             }
             catch (Exception ex)
@@ -227,7 +230,7 @@ namespace CCMUI
             bool sent = true;
             if (item.CustomerId > 0 && LoginState == "RELOGINWALKIN")
             {
-                sent = CustomerLoginBO.SendReLoginMessageToClient(item.CustomerId, item.TerminalName, out errorMessage);
+                ReLoginMenuItem_Click(sender, e);
             }
             else if (item.CustomerId > 0 && LoginState == "LOGIN")
             {
@@ -235,8 +238,14 @@ namespace CCMUI
             }
             else if (MainPageObject != null)
             {
-                // A customer is logged in on an idle terminal from the customer list ("Assign terminal").
-                MainPageObject.ShowStartupFormOnMenuClicked("CUSTOMERS", null);
+                // "Add user" on an idle terminal: the customer dialog with this terminal chosen, which logs the
+                // customer in there, then the customer list, switched to as MainPage's own menus do.
+                using (SearchAddEditCustomer addCustomer = new SearchAddEditCustomer())
+                {
+                    addCustomer.TerminalName = item.TerminalName;
+                    addCustomer.ShowDialog(this);
+                }
+                MainPageObject.ShowBuyPackageToUsers(null);
             }
             if (!sent)
             {
@@ -272,10 +281,13 @@ namespace CCMUI
                 return;
             }
             string errorMessage;
-            if (TempSessionBO.UndoCustomerLogout(item.CustomerId, item.TerminalName)
-                && CustomerLoginBO.SendReLoginMessageToClient(item.CustomerId, item.TerminalName, out errorMessage))
+            if (CustomerLoginBO.SendReLoginMessageToClient(item.CustomerId, item.TerminalName, out errorMessage))
             {
-                TerminalBO.ChangeTerminalStatusOnUI(item.TerminalName, TerminalBO.TerminalStatus.Busy, Communication.COMMAND_RELOGIN, item.Version);
+                // As the close-session screen's relogin: the logout is undone (false: no error) and the session runs again.
+                if (!TempSessionBO.UndoCustomerLogout(item.CustomerId, item.TerminalName))
+                {
+                    TerminalBO.ChangeTerminalStatusOnUI(item.TerminalName, TerminalBO.TerminalStatus.Busy, Communication.COMMAND_RELOGIN, item.Version);
+                }
             }
             else
             {
@@ -326,6 +338,8 @@ namespace CCMUI
             }
             using (RenewSessionObject = new RenewSession())
             {
+                // The item's Tag is true while the session has no logout time yet: the time is set, not extended.
+                RenewSessionObject.FirstTimeSet = true.Equals(((ToolStripItem)sender).Tag);
                 RenewSessionObject.CustomerId = item.CustomerId;
                 RenewSessionObject.TerminalName = item.TerminalName;
                 RenewSessionObject.ShowDialog(this);

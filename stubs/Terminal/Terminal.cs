@@ -42,7 +42,7 @@ namespace CCMTerminal
         private Timer knockTimer;
         private int knocks;
         private object sendLock = new object();
-        private bool loginAsked, liveUpdateAsked;
+        private bool loginAsked, liveUpdateAsked, loggedOff;
         /// <summary>The first secret question of the last list received (list, forgot ID), for register and forgot.</summary>
         private string question;
 
@@ -86,13 +86,19 @@ namespace CCMTerminal
         }
 
         /// <summary>A KNOCK every 5 s keeps the connection (the server drops it after 15 s of silence); once a minute
-        /// an open session reports its minutes (SESSIONHANDSHAKE).</summary>
+        /// an open session reports its minutes (SESSIONHANDSHAKE), and after a logout typed here the terminal reports once
+        /// that it is back at its login screen (LOGOFFHANDSHAKE).</summary>
         private void Knock(object xiState)
         {
             try
             {
                 if (++knocks % 12 == 0 && CustomerId != int.MinValue)
                     SyncTime(PendingTickTime, TotalTickTime);
+                else if (knocks % 12 == 0 && loggedOff)
+                {
+                    loggedOff = false;
+                    Send(new SerializeHandshake { Command = "LOGOFFHANDSHAKE", VersionNumber = Version });
+                }
                 else
                     Send(new SerializeHandshake { Command = "KNOCK" });
             }
@@ -119,6 +125,7 @@ namespace CCMTerminal
         {
             Send(LogoutMessage("LOGOUT"));
             CustomerId = int.MinValue;
+            loggedOff = true;
         }
 
         /// <summary>The session's minutes and traffic, as a logout reports them.</summary>
@@ -233,6 +240,7 @@ namespace CCMTerminal
                     Console.WriteLine("system tool " + ((SerializeCCMAppTool)xiMessage).AppCommand + " (1 shut down, 2 restart, 3 close the client)");
                     break;
                 case "LOGIN": case "TEMPLOGIN": case "ASSIGNTERMINAL": case "RELOGIN": case "TRANSFERSESSION": case "ADDSALE":
+                    loggedOff = false;
                     Send(xiMessage);
                     break;
             }
