@@ -108,9 +108,10 @@ namespace CCMUI
             // instead.
             if (userStatus == "0")
             {
-                webBrowserObject.Url = new System.Uri(siteUrlWithCafeCode, UriKind.Absolute);
+                try { webBrowserObject.Url = new System.Uri(siteUrlWithCafeCode, UriKind.Absolute); }
+                catch (NullReferenceException) { userStatus = "1"; } // Mono's WebBrowser has no engine to navigate with: shown as offline
             }
-            else
+            if (userStatus != "0")
             {
                 this.BackColor = Color.White;
                 UpperLabel.Visible = true;
