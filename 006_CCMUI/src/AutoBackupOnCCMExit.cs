@@ -1,19 +1,25 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
+using CCMBusiness;
 using CCMBusiness.DatabaseBackup;
+using CCMEntities;
+using CCMUI.UILibrary;
 using GaldaRio;
+using GaldaRio.DataType;
 
 namespace CCMUI
 {
     /// <summary>
-    /// Asked on leaving the server: shut the server down (Yes), with a backup of the database first when automatic
-    /// backup is set, or stay (No / Cancel). MainPage reads which button was pressed.
+    /// Asked on leaving the server: shut the server down (Yes), with a backup first when backup on exit is set, or
+    /// stay (No / Cancel). MainPage reads which button was pressed.
     /// </summary>
     public class AutoBackupOnCCMExit : CCMDialog
     {
         public bool ShutDownServerYes;
         public bool ShutDownServerNo;
         public bool IsCancelButtonPressed;
+        private const string ZIPFILENAME_Auto = "iCMServerAutoBackup";
 
         public AutoBackupOnCCMExit()
         {
@@ -32,19 +38,42 @@ namespace CCMUI
         }
 
         /// <summary>
-        /// With automatic backup set, the database is backed up to the backup folder before the server stops.
+        /// With backup on exit set (Schedule Backup's "on closing" settings), the database and the customers' photos
+        /// are zipped into the auto-backup folder as the other backups zip them, after the older copies there beyond
+        /// the number to keep are deleted (as the small edition's exit backup does); the latest backup is recorded and
+        /// the dialog says where it went, or that it failed.
         /// </summary>
         private void TakeBackup()
         {
+            DataBaseBackupBO.GetDataForScheduleBackup();
             if (!DataBaseBackupBO.IsAutoBackupSet)
             {
                 return;
             }
+            string startupPath = Application.StartupPath;
+            string tempFolder = Path.Combine(startupPath, DataBaseBackUp.TEMPDATA1FOLDER_CCM);
+            string message = ApplicationSettings.GetResourceString("MSG_BACKUP_ERROR");
             try
             {
                 Cursor = Cursors.WaitCursor;
-                DataBaseBackupBO.GetDataForScheduleBackup();
-                DataBaseBackupBO.ScheduledAutoBackup(DataBaseBackupBO.DatabaseSourcePath, DataBaseBackupBO.ScheduleBackupPath);
+                Directory.CreateDirectory(DataBaseBackupBO.AutoBackupPath);
+                DataBaseBackupBO.DeleteOldDatabaseFiles(DataBaseBackupBO.AutoBackupPath, DataBaseBackupBO.KeepLastAutoBackupCopies, "*" + ZIPFILENAME_Auto + "*.zip");
+                Directory.CreateDirectory(tempFolder);
+                CProcessingStatus status = DataBaseBackupBO.BackupDatabase(DataBaseBackUp.srcPath, Path.Combine(tempFolder, "CCM" + ConnectionStrings.c3mExtension), true);
+                string zipFile = Path.Combine(DataBaseBackupBO.AutoBackupPath, ZIPFILENAME_Auto + "_" + DateTime.Now.ToLongDateString().Replace(",", "").Replace(" ", "")
+                    + "_" + DateTime.Now.ToLongTimeString().Replace(":", "").Replace(" ", "") + ".zip");
+                if (status.Exception == null)
+                {
+                    status = new FastZipUtils().ZipFolder(zipFile, startupPath, @".*\.(jpg|mdb|c3m)$",
+                        DataBaseBackUp.TEMPDATA1FOLDER_CCM + ";" + DataBaseBackUp.TEMPDATAFOLDER + ";" + DataBaseBackUp.PHOTOFOLDER);
+                }
+                Directory.Delete(tempFolder, true);
+                if (status.Exception == null)
+                {
+                    message = ApplicationSettings.GetResourceString("BackupCompletion") + Environment.NewLine + zipFile;
+                    ApplicationSettingBO.AddApplicationSettingsInDataBase(new ApplicationSettingEntity { SettingName = "LatestBackupDate", SettingValue = StringUtils.ObjectToDate(DateTime.Now).ToString() });
+                    ApplicationSettingBO.AddApplicationSettingsInDataBase(new ApplicationSettingEntity { SettingName = "LatestBackupPath", SettingValue = zipFile });
+                }
             }
             catch (Exception ex)
             {
@@ -54,6 +83,7 @@ namespace CCMUI
             {
                 Cursor = Cursors.Default;
             }
+            ZalrodexConstants.ShowMessageBox(message, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }

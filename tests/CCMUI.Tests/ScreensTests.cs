@@ -248,6 +248,48 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>MainPage's closing asks AutoBackupOnCCMExit; Yes with backup on exit set (Schedule Backup's settings).</summary>
+        [Fact]
+        public void AutoBackupOnCCMExit_YesZipsIntoTheAutoBackupFolderKeepingTheCopiesSetAndSaysWhere()
+        {
+            TestDatabase.Open();
+            CCMConstant.srcDataBasePath = TestDatabase.FilePath;
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "exit-backup-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "iCMServerAutoBackup_older.zip"), "");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "iCMServerAutoBackup_old.zip"), "");
+            string[] names = { "IsAutoBackupSet", "AutoBackupPath", "KeepLastAutoBackupCopies" };
+            string[] values = { "True", folder, "1" };
+            for (int i = 0; i < names.Length; i++)
+                CCMBusiness.ApplicationSettingBO.AddApplicationSettingsInDataBase(new CCMEntities.ApplicationSettingEntity { SettingName = names[i], SettingValue = values[i] });
+            try
+            {
+                List<string> messages = AnsweringMessages(() =>
+                {
+                    using (AutoBackupOnCCMExit exit = new AutoBackupOnCCMExit())
+                    {
+                        exit.Show();
+                        exit.Controls.OfType<Button>().Single(button => button.Text == "&Yes").PerformClick();
+                        Assert.True(exit.ShutDownServerYes);
+                    }
+                });
+                string[] zips = System.IO.Directory.GetFiles(folder, "*.zip");
+                string zipFile = Assert.Single(zips, file => new System.IO.FileInfo(file).Length > 0);
+                Assert.Equal(2, zips.Length);
+                using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(zipFile))
+                {
+                    Assert.Contains(zip.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>(), entry => entry.Name == "TempData1/CCM.c3m");
+                }
+                Assert.Contains(zipFile, Assert.Single(messages));
+            }
+            finally
+            {
+                CCMBusiness.ApplicationSettingBO.AddApplicationSettingsInDataBase(new CCMEntities.ApplicationSettingEntity { SettingName = "IsAutoBackupSet", SettingValue = "False" });
+                CCMBusiness.DatabaseBackup.DataBaseBackupBO.IsAutoBackupSet = false;
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+
         /// <summary>The Application Settings screen as MainPage opens it.</summary>
         [Fact]
         public void ApplicationSettings_DockedFromTheBandwidthMenu_ShowsTheBandwidthMonitorTab()
