@@ -24,7 +24,7 @@ namespace CCMUI
             IniFileBO.InIFilePath = Path.Combine(startupPath, "CCM.ini");
             CCMConstant.srcDataBasePath = DataBaseBackupBO.DatabaseSourcePath = Path.Combine(startupPath, Path.Combine(ConnectionStrings.newDataFolderName, ConnectionStrings.dataNameWithoutExtension + ConnectionStrings.c3mExtension));
             CCMConstant.dstDataBasePath = Path.Combine(startupPath, "Backup") + Path.DirectorySeparatorChar;
-            CCMConstant.CustomerPhotoPath = Path.Combine(startupPath, "CustomerPhoto") + Path.DirectorySeparatorChar;
+            CCMConstant.CustomerPhotoPath = Path.Combine(startupPath, DataBaseBackUp.PHOTOFOLDER) + Path.DirectorySeparatorChar;
             CCMConstant.OnlineCustomerPhotoPath = Path.Combine(startupPath, "OnlineCustomerPhoto") + Path.DirectorySeparatorChar;
             // The edition is the database setting PID: 10 the full edition, 5 the small one.
             string pid = ApplicationSettingBO.GetApplicationSettingsValue(ZalrodexConstants.PIDConst);
