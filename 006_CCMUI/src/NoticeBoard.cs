@@ -109,7 +109,7 @@ namespace CCMUI
             if (userStatus == "0")
             {
                 try { webBrowserObject.Url = new System.Uri(siteUrlWithCafeCode, UriKind.Absolute); }
-                catch (NullReferenceException) { userStatus = "1"; } // Mono's WebBrowser has no engine to navigate with: shown as offline
+                catch (NullReferenceException) { userStatus = "1"; webBrowserObject.Dispose(); } // Mono's WebBrowser has no engine (navigating, showing, hiding and the refresh a dialog's disabling makes all throw): shown as offline
             }
             if (userStatus != "0")
             {
