@@ -118,7 +118,7 @@ INSERT INTO tApplicationSetting (SettingName, KeyValue, Active, SubmitDt) VALUES
 ('AutoLogin','False',1,'2010-01-01'),('AutoCloseSession','False',1,'2010-01-01'),('SetSessionTimeEnable','False',1,'2010-01-01'),('DoNotBlinkCCMServerAtTaskbar','False',1,'2010-01-01'),
 ('CountryID','',1,'2010-01-01'),('ServicesFlag','0',1,'2010-01-01'),('ShowCafeConfig','1',1,'2010-01-01'),('ServerTotalTime','0',1,'2010-01-01'),
 ('IsAutoBackupSet','False',1,'2010-01-01'),('IsScheduledBackupSet','False',1,'2010-01-01'),('TakeBackupAfterDays','7',1,'2010-01-01'),
-('KeepLastScheduleBackupCopies','3',1,'2010-01-01'),('KeepLastAutoBackupCopies','3',1,'2010-01-01');
+('KeepLastScheduleBackupCopies','3',1,'2010-01-01'),('KeepLastAutoBackupCopies','3',1,'2010-01-01'),('BackupDateDifference','7',1,'2010-01-01');
 INSERT INTO tAdditionalSetting (AdditionalSettingName, AdditionalSettingKeyValue, Active, SubmitDt) VALUES ('EnablePassword','N',1,'2010-01-01');
 INSERT INTO tClientLiveUpdate (ClientLiveUpdateSettingName, ClientLiveUpdateValue, Active, SubmitDt) VALUES
 ('CurrentVersion','',1,'2010-01-01'),('UpdatePath','',1,'2010-01-01'),('CookiesConfigVersion','',1,'2010-01-01'),('CookiesConfigUrl','',1,'2010-01-01'),
