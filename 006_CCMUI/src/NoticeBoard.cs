@@ -108,9 +108,10 @@ namespace CCMUI
             // instead.
             if (userStatus == "0")
             {
-                webBrowserObject.Url = new System.Uri(siteUrlWithCafeCode, UriKind.Absolute);
+                try { webBrowserObject.Url = new System.Uri(siteUrlWithCafeCode, UriKind.Absolute); }
+                catch (NullReferenceException) { userStatus = "1"; webBrowserObject.Dispose(); } // Mono's WebBrowser has no engine (navigating, showing, hiding and the refresh a dialog's disabling makes all throw): shown as offline
             }
-            else
+            if (userStatus != "0")
             {
                 this.BackColor = Color.White;
                 UpperLabel.Visible = true;
