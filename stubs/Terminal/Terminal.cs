@@ -222,7 +222,7 @@ namespace CCMTerminal
                     Send(xiMessage);
                     Console.WriteLine("system tool " + ((SerializeCCMAppTool)xiMessage).AppCommand + " (1 shut down, 2 restart, 3 close the client)");
                     break;
-                case "LOGIN": case "TEMPLOGIN": case "ASSIGNTERMINAL": case "RELOGIN": case "TRANSFERSESSION": case "ADDSALE":
+                case "LOGIN": case "TEMPLOGIN": case "ASSIGNTERMINAL": case "RELOGIN": case "RELOGINWALKIN": case "TRANSFERSESSION": case "ADDSALE":
                     loggedOff = false;
                     Send(xiMessage);
                     break;
