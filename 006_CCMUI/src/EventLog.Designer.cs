@@ -348,7 +348,7 @@ namespace CCMUI
             // 
             this.CustomerSessionID.HeaderText = GaldaRio.ZalrodexConstants.GetResourceString("String3");
             resources.ApplyResources(this.CustomerSessionID, "CustomerSessionID");
-            this.CustomerSessionID.Name = "CustomerSessionID";
+            this.CustomerSessionID.Name = "CustomerSessionId";
             // 
             // terminalInfoLabel
             // 

@@ -160,6 +160,24 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>A session closed by the server in its automatic mode is listed in Home's Auto Event Log.</summary>
+        [Fact]
+        public void EventLog_ListsAnAutoClosedSession()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Gender, Active, CustomerTypeId, CustomerTypeStatus) VALUES ('Screens Closed', 'F', True, 3, True)", "Select @@Identity");
+            int sessionId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomerSession (CustomerId, FromDt, ToDt, TotalAmount, Minutes, Active, SubmitDt) VALUES (" + customerId + ", now(), now(), 20, 5, True, now())", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tCustomerSessionTerminal (CustomerSessionId, TerminalName, FromDt, ToDt, Minutes, Active) VALUES (" + sessionId + ", 'PC-AUTO', now(), now(), 5, True)");
+
+            using (EventLog log = new EventLog())
+            {
+                log.Show();
+                log.BindData(customerId, sessionId, "PC-AUTO");
+                DataGridView grid = Find<DataGridView>(log, "autoEventLogGrid");
+                Assert.Equal(new[] { sessionId.ToString() }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["CustomerSessionId"].Value.ToString()));
+            }
+        }
+
         [Fact]
         public void BuyPackage_MakesTheCustomerAPrepaidMemberAndInvoicesThePackage()
         {
