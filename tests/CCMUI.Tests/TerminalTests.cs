@@ -145,6 +145,12 @@ namespace CCMUI.Tests
                     menuItem("HOME-BUSY", "ReLoginSessionMenuItem").PerformClick();
                     Assert.NotNull(busy.Next("RELOGIN"));
                     Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND SessionStatus = 'Login'", customer.CustomerId)));
+
+                    // The terminal comes back at its start (a handshake) while the session is open: it awaits the relogin,
+                    // and for a member (a plan on the session) the operator may renew the package.
+                    TestDatabase.Open().ExecuteQuery("UPDATE tTempSession SET CustomerRatePlanId = 1 WHERE CustomerId = " + customer.CustomerId);
+                    TerminalBO.ChangeTerminalStatusOnUI("HOME-BUSY", TerminalBO.TerminalStatus.Idle, "HANDSHAKE", "4.1");
+                    Assert.True(pumpUntil(() => menuItem("HOME-BUSY", "RenewPackageMenuItem").Enabled));
                 }
             }
             finally
