@@ -29,7 +29,7 @@ namespace CCMUI
 
         public AddNewService()
         {
-            Text = ApplicationSettings.GetResourceString("AddNewService");
+            Text = ApplicationSettings.GetResourceString("AddServiceFormName");
             AddRow("ServiceName", NameTextBox);
             AddRow("Price", PriceTextBox);
             AddRow("Notes", NotesTextBox);
@@ -50,11 +50,15 @@ namespace CCMUI
             xiBox.Name = xiLabelKey + "TextBox";
             Controls.Add(label);
             Controls.Add(xiBox);
+            // The rows in their order, then the buttons, in the tab order.
+            xiBox.TabIndex = rowTop;
             rowTop += 30;
             SaveButton.SetBounds(160, rowTop + 8, 85, 25);
             CancelDialogButton.SetBounds(255, rowTop + 8, 85, 25);
             Controls.Add(SaveButton);
             Controls.Add(CancelDialogButton);
+            SaveButton.TabIndex = rowTop;
+            CancelDialogButton.TabIndex = rowTop + 1;
             ClientSize = new System.Drawing.Size(356, rowTop + 45);
         }
 

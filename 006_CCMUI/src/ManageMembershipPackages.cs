@@ -24,6 +24,7 @@ namespace CCMUI
         private TextBox PriceTextBox = new TextBox { Width = 60 };
         private TextBox MinutesTextBox = new TextBox { Width = 60 };
         private TextBox ValidityTextBox = new TextBox { Width = 50 };
+        private TextBox GraceDaysTextBox = new TextBox { Width = 50 };
         private Button BuyButton = new Button { AutoSize = true };
 
         public ManageMembershipPackages()
@@ -31,13 +32,12 @@ namespace CCMUI
             Text = HeaderString = ApplicationSettings.GetResourceString("ManageMembershipPackages") ?? "Membership packages";
             TopPanel.Dock = DockStyle.Top;
             TopPanel.Height = 34;
-            string[] labelKeys = { "PlanName", "Price", "TotalMinutes", "ValidityDays" };
-            Control[] boxes = { PlanNameTextBox, PriceTextBox, MinutesTextBox, ValidityTextBox };
-            for (int i = 0; i < boxes.Length; i++)
-            {
-                TopPanel.Controls.Add(new Label { AutoSize = true, Margin = new Padding(3, 8, 0, 0), Text = ApplicationSettings.GetResourceString(labelKeys[i]) ?? labelKeys[i] });
-                TopPanel.Controls.Add(boxes[i]);
-            }
+            AddBox("PlanName", PlanNameTextBox);
+            AddBox("Price", PriceTextBox);
+            AddBox("TotalMinutes", MinutesTextBox);
+            AddBox("ValidityDays", ValidityTextBox);
+            // The plan's grace days (ExpiryDays): days its minutes stay usable after the validity.
+            AddBox("ExpiryDays", GraceDaysTextBox);
             Button addButton = new Button { AutoSize = true, Text = ApplicationSettings.GetResourceString("Add") ?? "Add" };
             addButton.Click += delegate { AddPackage(); };
             BuyButton.Text = ApplicationSettings.GetResourceString("BuyPackage") ?? "Buy package";
@@ -52,6 +52,12 @@ namespace CCMUI
             Controls.Add(TopPanel);
             Load += delegate { BuyButton.Visible = CustomerID > 0; };
             PopulatePackages();
+        }
+
+        private void AddBox(string xiLabelKey, Control xiBox)
+        {
+            TopPanel.Controls.Add(new Label { AutoSize = true, Margin = new Padding(3, 8, 0, 0), Text = ApplicationSettings.GetResourceString(xiLabelKey) ?? xiLabelKey });
+            TopPanel.Controls.Add(xiBox);
         }
 
         private void PopulatePackages()
@@ -74,11 +80,12 @@ namespace CCMUI
             plan.PlanName = plan.PlanDesc = PlanNameTextBox.Text.Trim();
             plan.Price = price;
             plan.TotalMinutes = minutes;
-            plan.ValidityDays = plan.ExpiryDays = StringUtils.StringToInteger(ValidityTextBox.Text.Trim());
+            plan.ValidityDays = StringUtils.StringToInteger(ValidityTextBox.Text.Trim());
+            plan.ExpiryDays = Math.Max(0, StringUtils.StringToInteger(GraceDaysTextBox.Text.Trim()));
             plan.SubmitDt = DateTime.Now;
             plan.Active = true;
             MemberRatePlanBO.insert(plan);
-            PlanNameTextBox.Text = PriceTextBox.Text = MinutesTextBox.Text = ValidityTextBox.Text = string.Empty;
+            PlanNameTextBox.Text = PriceTextBox.Text = MinutesTextBox.Text = ValidityTextBox.Text = GraceDaysTextBox.Text = string.Empty;
             PopulatePackages();
         }
 

@@ -22,8 +22,8 @@ namespace CCMTerminal
     public class Terminal : IDisposable
     {
         public const string Version = "4.1";
-        private const string Help = "login ID PWD | walkin NAME | register NAME | token SESSIONID | logout | sync PENDING TOTAL\n"
-            + "password OLD NEW | forgot ID [QUESTION ANSWER] | reset ID NEW | list [ID] | exit USER | liveupdate\n"
+        private const string Help = "login ID PWD | walkin NAME | register NAME [LOGINID PWD EMAIL [ANSWER]] | token SESSIONID | logout | sync PENDING TOTAL [DOWNLOAD UPLOAD]\n"
+            + "password OLD NEW | forgot ID [ANSWER] | reset ID NEW | list [ID] | exit USER | liveupdate\n"
             + "urlblocking | bandwidth | settings | quit";
 
         public readonly string Name;
@@ -31,6 +31,8 @@ namespace CCMTerminal
         public int CustomerId = int.MinValue;
         public string LoginId;
         public int PendingTickTime;
+        /// <summary>The session's traffic so far (the terminal counts it from the login on and reports the totals).</summary>
+        public double Download, Upload;
         private DateTime loginTime;
         /// <summary>Every message received, in order.</summary>
         public readonly BlockingCollection<CCMMessage> Received = new BlockingCollection<CCMMessage>();
@@ -40,7 +42,9 @@ namespace CCMTerminal
         private Timer knockTimer;
         private int knocks;
         private object sendLock = new object();
-        private bool loginAsked, liveUpdateAsked;
+        private bool loginAsked, liveUpdateAsked, loggedOff;
+        /// <summary>The first secret question of the last list received (list, forgot ID), for register and forgot.</summary>
+        private string question;
 
         public Terminal(string xiName, string xiServer, int xiPort)
         {
@@ -82,13 +86,19 @@ namespace CCMTerminal
         }
 
         /// <summary>A KNOCK every 5 s keeps the connection (the server drops it after 15 s of silence); once a minute
-        /// an open session reports its minutes (SESSIONHANDSHAKE).</summary>
+        /// an open session reports its minutes (SESSIONHANDSHAKE), and after a logout typed here the terminal reports once
+        /// that it is back at its login screen (LOGOFFHANDSHAKE).</summary>
         private void Knock(object xiState)
         {
             try
             {
                 if (++knocks % 12 == 0 && CustomerId != int.MinValue)
                     SyncTime(PendingTickTime, TotalTickTime);
+                else if (knocks % 12 == 0 && loggedOff)
+                {
+                    loggedOff = false;
+                    Send(new SerializeHandshake { Command = "LOGOFFHANDSHAKE", VersionNumber = Version });
+                }
                 else
                     Send(new SerializeHandshake { Command = "KNOCK" });
             }
@@ -100,7 +110,8 @@ namespace CCMTerminal
 
         public void SyncTime(int xiPending, int xiTotal)
         {
-            Send(new SerializeHandshake { Command = "SESSIONHANDSHAKE", CustomerId = CustomerId, PendingTickTime = xiPending, TotalTickTime = xiTotal, VersionNumber = Version });
+            Send(new SerializeHandshake { Command = "SESSIONHANDSHAKE", CustomerId = CustomerId, PendingTickTime = xiPending, TotalTickTime = xiTotal, VersionNumber = Version,
+                Download = Download, Upload = Upload, BandWidth = Download + Upload });
         }
 
         public void Login(string xiCommand, SerializeCustomerLogin xiLogin)
@@ -112,8 +123,16 @@ namespace CCMTerminal
 
         public void Logout()
         {
-            Send(new SerializeCustomerLogout { Command = "LOGOUT", CustomerId = CustomerId, LoginId = LoginId, PendingTickTime = PendingTickTime, TotalTickTime = TotalTickTime, VersionNumber = Version });
+            Send(LogoutMessage("LOGOUT"));
             CustomerId = int.MinValue;
+            loggedOff = true;
+        }
+
+        /// <summary>The session's minutes and traffic, as a logout reports them.</summary>
+        private SerializeCustomerLogout LogoutMessage(string xiCommand)
+        {
+            return new SerializeCustomerLogout { Command = xiCommand, CustomerId = CustomerId, LoginId = LoginId, PendingTickTime = PendingTickTime, TotalTickTime = TotalTickTime,
+                VersionNumber = Version, Download = Download, Upload = Upload, BandWidth = Download + Upload };
         }
 
         #region Receiving
@@ -135,6 +154,9 @@ namespace CCMTerminal
                         continue;
                     if (message is SerializeClientLiveUpdate)
                         liveUpdateAsked = false;
+                    CCMList list = message as CCMList;
+                    if (list != null && list.SecretQuestionList != null && list.SecretQuestionList.Length > 0)
+                        question = list.SecretQuestionList[0].QuestionText;
                     Answer(message);
                     Received.Add(message);
                 }
@@ -170,6 +192,8 @@ namespace CCMTerminal
                 CustomerId = login.CustomerId;
                 LoginId = login.LoginId;
                 loginTime = DateTime.Now;
+                Download = login.Download;
+                Upload = login.Upload;
             }
             if (xiMessage is SerializeCCMError)
                 loginAsked = false;
@@ -188,7 +212,7 @@ namespace CCMTerminal
                     Console.WriteLine("session open for " + LoginId);
                     break;
                 case "CLOSESESSIONLOGOUT":
-                    Send(new SerializeCustomerLogout { Command = xiMessage.Command, CustomerId = CustomerId, LoginId = LoginId, PendingTickTime = PendingTickTime, TotalTickTime = TotalTickTime, VersionNumber = Version });
+                    Send(LogoutMessage(xiMessage.Command));
                     CustomerId = int.MinValue;
                     break;
                 case "GUESTAUTOLOGOUT":
@@ -215,7 +239,8 @@ namespace CCMTerminal
                     Send(xiMessage);
                     Console.WriteLine("system tool " + ((SerializeCCMAppTool)xiMessage).AppCommand + " (1 shut down, 2 restart, 3 close the client)");
                     break;
-                case "LOGIN": case "TEMPLOGIN": case "ASSIGNTERMINAL": case "RELOGIN": case "TRANSFERSESSION": case "ADDSALE":
+                case "LOGIN": case "TEMPLOGIN": case "ASSIGNTERMINAL": case "RELOGIN": case "RELOGINWALKIN": case "TRANSFERSESSION": case "ADDSALE":
+                    loggedOff = false;
                     Send(xiMessage);
                     break;
             }
@@ -267,15 +292,32 @@ namespace CCMTerminal
             {
                 case "login": Login(Communication.COMMAND_LOGIN, new SerializeCustomerLogin { LoginId = first, Pwd = second }); break;
                 case "walkin": Login("WALKINLOGIN", new SerializeCustomerLogin { CustomerName = rest }); break;
-                case "register": Login("REGISTRATION", new SerializeCustomerLogin { CustomerName = rest }); break;
+                case "register":
+                    // register NAME, or register NAME LOGINID PWD EMAIL [ANSWER] (a one-word name then; the answer is to the
+                    // first question of the last list)
+                    Login("REGISTRATION", xiWords.Length > 4
+                        ? new SerializeCustomerLogin { CustomerName = first, LoginId = second, Pwd = xiWords[3], Email = xiWords[4],
+                            QuestionText = xiWords.Length > 5 ? question : null, AnswerText = xiWords.Length > 5 ? xiWords[5] : null }
+                        : new SerializeCustomerLogin { CustomerName = rest });
+                    break;
                 case "token": Login("SESSION", new SerializeCustomerLogin { SessionIDS = int.Parse(first) }); break;
                 case "logout": Logout(); break;
-                case "sync": PendingTickTime = int.Parse(first); SyncTime(PendingTickTime, int.Parse(second)); break;
+                case "sync":
+                    PendingTickTime = int.Parse(first);
+                    if (xiWords.Length > 4)
+                    {
+                        Download = double.Parse(xiWords[3]);
+                        Upload = double.Parse(xiWords[4]);
+                    }
+                    SyncTime(PendingTickTime, int.Parse(second));
+                    break;
                 case "password": Send(new SerializeChangePassword { Command = "CHANGEPASSWORD", LoginId = LoginId, OldPwd = first, NewPwd = second }); break;
-                case "forgot": Send(new SerializeForgotPassword { Command = "FORGOTPASSWORD", LoginId = first, QuestionText = second, AnswerText = xiWords.Length > 3 ? xiWords[3] : null }); break;
+                // forgot ID asks for the login's secret question; forgot ID ANSWER answers it
+                case "forgot": Send(new SerializeForgotPassword { Command = "FORGOTPASSWORD", LoginId = first, QuestionText = second == null ? null : question, AnswerText = second }); break;
                 case "reset": Send(new SerializeResetPassword { Command = "RESETPASSWORD", LoginId = first, NewPwd = second }); break;
                 case "list": Send(new CCMList { Command = "LIST", LoginId = first }); break;
-                case "exit": Send(new SerializeCCMAppTool { Command = "EXITCLIENT", UserName = first, ClientTime = DateTime.Now.ToString("MM/dd/yyyy hh:mm:ss tt") }); break;
+                // The client closes now: the server stamps the close, and the start when the client connects again.
+                case "exit": Send(new SerializeCCMAppTool { Command = "EXITCLIENT", UserName = first }); break;
                 case "liveupdate": liveUpdateAsked = true; Send(new SerializeClientLiveUpdate { Command = "LIVEUPDATE", CurrentVersion = Version }); break;
                 case "urlblocking": Send(new SerializeUrlBlocking { Command = "URLBLOCKING" }); break;
                 case "bandwidth": Send(new SerializeBandwidth { Command = "BANDWIDTH" }); break;

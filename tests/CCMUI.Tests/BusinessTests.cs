@@ -100,13 +100,18 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>A registered user (tMCustomerType 1) logs in with its login id as a guest; a customer of type 3 (the token
+        /// kind: walk-ins, ticket buyers, customers added at the server) is not let in by login id and password.</summary>
         [Fact]
         public void LoginAcceptsTheRightPasswordAndAnswersAWrongOneWithAnError()
         {
             NewCustomer("Login Person", "loginperson", "secret", 1);
+            NewCustomer("Token Person", "tokenperson", "secret", 3);
             CCMMessage right = CustomerLoginBO.CustomerAuthentication("loginperson", "secret", "PC-LOGIN");
             SerializeCustomerLogin login = Assert.IsType<SerializeCustomerLogin>(right);
             Assert.Equal("loginperson", login.LoginId, true);
+            Assert.Equal((int)CCMCommunication.CustomerTypes.Guest, login.CType);
+            Assert.IsType<SerializeCCMError>(CustomerLoginBO.CustomerAuthentication("tokenperson", "secret", "PC-LOGIN"));
             Assert.IsType<SerializeCCMError>(CustomerLoginBO.CustomerAuthentication("loginperson", "wrong", "PC-LOGIN"));
             Assert.IsType<SerializeCCMError>(CustomerLoginBO.CustomerAuthentication("nobody", "secret", "PC-LOGIN"));
         }
@@ -119,6 +124,14 @@ namespace CCMUI.Tests
             Assert.False(TempSessionBO.CreateCustomerSesion(customerId, "PC-SESSION", false, 0));
             Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND TerminalName = 'PC-SESSION'", customerId)));
             Assert.Equal(1, CustomerSessionTerminalBO.getCount(string.Format("TerminalName = 'PC-SESSION' AND CustomerSessionId IN (SELECT CustomerSessionId FROM tCustomerSession WHERE CustomerId = {0})", customerId)));
+            // The session row carries the date the daily register and customer history filter on.
+            DataTable history;
+            string day = GaldaRio.DataType.StringUtils.DateToString(DateTime.Today);
+            CustomerSessionBO.GetDataForCustomerHistoryReport(out history, customerId.ToString(), day, day);
+            Assert.Equal(1, history.Rows.Count);
+            // The daily bandwidth report gives the stint's day in the program's date format.
+            BandwidthBO.GetFilterBandwidthConsumptionReport(DateTime.Today, DateTime.Today, out history);
+            Assert.Equal(DateTime.Today.ToString(ZalrodexConstants.ShortDateFormat), Assert.Single(history.Select("TerminalName = 'PC-SESSION'"))["FromDt"]);
 
             // No terminal is connected to take the LOGOUT, which CloseSession reports; the session is closed all the same.
             TempSessionBO.CloseSession(customerId, "PC-SESSION", null);

@@ -98,11 +98,11 @@ namespace CCMUI.Tests
                     products.Show();
                     DataGridView grid = Only<DataGridView>(products);
                     // Name, price, notes, then the product's opening stock, cost and warning level.
-                    Find<Button>(products, "AddNewProductButton").PerformClick();
+                    Find<Button>(products, "AddProductFormNameButton").PerformClick();
                     DataGridViewCellCollection added = grid.CurrentRow.Cells;
                     Assert.Equal(new object[] { "Forms Juice", 3.5, 12, (int)CProductService.ProductService.Product }, new object[] { added["ItemName"].Value,
                         Convert.ToDouble(added["SalesPrice"].Value), Convert.ToInt32(added["AvailableQuantity"].Value), Convert.ToInt32(added["ItemTypeId"].Value) });
-                    Find<Button>(products, "AddNewServiceButton").PerformClick();
+                    Find<Button>(products, "AddServiceFormNameButton").PerformClick();
                     Assert.Equal(new object[] { "Forms Scanning", (int)CProductService.ProductService.Serivce },
                         new[] { grid.CurrentRow.Cells["ItemName"].Value, Convert.ToInt32(grid.CurrentRow.Cells["ItemTypeId"].Value) });
                 }
@@ -115,9 +115,45 @@ namespace CCMUI.Tests
                 {
                     Assert.Equal(2, Shown(report).Select("ItemName IN ('Forms Juice', 'Forms Scanning')").Length);
                 }
-            }, dialog => Fill(dialog, dialog is AddNewPurchase ? new[] { "Forms Juice", "3.5", "", "12", "2", "3" } : new[] { "Forms Scanning", "4.5" })));
+            }, dialog =>
+            {
+                // Tab goes through the boxes in their order, then Save and Cancel.
+                List<Control> tabOrder = new List<Control>();
+                for (Control next = dialog.GetNextControl(null, true); next != null; next = dialog.GetNextControl(next, true))
+                {
+                    tabOrder.AddRange(next.TabStop ? new[] { next } : new Control[0]);
+                }
+                Assert.Equal(dialog.Controls.OfType<TextBox>().Cast<Control>().Concat(new[] { (Control)dialog.AcceptButton, (Control)dialog.CancelButton }), tabOrder);
+                Fill(dialog, dialog is AddNewPurchase ? new[] { "Forms Juice", "3.5", "", "12", "2", "3" } : new[] { "Forms Scanning", "4.5" });
+            }));
             // The opening stock is recorded as the product's first purchase.
             Assert.Equal(12, Convert.ToInt32(TestDatabase.Open().ExecuteScaler("SELECT Quanity FROM tPurchaseDetail INNER JOIN tItem ON tItem.ItemId = tPurchaseDetail.ItemId WHERE ItemName = 'Forms Juice'")));
+        }
+
+        [Fact]
+        public void ProductsServices_RestocksTheSelectedProductOnceAndWritesItsPurchase()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Forms Restock', 1, 2, 10, 1, True, now())", "Select @@Identity");
+            Assert.Empty(Driving(() =>
+            {
+                using (ProductsServices products = new ProductsServices())
+                {
+                    products.Show();
+                    products.SelectRow(itemId);
+                    Find<Button>(products, "AddPurachaseButton").PerformClick();
+                }
+            }, dialog =>
+            {
+                Assert.Equal(itemId, Find<ComboBox>(dialog, "cmbProductList").SelectedValue);
+                Find<TextBox>(dialog, "txtQuantity").Text = "5";
+                Find<TextBox>(dialog, "txtCost").Text = "1.5";
+                // Saved from the dialog's own loop, so that the timer answers any message it shows; a save that fails leaves it open.
+                dialog.BeginInvoke((Action)delegate { dialog.AcceptButton.PerformClick(); dialog.Close(); });
+            }));
+            Assert.Equal(15, Convert.ToInt32(db.ExecuteScaler("SELECT AvailableQuantity FROM tItem WHERE ItemId = " + itemId)));
+            DataRow purchase = Assert.Single(db.ExecuteDataTable("SELECT Quanity, Price FROM tPurchaseDetail WHERE ItemId = " + itemId).Rows.Cast<DataRow>());
+            Assert.Equal(new[] { 5.0, 1.5 }, new[] { Convert.ToDouble(purchase["Quanity"]), Convert.ToDouble(purchase["Price"]) });
         }
 
         private static bool SavePlan(params double[][] xiSlabs)
@@ -180,6 +216,32 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void ServerLogin_TheLoginMainPageAsksForOnSwitchOrUnlockEndsAcceptedSoMainPageWorksAgain()
+        {
+            string homepage = MainPage.homepage;
+            MainPage.homepage = ServerLogin.mainPage;
+            try
+            {
+                using (ServerLogin login = new ServerLogin { ShowInTaskbar = false })
+                {
+                    DialogResult result = DialogResult.None;
+                    Driving(() => result = login.ShowDialog(), dialog =>
+                    {
+                        Find<TextBox>(dialog, "txtLoginName").Text = "admin";
+                        Find<TextBox>(dialog, "txtPassword").Text = "admin";
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    });
+                    // Accepted, not cancelled: MainPage then offers the backup prompt (tsButtonSwitchEmployee_Click).
+                    Assert.Equal(new object[] { DialogResult.OK, false }, new object[] { result, login.CancelEvent });
+                }
+            }
+            finally
+            {
+                MainPage.homepage = homepage;
+            }
+        }
+
+        [Fact]
         public void BlockWebsites_SavesTheBlockedSitesThatTheReportLists()
         {
             Assert.Empty(Driving(() =>
@@ -215,7 +277,7 @@ namespace CCMUI.Tests
             };
             DataRow before = null, after = null;
             Assert.Empty(Driving(() => before = today()));
-            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, TotalAmount, AdjustmentAmount, CustomerName, InvoiceComplete, Active, SubmitDt) VALUES (now(), 10, 2, 'Forms Buyer', True, True, now())", "Select @@Identity");
+            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, TotalAmount, AdjustmentAmount, CustomerName, InvoiceComplete, InUId, OutUId, Active, SubmitDt) VALUES (now(), 10, 2, 'Forms Buyer', True, 6, 6, True, now())", "Select @@Identity");
             db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, ItemId, ItemTypeId, Price, Quanity, SubmitDt, Active) VALUES (" + invoiceId + ", 1, 1, 4, 3, now(), True)");
             // An invoice not completed is no sale yet.
             int openId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, TotalAmount, CustomerName, InvoiceComplete, Active, SubmitDt) VALUES (now(), 7, 'Forms Open', False, True, now())", "Select @@Identity");
@@ -226,7 +288,8 @@ namespace CCMUI.Tests
                 after = today();
                 using (AdjustmentReport report = new AdjustmentReport())
                 {
-                    Assert.Equal(2.0, Convert.ToDouble(Assert.Single(Shown(report).Select("CustomerName = 'Forms Buyer'"))["DiscountPrice"]));
+                    DataRow adjusted = Assert.Single(Shown(report).Select("CustomerName = 'Forms Buyer'"));
+                    Assert.Equal(new object[] { 2.0, "Admin", "Admin" }, new[] { Convert.ToDouble(adjusted["DiscountPrice"]), adjusted["LogInStaffName"], adjusted["LogOutStaffName"] });
                 }
                 using (CloseCafeClientReport report = new CloseCafeClientReport())
                 {
@@ -234,6 +297,72 @@ namespace CCMUI.Tests
                 }
             }));
             Assert.Equal(new[] { 12.0, 2.0 }, new[] { "TotalSale", "TotalDiscount" }.Select(column => Convert.ToDouble(after[column]) - Convert.ToDouble(before[column])));
+        }
+
+        [Fact]
+        public void InventoryConsumption_ListsAllFirstSoThatTheFirstProductCanBePickedAlone()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            db.ExecuteQuery("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Active, SubmitDt) VALUES ('Consumed', 1, 4, 9, True, now())");
+            Assert.Empty(Driving(() =>
+            {
+                using (InventoryConsumptionReport report = new InventoryConsumptionReport())
+                {
+                    report.Show();
+                    ComboBox products = Find<ComboBox>(report, "cmbProduct");
+                    Assert.Equal(ApplicationSettings.GetResourceString("ML_AllDropDown"), ((DataRowView)products.Items[0])["ItemName"]);
+                    // The first product listed, sold once today.
+                    DataRowView first = (DataRowView)products.Items[1];
+                    db.ExecuteQuery("INSERT INTO tInvoiceDetail (ItemId, ItemTypeId, Price, Quanity, SubmitDt, Active) VALUES (" + first["ItemId"] + ", 1, 4, 1, now(), True)");
+                    products.SelectedIndex = 1;
+                    Find<Button>(report, "btnInventoryReport").PerformClick();
+                    DataTable shown = (DataTable)Find<ReportViewer>(report, "InventoryConsumptionReportViewer").LocalReport.DataSources.Single().Value;
+                    Assert.Equal(new[] { first["ItemName"] }, shown.Rows.Cast<DataRow>().Select(row => row["ItemName"]).Distinct());
+                }
+            }));
+        }
+
+        [Fact]
+        public void PrinterSummary_ListsTheDaysJobsAndFiltersThemByThePrinterPicked()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            foreach (string printer in new[] { "Summary Laser", "Summary Ink" })
+            {
+                db.ExecuteQuery("INSERT INTO tPrinterJob (PrinterName, DisplayPrinterName, JobId, JobStatus, Active, SubmitDt, TerminalName, NoOfPages) VALUES ('" + printer + "', '" + printer + "', 1, 128, True, now(), 'PC-SUMMARY', 2)");
+            }
+            Assert.Empty(Driving(() =>
+            {
+                using (PrinterSummaryReport report = new PrinterSummaryReport())
+                {
+                    report.Show();
+                    Func<IEnumerable<object>> shown = () =>
+                    {
+                        Find<Button>(report, "ShowButton").PerformClick();
+                        DataTable rows = (DataTable)Find<ReportViewer>(report, "PrinterSummaryReportViewer").LocalReport.DataSources.Single().Value;
+                        return rows.Select("TerminalName = 'PC-SUMMARY'").Select(row => row["DisplayPrinterName"]).OrderBy(name => name);
+                    };
+                    Assert.Equal(new object[] { "Summary Ink", "Summary Laser" }, shown());
+                    ComboBox printers = Find<ComboBox>(report, "PrinterNameDropDown");
+                    printers.SelectedIndex = printers.FindStringExact("Summary Laser");
+                    Assert.Equal(new object[] { "Summary Laser" }, shown());
+                }
+            }));
+        }
+
+        [Fact]
+        public void SmallEditionReports_ShowTheirDateInTheProgramsFormat()
+        {
+            Assert.Empty(Driving(() =>
+            {
+                foreach (CCMForm report in new CCMForm[] { new DailyRegisterReport_Mini(), new MiniCCMUI.OtherProductsReport_Mini(), new MiniCCMUI.DiscountReport_Mini(), new MiniCCMUI.AdminSessionReport_Mini() })
+                {
+                    using (report)
+                    {
+                        report.Show();
+                        Assert.Equal(DateTime.Today.ToString(GaldaRio.ZalrodexConstants.ShortDateFormat), Find<DateTimePicker>(report, "DatePicker").Text);
+                    }
+                }
+            }));
         }
 
         [Fact]
@@ -247,13 +376,13 @@ namespace CCMUI.Tests
                 {
                     packages.Show();
                     FlowLayoutPanel top = Only<FlowLayoutPanel>(packages);
-                    // Name, price, minutes, validity days.
-                    foreach (var box in top.Controls.OfType<TextBox>().Zip(new[] { "Forms Silver", "60", "300", "15" }, (box, value) => new { box, value }))
+                    // Name, price, minutes, validity days, grace days.
+                    foreach (var box in top.Controls.OfType<TextBox>().Zip(new[] { "Forms Silver", "60", "300", "15", "2" }, (box, value) => new { box, value }))
                     {
                         box.box.Text = box.value;
                     }
                     top.Controls.OfType<Button>().First().PerformClick();
-                    Assert.Single(((DataTable)Only<DataGridView>(packages).DataSource).Select("PlanName = 'Forms Silver' AND TotalMinutes = 300"));
+                    Assert.Single(((DataTable)Only<DataGridView>(packages).DataSource).Select("PlanName = 'Forms Silver' AND TotalMinutes = 300 AND ValidityDays = 15 AND ExpiryDays = 2"));
                     top.Controls.OfType<Button>().Last().PerformClick();
                 }
             }, dialog =>
@@ -262,6 +391,48 @@ namespace CCMUI.Tests
                 dialog.Close();
             }));
             Assert.Contains("Forms Silver", offered);
+        }
+
+        [Fact]
+        public void ViewCustomers_ConvertToMemberBuysAPackageThatMakesTheCustomerAPrepaidMember()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Forms Convert', '5550456', 'F', True, 3)", "Select @@Identity");
+            int planId = db.ExecuteQueryWithIdentity("INSERT INTO tMMemberRatePlan (PlanName, Price, TotalMinutes, ValidityDays, ExpiryDays, Active, SubmitDt) VALUES ('Forms Gold', 100, 600, 30, 60, True, now())", "Select @@Identity");
+            // The menu's texts, which the program reads from beside it (the tests run from elsewhere).
+            System.Resources.ResourceManager texts = GaldaRio.ZalrodexConstants.oResourceManager;
+            GaldaRio.ZalrodexConstants.oResourceManager = System.Resources.ResourceManager.CreateFileBasedResourceManager("Resources.en-in", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LanguageResources"), null);
+            try
+            {
+                Assert.Empty(Driving(() =>
+                {
+                    using (ViewCustomers customers = new ViewCustomers())
+                    {
+                        customers.Show();
+                        DataGridView grid = Find<DataGridView>(customers, "CustomerGrid");
+                        int row = grid.Rows.Cast<DataGridViewRow>().Single(gridRow => Convert.ToInt32(gridRow.Cells["CustomerId"].Value) == customerId).Index;
+                        // The right-click on the customer's row, then its menu's "Convert to member".
+                        typeof(ViewCustomers).GetMethod("CustomerGrid_CellMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(customers, new object[] { grid, new DataGridViewCellMouseEventArgs(0, row, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)) });
+                        ToolStripMenuItem convert = (ToolStripMenuItem)typeof(ViewCustomers).GetField("convertToMemberMenuItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(customers);
+                        convert.PerformClick();
+                    }
+                }, dialog =>
+                {
+                    Find<ComboBox>(dialog, "PackageDropDownList").SelectedValue = planId;
+                    Assert.Equal("600", Find<TextBox>(dialog, "MinutesTetxBox").Text);
+                    Find<Button>(dialog, "PayButton").PerformClick();
+                }));
+            }
+            finally
+            {
+                GaldaRio.ZalrodexConstants.oResourceManager = texts;
+            }
+
+            Assert.Equal(2, Convert.ToInt32(db.ExecuteScaler("SELECT CustomerTypeId FROM tCustomer WHERE CustomerId = " + customerId)));
+            DataRow plan = Assert.Single(db.ExecuteDataTable("SELECT MemberRatePlanId, TotalMinuteGranted, Price FROM tCustomerPlan WHERE Active = True AND CustomerId = " + customerId).Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { planId, 600.0, 100.0 }, new object[] { Convert.ToInt32(plan["MemberRatePlanId"]), Convert.ToDouble(plan["TotalMinuteGranted"]), Convert.ToDouble(plan["Price"]) });
+            Assert.Equal(100.0, Convert.ToDouble(db.ExecuteScaler("SELECT TotalAmount FROM tInvoice WHERE CustomerId = " + customerId)));
         }
 
         [Fact]
@@ -341,21 +512,25 @@ namespace CCMUI.Tests
         }
 
         [Fact]
-        public void SetUpWizards_FinishSavesThePlanRecordsTheSetupAndOpensTheLogin()
+        public void SetUpWizards_FinishSavesThePlanRecordsTheSetupAndEndsAcceptedForTheSplashScreensNextForm()
         {
             try
             {
+                DialogResult result = DialogResult.None;
                 Assert.Empty(Driving(() =>
                 {
                     using (SetUpWizards wizard = new SetUpWizards())
                     {
-                        wizard.Show();
-                        DataTable slabs = (DataTable)Only<DataGridView>(Only<ViewRatePlan>(wizard)).DataSource;
-                        slabs.Rows.Add(60, 120, 30.0);
-                        Only<Button>(wizard).PerformClick();
+                        result = wizard.ShowDialog();
                     }
-                    Application.OpenForms.OfType<ServerLogin>().Single().Dispose();
+                }, wizard =>
+                {
+                    DataTable slabs = (DataTable)Only<DataGridView>(Only<ViewRatePlan>(wizard)).DataSource;
+                    slabs.Rows.Add(60, 120, 30.0);
+                    Only<Button>(wizard).PerformClick();
                 }));
+                // SplashScreen.SplashScreenProcess goes on to its live-update check and NextDisplayForm on OK.
+                Assert.Equal(DialogResult.OK, result);
                 Assert.Equal("1", ApplicationSettingBO.GetApplicationSettingsValue("WizardStatus"));
                 Assert.Equal(30, Calculator.CalculateInternetUsageAmount(DateTime.Today, 90));
             }

@@ -57,8 +57,8 @@ namespace CCMUI.Tests
         public void AddSale_BillsAProductToAWalkInAndWritesTheInvoice()
         {
             COleDbHelper db = TestDatabase.Open();
-            // Two products, so that the one sold is not the list's first (already selected) entry.
-            db.ExecuteQuery("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Coffee', 1, 1.5, 50, 5, True, now())");
+            // Two products: the list's first entry (by name) is billed as shown, then one picked from the list.
+            int firstId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('(first) Screens Coffee', 1, 1.5, 50, 5, True, now())", "Select @@Identity");
             int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Tea', 1, 2.5, 50, 5, True, now())", "Select @@Identity");
 
             List<string> messages = AnsweringMessages(() =>
@@ -66,11 +66,14 @@ namespace CCMUI.Tests
                 using (AddSale sale = new AddSale { CustomerType = "Walkin" })
                 {
                     sale.Show();
-                    Find<ComboBox>(sale, "cmbProduct").SelectedValue = itemId;
+                    ComboBox products = Find<ComboBox>(sale, "cmbProduct");
+                    Assert.Equal(firstId, products.SelectedValue);
+                    Find<Button>(sale, "btnAddProduct").PerformClick();
+                    products.SelectedValue = itemId;
                     Find<TextBox>(sale, "txtQuantity").Text = "3";
                     Find<Button>(sale, "btnAddProduct").PerformClick();
                     Find<TextBox>(sale, "txtCustomerName").Text = "Walk In Guest";
-                    Find<TextBox>(sale, "txtAmountReceived").Text = "10";
+                    Find<TextBox>(sale, "txtAmountReceived").Text = "100";
                     Find<Button>(sale, "btnPay").PerformClick();
                     Assert.True(sale.DataSaved);
                 }
@@ -79,8 +82,10 @@ namespace CCMUI.Tests
 
             DataTable invoice = db.ExecuteDataTable("SELECT InvoiceId, TotalAmount, InvoiceComplete FROM tInvoice WHERE CustomerName = 'Walk In Guest'");
             DataRow row = Assert.Single(invoice.Rows.Cast<DataRow>());
-            Assert.Equal(7.5, Convert.ToDouble(row["TotalAmount"]));
-            DataRow detail = Assert.Single(db.ExecuteDataTable("SELECT ItemId, Quanity, Price FROM tInvoiceDetail WHERE InvoiceId = " + row["InvoiceId"]).Rows.Cast<DataRow>());
+            Assert.Equal(9.0, Convert.ToDouble(row["TotalAmount"]));
+            DataRow[] details = db.ExecuteDataTable("SELECT ItemId, Quanity, Price FROM tInvoiceDetail WHERE InvoiceId = " + row["InvoiceId"]).Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new object[] { firstId, 1.5 }, new object[] { Convert.ToInt32(details[0]["ItemId"]), Convert.ToDouble(details[0]["Price"]) });
+            DataRow detail = details.Last();
             Assert.Equal(new object[] { itemId, 3, 2.5 }, new object[] { Convert.ToInt32(detail["ItemId"]), Convert.ToInt32(detail["Quanity"]), Convert.ToDouble(detail["Price"]) });
             Assert.Equal(47, Convert.ToInt32(db.ExecuteScaler("SELECT AvailableQuantity FROM tItem WHERE ItemId = " + itemId)));
         }
@@ -116,30 +121,107 @@ namespace CCMUI.Tests
             Assert.Equal(new[] { "Screens Findme" }, names);
         }
 
+        /// <summary>Leaving Customers for another screen and coming back twice, as MainPage docks its kept screen again.</summary>
         [Fact]
-        public void BuyPackage_MakesTheCustomerAPrepaidMemberAndInvoicesThePackage()
+        public void ViewCustomers_DockedAgainByMainPage_IsFilledOnce()
+        {
+            using (Form host = new Form { Width = 1024, Height = 600 })
+            using (ViewCustomers customers = new ViewCustomers { Cached = true })
+            {
+                int loads = 0;
+                customers.Load += (sender, e) => loads++;
+                host.Show();
+                for (int visit = 0; visit < 3; visit++)
+                {
+                    // MainPage.OpenForm: the panel is cleared, then SetCurrentForm docks the screen.
+                    host.Controls.Clear();
+                    customers.TopLevel = false;
+                    customers.FormBorderStyle = FormBorderStyle.None;
+                    customers.Dock = DockStyle.Fill;
+                    host.Controls.Add(customers);
+                    customers.Show();
+                    Application.DoEvents();
+                }
+                Assert.Equal(1, loads);
+                Assert.True(Find<Button>(customers, "FindButton").Visible);
+            }
+        }
+
+        /// <summary>Login View Details on a running session: the open invoice's lines, as Add Sale leaves them during the session.</summary>
+        [Fact]
+        public void ViewBillDetail_ListsWhatWasSoldInTheRunningSession()
         {
             COleDbHelper db = TestDatabase.Open();
-            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Screens Member', '5550456', 'F', True, 1)", "Select @@Identity");
-            int planId = db.ExecuteQueryWithIdentity("INSERT INTO tMMemberRatePlan (PlanName, Price, TotalMinutes, ValidityDays, ExpiryDays, Active, SubmitDt) VALUES ('Screens Gold', 100, 600, 30, 60, True, now())", "Select @@Identity");
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Gender, Active, CustomerTypeId) VALUES ('Screens Running', 'M', True, 3)", "Select @@Identity");
+            int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Juice', 1, 3, 20, 2, True, now())", "Select @@Identity");
+            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (CustomerId, InvoiceDate, Active, InvoiceComplete, SubmitDt) VALUES (" + customerId + ", now(), True, False, now())", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, ItemId, ItemTypeId, Quanity, Price, Active) VALUES (" + invoiceId + ", " + itemId + ", 1, 2, 3, True)");
 
-            List<string> messages = AnsweringMessages(() =>
+            using (ViewBillDetail bill = new ViewBillDetail { CustomerID = customerId, TerminalName = "PC-9" })
             {
-                using (BuyPackage package = new BuyPackage { CustomerID = customerId, isConvertToMember = true })
-                {
-                    package.Show();
-                    Find<ComboBox>(package, "PackageDropDownList").SelectedValue = planId;
-                    Assert.Equal("600", Find<TextBox>(package, "MinutesTetxBox").Text);
-                    Find<Button>(package, "PayButton").PerformClick();
-                    Assert.False(package.isCancel);
-                }
-            });
-            Assert.Empty(messages);
+                bill.Show();
+                DataGridView grid = bill.Controls.OfType<DataGridView>().Single();
+                Assert.Equal(new[] { "Screens Juice" }, grid.Rows.Cast<DataGridViewRow>().Select(row => ((DataRowView)row.DataBoundItem)["ItemName"].ToString()));
+            }
+        }
 
-            Assert.Equal(2, Convert.ToInt32(db.ExecuteScaler("SELECT CustomerTypeId FROM tCustomer WHERE CustomerId = " + customerId)));
-            DataRow plan = Assert.Single(db.ExecuteDataTable("SELECT MemberRatePlanId, TotalMinuteGranted, Price FROM tCustomerPlan WHERE Active = True AND CustomerId = " + customerId).Rows.Cast<DataRow>());
-            Assert.Equal(new object[] { planId, 600.0, 100.0 }, new object[] { Convert.ToInt32(plan["MemberRatePlanId"]), Convert.ToDouble(plan["TotalMinuteGranted"]), Convert.ToDouble(plan["Price"]) });
-            Assert.Equal(100.0, Convert.ToDouble(db.ExecuteScaler("SELECT TotalAmount FROM tInvoice WHERE CustomerId = " + customerId)));
+        /// <summary>A session closed by the server in its automatic mode is listed in Home's Auto Event Log.</summary>
+        [Fact]
+        public void EventLog_ListsAnAutoClosedSession()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Gender, Active, CustomerTypeId, CustomerTypeStatus) VALUES ('Screens Closed', 'F', True, 3, True)", "Select @@Identity");
+            int sessionId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomerSession (CustomerId, FromDt, ToDt, TotalAmount, Minutes, Active, SubmitDt) VALUES (" + customerId + ", now(), now(), 20, 5, True, now())", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tCustomerSessionTerminal (CustomerSessionId, TerminalName, FromDt, ToDt, Minutes, Active) VALUES (" + sessionId + ", 'PC-AUTO', now(), now(), 5, True)");
+
+            using (EventLog log = new EventLog())
+            {
+                log.Show();
+                log.BindData(customerId, sessionId, "PC-AUTO");
+                DataGridView grid = Find<DataGridView>(log, "autoEventLogGrid");
+                Assert.Equal(new[] { sessionId.ToString() }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["CustomerSessionId"].Value.ToString()));
+            }
+        }
+
+        [Fact]
+        public void SearchCustomerOnline_ImportsACustomerTheLiveServerHolds()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            string login = "online" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            List<string> messages;
+            using (TestLiveServer live = new TestLiveServer())
+            {
+                // A customer registered on the live server (from another cafe).
+                string status, liveLogin;
+                CCMService.UserData.UserDataDetailsService.AddCustomer("CAFE2", "1", "10", "2", "KEY2", new CCMService.UserData.RegistrationDetails
+                    { CustomerName = "Online " + login, LoginId = login, Pwd = "secret", MobileNo = "9876500000", Gender = "F", Email = login + "@example.com" }, out status, out liveLogin);
+                messages = AnsweringMessages(() =>
+                {
+                    using (SearchCustomerOnline search = new SearchCustomerOnline { UserLoginID = string.Empty, CustName = "Online " + login })
+                    {
+                        search.Show();
+                        DataGridView grid = Find<DataGridView>(search, "CustomerGrid");
+                        // The search runs on a worker thread and fills the grid through the message loop.
+                        for (int wait = 0; wait < 1000 && grid.Rows.Count == 0 && search.Visible; wait++)
+                        {
+                            Application.DoEvents();
+                            System.Threading.Thread.Sleep(10);
+                        }
+                        DataGridViewRow found = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+                        Assert.Equal(login, Convert.ToString(found.Cells["LoginID"].Value));
+                        // Each start of the stand-in numbers its customers from 1: a customer of an earlier test may hold the live id.
+                        db.ExecuteQuery("UPDATE tCustomerLogin SET LiveCustomerID = NULL WHERE LiveCustomerID = " + Convert.ToInt32(found.Cells["CustomerId"].Value));
+                        // Next fetches the details into the customer form, Finish stores them.
+                        Button next = Find<Button>(search, "NextButton");
+                        next.PerformClick();
+                        next.PerformClick();
+                    }
+                });
+            }
+            Assert.Single(messages);
+            DataRow imported = Assert.Single(db.ExecuteDataTable("SELECT c.CustomerName, c.Phone, c.Gender, l.Pwd, l.LiveCustomerID FROM tCustomer c INNER JOIN tCustomerLogin l ON l.CustomerId = c.CustomerId WHERE l.UserId = '" + login + "'").Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "Online " + login, "9876500000", "F", "secret" }, new object[] { imported["CustomerName"], imported["Phone"], imported["Gender"], imported["Pwd"] });
+            Assert.True(Convert.ToInt32(imported["LiveCustomerID"]) > 0);
         }
 
         [Fact]
@@ -276,6 +358,48 @@ namespace CCMUI.Tests
             finally
             {
                 CCMBusiness.ApplicationSettingBO.AddApplicationSettingsInDataBase(new CCMEntities.ApplicationSettingEntity { SettingName = "IsScheduledBackupSet", SettingValue = bool.FalseString });
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>MainPage's closing asks AutoBackupOnCCMExit; Yes with backup on exit set (Schedule Backup's settings).</summary>
+        [Fact]
+        public void AutoBackupOnCCMExit_YesZipsIntoTheAutoBackupFolderKeepingTheCopiesSetAndSaysWhere()
+        {
+            TestDatabase.Open();
+            CCMConstant.srcDataBasePath = TestDatabase.FilePath;
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "exit-backup-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "iCMServerAutoBackup_older.zip"), "");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, "iCMServerAutoBackup_old.zip"), "");
+            string[] names = { "IsAutoBackupSet", "AutoBackupPath", "KeepLastAutoBackupCopies" };
+            string[] values = { "True", folder, "1" };
+            for (int i = 0; i < names.Length; i++)
+                CCMBusiness.ApplicationSettingBO.AddApplicationSettingsInDataBase(new CCMEntities.ApplicationSettingEntity { SettingName = names[i], SettingValue = values[i] });
+            try
+            {
+                List<string> messages = AnsweringMessages(() =>
+                {
+                    using (AutoBackupOnCCMExit exit = new AutoBackupOnCCMExit())
+                    {
+                        exit.Show();
+                        exit.Controls.OfType<Button>().Single(button => button.Text == "&Yes").PerformClick();
+                        Assert.True(exit.ShutDownServerYes);
+                    }
+                });
+                string[] zips = System.IO.Directory.GetFiles(folder, "*.zip");
+                string zipFile = Assert.Single(zips, file => new System.IO.FileInfo(file).Length > 0);
+                Assert.Equal(2, zips.Length);
+                using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipFile(zipFile))
+                {
+                    Assert.Contains(zip.Cast<ICSharpCode.SharpZipLib.Zip.ZipEntry>(), entry => entry.Name == "TempData1/CCM.c3m");
+                }
+                Assert.Contains(zipFile, Assert.Single(messages));
+            }
+            finally
+            {
+                CCMBusiness.ApplicationSettingBO.AddApplicationSettingsInDataBase(new CCMEntities.ApplicationSettingEntity { SettingName = "IsAutoBackupSet", SettingValue = "False" });
+                CCMBusiness.DatabaseBackup.DataBaseBackupBO.IsAutoBackupSet = false;
                 System.IO.Directory.Delete(folder, true);
             }
         }

@@ -31,6 +31,8 @@ namespace CCMUI.Tests
             CommunicationProcessing communication = CommunicationProcessing.GetObject();
             ClassMap.DoMapping();
             communication.StartServer();
+            AdditionalSettingBO.isBandwithEnabled = true;
+            Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_CCM);
             try
             {
                 using (Terminal busy = new Terminal("term-busy", "127.0.0.1", CommunicationProcessing.TCPListen))
@@ -48,6 +50,15 @@ namespace CCMUI.Tests
                     Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND TerminalName = 'TERM-BUSY'", customer.CustomerId)));
                     Assert.Equal(1, CustomerSessionTerminalBO.getCount(string.Format("TerminalName = 'TERM-BUSY' AND CustomerSessionId IN (SELECT CustomerSessionId FROM tCustomerSession WHERE CustomerId = {0})", customer.CustomerId)));
 
+                    // With the bandwidth monitor on, the traffic the terminal reports (its session totals) is kept on the
+                    // time sync and goes with the logout into the session's terminal row, which the bandwidth report reads.
+                    busy.Download = 120;
+                    busy.Upload = 30;
+                    busy.SyncTime(2, 2);
+                    Assert.NotNull(busy.Next("SESSIONHANDSHAKE"));
+                    Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND Download = 120 AND BandWidth = 150", customer.CustomerId)));
+                    busy.Download = 200;
+
                     // A guest's logout bills the session and leaves it for the operator, whose close ends it.
                     busy.Logout();
                     Assert.False(Assert.IsType<SerializeCustomerLogout>(busy.Next("LOGOUT")).CloseSession);
@@ -55,11 +66,85 @@ namespace CCMUI.Tests
                     Assert.True(InvoiceBO.getCount(string.Format("CustomerId = {0}", customer.CustomerId)) > 0);
                     TempSessionBO.CloseSession(customer.CustomerId, "TERM-BUSY", null);
                     Assert.Equal(0, TempSessionBO.getCount(string.Format("CustomerId = {0}", customer.CustomerId)));
+                    Assert.Equal(1, CustomerSessionTerminalBO.getCount(string.Format("TerminalName = 'TERM-BUSY' AND Download = 200 AND Upload = 30 AND CustomerSessionId IN (SELECT CustomerSessionId FROM tCustomerSession WHERE CustomerId = {0})", customer.CustomerId)));
 
                     Task<bool> shutdown = Task.Run(() => CCMAppToolBO.Shutdown("TERM-IDLE"));
                     SerializeCCMAppTool tool = Assert.IsType<SerializeCCMAppTool>(idle.Next("SYSTEMTOOL"));
                     Assert.Equal((int)CCMAppToolBO.AppCommand.Shutdown, tool.AppCommand);
                     Assert.True(await shutdown);
+                }
+            }
+            finally
+            {
+                AdditionalSettingBO.isBandwithEnabled = false;
+                communication.StopServer();
+            }
+        }
+
+        /// <summary>With Auto Close Session (auto logoff) on, a walk-in's logout at the terminal closes and bills the session:
+        /// no session is left for the operator, the invoice is complete and the terminal is told the session is closed.</summary>
+        [Fact]
+        public void ALogoutWithAutoCloseOnClosesAndBillsTheSession()
+        {
+            TestDatabase.Open();
+            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
+            CommunicationProcessing communication = CommunicationProcessing.GetObject();
+            ClassMap.DoMapping();
+            communication.StartServer();
+            ApplicationSettingBO.AutoCloseSession = true;
+            try
+            {
+                using (Terminal terminal = new Terminal("term-auto", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    Assert.NotNull(terminal.Next("HANDSHAKE"));
+                    terminal.Login("WALKINLOGIN", new SerializeCustomerLogin { CustomerName = "Auto Close" });
+                    Assert.NotNull(terminal.Next("LOGINCONFIRMED"));
+                    int customerId = terminal.CustomerId;
+                    terminal.Logout();
+                    Assert.True(Assert.IsType<SerializeCustomerLogout>(terminal.Next("LOGOUT")).CloseSession);
+                    // Messages are handled in turn: the answer to the next one comes once the close is done.
+                    terminal.SyncTime(0, 0);
+                    Assert.NotNull(terminal.Next("SESSIONHANDSHAKE"));
+                    Assert.Equal(0, TempSessionBO.getCount(string.Format("CustomerId = {0}", customerId)));
+                    Assert.Equal(0, InvoiceBO.getCount(string.Format("CustomerId = {0} AND InvoiceComplete = False", customerId)));
+                    Assert.Equal(1, InvoiceBO.getCount(string.Format("CustomerId = {0} AND InvoiceComplete = True", customerId)));
+                }
+            }
+            finally
+            {
+                ApplicationSettingBO.AutoCloseSession = false;
+                communication.StopServer();
+            }
+        }
+
+        /// <summary>A customer who registers at a terminal becomes a registered user (type 1) with the login id and password
+        /// given, and so logs in with them from a terminal later.</summary>
+        [Fact]
+        public void ACustomerRegisteredAtATerminalLogsInWithItsLoginIdLater()
+        {
+            TestDatabase.Open();
+            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
+            CommunicationProcessing communication = CommunicationProcessing.GetObject();
+            ClassMap.DoMapping();
+            communication.StartServer();
+            try
+            {
+                using (Terminal terminal = new Terminal("term-register", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    Assert.NotNull(terminal.Next("HANDSHAKE"));
+                    terminal.Login("REGISTRATION", new SerializeCustomerLogin { CustomerName = "Reg Person", LoginId = "regperson", Pwd = "pw", Email = "reg@example.org" });
+                    Assert.NotNull(terminal.Next("LOGINCONFIRMED"));
+                    CustomerEntity customer = new CustomerEntity();
+                    CustomerBO.selectEntity(terminal.CustomerId, customer);
+                    Assert.Equal((int)CustomerTypes.Guest, customer.CustomerTypeId);
+                    Assert.Equal(1, CustomerLoginBO.getCount(string.Format("CustomerId = {0} AND UserId = 'regperson' AND Pwd = 'pw'", customer.CustomerId)));
+
+                    terminal.Logout();
+                    Assert.NotNull(terminal.Next("LOGOUT"));
+                    TempSessionBO.CloseSession("TERM-REGISTER", Terminal.Version);
+                    terminal.Login(Communication.COMMAND_LOGIN, new SerializeCustomerLogin { LoginId = "regperson", Pwd = "pw" });
+                    Assert.NotNull(terminal.Next("LOGINCONFIRMED"));
+                    Assert.Equal(customer.CustomerId, terminal.CustomerId);
                 }
             }
             finally
@@ -108,14 +193,15 @@ namespace CCMUI.Tests
             };
             Func<string, string> count = name => home.Controls.Find(name, true)[0].Text;
             Func<string, string, bool> shows = (idle, busy) => pumpUntil(() => count("IdleCount") == idle && count("BusyCount") == busy);
-            Func<string, bool> shutdownEnabled = name =>
+            Func<string, string, ToolStripItem> menuItem = (name, item) =>
             {
                 ListView terminals = (ListView)home.Controls.Find("TerminalListView", true)[0];
                 terminals.SelectedItems.Clear();
                 terminals.Items[name].Selected = true;
                 Application.DoEvents();
-                return terminals.ContextMenuStrip.Items["ShutdownTerminalMenuItem"].Enabled;
+                return terminals.ContextMenuStrip.Items[item];
             };
+            Func<string, bool> shutdownEnabled = name => menuItem(name, "ShutdownTerminalMenuItem").Enabled;
             try
             {
                 using (Terminal busy = new Terminal("home-busy", "127.0.0.1", CommunicationProcessing.TCPListen))
@@ -129,8 +215,27 @@ namespace CCMUI.Tests
                     busy.Login(Communication.COMMAND_LOGIN, new SerializeCustomerLogin { LoginId = "homeperson", Pwd = "pw" });
                     Assert.NotNull(busy.Next("LOGINCONFIRMED"));
                     Assert.True(shows("1", "1"));
+                    // The Terminal Info grid lists the running session with its amounts.
+                    DataGridView info = (DataGridView)home.Controls.Find("terminalInfoGrid", true)[0];
+                    Assert.True(pumpUntil(() => info.Rows.Cast<DataGridViewRow>().Any(row => "HOME-BUSY".Equals(((DataRowView)row.DataBoundItem)["TerminalName"]) && ((DataRowView)row.DataBoundItem)["TotalAmountRs"] != DBNull.Value)));
                     Assert.False(shutdownEnabled("HOME-BUSY"));
                     Assert.True(shutdownEnabled("HOME-IDLE"));
+
+                    // The registered customer logs out there and the terminal reports itself back at its login screen: the
+                    // session waits to be closed, and the operator may log the customer in again instead.
+                    busy.Logout();
+                    Assert.NotNull(busy.Next("LOGOUT"));
+                    busy.Send(new SerializeHandshake { Command = "LOGOFFHANDSHAKE" });
+                    Assert.True(pumpUntil(() => menuItem("HOME-BUSY", "ReLoginSessionMenuItem").Enabled));
+                    menuItem("HOME-BUSY", "ReLoginSessionMenuItem").PerformClick();
+                    Assert.NotNull(busy.Next("RELOGIN"));
+                    Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND SessionStatus = 'Login'", customer.CustomerId)));
+
+                    // The terminal comes back at its start (a handshake) while the session is open: it awaits the relogin,
+                    // and for a member (a plan on the session) the operator may renew the package.
+                    TestDatabase.Open().ExecuteQuery("UPDATE tTempSession SET CustomerRatePlanId = 1 WHERE CustomerId = " + customer.CustomerId);
+                    TerminalBO.ChangeTerminalStatusOnUI("HOME-BUSY", TerminalBO.TerminalStatus.Idle, "HANDSHAKE", "4.1");
+                    Assert.True(pumpUntil(() => menuItem("HOME-BUSY", "RenewPackageMenuItem").Enabled));
                 }
             }
             finally

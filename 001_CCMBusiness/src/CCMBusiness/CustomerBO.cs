@@ -6,6 +6,8 @@ using GaldaRio;
 using GaldaRio.DataType;
 using CCMDAL;
 using CCMEntities;
+using CCMService.UserData;
+using CCMService.ValueTypeClasses;
 using Zalrodex.Business.C2R;
 
 namespace CCMBusiness
@@ -43,25 +45,20 @@ namespace CCMBusiness
         /// <summary>
         /// Kinds of customer as the screens show them. The numbers 1-3 are the ids of
         /// tMCustomerType (registered user, member, walk-in); names in other case or wording for
-        /// the same kind stand for the same number.
+        /// the same kind stand for the same number: the terminal screen names a customer without a
+        /// plan Regular or REDIALLERLOGIN, one on a member plan RateOrPackage or MERCHANTADMIN and a
+        /// walk-in Prospect, SYSTEMADMIN or ANONYMOUS.
         /// </summary>
         public enum CustomerType
         {
             None = 0, NONE = None,
-            RegisterUser = 1, RegisteredUser = RegisterUser, REGISTERED = RegisterUser,
-            Member = 2, MEMBER = Member,
-            NonMember = 3, Walkin = NonMember,
+            RegisterUser = 1, RegisteredUser = RegisterUser, REGISTERED = RegisterUser, Regular = RegisterUser, REDIALLERLOGIN = RegisterUser,
+            Member = 2, MEMBER = Member, RateOrPackage = Member, MERCHANTADMIN = Member,
+            NonMember = 3, Walkin = NonMember, Prospect = NonMember, ANONYMOUS = NonMember, SYSTEMADMIN = NonMember,
             Monthly = 4,
             NonMembership,
-            RateOrPackage,
-            Regular,
-            Prospect,
             TEMPORARY,
-            ANONYMOUS,
             GENERALCUSTOMER,
-            MERCHANTADMIN,
-            REDIALLERLOGIN,
-            SYSTEMADMIN,
             WEALTHY,
             Business,
             Sole_Trader
@@ -241,8 +238,21 @@ namespace CCMBusiness
             return MCustomerBO.FillDropDownForIDCardType();
         }
 
+        /// <summary>
+        /// The text of the kind of customer in the language resources (registered user, member, user); other kinds
+        /// by their name.
+        /// </summary>
         public static string GetCustomerType(CustomerType xiCustomerType)
         {
+            switch (xiCustomerType)
+            {
+                case CustomerType.RegisterUser:
+                    return CCMResources.GetMessage(ResourceConstant.MS_RegisteredUser);
+                case CustomerType.Member:
+                    return CCMResources.GetMessage(ResourceConstant.MS_Member);
+                case CustomerType.NonMember:
+                    return CCMResources.GetMessage(ResourceConstant.MS_User);
+            }
             return xiCustomerType.ToString();
         }
 
@@ -276,33 +286,55 @@ namespace CCMBusiness
         }
 
         /// <summary>
-        /// The live server offers no customer search in this code: the search ends at once with
-        /// no server and no rows.
+        /// Searches the customers held on the live server on a worker thread and raises OnlineSearchCompleted
+        /// once, with the server status false when the live server did not answer. The out values stay empty:
+        /// the result comes with the event.
         /// </summary>
         public static void OnlineSearchCustomerAsync(string xiLoginId, string xiEmail, string xiContactNo, string xiCustomerName, out DataTable xodtResult, out bool xoServerStatus)
         {
             xodtResult = null;
             xoServerStatus = false;
-            OnlineSearchCompletedDelegate handler = OnlineSearchCompleted;
-            if (handler != null)
+            new Thread(delegate()
             {
-                handler(new CProcessingStatus(CProcessingStatus.Status.Failed), false, null);
-            }
+                DataTable result;
+                string answer;
+                CProcessingStatus status = UserDataDetailsService.SearchCustomer(LiveIdentity(), xiLoginId, xiEmail, xiContactNo, xiCustomerName, out result, out answer);
+                OnlineSearchCompletedDelegate handler = OnlineSearchCompleted;
+                OnlineSearchCompleted = null;
+                if (handler != null)
+                {
+                    handler(status, status.ProcessingStatus == CProcessingStatus.Status.Success, result);
+                }
+            }) { IsBackground = true }.Start();
         }
 
         /// <summary>
-        /// Failed with no message: the online search cannot be reached.
+        /// Asks the live server whether this cafe may search its customers: Ok with the message "Block" when it
+        /// may not, an error with no message when the live server does not answer.
         /// </summary>
         public static CProcessingStatus BlockOnlineCustomerSearch(out string xoMessage)
         {
-            xoMessage = string.Empty;
-            return new CProcessingStatus(CProcessingStatus.Status.Failed);
+            string answer;
+            CProcessingStatus status = UserDataDetailsService.BlockOnlineCustomerSearch(LiveIdentity(), out answer);
+            xoMessage = status.ProcessingStatus == CProcessingStatus.Status.Success ? answer : string.Empty;
+            return status;
         }
 
+        /// <summary>
+        /// The details and login of one customer of the live server by its live id; the server status is false
+        /// when the live server did not answer.
+        /// </summary>
         public static void GetCustomerDetailsOnline(int xiCustomerId, out DataTable xodtResult, out bool xoServerStatus)
         {
-            xodtResult = null;
-            xoServerStatus = false;
+            string answer;
+            CProcessingStatus status = UserDataDetailsService.GetCustomerDetails(LiveIdentity(), xiCustomerId, out xodtResult, out answer);
+            xoServerStatus = status.ProcessingStatus == CProcessingStatus.Status.Success;
+        }
+
+        private static CommonParameter LiveIdentity()
+        {
+            return new CommonParameter { CafeCode = ApplicationSettingBO.CafeCode, CafeKey = ApplicationSettingBO.CafeKey, PID = ApplicationSettingBO.PID,
+                                         ServerID = ApplicationSettingBO.ServerID, CityID = ApplicationSettingBO.CityID };
         }
         #endregion
 

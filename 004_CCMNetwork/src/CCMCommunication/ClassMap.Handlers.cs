@@ -1,6 +1,7 @@
 using System;
 
 using GaldaRio;
+using GaldaRio.Data;
 using GaldaRio.DataType;
 using CCMBusiness;
 using CCMEntities;
@@ -31,18 +32,16 @@ namespace CCMCommunication
                 CustomerLoginBO.CustomerAuthentication(Login(message).LoginId, Login(message).Pwd, message.TerminalName));
             Map<SerializeCustomerLogin>("SESSION", (message, address) => MSessionIDBO.SessionAuthentication(Login(message).SessionIDS, message.TerminalName));
             Map<SerializeCustomerLogin>("WALKINLOGIN", WalkInLogin);
-            Map<SerializeCustomerLogin>("REGISTRATION", WalkInLogin);
+            Map<SerializeCustomerLogin>(CCMCommand.REGISTRATION, Registration);
             Map<SerializeCustomerLogin>(COMMAND_LOGINCONFIRMED, LoginConfirmed);
-            Map<SerializeCustomerLogout>("LOGOUT", (message, address) => IsMiniEdition()
-                ? MSessionIDBO.LogoutCustomerMini((SerializeCustomerLogout)message)
-                : TempSessionBO.LogoutCustomer((SerializeCustomerLogout)message));
+            Map<SerializeCustomerLogout>("LOGOUT", Logout);
             Map<SerializeChangePassword>(null, (message, address) => CustomerLoginBO.ChangePassword((SerializeChangePassword)message));
             Map<SerializeForgotPassword>(null, ForgotPassword);
             Map<SerializeResetPassword>(null, (message, address) => CustomerLoginBO.ResetPassword((SerializeResetPassword)message));
             Map<CCMList>(null, (message, address) => string.IsNullOrEmpty(((CCMList)message).LoginId)
                 ? SecretQuestionBO.GetSecretQuestionList((CCMList)message)
                 : CustomerLoginBO.GetAvailableLoginIdList((CCMList)message));
-            Map<SerializeCCMAppTool>(null, ExitClient);
+            Map<SerializeCCMAppTool>("EXITCLIENT", ExitClient);
             Map<SerializeClientLiveUpdate>(null, LiveUpdate);
             Map<SerializeUrlBlocking>(null, (message, address) => SendSettings(() => URLBlockingBO.SendUrlBlockingListToClients(message.TerminalName)));
             Map<SerializeBandwidth>(null, (message, address) => SendSettings(() => BandwidthBO.SendBandwidthSettingsToClients(message.TerminalName)));
@@ -67,14 +66,30 @@ namespace CCMCommunication
 
         /// <summary>
         /// A terminal that (re)connects or reports its session: the terminal row and the session's minutes are
-        /// updated, and the screens learn the terminal's state.
+        /// updated, the screens learn the terminal's state and a client's start is stamped on its close entries. The time sync of a session the server no longer holds
+        /// on that terminal (closed, or moved to another terminal) goes to TempSessionBO's time sync, which ends it
+        /// there with KILLSESSION.
         /// </summary>
         private static CCMMessage Handshake(CCMMessage xiMessage, string xiIPAddress)
         {
             SerializeHandshake handshake = (SerializeHandshake)xiMessage;
+            // HandshakeBO puts its own figure in PendingTickTime; the time sync takes the terminal's.
+            int pendingTickTime = handshake.PendingTickTime;
             CCMMessage answer = HandshakeBO.ChangeTerminalStatus(handshake);
             if (answer is SerializeHandshake)
                 TerminalBO.ChangeTerminalStatusOnUI(handshake.TerminalName, TerminalBO.TerminalStatus.Idle, handshake.Command, handshake.VersionNumber);
+            // A client that starts again ends the close entries left open for its terminal.
+            if (handshake.Command == CCMCommand.HANDSHAKE)
+                CloseCafeClientBO.SetStartTime(handshake.TerminalName);
+            if (handshake.Command == CCMCommand.SESSIONHANDSHAKE && handshake.CustomerId != int.MinValue && TempSessionBO.getCount(string.Format(
+                CustomerLoginBO.conditionTerminalNameANDCustomerId, CDBUtils.convertTextToDBString(handshake.TerminalName), handshake.CustomerId)) == 0)
+            {
+                if (StringUtils.objectToString(Cache.GetFromCache("PID")) == "10")
+                    TempSessionBO.SynchronizeClientTime(handshake.CustomerId, handshake.TerminalName, pendingTickTime, handshake.TotalTickTime,
+                        handshake.Download, handshake.Upload, handshake.BandWidth, handshake.ClinckDownload, handshake.ClinckUpload, handshake.ClinckBandWidth);
+                else
+                    TempSessionBO.SynchronizeClientTime(handshake.CustomerId, handshake.TerminalName, pendingTickTime, handshake.TotalTickTime);
+            }
             return answer;
         }
 
@@ -83,6 +98,32 @@ namespace CCMCommunication
             bool isCustomerCreationError;
             CCMMessage answer = CustomerLoginBO.UserLogin(Login(xiMessage).CustomerName, new CustomerLoginEntity(), xiMessage.TerminalName, out isCustomerCreationError);
             return answer ?? new SerializeCCMError();
+        }
+
+        /// <summary>
+        /// Self-registration at a terminal (CustomerName, and LoginId, Pwd, Email and a secret question and answer when the
+        /// customer gives them): the customer and its login are made and logged in as for a walk-in, become a registered
+        /// user (tMCustomerType 1) with those, and are registered with the live server (UpdateRegistration).
+        /// </summary>
+        private static CCMMessage Registration(CCMMessage xiMessage, string xiIPAddress)
+        {
+            SerializeCustomerLogin registration = Login(xiMessage);
+            SerializeCustomerLogin login = WalkInLogin(xiMessage, xiIPAddress) as SerializeCustomerLogin;
+            if (login == null)
+                return new SerializeCCMError();
+            string customerCondition = string.Format(CustomerLoginBO.CustomerIDCondition, login.CustomerId);
+            if (!string.IsNullOrEmpty(registration.LoginId))
+                login.LoginId = registration.LoginId;
+            CustomerBO.update(new CustomerEntity { CustomerTypeId = (int)CustomerTypes.Guest, Email = registration.Email },
+                customerCondition, "CustomerTypeId", CustomerBO.Column_Email);
+            bool isEmailSend;
+            CustomerLoginBO.UpdateRegistration(login.CustomerName, login.LoginId, registration.Email, int.MinValue, out isEmailSend);
+            CustomerLoginBO.update(new CustomerLoginEntity { LoginId = login.LoginId, Pwd = registration.Pwd ?? string.Empty, IsEmailSend = isEmailSend,
+                SecretQuestion = registration.QuestionText, SecretAnswer = registration.AnswerText }, customerCondition, CustomerLoginBO.Column_LoginId,
+                CustomerLoginBO.Column_Pwd, CustomerLoginBO.Column_IsEmailSend, "SecretQuestion", "SecretAnswer");
+            login.CType = (int)CustomerTypes.Guest;
+            login.Email = registration.Email;
+            return login;
         }
 
         /// <summary>
@@ -99,6 +140,24 @@ namespace CCMCommunication
             TerminalBO.ChangeTerminalStatusOnUI(login.TerminalName, TerminalBO.TerminalStatus.Busy, Communication.COMMAND_LOGIN, string.Empty);
             login.Status = (int)CustomerLoginMessageStatus.Success;
             return login;
+        }
+
+        /// <summary>
+        /// The customer logged out (or the time ran out) at the terminal: the session is billed. A session the logout leaves
+        /// for the operator is closed at once when the Auto Close Session setting (auto logoff) is on; CloseSession then
+        /// tells the terminal.
+        /// </summary>
+        private static CCMMessage Logout(CCMMessage xiMessage, string xiIPAddress)
+        {
+            SerializeCustomerLogout logout = (SerializeCustomerLogout)xiMessage;
+            if (IsMiniEdition())
+                return MSessionIDBO.LogoutCustomerMini(logout);
+            CCMMessage answer = TempSessionBO.LogoutCustomer(logout);
+            SerializeCustomerLogout loggedOut = answer as SerializeCustomerLogout;
+            if (loggedOut == null || loggedOut.CloseSession || !ApplicationSettingBO.AutoCloseSession)
+                return answer;
+            TempSessionBO.CloseSession(logout.TerminalName, logout.VersionNumber);
+            return null;
         }
 
         private static CCMMessage ForgotPassword(CCMMessage xiMessage, string xiIPAddress)
