@@ -77,7 +77,7 @@ namespace CCMUI
 			PopulateControls();
 			if (CustomerGrid.Rows.Count > 0)
 			{
-				// Reads SelectedRows[0] and assumes binding left a row selected. Registered users
+				// Reads SelectedRows[0] and assumes binding left a row selected. Users to register
 				// keep the button state set elsewhere.
 				if (StringUtils.StringToInteger(CustomerGrid.SelectedRows[0].Cells["CustomerTypeId"].Value.ToString()) != (int)CustomerBO.CustomerType.RegisterUser)//Bugid-34303
 				{
@@ -347,7 +347,7 @@ namespace CCMUI
                             MenuItemsTextEnable(ApplicationSettings.GetResourceString("RenewPrePaidRatePlanButton"),
                                                 ApplicationSettings.GetResourceString("BuyPackageButtonRegisterUser"),
                                                 false, false, true, true);
-						    // Registered users cannot be converted from the menu even though the
+						    // Users to register cannot be converted from the menu even though the
 						    // permission allows conversion.
 						    convertToMemberMenuItem.Enabled = false;
 							break;
@@ -1097,7 +1097,7 @@ namespace CCMUI
         }
         private void EnabelDisableTerminal(ToolStripMenuItem cntl, int CustomerType)//Open Link
         {
-            // Registered users can always be assigned a terminal. Other types depend on the
+            // Users to register can always be assigned a terminal. Other types depend on the
             // EnableRegisterLogin setting.
             bool isRegisterTerminal2AppSetting = StringUtils.ObjectToBool(AdditionalSettingBO.GetAdditionalSettingValue("EnableRegisterLogin"));
             cntl.Enabled = true;
@@ -1179,7 +1179,7 @@ namespace CCMUI
             }
             int CustomerTypeId = StringUtils.StringToInteger(GetSelectedColumnValue("CustomerTypeId"));
             bool isBlockCustomer = StringUtils.ObjectToBool(GetSelectedColumnValue(Column_IsBlockCustomer));
-            // Only the button passes a sender. A registered user clicked through the button goes
+            // Only the button passes a sender. A user to register clicked through the button goes
             // to the edit form instead of buying. The menu path passes null and skips this.
             if (sender != null && CustomerTypeId == (int)CCMBusiness.CustomerBO.CustomerType.RegisterUser)
             {

@@ -393,11 +393,14 @@ namespace CCMUI.Tests
             Assert.Contains("Forms Silver", offered);
         }
 
+        /// <summary>A registered user (type 1) is converted to a member; a user made at the server (type 3) is offered Register
+        /// User instead.</summary>
         [Fact]
         public void ViewCustomers_ConvertToMemberBuysAPackageThatMakesTheCustomerAPrepaidMember()
         {
             COleDbHelper db = TestDatabase.Open();
-            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Forms Convert', '5550456', 'F', True, 3)", "Select @@Identity");
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Forms Convert', '5550456', 'F', True, 1)", "Select @@Identity");
+            int userId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Forms Register', '5550457', 'F', True, 3)", "Select @@Identity");
             int planId = db.ExecuteQueryWithIdentity("INSERT INTO tMMemberRatePlan (PlanName, Price, TotalMinutes, ValidityDays, ExpiryDays, Active, SubmitDt) VALUES ('Forms Gold', 100, 600, 30, 60, True, now())", "Select @@Identity");
             // The menu's texts, which the program reads from beside it (the tests run from elsewhere).
             System.Resources.ResourceManager texts = GaldaRio.ZalrodexConstants.oResourceManager;
@@ -410,12 +413,20 @@ namespace CCMUI.Tests
                     {
                         customers.Show();
                         DataGridView grid = Find<DataGridView>(customers, "CustomerGrid");
-                        int row = grid.Rows.Cast<DataGridViewRow>().Single(gridRow => Convert.ToInt32(gridRow.Cells["CustomerId"].Value) == customerId).Index;
-                        // The right-click on the customer's row, then its menu's "Convert to member".
-                        typeof(ViewCustomers).GetMethod("CustomerGrid_CellMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Invoke(customers, new object[] { grid, new DataGridViewCellMouseEventArgs(0, row, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)) });
-                        ToolStripMenuItem convert = (ToolStripMenuItem)typeof(ViewCustomers).GetField("convertToMemberMenuItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(customers);
-                        convert.PerformClick();
+                        Func<string, ToolStripMenuItem> item = name => (ToolStripMenuItem)typeof(ViewCustomers).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(customers);
+                        // The right-click on a customer's row (alone selected, as after a click on it).
+                        Action<int> rightClick = id =>
+                        {
+                            grid.ClearSelection();
+                            typeof(ViewCustomers).GetMethod("CustomerGrid_CellMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                                .Invoke(customers, new object[] { grid, new DataGridViewCellMouseEventArgs(0, grid.Rows.Cast<DataGridViewRow>().Single(gridRow => Convert.ToInt32(gridRow.Cells["CustomerId"].Value) == id).Index, 1, 1, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0)) });
+                        };
+                        rightClick(userId);
+                        Assert.Equal(new[] { true, false }, new[] { item("RegisterUserMenuItem").Enabled, item("convertToMemberMenuItem").Enabled });
+                        rightClick(customerId);
+                        Assert.Equal(new[] { false, true }, new[] { item("RegisterUserMenuItem").Enabled, item("convertToMemberMenuItem").Enabled });
+                        // Its menu's "Convert to member".
+                        item("convertToMemberMenuItem").PerformClick();
                     }
                 }, dialog =>
                 {

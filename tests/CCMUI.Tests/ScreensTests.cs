@@ -201,9 +201,11 @@ namespace CCMUI.Tests
                 });
             }
             Assert.Single(messages);
-            DataRow imported = Assert.Single(db.ExecuteDataTable("SELECT c.CustomerName, c.Phone, c.Gender, l.Pwd, l.LiveCustomerID FROM tCustomer c INNER JOIN tCustomerLogin l ON l.CustomerId = c.CustomerId WHERE l.UserId = '" + login + "'").Rows.Cast<DataRow>());
+            DataRow imported = Assert.Single(db.ExecuteDataTable("SELECT c.CustomerName, c.Phone, c.Gender, l.Pwd, l.LiveCustomerID, c.CustomerTypeId FROM tCustomer c INNER JOIN tCustomerLogin l ON l.CustomerId = c.CustomerId WHERE l.UserId = '" + login + "'").Rows.Cast<DataRow>());
             Assert.Equal(new object[] { "Online " + login, "9876500000", "F", "secret" }, new object[] { imported["CustomerName"], imported["Phone"], imported["Gender"], imported["Pwd"] });
             Assert.True(Convert.ToInt32(imported["LiveCustomerID"]) > 0);
+            // A customer the live server holds as registered (Business) is a registered user (tMCustomerType 1).
+            Assert.Equal(1, Convert.ToInt32(imported["CustomerTypeId"]));
         }
 
         [Fact]

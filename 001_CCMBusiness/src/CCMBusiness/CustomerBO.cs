@@ -43,25 +43,26 @@ namespace CCMBusiness
             "LEFT JOIN tCustomerPlan AS cp ON rp.CustomerPlanRateId = cp.CustomerRatePlanId WHERE DateValue(cs.FromDt) BETWEEN {1} AND {2} ORDER BY cs.FromDt";
 
         /// <summary>
-        /// Kinds of customer as the screens show them. The numbers 1-3 are the ids of
-        /// tMCustomerType (registered user, member, walk-in); names in other case or wording for
-        /// the same kind stand for the same number: the terminal screen names a customer without a
-        /// plan Regular or REDIALLERLOGIN, one on a member plan RateOrPackage or MERCHANTADMIN and a
-        /// walk-in Prospect, SYSTEMADMIN or ANONYMOUS.
+        /// Kinds of customer as the screens show them. The numbers 1-3 are the ids of tMCustomerType; names for the
+        /// same kind stand for the same number. 1, the registered user: a non-member whom Customers may convert to a
+        /// member, the kind a member without a plan is sent as (NonMembership), a registered customer imported from the
+        /// live server (Business), and on the terminal screen one without a plan (Regular, REDIALLERLOGIN). 2, the member
+        /// (on the terminal screen one on a plan: RateOrPackage, MERCHANTADMIN). 3, the user whom the server, a walk-in or
+        /// a ticket made: Customers offers to register it and may always assign it a terminal, as the customer form does
+        /// with the type 3 it gives new customers and with TEMPORARY (WEALTHY, that form's kind before one is set); a
+        /// customer of the live server still to be registered (Sole_Trader); on the terminal screen a walk-in (Prospect,
+        /// SYSTEMADMIN, ANONYMOUS).
         /// </summary>
         public enum CustomerType
         {
             None = 0, NONE = None,
-            RegisterUser = 1, RegisteredUser = RegisterUser, REGISTERED = RegisterUser, Regular = RegisterUser, REDIALLERLOGIN = RegisterUser,
+            RegisteredUser = 1, NonMember = RegisteredUser, NonMembership = RegisteredUser, Business = RegisteredUser,
+            REGISTERED = RegisteredUser, Regular = RegisteredUser, REDIALLERLOGIN = RegisteredUser,
             Member = 2, MEMBER = Member, RateOrPackage = Member, MERCHANTADMIN = Member,
-            NonMember = 3, Walkin = NonMember, Prospect = NonMember, ANONYMOUS = NonMember, SYSTEMADMIN = NonMember,
+            RegisterUser = 3, Walkin = RegisterUser, TEMPORARY = RegisterUser, WEALTHY = RegisterUser, Sole_Trader = RegisterUser,
+            Prospect = RegisterUser, ANONYMOUS = RegisterUser, SYSTEMADMIN = RegisterUser,
             Monthly = 4,
-            NonMembership,
-            TEMPORARY,
-            GENERALCUSTOMER,
-            WEALTHY,
-            Business,
-            Sole_Trader
+            GENERALCUSTOMER
         }
 
         public delegate void LocalSearchCompletedDelegate(CProcessingStatus xiProcessingStatusObject, DataTable xiDataTableObject);
@@ -246,11 +247,11 @@ namespace CCMBusiness
         {
             switch (xiCustomerType)
             {
-                case CustomerType.RegisterUser:
+                case CustomerType.RegisteredUser:
                     return CCMResources.GetMessage(ResourceConstant.MS_RegisteredUser);
                 case CustomerType.Member:
                     return CCMResources.GetMessage(ResourceConstant.MS_Member);
-                case CustomerType.NonMember:
+                case CustomerType.RegisterUser:
                     return CCMResources.GetMessage(ResourceConstant.MS_User);
             }
             return xiCustomerType.ToString();
