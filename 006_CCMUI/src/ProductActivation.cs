@@ -94,11 +94,12 @@ namespace CCMUI
         }
 
         /// <summary>
-        /// Clears closeMsg before Close so that postponing neither asks for confirmation nor exits
-        /// the process.
+        /// Clears closeMsg first (under Mono setting DialogResult on the dialog closes it at once) so that postponing
+        /// neither asks for confirmation nor exits the process.
         /// </summary>
         private void ccmButton1_Click(object sender, EventArgs e)
         {
+            closeMsg = false;
             // Outside the terminal view, postponing still opens server login.
             if (!fromViewTerminal)
             {
@@ -106,7 +107,6 @@ namespace CCMUI
                 login.Show();
                 DialogResult = DialogResult.No;
             }
-            closeMsg = false;
             this.Close();
         }
 

@@ -206,6 +206,23 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void ProductActivation_ActivateLaterGoesOnToTheLoginWithoutAskingToClose()
+        {
+            DialogResult result = DialogResult.None;
+            // As the login's reminder link shows it (ServerLogin.linkLabel1_LinkClicked).
+            List<string> messages = Driving(() =>
+            {
+                using (ProductActivation activation = new ProductActivation())
+                {
+                    result = activation.ShowDialog();
+                }
+            }, dialog => Find<Button>(dialog, "ccmButton1").PerformClick());
+            Application.OpenForms.OfType<ServerLogin>().Single().Dispose();
+            Assert.Empty(messages);
+            Assert.Equal(DialogResult.No, result);
+        }
+
+        [Fact]
         public void BlockWebsites_SavesTheBlockedSitesThatTheReportLists()
         {
             Assert.Empty(Driving(() =>
