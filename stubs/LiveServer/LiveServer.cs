@@ -171,14 +171,19 @@ namespace CCMLiveServer
                 case "Track":
                     // No help file is held.
                     return Json("Status", "");
-                // Licence, activation, registration and cafe status: always refused.
-                case "GetCafeStatus":
+                // Licence, activation, registration and cafe status: always refused, each in the form its caller reads
+                // as a refusal. A cafe code is verified as no known cafe (no name or address: "invalid cafe code").
                 case "CafeCodeVerfiy":
+                    return Json("Status", "Success", "Message", "Refused: this stand-in knows no cafe.");
+                // The registration screen's country and state lists: a failed call (the lists count as loaded
+                // whenever an answer comes).
+                case "GetAllCountry":
+                case "GetAllStateAndCity":
+                    return null;
+                case "GetCafeStatus":
                 case "CafeKeyActivation":
                 case "CafeRegistration":
                 case "GetSyncCountryId":
-                case "GetAllCountry":
-                case "GetAllStateAndCity":
                 case "GetCitySubAreaByPincode":
                 case "GetSniffDetail":
                 case "GetSniffIDList":

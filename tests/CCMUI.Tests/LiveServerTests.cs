@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Windows.Forms;
 using CCMBusiness;
 using CCMService.LiveSync;
 using Microsoft.Win32;
@@ -114,6 +116,37 @@ namespace CCMUI.Tests
             }
 
             Assert.Equal(before, names.Select(name => ZalrodexConstants.ReadRegistry(Registry.LocalMachine, path, name)).ToArray());
+        }
+
+        [Fact]
+        public void TheRegistrationScreenShowsTheRefusalsOfTheLiveServer()
+        {
+            TestDatabase.Open();
+            if (ZalrodexConstants.culture == null)
+                ZalrodexConstants.SetCulture();
+            List<string> shown = new List<string>();
+            using (TestLiveServer live = new TestLiveServer())
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Modal && form.Visible).ToArray())
+                    {
+                        shown.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
+                        box.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                // As the login's reminder link opens it; its Load asks for the state list.
+                using (CafeRegistration registration = new CafeRegistration(true) { fromServerLogin = true })
+                {
+                    registration.Show();
+                    registration.Controls.Find("CafeCodeTextBox", true).Single().Text = "ABC123";
+                    ((Button)registration.Controls.Find("ActivateButton", true).Single()).PerformClick();
+                }
+                Assert.Contains(live.Server.Received("CafeCodeVerfiy"), post => post.Fields["CafeCode"] == "ABC123");
+            }
+            Assert.Equal(new[] { "CafeRegistartionFailed", "CafeCodeEnterIsInvalid" }.Select(UILibrary.ApplicationSettings.GetResourceString), shown);
         }
     }
 }
