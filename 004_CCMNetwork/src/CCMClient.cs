@@ -278,6 +278,9 @@ namespace CCMNetwork
             }
             try
             {
+                // Under Mono a thread aborting itself can end the process; the receiving thread leaves its loop
+                // once the socket is closed, and reports the disconnection there.
+                if (ReceivingThread == Thread.CurrentThread) return;
                 if (ReceivingThread != null) ReceivingThread.Abort();
             }
             catch { }
