@@ -112,7 +112,7 @@ INSERT INTO tSecDefaultUserPermission (tUserTypeId, SecurityPermissionId, Submit
 
 -- Settings the start reads; DB Version equals the product version (CCMUI.csproj <Version>)
 INSERT INTO tApplicationSetting (SettingName, KeyValue, Active, SubmitDt) VALUES
-('DB Version','4.200.0.0',1,'2010-01-01'),('Display Version','4.201',1,'2010-01-01'),('PID','10',1,'2010-01-01'),('ProductName','iCafe Manager',1,'2010-01-01'),
+('DB Version','4.200.0.0',1,'2010-01-01'),('Display Version','4.201',1,'2010-01-01'),('PID','10',1,'2010-01-01'),('ProductName','Cafe Manager',1,'2010-01-01'),
 ('TCPListenPort','9001',1,'2010-01-01'),('UDPListenPort','9002',1,'2010-01-01'),('UDPSendPort','9003',1,'2010-01-01'),
 ('NewInstallation','True',1,'2010-01-01'),('ClosedWindow','N',1,'2010-01-01'),('NetworkLog','false',1,'2010-01-01'),
 ('AutoLogin','False',1,'2010-01-01'),('AutoCloseSession','False',1,'2010-01-01'),('SetSessionTimeEnable','False',1,'2010-01-01'),('DoNotBlinkCCMServerAtTaskbar','False',1,'2010-01-01'),
