@@ -43,6 +43,7 @@ namespace CCMUI.Tests
                     failures.Add(form.FullName + ": " + cause.GetType().Name + ": " + cause.Message);
                 }
             }
+            ScreensTests.UnregisterScreens();
             Assert.True(failures.Count == 0, string.Join(Environment.NewLine, failures));
         }
 

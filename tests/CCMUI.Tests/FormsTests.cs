@@ -526,6 +526,7 @@ namespace CCMUI.Tests
                     Assert.Equal(new[] { second }, tokens(grid));
                     Assert.DoesNotContain(first, Find<DataGridView>(screen, "SessionGrid").Rows.Cast<DataGridViewRow>().Select(row => Convert.ToInt32(row.Cells["SessionID"].Value)));
                 }
+                ScreensTests.UnregisterScreens();
                 using (SessionTimer_Mini timer = new SessionTimer_Mini { SessionID = second })
                 {
                     timer.Show();

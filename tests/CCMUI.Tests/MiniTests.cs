@@ -153,6 +153,7 @@ namespace CCMUI.Tests
                     }
                 }
             });
+            ScreensTests.UnregisterScreens();
         }
 
         [Fact]
@@ -213,6 +214,7 @@ namespace CCMUI.Tests
                         db.ExecuteScaler("SELECT tInvoiceDetail.Price " + line));
                 }
             });
+            ScreensTests.UnregisterScreens();
         }
     }
 }

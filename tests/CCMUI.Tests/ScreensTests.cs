@@ -31,6 +31,17 @@ namespace CCMUI.Tests
             return (T)xiForm.Controls.Find(xiName, true).Single();
         }
 
+        /// <summary>Lets go of the screens a test made, as the program's restart does before it disposes its screens
+        /// (SplashScreen.InitializeThreadAndEvent): the business objects' screen events are cleared. Under Mono a screen once
+        /// shown stays InvokeRequired on other threads after its disposal, and its BeginInvoke would throw into a later
+        /// test's business call (a session close stopped half way).</summary>
+        internal static void UnregisterScreens()
+        {
+            CCMBusiness.TerminalBO.UnRegisterEvents();
+            CCMBusiness.TempSessionBO.UnregisterAutoCloseSessionHandler();
+            Zalrodex.Business.C2R.MTempSessionBO.UnRegisterEvents();
+        }
+
         /// <summary>Runs the action while answering every modal message box the screen raises with OK; gives their texts.</summary>
         internal static List<string> AnsweringMessages(Action xiAction)
         {
@@ -181,6 +192,7 @@ namespace CCMUI.Tests
                 DataGridView grid = Find<DataGridView>(log, "autoEventLogGrid");
                 Assert.Equal(new[] { sessionId.ToString() }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["CustomerSessionId"].Value.ToString()));
             }
+            UnregisterScreens();
         }
 
         [Fact]
