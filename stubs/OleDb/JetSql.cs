@@ -118,7 +118,7 @@ namespace System.Data.OleDb
             if (tok == "&") return "||";
             string u = tok.ToUpperInvariant();
             if (u == "MOD") return "%";
-            if (u == "@@IDENTITY") return "last_insert_rowid()";
+            if (u == "@@IDENTITY") return OleDbCommand.Identity.ToString(CultureInfo.InvariantCulture);
             if (c == '@') return "?";
             if ((char.IsLetter(c) || c == '_') && tok.EndsWith("$")) return tok.TrimEnd('$');
             return tok;

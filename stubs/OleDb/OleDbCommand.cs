@@ -13,6 +13,10 @@ namespace System.Data.OleDb
         private readonly OleDbParameterCollection parameters = new OleDbParameterCollection();
         private int commandTimeout = 30;
 
+        /// <summary>The id this thread's last INSERT gave, which Jet's @@Identity answers: the program's threads share one
+        /// connection, whose last_insert_rowid() would give the row another thread inserted in between.</summary>
+        [ThreadStatic] internal static long Identity;
+
         public OleDbCommand() { }
 
         public OleDbCommand(string commandText) { CommandText = commandText; }
@@ -65,7 +69,14 @@ namespace System.Data.OleDb
             {
                 SqliteCommand command = Build();
                 if (command == null) return 0;
-                using (command) return command.ExecuteNonQuery();
+                using (command)
+                {
+                    int count = command.ExecuteNonQuery();
+                    if (command.CommandText.TrimStart().StartsWith("INSERT", StringComparison.OrdinalIgnoreCase))
+                        using (var identity = new SqliteCommand("SELECT last_insert_rowid()", connection.Sqlite))
+                            Identity = (long)identity.ExecuteScalar();
+                    return count;
+                }
             }
         }
 
