@@ -36,6 +36,9 @@ namespace CCMNetwork
 
         #region Thread Variables
         Thread ReceivingThread;
+        // Set once the client is closed: a receive that returns while another thread closes the socket leaves
+        // Mono's Socket.Connected true, so the receiving loop looks here too.
+        volatile bool closed;
         #endregion
 
         internal delegate void CallBackEventHandler(CCMClient xiCCMSocketObject);
@@ -82,7 +85,7 @@ namespace CCMNetwork
         #region Receiving Thread Function
         private void StartReceivingDataFromClient()
         {
-            while (socketObject.Connected) //For Receiving Data 
+            while (socketObject.Connected && !closed) //For Receiving Data 
             {
                 ReceiveMessage();
             }
@@ -270,6 +273,7 @@ namespace CCMNetwork
 
         public void Close()
         {
+            closed = true;
             if (socketObject.Connected)
             {
                 // Another thread may close the socket between the test and the shutdown.
@@ -278,10 +282,9 @@ namespace CCMNetwork
             }
             try
             {
-                // Under Mono a thread aborting itself can end the process; the receiving thread leaves its loop
-                // once the socket is closed, and reports the disconnection there.
-                if (ReceivingThread == Thread.CurrentThread) return;
-                if (ReceivingThread != null) ReceivingThread.Abort();
+                // Under Mono aborting a thread can end the process or leave a lock held; the receiving thread
+                // leaves its loop once the socket is closed, and reports the disconnection there.
+                if (ReceivingThread != null) return;
             }
             catch { }
             if (CallBackFromCCMClient != null)
@@ -293,18 +296,13 @@ namespace CCMNetwork
 
         public void CloseServer()
         {
+            closed = true;
             if (socketObject.Connected)
             {
-                socketObject.Shutdown(SocketShutdown.Both);
+                try { socketObject.Shutdown(SocketShutdown.Both); } catch (ObjectDisposedException) { }
                 socketObject.Close();
             }
-            
-            try
-            {
-                if (ReceivingThread != null) ReceivingThread.Abort();
-            }
-            catch { }
-            
+            // The receiving thread leaves its loop once the socket is closed (it is not aborted, see Close).
         }
 
         #endregion

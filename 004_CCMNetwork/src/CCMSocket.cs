@@ -232,10 +232,8 @@ namespace CCMNetwork
                         SocketObject = null;
                     }
 
-                    try {
-                        if (SocketThreadObject != null)
-                            SocketThreadObject.Abort();
-                    } catch {}
+                    // The accepting thread ends once its socket is closed (under Mono aborting a thread can end the
+                    // process).
 
                 // Throws when the collection is null, which the outer catch logs.
                 CCMClientCollection.Clear();
