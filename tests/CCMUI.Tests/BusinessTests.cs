@@ -69,7 +69,7 @@ namespace CCMUI.Tests
             string added = null, changed = null;
             TerminalBO.TerminalStatus status = TerminalBO.TerminalStatus.Unknown;
             TerminalBO.TerminalAddedHandler onAdded = name => added = name;
-            TerminalBO.TerminalStatusChangedHandler onChanged = (name, newStatus, command, version) => { changed = name; status = newStatus; };
+            TerminalBO.TerminalStatusChangedHandler onChanged = (name, newStatus, command, version) => { if (name == "PC-HAND") { changed = name; status = newStatus; } };
             TerminalBO.TerminalAdded += onAdded;
             TerminalBO.TerminalStatusChanged += onChanged;
             try
