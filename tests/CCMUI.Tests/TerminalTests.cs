@@ -33,6 +33,12 @@ namespace CCMUI.Tests
             communication.StartServer();
             AdditionalSettingBO.isBandwithEnabled = true;
             Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_CCM);
+            int switchedOff = 0;
+            TerminalBO.TerminalStatusChangedHandler onChanged = (name, status, command, version) =>
+            {
+                if (name == "TERM-IDLE" && status == TerminalBO.TerminalStatus.SwitchedOff) Interlocked.Increment(ref switchedOff);
+            };
+            TerminalBO.TerminalStatusChanged += onChanged;
             try
             {
                 using (Terminal busy = new Terminal("term-busy", "127.0.0.1", CommunicationProcessing.TCPListen))
@@ -72,10 +78,14 @@ namespace CCMUI.Tests
                     SerializeCCMAppTool tool = Assert.IsType<SerializeCCMAppTool>(idle.Next("SYSTEMTOOL"));
                     Assert.Equal((int)CCMAppToolBO.AppCommand.Shutdown, tool.AppCommand);
                     Assert.True(await shutdown);
+                    // The server then closes the terminal's connection, which shows it switched off, once.
+                    Assert.True(SpinWait.SpinUntil(() => switchedOff > 0, 30000));
+                    Assert.Equal(1, switchedOff);
                 }
             }
             finally
             {
+                TerminalBO.TerminalStatusChanged -= onChanged;
                 AdditionalSettingBO.isBandwithEnabled = false;
                 communication.StopServer();
             }
