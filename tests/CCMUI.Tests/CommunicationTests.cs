@@ -28,6 +28,16 @@ namespace CCMUI.Tests
             return port;
         }
 
+        /// <summary>The terminal server as the program starts it (ClassMap's handlers, the TCP listener), on a free port.</summary>
+        internal static CCMCommunication.CommunicationProcessing StartServer()
+        {
+            CCMCommunication.CommunicationProcessing.TCPListen = FreePort();
+            CCMCommunication.CommunicationProcessing communication = CCMCommunication.CommunicationProcessing.GetObject();
+            CCMCommunication.ClassMap.DoMapping();
+            communication.StartServer();
+            return communication;
+        }
+
         /// <summary>
         /// Starts a one-request HTTP listener on loopback that answers with xiAnswer; the task gives the page path
         /// and the posted body.
@@ -153,10 +163,7 @@ namespace CCMUI.Tests
         public async Task AHandshakeReachesHandshakeBOAndASendAndWaitGetsTheTerminalsReplyOrTimesOut()
         {
             TestDatabase.Open();
-            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
-            CommunicationProcessing communication = CommunicationProcessing.GetObject();
-            ClassMap.DoMapping();
-            communication.StartServer();
+            CommunicationProcessing communication = LiveServiceTests.StartServer();
             string statusCommand = null;
             TerminalBO.TerminalStatusChangedHandler statusChanged = (name, status, command, version) => { if (name == "COMM-T1") statusCommand = command; };
             TerminalBO.TerminalStatusChanged += statusChanged;
@@ -204,10 +211,7 @@ namespace CCMUI.Tests
             TestDatabase.Open();
             CustomerLoginEntity login;
             Assert.True(CustomerBO.CreateCustomer("Killed Session", out login));
-            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
-            CommunicationProcessing communication = CommunicationProcessing.GetObject();
-            ClassMap.DoMapping();
-            communication.StartServer();
+            CommunicationProcessing communication = LiveServiceTests.StartServer();
             try
             {
                 using (TestTerminal terminal = new TestTerminal(CommunicationProcessing.TCPListen))
@@ -233,10 +237,7 @@ namespace CCMUI.Tests
         public void AnAppToolCommandIsSentOnceAndItsReplyStartsNoOther()
         {
             TestDatabase.Open();
-            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
-            CommunicationProcessing communication = CommunicationProcessing.GetObject();
-            ClassMap.DoMapping();
-            communication.StartServer();
+            CommunicationProcessing communication = LiveServiceTests.StartServer();
             try
             {
                 using (TestTerminal terminal = new TestTerminal(CommunicationProcessing.TCPListen))

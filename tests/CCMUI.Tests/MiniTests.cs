@@ -38,10 +38,7 @@ namespace CCMUI.Tests
             // The small edition's start puts its PID in the cache.
             object edition = Cache.GetFromCache(ZalrodexConstants.PIDConst);
             Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_C2R);
-            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
-            CommunicationProcessing communication = CommunicationProcessing.GetObject();
-            ClassMap.DoMapping();
-            communication.StartServer();
+            CommunicationProcessing communication = LiveServiceTests.StartServer();
             try { xiAction(communication); }
             finally
             {

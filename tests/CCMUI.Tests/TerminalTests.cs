@@ -27,10 +27,7 @@ namespace CCMUI.Tests
             Assert.Equal(CProcessingStatus.Status.Success, CustomerBO.insert(customer).ProcessingStatus);
             CustomerLoginBO.insert(new CustomerLoginEntity { CustomerId = customer.CustomerId, LoginId = "terminalperson", Pwd = "pw", Active = true, SubmitDt = System.DateTime.Now, UpdateDatetime = System.DateTime.Now });
 
-            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
-            CommunicationProcessing communication = CommunicationProcessing.GetObject();
-            ClassMap.DoMapping();
-            communication.StartServer();
+            CommunicationProcessing communication = LiveServiceTests.StartServer();
             AdditionalSettingBO.isBandwithEnabled = true;
             Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_CCM);
             int switchedOff = 0;
@@ -97,10 +94,7 @@ namespace CCMUI.Tests
         public void ALogoutWithAutoCloseOnClosesAndBillsTheSession()
         {
             TestDatabase.Open();
-            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
-            CommunicationProcessing communication = CommunicationProcessing.GetObject();
-            ClassMap.DoMapping();
-            communication.StartServer();
+            CommunicationProcessing communication = LiveServiceTests.StartServer();
             ApplicationSettingBO.AutoCloseSession = true;
             try
             {
@@ -133,10 +127,7 @@ namespace CCMUI.Tests
         public void ACustomerRegisteredAtATerminalLogsInWithItsLoginIdLater()
         {
             TestDatabase.Open();
-            CommunicationProcessing.TCPListen = LiveServiceTests.FreePort();
-            CommunicationProcessing communication = CommunicationProcessing.GetObject();
-            ClassMap.DoMapping();
-            communication.StartServer();
+            CommunicationProcessing communication = LiveServiceTests.StartServer();
             try
             {
                 using (Terminal terminal = new Terminal("term-register", "127.0.0.1", CommunicationProcessing.TCPListen))
