@@ -234,18 +234,26 @@ namespace CCMUI.Tests
         }
 
         [Fact]
-        public void VisitedSitesOfASessionAreCountedIntoTheTop20()
+        public void VisitedSitesOfAClosedSessionAreCountedIntoTheTop20OfTheTrackingFolder()
         {
+            TestDatabase.Open();
             string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ccm-urls-" + Guid.NewGuid().ToString("N"));
-            string terminalFolder = System.IO.Path.Combine(folder, "T1");
+            TerminalBO.insert(new TerminalEntity { TerminalName = "PC-URLS", TerminalCode = 7, Active = true, SubmitDate = DateTime.Now });
+            string terminalFolder = System.IO.Path.Combine(folder, System.IO.Path.Combine(DateTime.Now.ToString("ddMMyyyy"), "7"));
             System.IO.Directory.CreateDirectory(terminalFolder);
-            System.IO.File.WriteAllLines(System.IO.Path.Combine(terminalFolder, "1_A_10.csv"), new[] { "a.example,10:00", "b.example,10:01", "a.example,10:02" });
-            System.IO.File.WriteAllLines(System.IO.Path.Combine(terminalFolder, "2_B_11.csv"), new[] { "b.example,11:00", "b.example,11:05" });
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(terminalFolder, "41_A_1000.csv"), new[] { "a.example,10:00", "b.example,10:01", "a.example,10:02" });
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(terminalFolder, "42_B_1100.csv"), new[] { "c.example,11:00" });
+            AdditionalSettingBO.AddAdditionalSettingInDataBase(new AdditionalSetting { AdditionalSettingName = "UrlTrackingFilePath", AdditionalSettingValue = folder, Active = true, SubmitDt = DateTime.Now });
+            try
+            {
+                URLTrackingBO.CalCulateTop20Sites(new TempSessionEntity { TerminalName = "PC-URLS", CustomerSessionId = 41 });
+            }
+            finally
+            {
+                AdditionalSettingBO.AddAdditionalSettingInDataBase(new AdditionalSetting { AdditionalSettingName = "UrlTrackingFilePath", AdditionalSettingValue = string.Empty });
+            }
 
-            URLTrackingBO.CalCulateTop20Sites(terminalFolder, "1_A_10.csv", folder);
-            URLTrackingBO.CalCulateTop20Sites(terminalFolder, "2_B_11.csv", folder);
-
-            Assert.Equal(new[] { "b.example,3", "a.example,2" }, System.IO.File.ReadAllLines(System.IO.Path.Combine(folder, "Top20Sites.csv")));
+            Assert.Equal(new[] { "a.example,2", "b.example,1" }, System.IO.File.ReadAllLines(System.IO.Path.Combine(folder, "Top20Sites.csv")));
         }
 
         [Fact]

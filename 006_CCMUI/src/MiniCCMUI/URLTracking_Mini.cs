@@ -29,7 +29,7 @@ namespace CCMUI.MiniCCMUI
             DataTable urlTable = new DataTable();
             urlTable.Columns.Add("URL");
             urlTable.Columns.Add("Visits", typeof(int));
-            string top20File = Path.Combine(CCMBusiness.AdditionalSettingBO.UrlTrackingFilePath ?? string.Empty, CCMBusiness.URLTrackingBO.TOP20_FILENAME);
+            string top20File = Path.Combine(CCMBusiness.URLTrackingBO.GetUrlTrackingFolder(), CCMBusiness.URLTrackingBO.TOP20_FILENAME);
             if (File.Exists(top20File))
             {
                 foreach (string line in File.ReadAllLines(top20File))
