@@ -317,6 +317,24 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void DateRangeReports_RefuseReversedDatesAndSayWhenNothingIsFound()
+        {
+            using (AdjustmentReport report = new AdjustmentReport())
+            {
+                Assert.Equal(new[] { report.Text }, Driving(() =>
+                {
+                    report.Show();
+                    DateTimePicker[] pickers = Only<Panel>(report).Controls.OfType<DateTimePicker>().ToArray();
+                    pickers[0].Value = pickers[1].Value = new DateTime(2001, 1, 1);
+                    Only<Panel>(report).Controls.OfType<Button>().First().PerformClick();
+                    Assert.True(Only<Label>(report).Visible && !Only<ReportViewer>(report).Visible);
+                    pickers[0].Value = new DateTime(2001, 1, 2);
+                    Only<Panel>(report).Controls.OfType<Button>().First().PerformClick();
+                }));
+            }
+        }
+
+        [Fact]
         public void InventoryConsumption_ListsAllFirstSoThatTheFirstProductCanBePickedAlone()
         {
             COleDbHelper db = TestDatabase.Open();
