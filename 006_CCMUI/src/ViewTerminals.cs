@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 using System.Threading;
@@ -432,9 +433,19 @@ namespace CCMUI
             {
                 try
                 {
-                    // Both views are cleared first so that a reload never duplicates entries.
+                    // Both views are cleared first so that a reload never duplicates entries (under Mono the grid's
+                    // Rows.Clear leaves the bound table's rows); the tiles' live states go to the new tiles, which the
+                    // counters count again.
+                    Dictionary<string, TerminalBO.TerminalStatus> shownStatus = new Dictionary<string, TerminalBO.TerminalStatus>();
+                    foreach (CCMListViewItem shownItem in TerminalListView.Items)
+                    {
+                        shownStatus[shownItem.Name] = shownItem.TerminalStatus;
+                    }
                     TerminalListView.Items.Clear();
                     TerminalListGrid.Rows.Clear();
+                    TerminalListGridTable.Rows.Clear();
+                    idleTerminals = 0;
+                    busyTerminals = 0;
                     DataTable dtTerminals = TerminalBO.GetTerminals((string)null);
                     if (dtTerminals != null && dtTerminals.Rows.Count > 0)
                     {
@@ -457,9 +468,9 @@ namespace CCMUI
                                 // that names no member throws, and the catch below then abandons
                                 // the rest of the refresh.
                                 terminalStatus = (TerminalBO.TerminalStatus)Enum.Parse(typeof(TerminalBO.TerminalStatus), sTerminalStatus, true);
-                                // On a full reload no live connection has been seen yet, so a
+                                // At the first load no live connection has been seen yet, so a
                                 // terminal recorded as BUSY is shown as ABNORMALEXIT until its
-                                // client reports again.
+                                // client reports again (a reload keeps the shown state, below).
                                 if (terminalStatus == TerminalBO.TerminalStatus.BUSY)
                                 {
                                     terminalStatus = TerminalBO.TerminalStatus.ABNORMALEXIT;
@@ -483,6 +494,11 @@ namespace CCMUI
                             // Raised for every terminal so that its item, counts and buttons
                             // follow the status worked out above.
                             TerminalStatusChanged(listViewItem.Name, terminalStatus, StartCommand, listViewItem.Version);
+                            if (shownStatus.TryGetValue(listViewItem.Name, out terminalStatus))
+                            {
+                                listViewItem.TerminalStatus = terminalStatus;
+                                UpdateTableView(listViewItem);
+                            }
                         }
                         TerminalListGridTable.AcceptChanges();
                         TerminalListGrid.DataSource = TerminalListGridTable;

@@ -222,6 +222,19 @@ namespace CCMUI.Tests
                     Assert.False(shutdownEnabled("HOME-BUSY"));
                     Assert.True(shutdownEnabled("HOME-IDLE"));
 
+                    // The terminal list is rebuilt (as after Delete Terminal): the tiles keep their live states, the busy
+                    // terminal's next time sync counts it once, and Terminal Info lists its session once.
+                    System.Reflection.BindingFlags inner = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    typeof(ViewTerminals).GetMethod("ShowTerminalsOnScreen", inner).Invoke(home, null);
+                    ListView tiles = (ListView)home.Controls.Find("TerminalListView", true)[0];
+                    Assert.Equal(TerminalBO.TerminalStatus.Idle, ((CCMUI.CCMListViewItem)tiles.Items["HOME-IDLE"]).TerminalStatus);
+                    busy.SyncTime(0, 0);
+                    Assert.NotNull(busy.Next("SESSIONHANDSHAKE"));
+                    Assert.True(pumpUntil(() => ((CCMUI.CCMListViewItem)tiles.Items["HOME-BUSY"]).TerminalStatus == TerminalBO.TerminalStatus.Busy));
+                    Assert.Equal(new[] { "1", "1" }, new[] { count("IdleCount"), count("BusyCount") });
+                    typeof(ViewTerminals).GetMethod("TerminalInfoTimer_Tick", inner).Invoke(home, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(1, info.Rows.Cast<DataGridViewRow>().Count(row => "HOME-BUSY".Equals(((DataRowView)row.DataBoundItem)["TerminalName"])));
+
                     // The registered customer logs out there and the terminal reports itself back at its login screen: the
                     // session waits to be closed, and the operator may log the customer in again instead.
                     busy.Logout();
