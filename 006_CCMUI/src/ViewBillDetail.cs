@@ -30,6 +30,13 @@ namespace CCMUI
             BillGrid.Dock = DockStyle.Fill;
             BillGrid.ReadOnly = true;
             BillGrid.AllowUserToAddRows = false;
+            // The bill's lines: item, quantity, rate and amount.
+            BillGrid.AutoGenerateColumns = false;
+            foreach (string[] column in new[] { new[] { "ItemName", "BillItem" }, new[] { "Quanity", "BillQuantity" }, new[] { "Price", "BillRate" }, new[] { "Amount", "BillAmount" } })
+            {
+                BillGrid.Columns.Add(new DataGridViewTextBoxColumn { Name = column[0], DataPropertyName = column[0], HeaderText = ApplicationSettings.GetResourceString(column[1]) });
+            }
+            BillGrid.Columns["Price"].DefaultCellStyle.Format = BillGrid.Columns["Amount"].DefaultCellStyle.Format = ZalrodexConstants.NumberFormat;
             CloseDialogButton.Text = ApplicationSettings.GetResourceString("Close") ?? "Close";
             CancelButton = CloseDialogButton;
             Controls.Add(BillGrid);
@@ -43,7 +50,7 @@ namespace CCMUI
             DataTable billTable = null;
             if (IsCloseSession)
             {
-                InvoiceDetailBO.selectEntities(string.Format("InvoiceId = {0}", InvoiceDetailBO.GetInvoiceID(CustomerSessionID)), out billTable);
+                InvoiceBO.GetInvoiceDetails(string.Format("tInvoice.InvoiceId = {0}", InvoiceDetailBO.GetInvoiceID(CustomerSessionID)), out billTable);
             }
             else
             {
@@ -54,6 +61,16 @@ namespace CCMUI
                 UsageLabel.Text = string.Format("{0}: {1} min  {2} {3}", ApplicationSettings.GetResourceString("InternetUsage") ?? "Internet usage",
                     minutes, ZalrodexConstants.GlobalCurrencySymbolBrackets, Calculator.CalculateInternetUsageAmount(DateTime.MinValue, minutes));
                 InvoiceBO.GetInvoiceDetails(string.Format("{0} = {1} AND {2} = false", "CustomerId", CustomerID, "InvoiceComplete"), out billTable);
+            }
+            if (billTable != null)
+            {
+                // Internet usage and membership lines name no item; they are named as the close-session screen names them.
+                foreach (DataRow line in billTable.Rows)
+                {
+                    int itemTypeId = line["ItemTypeId"].ObjectToInteger();
+                    line["ItemName"] = itemTypeId == 3 ? ApplicationSettings.GetResourceString("InternetUsage") : itemTypeId == 4 ? ApplicationSettings.GetResourceString("MembershipPackage") : line["ItemName"];
+                }
+                billTable.Columns.Add("Amount", typeof(double), "Quanity * Price");
             }
             Text = string.Format("{0} {1} {2}", Text, TerminalName, CustomerType).Trim();
             BillGrid.DataSource = billTable;

@@ -172,7 +172,7 @@ namespace CCMUI.Tests
             {
                 bill.Show();
                 DataGridView grid = bill.Controls.OfType<DataGridView>().Single();
-                Assert.Equal(new[] { "Screens Juice" }, grid.Rows.Cast<DataGridViewRow>().Select(row => ((DataRowView)row.DataBoundItem)["ItemName"].ToString()));
+                Assert.Equal(new[] { "Screens Juice 2 3.00 6.00" }, grid.Rows.Cast<DataGridViewRow>().Select(row => string.Join(" ", row.Cells.Cast<DataGridViewCell>().Select(cell => cell.FormattedValue))));
             }
         }
 
