@@ -50,7 +50,9 @@ namespace CCMDAL
         private const string CONDITION_SESSIONID = "SessionId = ?";
 
         private const string QUERY_AUTOCLOSESESSION = "SELECT tCustomerSessionTerminal.TerminalName, tCustomerSession.CustomerId, tCustomerSessionTerminal.FromDt, " +
-                                                      "tCustomerSessionTerminal.ToDt, tCustomerSessionTerminal.Minutes, CStr(tCustomerSession.TotalAmount) AS TotalAmount, " +
+                                                      "tCustomerSessionTerminal.ToDt, tCustomerSessionTerminal.Minutes, " +
+                                                      "CStr((SELECT SUM(tInvoice.TotalAmount) FROM tInvoice WHERE tInvoice.Active = True AND tInvoice.InvoiceId IN " +
+                                                      "(SELECT tInvoiceDetail.InvoiceId FROM tInvoiceDetail WHERE tInvoiceDetail.CustomerSessionId = tCustomerSession.CustomerSessionId))) AS TotalAmount, " +
                                                       "tCustomer.CustomerName, tCustomerSession.CustomerSessionId, tCustomerSession.CustomerPlanRateId, tCustomer.CustomerTypeStatus, " +
                                                       "tCustomer.CustomerTypeId, tCustomerSession.Active, ? AS ViewDetails FROM (tCustomerSession INNER JOIN tCustomer ON " +
                                                       "tCustomerSession.CustomerId = tCustomer.CustomerId) INNER JOIN tCustomerSessionTerminal ON " +

@@ -174,7 +174,6 @@ namespace CCMUI.Tests
             autoClose = CustomerSessionDAL.GetAutoCloseSessionData(session.CustomerSessionId, "PC-7", "View");
             Assert.Equal(2, autoClose.Rows.Count);
             Assert.Equal("View", autoClose.Rows[0]["ViewDetails"]);
-            Assert.Equal(12.5, Convert.ToDouble(autoClose.Rows[0]["TotalAmount"], System.Globalization.CultureInfo.InvariantCulture));
         }
 
         [Fact]

@@ -176,21 +176,24 @@ namespace CCMUI.Tests
             }
         }
 
-        /// <summary>A session closed by the server in its automatic mode is listed in Home's Auto Event Log.</summary>
+        /// <summary>A session closed by the server in its automatic mode is listed in Home's Auto Event Log with the amount its
+        /// close billed (the invoice; the close leaves the session's own TotalAmount 0).</summary>
         [Fact]
         public void EventLog_ListsAnAutoClosedSession()
         {
             COleDbHelper db = TestDatabase.Open();
             int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Gender, Active, CustomerTypeId, CustomerTypeStatus) VALUES ('Screens Closed', 'F', True, 3, True)", "Select @@Identity");
-            int sessionId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomerSession (CustomerId, FromDt, ToDt, TotalAmount, Minutes, Active, SubmitDt) VALUES (" + customerId + ", now(), now(), 20, 5, True, now())", "Select @@Identity");
+            int sessionId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomerSession (CustomerId, FromDt, ToDt, TotalAmount, Minutes, Active, SubmitDt) VALUES (" + customerId + ", now(), now(), 0, 5, True, now())", "Select @@Identity");
             db.ExecuteQuery("INSERT INTO tCustomerSessionTerminal (CustomerSessionId, TerminalName, FromDt, ToDt, Minutes, Active) VALUES (" + sessionId + ", 'PC-AUTO', now(), now(), 5, True)");
+            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (CustomerId, InvoiceDate, TotalAmount, Active, InvoiceComplete, SubmitDt) VALUES (" + customerId + ", now(), 20, True, True, now())", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, ItemTypeId, Quanity, Price, CustomerSessionId, Active) VALUES (" + invoiceId + ", 3, 1, 20, " + sessionId + ", True)");
 
             using (EventLog log = new EventLog())
             {
                 log.Show();
                 log.BindData(customerId, sessionId, "PC-AUTO");
                 DataGridView grid = Find<DataGridView>(log, "autoEventLogGrid");
-                Assert.Equal(new[] { sessionId.ToString() }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["CustomerSessionId"].Value.ToString()));
+                Assert.Equal(new[] { sessionId + " 20" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["CustomerSessionId"].Value + " " + row.Cells["Amount"].Value));
             }
             UnregisterScreens();
         }
