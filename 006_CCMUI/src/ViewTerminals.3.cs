@@ -129,7 +129,7 @@ namespace CCMUI
                                                   || item.ImageIndex == (int)TerminalBO.TerminalStatus.CHANGERATEPLAN_THROUGHCSP
                                                   || item.ImageIndex == (int)TerminalBO.TerminalStatus.PRINT_PENDING
                                                   || item.ImageIndex == (int)TerminalBO.TerminalStatus.CHANGE_RATEPLAN_PENDING
-                                                   || item.ImageIndex == (int)TerminalBO.TerminalStatus.CHANGE_RATEPLAN)
+                                                   || item.TerminalStatus == TerminalBO.TerminalStatus.CHANGE_RATEPLAN)
                                                  );
 
 
@@ -195,7 +195,7 @@ namespace CCMUI
                                                 || item.ImageIndex == (int)TerminalBO.TerminalStatus.CHANGERATEPLAN_THROUGHCSP
                                                 || item.ImageIndex == (int)TerminalBO.TerminalStatus.EXTEND_TIME_OUTOFSYNC
                                                 || item.ImageIndex == (int)TerminalBO.TerminalStatus.PRINT_PENDING
-                                                || item.ImageIndex == (int)TerminalBO.TerminalStatus.CHANGE_RATEPLAN)
+                                                || item.TerminalStatus == TerminalBO.TerminalStatus.CHANGE_RATEPLAN)
                                                 && item.CustomerId > 0
                                                 && item.LoginType != CustomerLoginBO.LoginType.TEMP_LOGIN;
 

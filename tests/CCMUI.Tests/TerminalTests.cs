@@ -221,6 +221,8 @@ namespace CCMUI.Tests
                     Assert.True(pumpUntil(() => info.Rows.Cast<DataGridViewRow>().Any(row => "HOME-BUSY".Equals(((DataRowView)row.DataBoundItem)["TerminalName"]) && ((DataRowView)row.DataBoundItem)["TotalAmountRs"] != DBNull.Value)));
                     Assert.False(shutdownEnabled("HOME-BUSY"));
                     Assert.True(shutdownEnabled("HOME-IDLE"));
+                    // The registered user's running session (its tile has the registered user's busy picture) may get a logout time.
+                    Assert.True(menuItem("HOME-BUSY", "ExtendLogoutMenuItem").Enabled);
 
                     // The registered customer logs out there and the terminal reports itself back at its login screen: the
                     // session waits to be closed, and the operator may log the customer in again instead.

@@ -31,7 +31,7 @@ namespace CCMBusiness
         /// The numbers are the image indexes of the terminal screen (SWITCHEDOFF 0 ... LOGGEDOUT 6,
         /// as MTerminalBO.TerminalStatus); names in other case or wording stand for the same state.
         /// The terminal menus test the image index against these names: a running session is the one
-        /// whose plan and logout time may change (CHANGE_RATEPLAN); a terminal back at its start while its
+        /// whose plan and logout time may change (CHANGE_RATEPLAN, tested on the status); a terminal back at its start while its
         /// session is open awaits the relogin (LogoutRequestReceived, the AwaitingRelogin image); one that
         /// logged off waits for the session to be closed and paid (CLOSE_SESSION_PENDING).
         /// </summary>
