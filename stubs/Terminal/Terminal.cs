@@ -219,6 +219,11 @@ namespace CCMTerminal
                     Console.WriteLine("guest logout time now " + ((SerializeGuestLogout)xiMessage).GuestLogoutTime);
                     Send(xiMessage);
                     break;
+                case "RENEWPACKAGE":
+                    SerializeMemberPlan plan = ((SerializeCustomerLogin)xiMessage).MemberPlanList[0];
+                    Console.WriteLine("package renewed: " + plan.TotalMinutesBalance + " of " + plan.TotalMinuteGranted + " min left, expires " + plan.DateOfExpiry);
+                    Send(xiMessage);
+                    break;
                 case "LOGOUT":
                     CustomerId = int.MinValue;
                     break;
