@@ -121,6 +121,9 @@ namespace CCMUI
                     listItem.CustomerName = StringUtils.objectToString(CustomerLoggedInDetail.Rows[0]["CustomerName"]);
                     listItem.CustomerTypeStatus = StringUtils.ObjectToBool(CustomerLoggedInDetail.Rows[0]["CustomerTypeStatus"]);
                     listItem.LoginType = (getLoginType(StringUtils.ObjectToInteger(CustomerLoggedInDetail.Rows[0]["LoginType"])));
+                    // The session's own kind, as a login gives it (BusyTerminalStatusChange).
+                    listItem.CustomerLoginType = StringUtils.ObjectToInteger(CustomerLoggedInDetail.Rows[0]["CustomerRatePlanId"]) > 0 ? CCMBusiness.CustomerBO.CustomerType.RateOrPackage
+                        : StringUtils.ObjectToInteger(CustomerLoggedInDetail.Rows[0]["CustomerTypeId"]) == 3 ? CCMBusiness.CustomerBO.CustomerType.Prospect : CCMBusiness.CustomerBO.CustomerType.Regular;
 
                     int InvoiceId = StringUtils.ObjectToInteger(CustomerLoggedInDetail.Rows[0]["InvoiceId"]);
 

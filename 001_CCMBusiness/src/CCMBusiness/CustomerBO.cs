@@ -240,8 +240,8 @@ namespace CCMBusiness
         }
 
         /// <summary>
-        /// The text of the kind of customer in the language resources (registered user, member, user); other kinds
-        /// by their name.
+        /// The text of the kind of customer in the language resources (registered user, member, user); no text for
+        /// other kinds (None, GENERALCUSTOMER: no customer).
         /// </summary>
         public static string GetCustomerType(CustomerType xiCustomerType)
         {
@@ -254,7 +254,7 @@ namespace CCMBusiness
                 case CustomerType.RegisterUser:
                     return CCMResources.GetMessage(ResourceConstant.MS_User);
             }
-            return xiCustomerType.ToString();
+            return string.Empty;
         }
 
         /// <summary>
