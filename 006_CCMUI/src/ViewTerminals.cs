@@ -753,6 +753,9 @@ namespace CCMUI
                 case TerminalBO.TerminalStatus.LOGGEDOUT:
                     sTerminalStatus = ApplicationSettings.GetResourceString("ML_TerminalStateAwaitingLogin");
                     break;
+                case TerminalBO.TerminalStatus.WaitingForCustomerPayment:
+                    sTerminalStatus = ApplicationSettings.GetResourceString("ML_TerminalStateWaitingForPayment");
+                    break;
             }
             return sTerminalStatus;
         }
