@@ -221,6 +221,8 @@ namespace CCMUI.Tests
                     Assert.True(pumpUntil(() => info.Rows.Cast<DataGridViewRow>().Any(row => "HOME-BUSY".Equals(((DataRowView)row.DataBoundItem)["TerminalName"]) && ((DataRowView)row.DataBoundItem)["TotalAmountRs"] != DBNull.Value)));
                     Assert.False(shutdownEnabled("HOME-BUSY"));
                     Assert.True(shutdownEnabled("HOME-IDLE"));
+                    // The registered user's running session (its tile has the registered user's busy picture) may get a logout time.
+                    Assert.True(menuItem("HOME-BUSY", "ExtendLogoutMenuItem").Enabled);
 
                     // The terminal list is rebuilt (as after Delete Terminal): the tiles keep their live states, the busy
                     // terminal's next time sync counts it once, and Terminal Info lists its session once.
