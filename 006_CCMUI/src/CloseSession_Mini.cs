@@ -28,6 +28,12 @@ namespace CCMUI
             SessionGrid.Dock = DockStyle.Fill;
             SessionGrid.ReadOnly = true;
             SessionGrid.AllowUserToAddRows = false;
+            SessionGrid.AutoGenerateColumns = SessionGrid.RowHeadersVisible = false;
+            SessionGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            AddColumn("TerminalName", ApplicationSettings.GetResourceString("Re_TerminalName"));
+            AddColumn("FromDt", ApplicationSettings.GetResourceString("Re_TimeIn"));
+            AddColumn("ToDt", ApplicationSettings.GetResourceString("Re_TimeOut"));
+            AddColumn("Minutes", ApplicationSettings.GetResourceString("Re_MinutesWithColon").TrimEnd(':'));
             AmountLabel.Dock = DockStyle.Top;
             CloseSessionButton.Dock = DockStyle.Bottom;
             CloseSessionButton.Text = ApplicationSettings.GetResourceString("CloseToken_Mini") ?? "Close";
@@ -38,6 +44,12 @@ namespace CCMUI
             Load += delegate { PopulateSession(); };
         }
 
+        // The token's lines show under captions; the ids stay in the bound table for CloseToken.
+        private void AddColumn(string dataColumn, string caption)
+        {
+            SessionGrid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = dataColumn, HeaderText = caption });
+        }
+
         private void PopulateSession()
         {
             DataTable sessionTable;
@@ -45,7 +57,8 @@ namespace CCMUI
             MCloseSessionBO.GetCustomerSessionDetails(SessionID, out sessionTable);
             SessionGrid.DataSource = sessionTable;
             MSessionIDBO.GetSessionTotalMinsAmtMini(SessionID, out minutes, out amount, out toDate);
-            AmountLabel.Text = string.Format("{0} {1}   {2} {3}", SessionID, MApplicationSettingBO.TimeFormat(minutes), ZalrodexConstants.GlobalCurrencySymbolBrackets, amount);
+            AmountLabel.Text = string.Format("{0}: {1}   {2}: {3}   {4} {5}: {6}", ApplicationSettings.GetResourceString("ML_Token"), SessionID, ApplicationSettings.GetResourceString("Re_TotalTime"),
+                MApplicationSettingBO.TimeFormat(minutes), ApplicationSettings.GetResourceString("Re_TotalAmount"), ZalrodexConstants.GlobalCurrencySymbolBrackets, amount);
         }
 
         private void CloseToken()

@@ -566,7 +566,7 @@ namespace CCMUI
         {
             SystemMatrixBOObject.SystemMatrixWriter("188");
             ApplicationSettings objSetting = new ApplicationSettings(true);
-            objSetting.ShowDialog();
+            objSetting.ShowDialog(this);
         }
 
         /// <summary>

@@ -195,6 +195,8 @@ namespace CCMUI.Tests
                         using (CloseSession_Mini close = new CloseSession_Mini { SessionID = token })
                         {
                             close.Show();
+                            // The token's lines under their own columns, not the table's raw ones (ids included).
+                            Assert.Equal(new[] { "TerminalName", "FromDt", "ToDt", "Minutes" }, close.Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().Select(column => column.DataPropertyName));
                             close.Controls.OfType<Button>().Single().PerformClick();
                         }
                     }
