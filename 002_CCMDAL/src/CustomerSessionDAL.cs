@@ -31,9 +31,12 @@ namespace CCMDAL
                                                        "ON tCustomerSession.CustomerSessionId = tCustomerSessionTerminal.CustomerSessionId) AS tSessionTerminal WHERE {0} ORDER BY FromDt";
 
         // Status and minutes are text: the C2R session screens write each state's name and the time's text in their place.
+        // TotalAmount is what the session's invoices billed less their other products (OtherProductPrice, shown beside it).
         private const string QUERY_SESSIONS = "SELECT tSession.SessionId, CStr(tSession.SessionStatus) AS SessionStatus, tSession.PaidTime, tSession.CustomerId, tCustomer.CustomerName, " +
                                               "tCustomerSession.CustomerSessionId, tCustomerSession.TerminalName, tCustomerSession.FromDt, tCustomerSession.ToDt, " +
-                                              "CStr(tCustomerSession.Minutes) AS Minutes, tCustomerSession.TotalAmount, " +
+                                              "CStr(tCustomerSession.Minutes) AS Minutes, (SELECT SUM(tInvoice.TotalAmount - IIF(tInvoice.OtherProductPrice IS NULL, 0.0, tInvoice.OtherProductPrice)) " +
+                                              "FROM tInvoice WHERE tInvoice.Active = True AND tInvoice.InvoiceId IN (SELECT tInvoiceDetail.InvoiceId FROM tInvoiceDetail " +
+                                              "WHERE tInvoiceDetail.CustomerSessionId = tCustomerSession.CustomerSessionId)) AS TotalAmount, " +
                                               "IIF((SELECT SUM(tInvoice.OtherProductPrice) FROM tInvoice WHERE tInvoice.Active = True AND tInvoice.InvoiceId IN " +
                                               "(SELECT tInvoiceDetail.InvoiceId FROM tInvoiceDetail WHERE tInvoiceDetail.CustomerSessionId = tCustomerSession.CustomerSessionId)) IS NULL, 0.0, " +
                                               "(SELECT SUM(tInvoice.OtherProductPrice) FROM tInvoice WHERE tInvoice.Active = True AND tInvoice.InvoiceId IN " +

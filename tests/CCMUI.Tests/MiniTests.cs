@@ -211,6 +211,10 @@ namespace CCMUI.Tests
                     Assert.Equal("1", db.ExecuteScaler("SELECT COUNT(1) " + line));
                     Assert.Equal(db.ExecuteScaler("SELECT tInvoice.TotalAmount FROM tInvoice WHERE tInvoice.InvoiceId IN (SELECT tInvoiceDetail.InvoiceId " + line + ")"),
                         db.ExecuteScaler("SELECT tInvoiceDetail.Price " + line));
+                    // The session screen's row of the closed token shows the billed amount.
+                    System.Data.DataTable sessions;
+                    MCustomerSessionBO.GetAllSessionDetails(out sessions);
+                    Assert.Equal(Convert.ToDouble(db.ExecuteScaler("SELECT tInvoiceDetail.Price " + line)), Convert.ToDouble(sessions.Select("SessionId = " + token)[0]["TotalCalculatedAmount"]));
                 }
             });
             ScreensTests.UnregisterScreens();
