@@ -185,9 +185,10 @@ namespace CCMUI.Tests
             WithServer(communication =>
             {
                 using (Terminal terminal = new Terminal("mini-pc2", "127.0.0.1", CommunicationProcessing.TCPListen))
-                using (SessionScreen_Mini screen = new SessionScreen_Mini())
                 {
+                    // The screen comes after the login: its terminal handlers need a running message loop.
                     int token = LoggedInToken(terminal, "Mini Close");
+                    SessionScreen_Mini screen = new SessionScreen_Mini();
                     // The session screen CloseSession_Mini refreshes (SessionScreen_Mini.GetObject would start a second server).
                     Cache.AddToCache("MainScreen", screen);
                     try
@@ -203,6 +204,7 @@ namespace CCMUI.Tests
                     finally
                     {
                         Cache.AddToCache("MainScreen", null);
+                        screen.Dispose();
                     }
                     Assert.Equal(MSessionIDBO.SessionStatus.Closed, MSessionIDBO.GetSessionState(Convert.ToInt32(MSessionIDBO.GetSessionIdStatus(token))));
                     Assert.Equal(0, TempSessionBO.getCount("SessionId = " + token));
