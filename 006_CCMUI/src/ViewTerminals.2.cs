@@ -592,6 +592,7 @@ namespace CCMUI
                 TerminalListGrid.Columns[Column_Duration].Visible = !bColapsablePanelStatus;
                 // The download column needs bandwidth enabled as well as the panel being expanded.
                 TerminalListGrid.Columns[Column_Download].Visible = CCMBusiness.AdditionalSettingBO.isBandwithEnabled && !bColapsablePanelStatus;
+                TerminalListGrid.PerformLayout();
                 if (ViewTerminalsObject != null)
                 {
                     EventLog objEventLog = GetEvenLogObject();

@@ -790,6 +790,7 @@ namespace CCMUI
         {
             // Download visibility follows the collapsible panel here, not the quick help state.
             TerminalListGrid.Columns[Column_Download].Visible = CCMBusiness.AdditionalSettingBO.isBandwithEnabled && !bColapsablePanelStatus;
+            TerminalListGrid.PerformLayout();
             SetBandWidthLimitColor(TerminalListGrid, false);
         }
 
