@@ -2333,7 +2333,8 @@ namespace CCMUI
 
                     // In edit mode the stored photo names, type, email and registered flag are
                     // copied from the loaded record. This keeps them when the matching form fields
-                    // are not changed. New customers are always registered and get type 3.
+                    // are not changed; a stored type 3 takes the dialog's CustomerType, as on the
+                    // online path. New customers are always registered and get type 3.
                     if (!addMode)
                     {
                         customerObject.CustomerId = CustomerID;
@@ -2341,7 +2342,7 @@ namespace CCMUI
                         {
                             customerObject.PhotoURL = tempCustomerObject.PhotoURL;
                             customerObject.IDCardPhotoURL = tempCustomerObject.IDCardPhotoURL;
-                            customerObject.CustomerTypeId = tempCustomerObject.CustomerTypeId;
+                            customerObject.CustomerTypeId = tempCustomerObject.CustomerTypeId == 3 ? (int)CustomerType : tempCustomerObject.CustomerTypeId;
                             customerObject.Email = tempCustomerObject.Email;
                             customerObject.CustomerTypeStatus = tempCustomerObject.CustomerTypeStatus;
                         }
@@ -2489,7 +2490,7 @@ namespace CCMUI
                     string[] fields = { "Address1", "Gender", "Phone",
                                         "CustomerName", "IDCardType", "IDCardNo",
                                         "OtherInformation", "IDCardPhotoURL",
-                                        "PhotoURL", "IsBlockCustomer", "Email" };
+                                        "PhotoURL", "IsBlockCustomer", "Email", "CustomerTypeId" };
                     DataSet dsObject = null;
                     CCMBusiness.CustomerLoginBO.selectEntities(condition, out dsObject);
                     string oldGUID = string.Empty;

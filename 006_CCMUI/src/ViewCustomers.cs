@@ -614,7 +614,8 @@ namespace CCMUI
 			SystemMatrixBOObject.SystemMatrixWriter("316");
 			if (CustomerGrid.SelectedRows.Count > 0)
 			{
-				EditButton_Click(sender, e);
+				SystemMatrixBOObject.SystemMatrixWriter("49");
+				ShowAddEditCustomerForm(CustomerBO.CustomerType.RegisteredUser);
 			}
 		}
 		//End
@@ -1124,11 +1125,11 @@ namespace CCMUI
        
 		#region EditButton_Click
 
-		private void ShowAddEditCustomerForm()
+		private void ShowAddEditCustomerForm(CustomerBO.CustomerType xiCustomerType = CustomerBO.CustomerType.None)
 		{
 			SearchAddEditCustomer AddEditCustomerFormObject = new SearchAddEditCustomer();
 			AddEditCustomerFormObject.CustomerID = StringUtils.StringToInteger(GetSelectedColumnValue("CustomerId"));
-			AddEditCustomerFormObject.CustomerType = (CustomerBO.CustomerType)StringUtils.StringToInteger(CustomerGrid.GetSelectedColumnValue("CustomerTypeId"));
+			AddEditCustomerFormObject.CustomerType = xiCustomerType != CustomerBO.CustomerType.None ? xiCustomerType : (CustomerBO.CustomerType)StringUtils.StringToInteger(CustomerGrid.GetSelectedColumnValue("CustomerTypeId"));
 			AddEditCustomerFormObject.ShowDialog();
 
 			//Exn643

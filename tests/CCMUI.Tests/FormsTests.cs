@@ -411,13 +411,13 @@ namespace CCMUI.Tests
         }
 
         /// <summary>A registered user (type 1) is converted to a member; a user made at the server (type 3) is offered Register
-        /// User instead.</summary>
+        /// User instead, which makes it a registered user.</summary>
         [Fact]
         public void ViewCustomers_ConvertToMemberBuysAPackageThatMakesTheCustomerAPrepaidMember()
         {
             COleDbHelper db = TestDatabase.Open();
             int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Forms Convert', '5550456', 'F', True, 1)", "Select @@Identity");
-            int userId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Forms Register', '5550457', 'F', True, 3)", "Select @@Identity");
+            int userId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Forms Register', '9876500457', 'F', True, 3)", "Select @@Identity");
             int planId = db.ExecuteQueryWithIdentity("INSERT INTO tMMemberRatePlan (PlanName, Price, TotalMinutes, ValidityDays, ExpiryDays, Active, SubmitDt) VALUES ('Forms Gold', 100, 600, 30, 60, True, now())", "Select @@Identity");
             // The menu's texts, which the program reads from beside it (the tests run from elsewhere).
             System.Resources.ResourceManager texts = GaldaRio.ZalrodexConstants.oResourceManager;
@@ -440,6 +440,9 @@ namespace CCMUI.Tests
                         };
                         rightClick(userId);
                         Assert.Equal(new[] { true, false }, new[] { item("RegisterUserMenuItem").Enabled, item("convertToMemberMenuItem").Enabled });
+                        item("RegisterUserMenuItem").PerformClick();
+                        rightClick(userId);
+                        Assert.Equal(new[] { false, true }, new[] { item("RegisterUserMenuItem").Enabled, item("convertToMemberMenuItem").Enabled });
                         rightClick(customerId);
                         Assert.Equal(new[] { false, true }, new[] { item("RegisterUserMenuItem").Enabled, item("convertToMemberMenuItem").Enabled });
                         // Its menu's "Convert to member".
@@ -447,6 +450,11 @@ namespace CCMUI.Tests
                     }
                 }, dialog =>
                 {
+                    if (dialog is SearchAddEditCustomer)
+                    {
+                        Find<Button>(dialog, "FinishButton").PerformClick();
+                        return;
+                    }
                     Find<ComboBox>(dialog, "PackageDropDownList").SelectedValue = planId;
                     Assert.Equal("600", Find<TextBox>(dialog, "MinutesTetxBox").Text);
                     Find<Button>(dialog, "PayButton").PerformClick();
@@ -458,6 +466,7 @@ namespace CCMUI.Tests
             }
 
             Assert.Equal(2, Convert.ToInt32(db.ExecuteScaler("SELECT CustomerTypeId FROM tCustomer WHERE CustomerId = " + customerId)));
+            Assert.Equal(1, Convert.ToInt32(db.ExecuteScaler("SELECT CustomerTypeId FROM tCustomer WHERE CustomerId = " + userId)));
             DataRow plan = Assert.Single(db.ExecuteDataTable("SELECT MemberRatePlanId, TotalMinuteGranted, Price FROM tCustomerPlan WHERE Active = True AND CustomerId = " + customerId).Rows.Cast<DataRow>());
             Assert.Equal(new object[] { planId, 600.0, 100.0 }, new object[] { Convert.ToInt32(plan["MemberRatePlanId"]), Convert.ToDouble(plan["TotalMinuteGranted"]), Convert.ToDouble(plan["Price"]) });
             Assert.Equal(100.0, Convert.ToDouble(db.ExecuteScaler("SELECT TotalAmount FROM tInvoice WHERE CustomerId = " + customerId)));
