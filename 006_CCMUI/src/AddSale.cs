@@ -2512,7 +2512,7 @@ namespace CCMUI
         /// </summary>
         private void dgvSaleProduct_SelectionChanged(object sender, EventArgs e)
         {
-            if (dgvSaleProduct.RowCount > 0)
+            if (dgvSaleProduct.CurrentRow != null)
             {
                 // Internet usage and membership lines cannot be removed, so selecting one disables
                 // the remove button.

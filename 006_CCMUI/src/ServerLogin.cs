@@ -312,7 +312,8 @@ namespace CCMUI
 
             if (MainPage.homepage != ServerLogin.mainPage)
             {
-                Application.Exit();
+                // Mono's Application.Exit, unlike Windows', does not ignore a call made while it runs.
+                if (e.CloseReason != CloseReason.ApplicationExitCall) Application.Exit();
                 return;
             }
 

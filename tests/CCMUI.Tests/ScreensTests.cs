@@ -42,8 +42,8 @@ namespace CCMUI.Tests
             Zalrodex.Business.C2R.MTempSessionBO.UnRegisterEvents();
         }
 
-        /// <summary>Runs the action while answering every modal message box the screen raises with OK; gives their texts.</summary>
-        internal static List<string> AnsweringMessages(Action xiAction)
+        /// <summary>Runs the action while answering every modal message box the screen raises with OK (or the answer given); gives their texts.</summary>
+        internal static List<string> AnsweringMessages(Action xiAction, DialogResult xiAnswer = DialogResult.OK)
         {
             List<string> shown = new List<string>();
             Timer timer = new Timer { Interval = 50 };
@@ -54,7 +54,7 @@ namespace CCMUI.Tests
                     if (form.Modal && form.Visible)
                     {
                         shown.Add(form.Text + ": " + form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(form));
-                        form.DialogResult = DialogResult.OK;
+                        form.DialogResult = xiAnswer;
                     }
                 }
             };
@@ -99,6 +99,26 @@ namespace CCMUI.Tests
             DataRow detail = details.Last();
             Assert.Equal(new object[] { itemId, 3, 2.5 }, new object[] { Convert.ToInt32(detail["ItemId"]), Convert.ToInt32(detail["Quanity"]), Convert.ToDouble(detail["Price"]) });
             Assert.Equal(47, Convert.ToInt32(db.ExecuteScaler("SELECT AvailableQuantity FROM tItem WHERE ItemId = " + itemId)));
+        }
+
+        /// <summary>Removing the sale's only line (answered Yes) leaves an empty sale: the grid, deleting its row, has no
+        /// current row while it reports the selection change.</summary>
+        [Fact]
+        public void AddSale_RemovingTheOnlyLineLeavesAnEmptySale()
+        {
+            TestDatabase.Open().ExecuteQuery("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Juice', 1, 2, 50, 5, True, now())");
+            AnsweringMessages(() =>
+            {
+                using (AddSale sale = new AddSale { CustomerType = "Walkin" })
+                {
+                    sale.Show();
+                    Find<Button>(sale, "btnAddProduct").PerformClick();
+                    DataGridView lines = Find<DataGridView>(sale, "dgvSaleProduct");
+                    lines.CurrentCell = lines.Rows[0].Cells[0];
+                    Find<Button>(sale, "btnMinusProduct").PerformClick();
+                    Assert.Equal(0, lines.Rows.Count);
+                }
+            }, DialogResult.Yes);
         }
 
         [Fact]
