@@ -20,6 +20,7 @@ namespace CCMUI
         {
             Text = ApplicationSettings.GetResourceString("AddNewPurchase");
             ItemTypeId = (int)CProductService.ProductService.Product;
+            Controls[0].Text = ApplicationSettings.GetResourceString("ProductName"); // the name row's caption
             AddRow("Quantity", QuantityTextBox);
             AddRow("Cost", CostTextBox);
             AddRow("WarningLevel", WarningLevelTextBox);
