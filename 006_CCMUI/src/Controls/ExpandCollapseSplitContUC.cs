@@ -167,8 +167,10 @@ namespace CCMUI.Controls
         {
             // Layout runs first, then colors and images, so the ColorManager colors replace those
             // set in the designer. Mono raises Load again when the hosting screen is docked again (its handle is
-            // made anew); the split containers are laid out once, as on Windows.
-            if (Controls.Contains(objNavigationSplitContainer)) return;
+            // made anew); the split containers are laid out once, as on Windows. Mono reads a hidden
+            // SplitterPanel's width as 0, so a screen resized while hidden has its fixed help pane
+            // pushed past the right edge: the inner container is laid out again once shown.
+            if (Controls.Contains(objNavigationSplitContainer)) { objExpandCollapseSplitContainer.PerformLayout(); return; }
             AddingSplitContainer(objNavigationSplitContainer);
             SetControlsColor();
             setQuickHelpImages();
