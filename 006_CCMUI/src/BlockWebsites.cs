@@ -44,6 +44,16 @@ namespace CCMUI
             URLGrid.ReadOnly = true;
             URLGrid.AllowUserToAddRows = false;
             URLGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            // The site or page, and whether the complete site is blocked; the id, type id, flag, date and Status (A/D/O) are hidden.
+            URLGrid.DataBindingComplete += delegate
+            {
+                foreach (DataGridViewColumn column in URLGrid.Columns)
+                {
+                    column.Visible = column.Name == URLBlockingBO.Column_Url || column.Name == URLBlockingBO.CompleteSiteString;
+                }
+                URLGrid.Columns[URLBlockingBO.Column_Url].HeaderText = ApplicationSettings.GetResourceString("BlockedUrl");
+                URLGrid.Columns[URLBlockingBO.Column_Url].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            };
             Controls.Add(URLGrid);
             Controls.Add(TopPanel);
             PopulateURLs();
@@ -65,6 +75,7 @@ namespace CCMUI
             {
                 urlTable.Columns.Add(URLBlockingBO.Column_TempStatus, typeof(string));
             }
+            urlTable.Columns.Add(URLBlockingBO.CompleteSiteString, typeof(bool), string.Format("{0} = {1}", URLBlockingBO.Column_UrlType, (int)URLBlockingBO.URLBlockingType.COMPLETESITE));
             urlTable.DefaultView.RowFilter = string.Format("ISNULL({0}, '') <> 'D'", URLBlockingBO.Column_TempStatus);
             URLGrid.DataSource = urlTable.DefaultView;
             isChange = false;
