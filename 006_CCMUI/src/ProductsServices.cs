@@ -24,6 +24,7 @@ namespace CCMUI
             ItemGrid.AllowUserToAddRows = false;
             ItemGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             ItemGrid.MultiSelect = false;
+            ItemGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             ItemGrid.CellDoubleClick += delegate { EditItem(); };
             ItemGrid.DataBindingComplete += delegate { HideIdColumns(); };
             ButtonPanel.Dock = DockStyle.Top;
@@ -62,6 +63,10 @@ namespace CCMUI
             {
                 ItemGrid.Columns["ItemId"].Visible = false;
                 ItemGrid.Columns["ItemTypeId"].Visible = false;
+                ItemGrid.Columns["ItemName"].HeaderText = ApplicationSettings.GetResourceString("Re_ItemName");
+                ItemGrid.Columns["SalesPrice"].HeaderText = ApplicationSettings.GetResourceString("Price");
+                ItemGrid.Columns["AvailableQuantity"].HeaderText = ApplicationSettings.GetResourceString("InStock");
+                ItemGrid.Columns["Warninglevel"].HeaderText = ApplicationSettings.GetResourceString("WarningLevel");
             }
         }
 
