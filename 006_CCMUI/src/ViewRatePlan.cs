@@ -26,6 +26,12 @@ namespace CCMUI
             RatePlanGrid.Dock = DockStyle.Fill;
             RatePlanGrid.DataSource = ratePlanTable;
             RatePlanGrid.CellValueChanged += delegate { isChange = true; };
+            RatePlanGrid.DataBindingComplete += delegate
+            {
+                RatePlanGrid.Columns[RatePlanDetailBO.Column_FromMin].HeaderText = ApplicationSettings.GetResourceString("RatePlanFromMin");
+                RatePlanGrid.Columns[RatePlanDetailBO.Column_ToMin].HeaderText = ApplicationSettings.GetResourceString("RatePlanToMin");
+                RatePlanGrid.Columns[RatePlanDetailBO.Column_Price].HeaderText = ApplicationSettings.GetResourceString("Price");
+            };
             SaveButton.Dock = DockStyle.Bottom;
             SaveButton.Text = ApplicationSettings.GetResourceString("Save") ?? "Save";
             SaveButton.Click += delegate { SaveRatePlan(); };
