@@ -245,9 +245,8 @@ namespace CCMUI
 
                            // For example, an expiry on the 10th with ExpiryDays 5 shows the 15th.
                            DateTime dNewExpDate = _NewExpiryDate.AddDays(_ExtendedExpiryDays);
-                           // This branch formats with the current culture, unlike the Hijri
-                           // branch.
-                           dt.Rows[i]["DateOfExpiry"] = dNewExpDate.ToString(ZalrodexConstants.ShortDateFormat);
+                           // The column holds dates, so the date itself is stored; the report formats it (DateFormat).
+                           dt.Rows[i]["DateOfExpiry"] = dNewExpDate;
                        }
                     }
 
