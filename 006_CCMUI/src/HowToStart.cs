@@ -34,8 +34,9 @@ namespace CCMUI
         {
             string GlobalUserOfflineValue = CheckInternetExplorerStatus("GlobalUserOffline");
 
-            // Only the exact text "0" counts as online; any other value shows the offline notice.
-            if (GlobalUserOfflineValue == "0")
+            // Only the exact text "0" counts as online; any other value shows the offline notice, as does
+            // Mono, whose WebBrowser has no engine and would show an empty page.
+            if (GlobalUserOfflineValue == "0" && Type.GetType("Mono.Runtime") == null)
             {
                 string OwnerId = ownerid;
                 // "owner=" is appended directly, so the base URL must already end with a query
