@@ -282,6 +282,23 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void MemberList_ShowsTheExpiryWithTheGraceDays()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, CustomerTypeId, Active) VALUES ('Forms Member', 2, True)", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tCustomerPlan (CustomerId, PlanName, Price, TotalMinuteGranted, DateOfExpiry, ExpiryDays, SubmitDt, Active) VALUES (" + customerId + ", 'Forms Plan', 100, 120, #01/20/2030#, 5, now(), True)");
+            Assert.Empty(Driving(() =>
+            {
+                using (PrePaidMemberReport report = new PrePaidMemberReport())
+                {
+                    report.Show();
+                    DataTable shown = (DataTable)Only<ReportViewer>(report).LocalReport.DataSources.Single().Value;
+                    Assert.Equal(new DateTime(2030, 1, 25), Convert.ToDateTime(Assert.Single(shown.Select("CustomerId = " + customerId))["DateOfExpiry"]).Date);
+                }
+            }));
+        }
+
+        [Fact]
         public void Reports_ShowTheDaysSalesAdjustmentsAndClosedClients()
         {
             COleDbHelper db = TestDatabase.Open();
