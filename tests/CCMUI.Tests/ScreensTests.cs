@@ -473,6 +473,11 @@ namespace CCMUI.Tests
                 // leaves no edit pending for the next screen to ask about.
                 Button cancel = Find<Button>(settings, "CancelButton"), submit = Find<Button>(settings, "SubmitButton");
                 Assert.True(cancel.Right < submit.Left && cancel.Top == submit.Top, cancel.Bounds + " " + submit.Bounds);
+                // The quick help reads down in the tabs' order with bold titles; Cafe Details' boxes stand in one column.
+                Label[] titles = new[] { "General", "CafeDetails", "PrinterSettings", "RecieptCustomization", "BandwidthMonitor", "ClientConfiguration" }.Select(t => Find<Label>(settings, "QH_" + t + "Title")).ToArray();
+                Assert.All(titles, t => Assert.True(t.Font.Bold, t.Name));
+                Assert.Equal(titles.OrderBy(t => t.Top), titles);
+                Assert.Equal(Find<TextBox>(settings, "txtCyberCafeName").Left, Find<TextBox>(settings, "txtCafeAddress").Left);
                 CCMForm.isChange = true;
                 cancel.PerformClick();
                 Assert.True(settings.IsDisposed);
