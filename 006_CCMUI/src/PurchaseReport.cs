@@ -132,7 +132,7 @@ namespace CCMUI
             try
             {
                 DataTable dtProductTransactions = new DataTable();
-                CCMBusiness.ProductServicesBO.GetProductDetailsForPurchaseReport(FromDatePicker.Value, ToDatePicker.Value, cmbItemName.SelectedValue.ToString(), out dtProductTransactions);
+                CCMBusiness.ProductServicesBO.GetProductDetailsForPurchaseReport(FromDatePicker.Value, ToDatePicker.Value, Convert.ToString(cmbItemName.SelectedValue), out dtProductTransactions);
 
                 // A null table or a table with zero rows shows the no-record label instead of the
                 // viewer.
