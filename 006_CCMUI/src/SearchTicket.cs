@@ -34,6 +34,18 @@ namespace CCMUI
             TicketGrid.AllowUserToAddRows = false;
             TicketGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             TicketGrid.CellDoubleClick += delegate { ShowTicket(); };
+            // The ticket's number, customer, minutes, price, expiry and state under captions; its id and date are hidden (ShowTicket reads the id).
+            string[] shown = { "TicketNumber", "CustomerName", "GrantedMinutes", "ConsumedMinutes", "Price", "ExpiryDate", "Status" };
+            string[] captions = { "Re_TicketNumber", "lblCustomer", "Re_TotalMins", "Re_UsedMins", "Price", "Re_ExpiryDate", "Re_Status" };
+            TicketGrid.DataBindingComplete += delegate
+            {
+                foreach (DataGridViewColumn column in TicketGrid.Columns)
+                {
+                    column.Visible = Array.IndexOf(shown, column.Name) >= 0;
+                    column.HeaderText = column.Visible ? ApplicationSettings.GetResourceString(captions[Array.IndexOf(shown, column.Name)]) : column.HeaderText;
+                }
+                TicketGrid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+            };
             Controls.Add(TicketGrid);
             Controls.Add(TopPanel);
             AcceptButton = SearchButton;

@@ -524,6 +524,7 @@ namespace CCMUI.Tests
                         search.Show();
                         DataGridView grid = Only<DataGridView>(search);
                         Assert.True(grid.Rows.Count >= 2);
+                        Assert.Equal(new[] { "TicketNumber", "CustomerName", "GrantedMinutes", "Price", "ExpiryDate", "ConsumedMinutes", "Status" }, grid.Columns.Cast<DataGridViewColumn>().Where(column => column.Visible).Select(column => column.Name));
                         Only<FlowLayoutPanel>(search).Controls.OfType<TextBox>().Single().Text = ticketNumber;
                         ((Button)search.AcceptButton).PerformClick();
                         Assert.Equal(ticketNumber, Convert.ToString(Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["TicketNumber"].Value));
