@@ -178,6 +178,35 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>The print manager as MainPage docks it: its grids span their pane and show the user's columns; one Quick Help box.</summary>
+        [Fact]
+        public void ViewPausedJobs_Docked_GridsSpanThePaneWithoutTheIdColumns()
+        {
+            using (Form host = new Form { Width = 1024, Height = 600 })
+            using (ViewPausedJobs jobs = new ViewPausedJobs())
+            {
+                host.Show();
+                jobs.TopLevel = false;
+                jobs.FormBorderStyle = FormBorderStyle.None;
+                jobs.Dock = DockStyle.Fill;
+                host.Controls.Add(jobs);
+                jobs.Show();
+                Application.DoEvents();
+
+                Panel pane = Find<Panel>(jobs, "LetSidePanel");
+                foreach (DataGridView grid in new[] { Find<DataGridView>(jobs, "PausedGrid"), Find<DataGridView>(jobs, "PrintedGrid") })
+                {
+                    Assert.Equal(pane.Width - 12, grid.Right);
+                    string[] shown = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name.TrimEnd('1')).ToArray();
+                    Assert.DoesNotContain("JobID", shown);
+                    Assert.DoesNotContain("CustomerId", shown);
+                    Assert.Subset(new HashSet<string>(shown), new HashSet<string> { "DisplayPrinterName", "TerminalName", "CustomerName", "DocumentName", "Pages" });
+                }
+                Assert.True(Find<Panel>(jobs, "HelpPanel").Visible);
+                Assert.False(Find<Panel>(jobs, "HelpInnerPanel").Visible);
+            }
+        }
+
         /// <summary>Login View Details on a running session: the open invoice's lines, as Add Sale leaves them during the session.</summary>
         [Fact]
         public void ViewBillDetail_ListsWhatWasSoldInTheRunningSession()
