@@ -30,19 +30,19 @@ namespace CCMDAL
                                                        "tCustomerSessionTerminal.Minutes, tCustomerSession.TotalAmount FROM tCustomerSession INNER JOIN tCustomerSessionTerminal " +
                                                        "ON tCustomerSession.CustomerSessionId = tCustomerSessionTerminal.CustomerSessionId) AS tSessionTerminal WHERE {0} ORDER BY FromDt";
 
+        // The session's invoices: those with a line of the customer session.
+        private const string SESSION_INVOICES = "tInvoice.Active = True AND tInvoice.InvoiceId IN (SELECT tInvoiceDetail.InvoiceId FROM tInvoiceDetail " +
+                                                "WHERE tInvoiceDetail.CustomerSessionId = tCustomerSession.CustomerSessionId)";
+
         // Status and minutes are text: the C2R session screens write each state's name and the time's text in their place.
         // TotalAmount is what the session's invoices billed less their other products (OtherProductPrice, shown beside it).
         private const string QUERY_SESSIONS = "SELECT tSession.SessionId, CStr(tSession.SessionStatus) AS SessionStatus, tSession.PaidTime, tSession.CustomerId, tCustomer.CustomerName, " +
                                               "tCustomerSession.CustomerSessionId, tCustomerSession.TerminalName, tCustomerSession.FromDt, tCustomerSession.ToDt, " +
                                               "CStr(tCustomerSession.Minutes) AS Minutes, (SELECT SUM(tInvoice.TotalAmount - IIF(tInvoice.OtherProductPrice IS NULL, 0.0, tInvoice.OtherProductPrice)) " +
-                                              "FROM tInvoice WHERE tInvoice.Active = True AND tInvoice.InvoiceId IN (SELECT tInvoiceDetail.InvoiceId FROM tInvoiceDetail " +
-                                              "WHERE tInvoiceDetail.CustomerSessionId = tCustomerSession.CustomerSessionId)) AS TotalAmount, " +
-                                              "IIF((SELECT SUM(tInvoice.OtherProductPrice) FROM tInvoice WHERE tInvoice.Active = True AND tInvoice.InvoiceId IN " +
-                                              "(SELECT tInvoiceDetail.InvoiceId FROM tInvoiceDetail WHERE tInvoiceDetail.CustomerSessionId = tCustomerSession.CustomerSessionId)) IS NULL, 0.0, " +
-                                              "(SELECT SUM(tInvoice.OtherProductPrice) FROM tInvoice WHERE tInvoice.Active = True AND tInvoice.InvoiceId IN " +
-                                              "(SELECT tInvoiceDetail.InvoiceId FROM tInvoiceDetail WHERE tInvoiceDetail.CustomerSessionId = tCustomerSession.CustomerSessionId))) AS OtherProductPrice, " +
-                                              "(SELECT SUM(tInvoice.TotalAmount) FROM tInvoice WHERE tInvoice.Active = True AND tInvoice.InvoiceComplete = True AND tInvoice.InvoiceId IN " +
-                                              "(SELECT tInvoiceDetail.InvoiceId FROM tInvoiceDetail WHERE tInvoiceDetail.CustomerSessionId = tCustomerSession.CustomerSessionId)) AS PaidAmount, " +
+                                              "FROM tInvoice WHERE " + SESSION_INVOICES + ") AS TotalAmount, " +
+                                              "IIF((SELECT SUM(tInvoice.OtherProductPrice) FROM tInvoice WHERE " + SESSION_INVOICES + ") IS NULL, 0.0, " +
+                                              "(SELECT SUM(tInvoice.OtherProductPrice) FROM tInvoice WHERE " + SESSION_INVOICES + ")) AS OtherProductPrice, " +
+                                              "(SELECT SUM(tInvoice.TotalAmount) FROM tInvoice WHERE tInvoice.InvoiceComplete = True AND " + SESSION_INVOICES + ") AS PaidAmount, " +
                                               "(SELECT SUM(tCredit.CreditAmount) FROM tCredit WHERE tCredit.IsActive = True AND tCredit.SessionId = tSession.SessionId) AS CreditAmount " +
                                               "FROM (tSession INNER JOIN tCustomer ON tSession.CustomerId = tCustomer.CustomerId) LEFT JOIN tCustomerSession ON " +
                                               "tSession.SessionId = tCustomerSession.SessionId WHERE {0} ORDER BY tSession.SessionId DESC";
@@ -54,8 +54,7 @@ namespace CCMDAL
 
         private const string QUERY_AUTOCLOSESESSION = "SELECT tCustomerSessionTerminal.TerminalName, tCustomerSession.CustomerId, tCustomerSessionTerminal.FromDt, " +
                                                       "tCustomerSessionTerminal.ToDt, tCustomerSessionTerminal.Minutes, " +
-                                                      "CStr((SELECT SUM(tInvoice.TotalAmount) FROM tInvoice WHERE tInvoice.Active = True AND tInvoice.InvoiceId IN " +
-                                                      "(SELECT tInvoiceDetail.InvoiceId FROM tInvoiceDetail WHERE tInvoiceDetail.CustomerSessionId = tCustomerSession.CustomerSessionId))) AS TotalAmount, " +
+                                                      "CStr((SELECT SUM(tInvoice.TotalAmount) FROM tInvoice WHERE " + SESSION_INVOICES + ")) AS TotalAmount, " +
                                                       "tCustomer.CustomerName, tCustomerSession.CustomerSessionId, tCustomerSession.CustomerPlanRateId, tCustomer.CustomerTypeStatus, " +
                                                       "tCustomer.CustomerTypeId, tCustomerSession.Active, ? AS ViewDetails FROM (tCustomerSession INNER JOIN tCustomer ON " +
                                                       "tCustomerSession.CustomerId = tCustomer.CustomerId) INNER JOIN tCustomerSessionTerminal ON " +
