@@ -31,6 +31,17 @@ namespace CCMUI.Tests
             return (T)xiForm.Controls.Find(xiName, true).Single();
         }
 
+        /// <summary>Docks the screen in the host as MainPage.SetCurrentForm does.</summary>
+        private static void DockIn(Form xiHost, Form xiScreen)
+        {
+            xiScreen.TopLevel = false;
+            xiScreen.FormBorderStyle = FormBorderStyle.None;
+            xiScreen.Dock = DockStyle.Fill;
+            xiHost.Controls.Add(xiScreen);
+            xiScreen.Show();
+            Application.DoEvents();
+        }
+
         /// <summary>Lets go of the screens a test made, as the program's restart does before it disposes its screens
         /// (SplashScreen.InitializeThreadAndEvent): the business objects' screen events are cleared. Under Mono a screen once
         /// shown stays InvokeRequired on other threads after its disposal, and its BeginInvoke would throw into a later
@@ -166,12 +177,7 @@ namespace CCMUI.Tests
                 {
                     // MainPage.OpenForm: the panel is cleared, then SetCurrentForm docks the screen.
                     host.Controls.Clear();
-                    customers.TopLevel = false;
-                    customers.FormBorderStyle = FormBorderStyle.None;
-                    customers.Dock = DockStyle.Fill;
-                    host.Controls.Add(customers);
-                    customers.Show();
-                    Application.DoEvents();
+                    DockIn(host, customers);
                 }
                 Assert.Equal(1, loads);
                 Assert.True(Find<Button>(customers, "FindButton").Visible);
@@ -186,12 +192,7 @@ namespace CCMUI.Tests
             using (ViewPausedJobs jobs = new ViewPausedJobs())
             {
                 host.Show();
-                jobs.TopLevel = false;
-                jobs.FormBorderStyle = FormBorderStyle.None;
-                jobs.Dock = DockStyle.Fill;
-                host.Controls.Add(jobs);
-                jobs.Show();
-                Application.DoEvents();
+                DockIn(host, jobs);
 
                 Panel pane = Find<Panel>(jobs, "LetSidePanel");
                 foreach (DataGridView grid in new[] { Find<DataGridView>(jobs, "PausedGrid"), Find<DataGridView>(jobs, "PrintedGrid") })
