@@ -21,6 +21,19 @@ namespace CCMUI
         private bool loaded;
 
         /// <summary>
+        /// Shows only the grid's given columns, each under the language text of its caption key (the same place in the lists).
+        /// </summary>
+        protected static void ShowColumns(DataGridView xiGrid, string[] xiColumns, string[] xiCaptionKeys)
+        {
+            foreach (DataGridViewColumn column in xiGrid.Columns)
+            {
+                int index = Array.IndexOf(xiColumns, column.Name);
+                column.Visible = index >= 0;
+                if (index >= 0) column.HeaderText = ApplicationSettings.GetResourceString(xiCaptionKeys[index]);
+            }
+        }
+
+        /// <summary>
         /// Load runs until the screen has loaded where it is docked, then no more, as on Windows where it runs once:
         /// Mono raises it again each time MainPage docks a kept screen again (adding the form to a panel makes a new
         /// handle), which would fill the screen afresh and lose its live state. A screen that was first shown on its

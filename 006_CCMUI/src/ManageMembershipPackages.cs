@@ -49,14 +49,8 @@ namespace CCMUI
             PackageGrid.AllowUserToAddRows = false;
             PackageGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             // The plan's name, price, minutes, validity and grace days under their boxes' captions; its id, date, flag and description (its name again) are hidden.
-            PackageGrid.DataBindingComplete += delegate
-            {
-                foreach (DataGridViewColumn column in PackageGrid.Columns)
-                {
-                    column.Visible = Array.IndexOf(new[] { "PlanName", "Price", "TotalMinutes", "ValidityDays", "ExpiryDays" }, column.Name) >= 0;
-                    column.HeaderText = column.Visible ? ApplicationSettings.GetResourceString(column.Name) : column.HeaderText;
-                }
-            };
+            string[] shown = { "PlanName", "Price", "TotalMinutes", "ValidityDays", "ExpiryDays" };
+            PackageGrid.DataBindingComplete += delegate { ShowColumns(PackageGrid, shown, shown); };
             Controls.Add(PackageGrid);
             Controls.Add(TopPanel);
             Load += delegate { BuyButton.Visible = CustomerID > 0; };

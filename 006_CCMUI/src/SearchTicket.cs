@@ -39,11 +39,7 @@ namespace CCMUI
             string[] captions = { "Re_TicketNumber", "lblCustomer", "Re_TotalMins", "Re_UsedMins", "Price", "Re_ExpiryDate", "Re_Status" };
             TicketGrid.DataBindingComplete += delegate
             {
-                foreach (DataGridViewColumn column in TicketGrid.Columns)
-                {
-                    column.Visible = Array.IndexOf(shown, column.Name) >= 0;
-                    column.HeaderText = column.Visible ? ApplicationSettings.GetResourceString(captions[Array.IndexOf(shown, column.Name)]) : column.HeaderText;
-                }
+                ShowColumns(TicketGrid, shown, captions);
                 TicketGrid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
             };
             Controls.Add(TicketGrid);
