@@ -196,6 +196,7 @@ namespace CCMUI.Tests
 
             PrinterJob job = PrinterJobBO.GetObjectFromPrintingJob(new GarriVan.Job { JobId = 7, PrinterName = "Printer-Bill", JobStatus = (int)Printer.JOBSTATUS.Printed, NoOfPages = 3, SubmittedDate = DateTime.Now });
             job.CustomerId = customerId;
+            job.CustomerSessionId = 77;
             Assert.Equal(CProcessingStatus.Status.Success, PrinterJobBO.insert(job).ProcessingStatus);
             int billedCustomer = 0;
             PrinterJobBO.InvoiceUpdated += id => billedCustomer = id;
@@ -211,6 +212,8 @@ namespace CCMUI.Tests
             DataTable jobs = PrinterJobBO.GetPrinterJobs("tPrinterJob.PrinterJobId = " + job.PrinterJobId);
             Assert.Equal(6.0, Convert.ToDouble(jobs.Rows[0]["Price"]) * 3);
             Assert.Equal("Printed", jobs.Rows[0]["StatusString"]);
+            // Only the session's usage line carries the session: the Collection report and Invoice List join the session on each such line.
+            Assert.Equal(0, InvoiceDetailBO.getCount("CustomerSessionId IS NOT NULL AND InvoiceDetailId = " + job.InvoiceDetailId));
         }
 
         [Fact]

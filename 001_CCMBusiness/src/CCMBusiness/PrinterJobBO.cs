@@ -261,7 +261,8 @@ namespace CCMBusiness
                         detail.InvoiceId = invoiceId;
                         detail.ItemId = itemId;
                         detail.ItemTypeId = item.ItemTypeId;
-                        detail.CustomerSessionId = xiJob.CustomerSessionId;
+                        // A line with a session is that session's usage line (the reports join the session on it); pages are sold as products.
+                        detail.CustomerSessionId = int.MinValue;
                         detail.CustomerRatePlanId = int.MinValue;
                         detail.Price = (double)item.SalesPrice;
                         detail.Quanity = Math.Max(1, xiJob.NoOfPages) * Math.Max(1, xiJob.Copies);
