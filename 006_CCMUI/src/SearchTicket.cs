@@ -34,12 +34,13 @@ namespace CCMUI
             TicketGrid.AllowUserToAddRows = false;
             TicketGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             TicketGrid.CellDoubleClick += delegate { ShowTicket(); };
-            // The ticket's number, customer, minutes, price, expiry and state under captions; its id and date are hidden (ShowTicket reads the id).
+            // The ticket's number, customer, minutes, price, expiry (a date, as ViewTicketDetails shows it) and state under captions; its id and date are hidden (ShowTicket reads the id).
             string[] shown = { "TicketNumber", "CustomerName", "GrantedMinutes", "ConsumedMinutes", "Price", "ExpiryDate", "Status" };
             string[] captions = { "Re_TicketNumber", "lblCustomer", "Re_TotalMins", "Re_UsedMins", "Price", "Re_ExpiryDate", "Re_Status" };
             TicketGrid.DataBindingComplete += delegate
             {
                 ShowColumns(TicketGrid, shown, captions);
+                if (TicketGrid.Columns.Contains("ExpiryDate")) TicketGrid.Columns["ExpiryDate"].DefaultCellStyle.Format = GaldaRio.ZalrodexConstants.ShortDateFormat;
                 TicketGrid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
             };
             Controls.Add(TicketGrid);

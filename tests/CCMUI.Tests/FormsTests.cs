@@ -527,7 +527,10 @@ namespace CCMUI.Tests
                         Assert.Equal(new[] { "TicketNumber", "CustomerName", "GrantedMinutes", "Price", "ExpiryDate", "ConsumedMinutes", "Status" }, grid.Columns.Cast<DataGridViewColumn>().Where(column => column.Visible).Select(column => column.Name));
                         Only<FlowLayoutPanel>(search).Controls.OfType<TextBox>().Single().Text = ticketNumber;
                         ((Button)search.AcceptButton).PerformClick();
-                        Assert.Equal(ticketNumber, Convert.ToString(Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["TicketNumber"].Value));
+                        DataGridViewRow found = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
+                        Assert.Equal(ticketNumber, Convert.ToString(found.Cells["TicketNumber"].Value));
+                        // The expiry reads as ViewTicketDetails shows it.
+                        Assert.Equal(GaldaRio.DataType.StringUtils.DateToString((DateTime)found.Cells["ExpiryDate"].Value, true), found.Cells["ExpiryDate"].FormattedValue);
                     }
                 }));
             }
