@@ -23,7 +23,7 @@ namespace CCMUI
         /// <summary>
         /// Shows only the grid's given columns, each under the language text of its caption key (the same place in the lists).
         /// </summary>
-        protected static void ShowColumns(DataGridView xiGrid, string[] xiColumns, string[] xiCaptionKeys)
+        internal static void ShowColumns(DataGridView xiGrid, string[] xiColumns, string[] xiCaptionKeys)
         {
             foreach (DataGridViewColumn column in xiGrid.Columns)
             {

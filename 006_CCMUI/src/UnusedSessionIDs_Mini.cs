@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using GaldaRio;
 using GaldaRio.DataType;
 using Zalrodex.Business.C2R;
 
@@ -22,6 +23,13 @@ namespace CCMUI
             SessionGrid.ReadOnly = true;
             SessionGrid.AllowUserToAddRows = false;
             SessionGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            SessionGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            // The token, its customer and the day it was issued under captions, the day written as the program writes dates.
+            SessionGrid.DataBindingComplete += delegate
+            {
+                CCMForm.ShowColumns(SessionGrid, new[] { "SessionId", "CustomerName", "SubmitDT" }, new[] { "ML_Token", "lblCustomer", "Re_Date" });
+                SessionGrid.Columns["SubmitDT"].DefaultCellStyle.Format = ZalrodexConstants.ShortDateFormat + " " + ZalrodexConstants.ShortTimeFormat;
+            };
             Button deleteButton = new Button { Name = "DeleteButton", Dock = DockStyle.Bottom, Text = ApplicationSettings.GetResourceString("Delete") ?? "Delete" };
             deleteButton.Click += delegate { DeleteSessionID(); };
             Button closeButton = new Button { Dock = DockStyle.Bottom, Text = ApplicationSettings.GetResourceString("Close") ?? "Close" };

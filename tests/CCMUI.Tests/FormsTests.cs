@@ -565,6 +565,8 @@ namespace CCMUI.Tests
                     unused.Show();
                     DataGridView grid = Only<DataGridView>(unused);
                     Assert.Equal(new[] { first, second }, tokens(grid));
+                    // Each column under its caption, not the table's raw name.
+                    Assert.All(grid.Columns.Cast<DataGridViewColumn>(), column => Assert.NotEqual(column.Name, column.HeaderText));
                     grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(row => Convert.ToInt32(row.Cells["SessionId"].Value) == first).Cells["SessionId"];
                     Find<Button>(unused, "DeleteButton").PerformClick();
                     GaldaRio.Cache.AddToCache("MainScreen", null);
