@@ -34,6 +34,8 @@ namespace CCMUI
             AddColumn("FromDt", ApplicationSettings.GetResourceString("Re_TimeIn"));
             AddColumn("ToDt", ApplicationSettings.GetResourceString("Re_TimeOut"));
             AddColumn("Minutes", ApplicationSettings.GetResourceString("Re_MinutesWithColon").TrimEnd(':'));
+            // Times in and out written as the program writes dates (day/month/year), not in the culture's order.
+            SessionGrid.Columns[1].DefaultCellStyle.Format = SessionGrid.Columns[2].DefaultCellStyle.Format = ZalrodexConstants.ShortDateFormat + " " + ZalrodexConstants.ShortTimeFormat;
             AmountLabel.Dock = DockStyle.Top;
             CloseSessionButton.Dock = DockStyle.Bottom;
             CloseSessionButton.Text = ApplicationSettings.GetResourceString("CloseToken_Mini") ?? "Close";
