@@ -452,6 +452,7 @@ namespace CCMUI
                                     break;
                                 case CCMBusiness.TerminalBO.TerminalStatus.SwitchOff:
                                 case CCMBusiness.TerminalBO.TerminalStatus.TerminateSessionRequestReceived:
+                                case CCMBusiness.TerminalBO.TerminalStatus.ABNORMALEXIT:
                                     ViewTerminalsObject.busyTerminals--;
                                     break;
                             }

@@ -252,6 +252,15 @@ namespace CCMUI.Tests
                     TestDatabase.Open().ExecuteQuery("UPDATE tTempSession SET CustomerRatePlanId = 1 WHERE CustomerId = " + customer.CustomerId);
                     TerminalBO.ChangeTerminalStatusOnUI("HOME-BUSY", TerminalBO.TerminalStatus.Idle, "HANDSHAKE", "4.1");
                     Assert.True(pumpUntil(() => menuItem("HOME-BUSY", "RenewPackageMenuItem").Enabled));
+
+                    // A terminal that drops shows as the first load shows one without a connection: during a session with its
+                    // customer (the session is then closed from Home), else switched off.
+                    busy.Dispose();
+                    idle.Dispose();
+                    Assert.True(pumpUntil(() => ((CCMUI.CCMListViewItem)tiles.Items["HOME-BUSY"]).TerminalStatus == TerminalBO.TerminalStatus.ABNORMALEXIT
+                        && ((CCMUI.CCMListViewItem)tiles.Items["HOME-IDLE"]).TerminalStatus == TerminalBO.TerminalStatus.SwitchedOff));
+                    Assert.Equal("Home Person", ((CCMUI.CCMListViewItem)tiles.Items["HOME-BUSY"]).CustomerName);
+                    Assert.True(shows("0", "0"));
                 }
             }
             finally

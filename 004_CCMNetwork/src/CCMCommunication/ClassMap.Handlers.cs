@@ -49,9 +49,15 @@ namespace CCMCommunication
                 SendSettings(() => TerminalSpecificSettingBO.SendTermainalSpecificSettingMsgToTerminal(message.TerminalName)));
         }
 
+        /// <summary>
+        /// A terminal that drops during a session shows as Home's first load shows a busy terminal without a connection
+        /// (ABNORMALEXIT, keeping its customer, whose session is then closed from Home); any other, and any in the small
+        /// edition (whose screen knows no such state), turns switched off.
+        /// </summary>
         static partial void OnTerminalDisconnected(string xiTerminalName)
         {
-            TerminalBO.ChangeTerminalStatusOnUI(xiTerminalName, TerminalBO.TerminalStatus.SwitchedOff, string.Empty, string.Empty);
+            bool busy = !IsMiniEdition() && TempSessionBO.getCount(string.Format(CustomerLoginBO.conditionTerminalNameANDTransferSession, CDBUtils.convertTextToDBString(xiTerminalName))) > 0;
+            TerminalBO.ChangeTerminalStatusOnUI(xiTerminalName, busy ? TerminalBO.TerminalStatus.ABNORMALEXIT : TerminalBO.TerminalStatus.SwitchedOff, string.Empty, string.Empty);
         }
 
         private static SerializeCustomerLogin Login(CCMMessage xiMessage)
