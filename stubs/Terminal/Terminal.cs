@@ -22,6 +22,8 @@ namespace CCMTerminal
     public class Terminal : IDisposable
     {
         public const string Version = "4.1";
+        /// <summary>The terminal's code, which the server stores from every handshake.</summary>
+        public const string TerminalCode = "0";
         private const string Help = "login ID PWD | walkin NAME | register NAME [LOGINID PWD EMAIL [ANSWER]] | token SESSIONID | logout | sync PENDING TOTAL [DOWNLOAD UPLOAD]\n"
             + "password OLD NEW | forgot ID [ANSWER] | reset ID NEW | list [ID] | exit USER | liveupdate\n"
             + "urlblocking | bandwidth | settings | quit";
@@ -30,7 +32,14 @@ namespace CCMTerminal
         /// <summary>The customer logged in here (int.MinValue: none), and the session's minutes the terminal counts.</summary>
         public int CustomerId = int.MinValue;
         public string LoginId;
-        public int PendingTickTime;
+        /// <summary>The session's minutes not yet reported (counted since the last minute report).</summary>
+        public int PendingTickTime
+        {
+            get { return TotalTickTime - reportedTickTime; }
+        }
+        private int reportedTickTime;
+        /// <summary>The customer who logged out here, whom a RELOGIN takes back.</summary>
+        private int loggedOutCustomerId = int.MinValue;
         /// <summary>The session's traffic so far (the terminal counts it from the login on and reports the totals).</summary>
         public double Download, Upload;
         private DateTime loginTime;
@@ -55,7 +64,7 @@ namespace CCMTerminal
             string mac = NetworkInterface.GetAllNetworkInterfaces().Select(n => n.GetPhysicalAddress().ToString())
                 .FirstOrDefault(a => a.Length == 12 && a != "000000000000") ?? "000000000000";
             Send(new SerializeHandshake { Command = "HANDSHAKE", IPAddress = ((IPEndPoint)client.Client.LocalEndPoint).Address.ToString(),
-                MACAddress = string.Join("-", Enumerable.Range(0, 6).Select(i => mac.Substring(2 * i, 2))), VersionNumber = Version, TerminalCode = "0" });
+                MACAddress = string.Join("-", Enumerable.Range(0, 6).Select(i => mac.Substring(2 * i, 2))), VersionNumber = Version });
             knockTimer = new Timer(Knock, null, 5000, 5000);
         }
 
@@ -69,6 +78,8 @@ namespace CCMTerminal
         {
             if (xiMessage.TerminalName == null)
                 xiMessage.TerminalName = Name;
+            if (xiMessage is SerializeHandshake)
+                ((SerializeHandshake)xiMessage).TerminalCode = TerminalCode;
             byte[] body = Encoding.UTF8.GetBytes(CommunicationProcessing.Serialize(xiMessage));
             byte[] frame = Encoding.ASCII.GetBytes(body.Length.ToString("D6")).Concat(body).ToArray();
             lock (sendLock)
@@ -93,7 +104,11 @@ namespace CCMTerminal
             try
             {
                 if (++knocks % 12 == 0 && CustomerId != int.MinValue)
-                    SyncTime(PendingTickTime, TotalTickTime);
+                {
+                    int total = TotalTickTime;
+                    SyncTime(total - reportedTickTime, total);
+                    reportedTickTime = total;
+                }
                 else if (knocks % 12 == 0 && loggedOff)
                 {
                     loggedOff = false;
@@ -124,6 +139,8 @@ namespace CCMTerminal
         public void Logout()
         {
             Send(LogoutMessage("LOGOUT"));
+            reportedTickTime = TotalTickTime;
+            loggedOutCustomerId = CustomerId;
             CustomerId = int.MinValue;
             loggedOff = true;
         }
@@ -192,6 +209,7 @@ namespace CCMTerminal
                 CustomerId = login.CustomerId;
                 LoginId = login.LoginId;
                 loginTime = DateTime.Now;
+                reportedTickTime = 0;
                 Download = login.Download;
                 Upload = login.Upload;
             }
@@ -244,7 +262,12 @@ namespace CCMTerminal
                     Send(xiMessage);
                     Console.WriteLine("system tool " + ((SerializeCCMAppTool)xiMessage).AppCommand + " (1 shut down, 2 restart, 3 close the client)");
                     break;
-                case "LOGIN": case "TEMPLOGIN": case "ASSIGNTERMINAL": case "RELOGIN": case "RELOGINWALKIN": case "TRANSFERSESSION": case "ADDSALE":
+                case "RELOGIN":
+                    // The customer who logged out here goes on with the session from the minutes counted at the logout.
+                    CustomerId = loggedOutCustomerId;
+                    loginTime = DateTime.Now.AddMinutes(-reportedTickTime);
+                    goto case "LOGIN";
+                case "LOGIN": case "TEMPLOGIN": case "ASSIGNTERMINAL": case "RELOGINWALKIN": case "TRANSFERSESSION": case "ADDSALE":
                     loggedOff = false;
                     Send(xiMessage);
                     break;
@@ -308,13 +331,12 @@ namespace CCMTerminal
                 case "token": Login("SESSION", new SerializeCustomerLogin { SessionIDS = int.Parse(first) }); break;
                 case "logout": Logout(); break;
                 case "sync":
-                    PendingTickTime = int.Parse(first);
                     if (xiWords.Length > 4)
                     {
                         Download = double.Parse(xiWords[3]);
                         Upload = double.Parse(xiWords[4]);
                     }
-                    SyncTime(PendingTickTime, int.Parse(second));
+                    SyncTime(int.Parse(first), int.Parse(second));
                     break;
                 case "password": Send(new SerializeChangePassword { Command = "CHANGEPASSWORD", LoginId = LoginId, OldPwd = first, NewPwd = second }); break;
                 // forgot ID asks for the login's secret question; forgot ID ANSWER answers it
