@@ -55,6 +55,8 @@ namespace CCMTerminal
         /// <summary>The first secret question of the last list received (list, forgot ID), for register and forgot.</summary>
         private string question;
 
+        private string ipAddress, macAddress;
+
         public Terminal(string xiName, string xiServer, int xiPort)
         {
             Name = xiName.ToUpper();
@@ -63,8 +65,9 @@ namespace CCMTerminal
             new Thread(ReceiveMessages) { IsBackground = true }.Start();
             string mac = NetworkInterface.GetAllNetworkInterfaces().Select(n => n.GetPhysicalAddress().ToString())
                 .FirstOrDefault(a => a.Length == 12 && a != "000000000000") ?? "000000000000";
-            Send(new SerializeHandshake { Command = "HANDSHAKE", IPAddress = ((IPEndPoint)client.Client.LocalEndPoint).Address.ToString(),
-                MACAddress = string.Join("-", Enumerable.Range(0, 6).Select(i => mac.Substring(2 * i, 2))), VersionNumber = Version });
+            ipAddress = ((IPEndPoint)client.Client.LocalEndPoint).Address.ToString();
+            macAddress = string.Join("-", Enumerable.Range(0, 6).Select(i => mac.Substring(2 * i, 2)));
+            Send(new SerializeHandshake { Command = "HANDSHAKE", VersionNumber = Version });
             knockTimer = new Timer(Knock, null, 5000, 5000);
         }
 
@@ -78,8 +81,14 @@ namespace CCMTerminal
         {
             if (xiMessage.TerminalName == null)
                 xiMessage.TerminalName = Name;
-            if (xiMessage is SerializeHandshake)
-                ((SerializeHandshake)xiMessage).TerminalCode = TerminalCode;
+            SerializeHandshake handshake = xiMessage as SerializeHandshake;
+            if (handshake != null)
+            {
+                // HandshakeBO stores the code, IP and MAC address of every handshake.
+                handshake.TerminalCode = TerminalCode;
+                handshake.IPAddress = ipAddress;
+                handshake.MACAddress = macAddress;
+            }
             byte[] body = Encoding.UTF8.GetBytes(CommunicationProcessing.Serialize(xiMessage));
             byte[] frame = Encoding.ASCII.GetBytes(body.Length.ToString("D6")).Concat(body).ToArray();
             lock (sendLock)
