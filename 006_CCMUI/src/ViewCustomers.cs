@@ -199,6 +199,8 @@ namespace CCMUI
                   ImageCell.Value = BitmpBlank;
                 }
             }
+			// The shown columns size to their cells again for the rows now bound.
+			CustomerGrid.AutoResizeColumns();
 		}
 
 		// Bug 25732

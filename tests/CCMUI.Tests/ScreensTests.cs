@@ -137,7 +137,7 @@ namespace CCMUI.Tests
         {
             COleDbHelper db = TestDatabase.Open();
             int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Email, Gender, Active, CustomerTypeId) VALUES ('Screens Findme', '5550123', 'findme@example.com', 'M', True, 2)", "Select @@Identity");
-            db.ExecuteQuery("INSERT INTO tCustomerLogin (CustomerId, UserId, Pwd, Active, SubmitDt) VALUES (" + customerId + ", 'findme', 'x', True, now())");
+            db.ExecuteQuery("INSERT INTO tCustomerLogin (CustomerId, UserId, Pwd, Active, SubmitDt) VALUES (" + customerId + ", 'findme.screens.customer@example-cybercafe.com', 'x', True, now())");
             db.ExecuteQuery("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Screens Other', '5550999', 'F', True, 1)");
 
             List<string> names = null;
@@ -157,6 +157,10 @@ namespace CCMUI.Tests
                         System.Threading.Thread.Sleep(10);
                     }
                     names = grid.Rows.Cast<DataGridViewRow>().Select(gridRow => ((DataRowView)gridRow.DataBoundItem)["CustomerName"].ToString()).ToList();
+                    // The ids, picture and password are hidden; the login id reads whole.
+                    Assert.Equal(new[] { "CustomerName", "LoginID", "CustomerType", "RegistrationDate", "Mobile", "CreditAmount", "IsBlockCustomer" },
+                        grid.Columns.Cast<DataGridViewColumn>().Where(column => column.Visible).Select(column => column.Name));
+                    Assert.True(grid.Columns["LoginID"].Width > TextRenderer.MeasureText("findme.screens.customer@example-cybercafe.com", grid.Font).Width);
                 }
             });
             Assert.Empty(messages);
@@ -181,6 +185,7 @@ namespace CCMUI.Tests
                 }
                 Assert.Equal(1, loads);
                 Assert.True(Find<Button>(customers, "FindButton").Visible);
+                Assert.Equal(Find<Panel>(customers, "panelRegisteredCustList").Width - 6, Find<DataGridView>(customers, "CustomerGrid").Right);
             }
         }
 
