@@ -67,6 +67,8 @@ namespace CCMUI
                 ItemGrid.Columns["SalesPrice"].HeaderText = ApplicationSettings.GetResourceString("Price");
                 ItemGrid.Columns["AvailableQuantity"].HeaderText = ApplicationSettings.GetResourceString("InStock");
                 ItemGrid.Columns["Warninglevel"].HeaderText = ApplicationSettings.GetResourceString("WarningLevel");
+                // The columns were sized to the raw names at binding: size them again to their captions.
+                ItemGrid.AutoResizeColumns();
             }
         }
 
