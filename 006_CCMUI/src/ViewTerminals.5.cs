@@ -471,6 +471,7 @@ namespace CCMUI
             this.TerminalListGrid.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(136)))), ((int)(((byte)(176)))), ((int)(((byte)(228)))));
             this.TerminalListGrid.MultiSelect = false;
             this.TerminalListGrid.Name = "TerminalListGrid";
+            this.TerminalListGrid.ReadOnly = true;
             this.TerminalListGrid.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
             dataGridViewCellStyle4ww.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle4ww.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(240)))), ((int)(((byte)(194)))));
