@@ -171,6 +171,9 @@ namespace CCMUI
             TerminalListView.Visible = !isGrid;
             if (isGrid)
             {
+                // Under Mono an anchored control that was hidden while its pane was resized keeps its old width; the
+                // grid takes the pane's width again as it is shown.
+                TerminalListGrid.Width = splitContainer.Panel1.ClientSize.Width - 2 * TerminalListGrid.Left;
                 SetGrid();
             }
             getButtonEnableDisable();
