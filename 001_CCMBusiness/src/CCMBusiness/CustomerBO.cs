@@ -62,7 +62,7 @@ namespace CCMBusiness
             RegisterUser = 3, Walkin = RegisterUser, TEMPORARY = RegisterUser, WEALTHY = RegisterUser, Sole_Trader = RegisterUser,
             Prospect = RegisterUser, ANONYMOUS = RegisterUser, SYSTEMADMIN = RegisterUser,
             Monthly = 4,
-            GENERALCUSTOMER
+            GENERALCUSTOMER = None
         }
 
         public delegate void LocalSearchCompletedDelegate(CProcessingStatus xiProcessingStatusObject, DataTable xiDataTableObject);
