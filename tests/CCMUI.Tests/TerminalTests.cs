@@ -253,6 +253,24 @@ namespace CCMUI.Tests
                     TerminalBO.ChangeTerminalStatusOnUI("HOME-BUSY", TerminalBO.TerminalStatus.Idle, "HANDSHAKE", "4.1");
                     Assert.True(pumpUntil(() => menuItem("HOME-BUSY", "RenewPackageMenuItem").Enabled));
                 }
+
+                // The idle terminal switches off (its tile loses any customer, type None): View Customer Details is off.
+                ListView icons = (ListView)home.Controls.Find("TerminalListView", true)[0];
+                Assert.True(pumpUntil(() => ((CCMUI.CCMListViewItem)icons.Items["HOME-IDLE"]).TerminalStatus == TerminalBO.TerminalStatus.SwitchedOff));
+                home.MainPageObject = (MainPage)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MainPage));
+                menuItem("HOME-IDLE", "ViewCustomerDetailsMenuItem");
+                home.MainPageObject = null;
+                Assert.False(home.Controls.Find("LoginViewCustomerDetailsButton", true)[0].Enabled);
+
+                // Table View: the grid spans its pane, every header reads whole, and no cell can be edited.
+                ((ComboBox)home.Controls.Find("cmbTerminalsLayout", true)[0]).SelectedIndex = 1;
+                Application.DoEvents();
+                DataGridView grid = (DataGridView)home.Controls.Find("TerminalListGrid", true)[0];
+                Assert.Equal(grid.Parent.ClientSize.Width, grid.Right + grid.Left);
+                Assert.All(grid.Columns.Cast<DataGridViewColumn>().Where(column => column.Visible),
+                    column => Assert.True(TextRenderer.MeasureText(column.HeaderText, grid.ColumnHeadersDefaultCellStyle.Font).Width < column.Width, column.HeaderText));
+                grid.CurrentCell = grid.Rows[0].Cells["CustomerName"];
+                Assert.False(grid.BeginEdit(true));
             }
             finally
             {
