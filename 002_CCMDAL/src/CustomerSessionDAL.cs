@@ -47,9 +47,9 @@ namespace CCMDAL
                                               "FROM (tSession INNER JOIN tCustomer ON tSession.CustomerId = tCustomer.CustomerId) LEFT JOIN tCustomerSession ON " +
                                               "tSession.SessionId = tCustomerSession.SessionId WHERE {0} ORDER BY tSession.SessionId DESC";
 
-        // Session states of tSession: 2 Deleted; 3 Open, 4 Active and 5 Paused are the open ones.
+        // Session states of tSession: 2 Deleted; 3 Open (logged out, not yet closed: the tokens the exit window closes or pauses), 4 Active, 5 Paused.
         private const string CONDITION_NOT_DELETED = "tSession.SessionStatus <> 2";
-        private const string CONDITION_OPEN = "tSession.SessionStatus IN (3, 4, 5)";
+        private const string CONDITION_OPEN = "tSession.SessionStatus = ?";
         private const string CONDITION_SESSIONID = "SessionId = ?";
 
         private const string QUERY_AUTOCLOSESESSION = "SELECT tCustomerSessionTerminal.TerminalName, tCustomerSession.CustomerId, tCustomerSessionTerminal.FromDt, " +
@@ -169,11 +169,11 @@ namespace CCMDAL
         }
 
         /// <summary>
-        /// The open, active and paused session ids with paid and credit amounts (C2R open sessions).
+        /// The open session ids (state 3) with paid and credit amounts (C2R open sessions, the exit window).
         /// </summary>
         public static CProcessingStatus GetOpenSessionDetails(out DataTable xodtResult)
         {
-            return ParameterQuery.GetTable(string.Format(QUERY_SESSIONS, CONDITION_OPEN), out xodtResult);
+            return ParameterQuery.GetTable(string.Format(QUERY_SESSIONS, CONDITION_OPEN), out xodtResult, 3);
         }
 
         /// <summary>

@@ -101,6 +101,11 @@ namespace CCMUI
             SessionScreen_Mini sessionScreen = SessionScreen_Mini.GetObject();
             if (sessionScreen != null)
             {
+                // The sites of the token's stints are counted into the top 20, as a pause counts them (the screen's selected row, which opened this, gives the name).
+                foreach (DataRow stint in sessionTable != null ? sessionTable.Rows : new DataTable().Rows)
+                {
+                    sessionScreen.UrlTrackingOnLogout(SessionID, Convert.ToDateTime(stint["FromDt"]).ToString("HHmm"), Convert.ToString(stint["TerminalName"]));
+                }
                 if (running)
                 {
                     string terminalName = Convert.ToString(sessionTable.Rows[sessionTable.Rows.Count - 1]["TerminalName"]);

@@ -162,7 +162,8 @@ namespace CCMUI.Tests
             CustomerSessionEntity session = NewSession(9103, out customer);
             DataTable open, all, stints, header, autoClose;
             Assert.Equal(Success, MCustomerSessionBO.GetOpenSessionDetails(out open).ProcessingStatus);
-            Assert.Contains(open.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["SessionId"]) == 9103 && (string)r["CustomerName"] == customer.CustomerName);
+            // The exit window lists open tokens alone: an active one is not its to close or pause.
+            Assert.DoesNotContain(open.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["SessionId"]) == 9103);
             Assert.Equal(Success, MCustomerSessionBO.GetAllSessionDetails(out all).ProcessingStatus);
             Assert.Contains(all.Rows.Cast<DataRow>(), r => Convert.ToInt32(r["SessionId"]) == 9103);
             Assert.Equal(Success, MCloseSessionBO.GetCustomerSessionDetails(9103, out stints).ProcessingStatus);

@@ -132,7 +132,7 @@ namespace CCMUI.Tests
             {
                 using (Terminal terminal = new Terminal("mini-pc4", "127.0.0.1", CommunicationProcessing.TCPListen))
                 {
-                    LoggedInToken(terminal, "Mini Logout");
+                    int token = LoggedInToken(terminal, "Mini Logout");
                     using (SessionScreen_Mini screen = new SessionScreen_Mini())
                     {
                         screen.Show();
@@ -147,6 +147,10 @@ namespace CCMUI.Tests
                         }
                         Assert.Equal(TerminalBO.TerminalStatus.Idle, item.TerminalStatus);
                         Assert.True(item.Visible);
+                        // The logged-out token is open: the exit window (OpenSessionDetails_Mini) lists it to close or pause.
+                        System.Data.DataTable open;
+                        MCustomerSessionBO.GetOpenSessionDetails(out open);
+                        Assert.Contains(open.Rows.Cast<System.Data.DataRow>(), r => Convert.ToInt32(r["SessionId"]) == token);
                     }
                 }
             });
@@ -188,9 +192,18 @@ namespace CCMUI.Tests
                 {
                     // The screen comes after the login: its terminal handlers need a running message loop.
                     int token = LoggedInToken(terminal, "Mini Close");
-                    SessionScreen_Mini screen = new SessionScreen_Mini();
+                    SessionScreen_Mini screen = new SessionScreen_Mini { CustomerName = "Mini Close" };
                     // The session screen CloseSession_Mini refreshes (SessionScreen_Mini.GetObject would start a second server).
                     Cache.AddToCache("MainScreen", screen);
+                    // The token's tracking file and another token's on the same terminal (token_name_HHmm.csv).
+                    string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ccm-miniurls-" + Guid.NewGuid().ToString("N"));
+                    string terminalFolder = System.IO.Path.Combine(folder, System.IO.Path.Combine(DateTime.Now.ToString("ddMMyyyy"), Convert.ToString(new COleDbHelper().ExecuteScaler("SELECT TerminalCode FROM tTerminal WHERE TerminalName = 'MINI-PC2'"))));
+                    System.IO.Directory.CreateDirectory(terminalFolder);
+                    TempSessionEntity stint = new TempSessionEntity();
+                    TempSessionBO.selectEntity("SessionId = " + token, stint);
+                    System.IO.File.WriteAllLines(System.IO.Path.Combine(terminalFolder, token + "_Mini Close_" + stint.FromDate.ToString("HHmm") + ".csv"), new[] { "a.example,10:00" });
+                    System.IO.File.WriteAllLines(System.IO.Path.Combine(terminalFolder, (token + 1) + "_Other_" + stint.FromDate.ToString("HHmm") + ".csv"), new[] { "b.example,10:00" });
+                    AdditionalSettingBO.AddAdditionalSettingInDataBase(new AdditionalSetting { AdditionalSettingName = "UrlTrackingFilePath", AdditionalSettingValue = folder, Active = true, SubmitDt = DateTime.Now });
                     try
                     {
                         using (CloseSession_Mini close = new CloseSession_Mini { SessionID = token })
@@ -203,9 +216,12 @@ namespace CCMUI.Tests
                     }
                     finally
                     {
+                        AdditionalSettingBO.AddAdditionalSettingInDataBase(new AdditionalSetting { AdditionalSettingName = "UrlTrackingFilePath", AdditionalSettingValue = string.Empty });
                         Cache.AddToCache("MainScreen", null);
                         screen.Dispose();
                     }
+                    // The closed token's sites are counted into URL Tracking's top 20, the other token's are not.
+                    Assert.Equal(new[] { "a.example,1" }, System.IO.File.ReadAllLines(System.IO.Path.Combine(folder, URLTrackingBO.TOP20_FILENAME)));
                     Assert.Equal(MSessionIDBO.SessionStatus.Closed, MSessionIDBO.GetSessionState(Convert.ToInt32(MSessionIDBO.GetSessionIdStatus(token))));
                     Assert.Equal(0, TempSessionBO.getCount("SessionId = " + token));
                     COleDbHelper db = new COleDbHelper();
