@@ -11,8 +11,8 @@ using GaldaRio.DataType;
 namespace CCMUI
 {
     /// <summary>
-    /// Asked on leaving the server: shut the server down (Yes), with a backup first when backup on exit is set, or
-    /// stay (No / Cancel). MainPage reads which button was pressed.
+    /// Asked on leaving the server: shut the server down (Yes) or stay (No / Cancel); with backup on exit set, back up
+    /// and shut down (Yes), shut down without a backup (No) or stay (Cancel). MainPage reads which button was pressed.
     /// </summary>
     public class AutoBackupOnCCMExit : CCMDialog
     {
@@ -26,7 +26,7 @@ namespace CCMUI
             Text = ApplicationSettings.GetResourceString("ExitCCM") ?? "Exit";
             ClientSize = new System.Drawing.Size(360, 110);
             Label question = new Label { AutoSize = false, Bounds = new System.Drawing.Rectangle(12, 12, 336, 44),
-                Text = ApplicationSettings.GetResourceString("MSG_ShutDownServer") ?? "Shut down the server?" };
+                Text = ApplicationSettings.GetResourceString(DataBaseBackupBO.IsAutoBackupSet ? "MSG_ShutDownServerBackup" : "MSG_ShutDownServer") ?? "Shut down the server?" };
             Button yesButton = new Button { Text = "&Yes", Bounds = new System.Drawing.Rectangle(84, 70, 80, 26) };
             Button noButton = new Button { Text = "&No", Bounds = new System.Drawing.Rectangle(172, 70, 80, 26) };
             Button cancelButton = new Button { Text = "&Cancel", Bounds = new System.Drawing.Rectangle(260, 70, 80, 26) };

@@ -463,6 +463,9 @@ namespace CCMUI
                         break;
 
                 }
+                // The shown grid is laid out: under Mono a grid places its scroll bar only then, so a bar that rows added
+                // while another tab showed turned on would stay at the grid's top left corner.
+                foreach (Control control in tabControlEventLog.SelectedTab.Controls) control.PerformLayout();
                 // Colors are reapplied after every tab switch, whatever the selected index.
                 SetBandwidthLimitColor(terminalInfoGrid);
             }

@@ -74,8 +74,9 @@ namespace CCMUI
         /// <param name="heightDifference">The height difference.</param>
         private void GetCurrentScreenSize(int width, int height, int heightDifference)
         {
-            this.Width = width;
-            this.Height = height;
+            // Width and height are set in one call: setting the width alone raises Resize, whose handler
+            // sizes the form again inside it, and Mono then moves the window back to its old height.
+            this.Size = new Size(width, height);
             heightDiff = heightDifference;
         }
         private void InitializeThread()
@@ -370,10 +371,10 @@ namespace CCMUI
         /// <param name="e">The <see cref="System.Windows.Forms.FormClosingEventArgs"/> instance containing the event data.</param>
         private static void CloseOnAutoBackup(FormClosingEventArgs e)
         {
-            // The exit dialog decides the close. With auto backup set, Cancel keeps the form open,
-            // Yes exits the process, and any other answer lets the close go ahead. Without auto
-            // backup, Yes exits, No or Cancel keep the form open, and anything else lets the close
-            // go ahead.
+            // The exit dialog decides the close. With auto backup set, Cancel keeps the form open and
+            // any other answer ends the process (Yes after the dialog's backup, No without one), as
+            // nothing else would end it once the form closed. Without auto backup, Yes exits, No or
+            // Cancel keep the form open, and anything else lets the close go ahead.
             AutoBackupOnCCMExit autoBackupOnCCMExitObject = new AutoBackupOnCCMExit();
             using (autoBackupOnCCMExitObject)
             {
@@ -385,7 +386,7 @@ namespace CCMUI
                     {
                         e.Cancel = true;
                     }
-                    else if (autoBackupOnCCMExitObject.ShutDownServerYes)
+                    else
                     {
                         CloseApplication();
                     }

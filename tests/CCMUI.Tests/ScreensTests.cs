@@ -227,7 +227,8 @@ namespace CCMUI.Tests
         }
 
         /// <summary>A session closed by the server in its automatic mode is listed in Home's Auto Event Log with the amount its
-        /// close billed (the invoice; the close leaves the session's own TotalAmount 0).</summary>
+        /// close billed (the invoice; the close leaves the session's own TotalAmount 0); messages logged while another tab
+        /// shows leave the Event Log grid's scroll bar at its right edge.</summary>
         [Fact]
         public void EventLog_ListsAnAutoClosedSession()
         {
@@ -244,6 +245,23 @@ namespace CCMUI.Tests
                 log.BindData(customerId, sessionId, "PC-AUTO");
                 DataGridView grid = Find<DataGridView>(log, "autoEventLogGrid");
                 Assert.Equal(new[] { sessionId + " 20" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells["CustomerSessionId"].Value + " " + row.Cells["Amount"].Value));
+                // Messages logged while another tab shows: once the Event Log tab shows again, its grid's scroll bar stands at its right edge.
+                TabControl tabs = Find<TabControl>(log, "tabControlEventLog");
+                DataGridView events = Find<DataGridView>(log, "eventLogGrid");
+                TabPage other = tabs.SelectedTab;
+                // The messages go to the log Home shows (EventLog.objForm).
+                EventLog shown = EventLog.objForm;
+                EventLog.objForm = log;
+                tabs.SelectedTab = (TabPage)events.Parent;
+                log.BindData("Screens message", "PC-AUTO");
+                events.Refresh();
+                tabs.SelectedTab = other;
+                for (int i = 0; i < 30; i++) log.BindData("Screens message " + i, "PC-AUTO");
+                tabs.SelectedTab = (TabPage)events.Parent;
+                events.Refresh();
+                VScrollBar bar = events.Controls.OfType<VScrollBar>().Single();
+                EventLog.objForm = shown;
+                Assert.True(bar.Visible && bar.Right == events.ClientSize.Width, bar.Bounds + " in " + events.ClientSize);
             }
             UnregisterScreens();
         }

@@ -143,7 +143,9 @@ namespace CCMUI.Tests
                     Click(ok, 10, 10);
                     Click(password, 130, 10, "admin");
                     Click(Windows("Login").First(), 10, 10);
-                    if (Windows("Main Page").Any()) seen.Add("MainPage");
+                    // The main window fills the 1024 px high screen (less the frame Mono counts), not its designed 700.
+                    foreach (string mainPage in Windows("Main Page").Take(1))
+                        seen.Add(XDo("getwindowgeometry", "--shell", mainPage).Contains("HEIGHT=999") ? "MainPage" : XDo("getwindowgeometry", mainPage));
                     if (Windows("View Terminals").Any() && Listening(tcpPort)) seen.Add("Home, terminal server listening");
                 }
             }
