@@ -316,10 +316,12 @@ namespace CCMUI
                     string errorMessage;
                     if (TempSessionBO.SendTransferSessionMessageToTerminal(oldSession, newTerminalName, out errorMessage))
                     {
-                        // The session now runs on the new terminal: the screens show the old one idle and the new one busy.
+                        // The session now runs on the new terminal: the screens show the new one busy and the old one idle,
+                        // or switched off when it had dropped (Abnormal Off), as closing its session leaves it.
                         if (!TempSessionBO.CreateCustomerSesion(oldSession, TerminalSpecificSettingBO.getTerminalID(newTerminalName), newTerminalName))
                         {
-                            TerminalBO.ChangeTerminalStatusOnUI(item.TerminalName, TerminalBO.TerminalStatus.Idle, CCMCommand.TRANSFERSESSION, item.Version);
+                            TerminalBO.ChangeTerminalStatusOnUI(item.TerminalName, item.TerminalStatus == TerminalBO.TerminalStatus.ABNORMALEXIT
+                                ? TerminalBO.TerminalStatus.SwitchedOff : TerminalBO.TerminalStatus.Idle, CCMCommand.TRANSFERSESSION, item.Version);
                             TerminalBO.ChangeTerminalStatusOnUI(newTerminalName, TerminalBO.TerminalStatus.Busy, CCMCommand.TRANSFERSESSION, string.Empty);
                         }
                     }

@@ -261,6 +261,31 @@ namespace CCMUI.Tests
                         && ((CCMUI.CCMListViewItem)tiles.Items["HOME-IDLE"]).TerminalStatus == TerminalBO.TerminalStatus.SwitchedOff));
                     Assert.Equal("Home Person", ((CCMUI.CCMListViewItem)tiles.Items["HOME-BUSY"]).CustomerName);
                     Assert.True(shows("0", "0"));
+
+                    // Its session moves to another terminal (Transfer, the terminal picked in its dialog): the dropped terminal
+                    // shows switched off, as closing its session leaves it, not idle.
+                    using (Terminal spare = new Terminal("home-spare", "127.0.0.1", CommunicationProcessing.TCPListen))
+                    using (System.Windows.Forms.Timer pick = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        Assert.NotNull(spare.Next("HANDSHAKE"));
+                        Assert.True(shows("1", "0"));
+                        pick.Tick += (sender, e) =>
+                        {
+                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "TransferSession");
+                            if (dialog != null)
+                            {
+                                pick.Stop();
+                                dialog.Controls.OfType<ComboBox>().Single().SelectedItem = "HOME-SPARE";
+                                dialog.Controls.OfType<Button>().Single().PerformClick();
+                            }
+                        };
+                        pick.Start();
+                        menuItem("HOME-BUSY", "TransferMenuItem").PerformClick();
+                        Assert.NotNull(spare.Next("TRANSFERSESSION"));
+                        Assert.True(pumpUntil(() => ((CCMUI.CCMListViewItem)tiles.Items["HOME-BUSY"]).TerminalStatus == TerminalBO.TerminalStatus.SwitchedOff
+                            && ((CCMUI.CCMListViewItem)tiles.Items["HOME-SPARE"]).TerminalStatus == TerminalBO.TerminalStatus.Busy));
+                        Assert.Equal(new[] { "0", "1", "1" }, new[] { count("IdleCount"), count("BusyCount"), count("ConnectedCount") });
+                    }
                 }
 
                 // The idle terminal switches off (its tile loses any customer, type None): View Customer Details is off.
