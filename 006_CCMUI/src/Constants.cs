@@ -99,10 +99,11 @@ namespace CCMUI
         Staff = 0
     }
 
-    /// <summary>LoginType of a sale's session: a walk-in (token) login, or one made at the server.</summary>
+    /// <summary>LoginType of a sale's session: a walk-in's ticket login (CustomerLoginBO.LoginType.Ticket, paid with the
+    /// ticket, so not charged for usage at the close), or one made at the server.</summary>
     public enum SystemLogin
     {
-        Walkin = 2,
+        Walkin = 1,
         Server = 3
     }
 
