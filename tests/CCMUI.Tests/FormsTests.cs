@@ -229,6 +229,9 @@ namespace CCMUI.Tests
                     {
                         Find<TextBox>(dialog, "txtLoginName").Text = "admin";
                         Find<TextBox>(dialog, "txtPassword").Text = "admin";
+                        // Tab goes from the name to the password, and the name comes first.
+                        Assert.Same(Find<TextBox>(dialog, "txtPassword"), dialog.GetNextControl(Find<TextBox>(dialog, "txtLoginName"), true));
+                        Assert.Same(Find<TextBox>(dialog, "txtLoginName"), dialog.GetNextControl(null, true));
                         ((Button)dialog.AcceptButton).PerformClick();
                     });
                     // Accepted, not cancelled: MainPage then offers the backup prompt (tsButtonSwitchEmployee_Click).
