@@ -105,11 +105,16 @@ namespace CCMUI
 
             string userStatus = CheckInternetExplorerStatus("GlobalUserOffline");
             // Only an exact "0" navigates; any other stored value shows the offline labels
-            // instead.
-            if (userStatus == "0")
+            // instead, as does Mono, whose WebBrowser has no engine (it shows an empty page, or throws on navigating,
+            // showing, hiding and the refresh a dialog's disabling makes), so it is disposed.
+            if (userStatus == "0" && Type.GetType("Mono.Runtime") == null)
             {
-                try { webBrowserObject.Url = new System.Uri(siteUrlWithCafeCode, UriKind.Absolute); }
-                catch (NullReferenceException) { userStatus = "1"; webBrowserObject.Dispose(); } // Mono's WebBrowser has no engine (navigating, showing, hiding and the refresh a dialog's disabling makes all throw): shown as offline
+                webBrowserObject.Url = new System.Uri(siteUrlWithCafeCode, UriKind.Absolute);
+            }
+            else if (userStatus == "0")
+            {
+                userStatus = "1";
+                webBrowserObject.Dispose();
             }
             if (userStatus != "0")
             {
