@@ -41,7 +41,8 @@ namespace CCMDAL
                                                      "AS tSessionCustomer WHERE {0} ORDER BY SessionId DESC";
 
         private const string QUERY_MINICUSTOMERLIST = "SELECT tCustomer.CustomerId, tCustomer.CustomerName, tCustomerLogin.UserId, tCustomerLogin.SubmitDt, tCustomer.Phone, " +
-                                                      "tCustomer.IsBlockCustomer, tCustomer.Gender, tCustomer.Email, tCustomer.CustomerTypeId, tMCustomerType.CustomerType " +
+                                                      "tCustomer.IsBlockCustomer, tCustomer.Gender, tCustomer.Email, tCustomer.CustomerTypeId, tMCustomerType.CustomerType, " +
+                                                      "(SELECT SUM(tCredit.CreditAmount) FROM tCredit WHERE tCredit.IsActive = True AND tCredit.CustomerId = tCustomer.CustomerId) AS CreditAmount " +
                                                       "FROM (tCustomer LEFT JOIN tCustomerLogin ON tCustomer.CustomerId = tCustomerLogin.CustomerId) LEFT JOIN tMCustomerType ON " +
                                                       "tCustomer.CustomerTypeId = tMCustomerType.CustomerTypeId WHERE tCustomer.Active = True";
 
