@@ -35,7 +35,8 @@ namespace CCMBusiness
             Ticket = 1,
             Token = 2,
             TEMP_LOGIN = 3,
-            Prepaid = 4,
+            // A ticket's minutes are paid when it is sold (Assign Ticket), so its session is the prepaid login.
+            Prepaid = Ticket,
             Absolute = 5,
             Night = 6,
             PINLESSDIAL = 7,
