@@ -827,7 +827,7 @@ namespace CCMUI
             {
                 if (!ValidateEmail(LoginIDTextBox.Text.Trim()))
                 {
-                    ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("AddEditCustomerEmailInValid"), ApplicationSettings.GetResourceString("AddEditCustomerForm"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("RegistrationEmailValidation"), ApplicationSettings.GetResourceString("AddEditCustomerForm"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     LoginIDTextBox.Focus();
                     return true;
                 }
