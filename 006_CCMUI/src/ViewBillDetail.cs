@@ -54,12 +54,16 @@ namespace CCMUI
             }
             else
             {
-                // The session running on the terminal: its minutes so far as the guest rate plan prices them, and
+                // The session running on the terminal: its minutes so far as the guest rate plan prices them (none on a
+                // membership package or a ticket, as the Home grid reads the session), and
                 // the lines of the customer's open invoice, where Add Sale bills what is sold in the session and a
                 // logout its usage (read as the close-session screen reads them).
                 int minutes = TempSessionBO.GetTotalSessionTime(CustomerID);
+                DataTable session = TerminalBO.GetCustomerSessionInformation(CustomerID, TerminalName);
+                bool prepaid = session != null && session.Rows.Count > 0 && (session.Rows[0]["CustomerRatePlanId"].ObjectToInteger() != int.MinValue
+                    || (CustomerLoginBO.LoginType)session.Rows[0]["LoginType"].ObjectToInteger() == CustomerLoginBO.LoginType.Prepaid);
                 UsageLabel.Text = string.Format("{0}: {1} min  {2} {3}", ApplicationSettings.GetResourceString("InternetUsage") ?? "Internet usage",
-                    minutes, ZalrodexConstants.GlobalCurrencySymbolBrackets, Calculator.CalculateInternetUsageAmount(DateTime.MinValue, minutes));
+                    minutes, ZalrodexConstants.GlobalCurrencySymbolBrackets, prepaid ? 0 : Calculator.CalculateInternetUsageAmount(DateTime.MinValue, minutes));
                 InvoiceBO.GetInvoiceDetails(string.Format("{0} = {1} AND {2} = false", "CustomerId", CustomerID, "InvoiceComplete"), out billTable);
             }
             if (billTable != null)

@@ -222,12 +222,16 @@ namespace CCMUI.Tests
             int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Juice', 1, 3, 20, 2, True, now())", "Select @@Identity");
             int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (CustomerId, InvoiceDate, Active, InvoiceComplete, SubmitDt) VALUES (" + customerId + ", now(), True, False, now())", "Select @@Identity");
             db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, ItemId, ItemTypeId, Quanity, Price, Active) VALUES (" + invoiceId + ", " + itemId + ", 1, 2, 3, True)");
+            // The session is a ticket's (LoginType 1), paid when the ticket was sold: its 30 minutes are not priced.
+            int sessionId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomerSession (CustomerId, FromDt, Active, SubmitDt) VALUES (" + customerId + ", now(), True, now())", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tTempSession (CustomerId, CustomerSessionId, TerminalName, FromDt, ToDt, TerminalStatus, SessionStatus, LoginType, TransferSession) VALUES (" + customerId + ", " + sessionId + ", 'PC-9', now(), DateAdd('n', 30, now()), 'BUSY', 'Login', 1, False)");
 
             using (ViewBillDetail bill = new ViewBillDetail { CustomerID = customerId, TerminalName = "PC-9" })
             {
                 bill.Show();
                 DataGridView grid = bill.Controls.OfType<DataGridView>().Single();
                 Assert.Equal(new[] { "Screens Juice 2 3.00 6.00" }, grid.Rows.Cast<DataGridViewRow>().Select(row => string.Join(" ", row.Cells.Cast<DataGridViewCell>().Select(cell => cell.FormattedValue))));
+                Assert.EndsWith(" 0", bill.Controls.OfType<Label>().Single().Text);
             }
         }
 
