@@ -559,7 +559,7 @@ namespace CCMUI
             // 
             this.label13.AutoSize = true;
             this.label13.Font = new System.Drawing.Font("Tahoma", 9.5F);
-            this.label13.Location = new System.Drawing.Point(235, 217);
+            this.label13.Location = new System.Drawing.Point(256, 217);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(19, 16);
             this.label13.TabIndex = 133;
@@ -569,7 +569,7 @@ namespace CCMUI
             // 
             this.label12.AutoSize = true;
             this.label12.Font = new System.Drawing.Font("Tahoma", 9.5F, System.Drawing.FontStyle.Bold);
-            this.label12.Location = new System.Drawing.Point(251, 217);
+            this.label12.Location = new System.Drawing.Point(276, 217);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(48, 16);
             this.label12.TabIndex = 132;

@@ -618,5 +618,15 @@ namespace CCMUI.Tests
                 Driving(() => SavePlan(new[] { 0, 60, 20.0 }));
             }
         }
+
+        [Fact]
+        public void ContactUs_Mini_SmsLineReadsWhole()
+        {
+            using (ContactUS_Mini contact = new ContactUS_Mini())
+            {
+                Label keyword = Find<Label>(contact, "label11"), to = Find<Label>(contact, "label13"), number = Find<Label>(contact, "label12");
+                Assert.True(keyword.Right <= to.Left && to.Right <= number.Left, keyword.Bounds + " " + to.Bounds + " " + number.Bounds);
+            }
+        }
     }
 }
