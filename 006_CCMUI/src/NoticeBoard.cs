@@ -103,7 +103,9 @@ namespace CCMUI
                                        + CCMBusiness.ApplicationSettingBO.CountryID + "&LanguageId=" + ZalrodexConstants.Language;
             
 
-            string userStatus = CheckInternetExplorerStatus("GlobalUserOffline");
+            // Mono's WebBrowser has no engine: docked in the small edition, setting Url throws nothing and shows an
+            // empty page with the wait picture, so under Mono the board is offline.
+            string userStatus = Type.GetType("Mono.Runtime") == null ? CheckInternetExplorerStatus("GlobalUserOffline") : "1";
             // Only an exact "0" navigates; any other stored value shows the offline labels
             // instead.
             if (userStatus == "0")

@@ -189,6 +189,31 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>The notice board as the small edition docks it (MainPage_Mini.OpenForm): under Mono its WebBrowser has no
+        /// engine, so the board shows its offline text, not an empty page with the wait picture.</summary>
+        [Fact]
+        public void NoticeBoard_Docked_ShowsItsOfflineTextUnderMono()
+        {
+            object edition = GaldaRio.Cache.GetFromCache(GaldaRio.ZalrodexConstants.PIDConst);
+            GaldaRio.Cache.AddToCache(GaldaRio.ZalrodexConstants.PIDConst, GaldaRio.ZalrodexConstants.PID_C2R);
+            try
+            {
+                using (Form host = new Form { Width = 1024, Height = 600 })
+                using (NoticeBoard board = new NoticeBoard())
+                {
+                    host.Show();
+                    DockIn(host, board);
+                    Assert.True(Find<Label>(board, "UpperLabel").Visible);
+                    Assert.False(Find<PictureBox>(board, "waitPictureBox").Visible);
+                    // A dialog over the main page disables it, which refreshes the board (5bd9612).
+                    host.Enabled = false;
+                    Application.DoEvents();
+                    host.Enabled = true;
+                }
+            }
+            finally { GaldaRio.Cache.AddToCache(GaldaRio.ZalrodexConstants.PIDConst, edition); }
+        }
+
         /// <summary>The print manager as MainPage docks it: its grids span their pane and show the user's columns; one Quick Help box.</summary>
         [Fact]
         public void ViewPausedJobs_Docked_GridsSpanThePaneWithoutTheIdColumns()
