@@ -24,10 +24,12 @@ namespace CCMUI
             ClientSize = new System.Drawing.Size(300, 100);
             Label customerLabel = new Label { Bounds = new System.Drawing.Rectangle(12, 12, 276, 20) };
             MinutesUpDown.SetBounds(12, 40, 100, 22);
+            // The box's unit: the timer is in minutes.
+            Label minutesLabel = new Label { Bounds = new System.Drawing.Rectangle(120, 43, 168, 20), Text = ApplicationSettings.GetResourceString("Re_DurationMins") };
             Button setButton = new Button { Bounds = new System.Drawing.Rectangle(200, 64, 88, 25), Text = ApplicationSettings.GetResourceString("Save") ?? "Save" };
             setButton.Click += delegate { SetTimer(); };
             Load += delegate { customerLabel.Text = string.Format("{0} - {1}", SessionID, CustomerName); };
-            Controls.AddRange(new Control[] { customerLabel, MinutesUpDown, setButton });
+            Controls.AddRange(new Control[] { customerLabel, MinutesUpDown, minutesLabel, setButton });
             AcceptButton = setButton;
         }
 
