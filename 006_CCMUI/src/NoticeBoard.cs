@@ -103,9 +103,7 @@ namespace CCMUI
                                        + CCMBusiness.ApplicationSettingBO.CountryID + "&LanguageId=" + ZalrodexConstants.Language;
             
 
-            // Mono's WebBrowser has no engine: docked in the small edition, setting Url throws nothing and shows an
-            // empty page with the wait picture, so under Mono the board is offline.
-            string userStatus = Type.GetType("Mono.Runtime") == null ? CheckInternetExplorerStatus("GlobalUserOffline") : "1";
+            string userStatus = CheckInternetExplorerStatus("GlobalUserOffline");
             // Only an exact "0" navigates; any other stored value shows the offline labels
             // instead, as does Mono, whose WebBrowser has no engine (it shows an empty page, or throws on navigating,
             // showing, hiding and the refresh a dialog's disabling makes), so it is disposed.

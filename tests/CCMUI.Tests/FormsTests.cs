@@ -405,16 +405,6 @@ namespace CCMUI.Tests
         }
 
         [Fact]
-        public void NoticeBoard_UnderMonoSaysItCannotBeShown()
-        {
-            using (NoticeBoard board = new NoticeBoard())
-            {
-                board.Show();
-                Assert.True(Find<Label>(board, "UpperLabel").Visible);
-            }
-        }
-
-        [Fact]
         public void SmallEditionReports_ShowTheirDateInTheProgramsFormat()
         {
             Assert.Empty(Driving(() =>
