@@ -43,15 +43,12 @@ namespace CCMUI.Tests
             Assert.Equal("555 0101", found.MobileNo);
 
             DataTable list, details, export;
+            // The customers screen's Credit Amount column reads the customer's open credit from this list.
+            Assert.Equal(Success, MCreditBO.InsertCredit(new CreditEntity { CustomerId = customer.CustomerId, CreditAmount = 15, Active = true, SubmitDt = DateTime.Now }).ProcessingStatus);
             var criteria = new CustomerEntity();
             criteria.SearchItemCollection.AddToSearchItem("tCustomer", "CustomerName", SearchItemExpression.LIKE, "customer renamed");
             Assert.Equal(Success, MCustomerBO.SearchCustomers(criteria, out list).ProcessingStatus);
             Assert.Equal("dalcust1", ((DataRow)Assert.Single(list.Rows))["UserId"]);
-            // The customers screen's Credit Amount column reads the customer's open credit from this list.
-            Assert.Equal(Success, MCreditBO.InsertCredit(new CreditEntity { CustomerId = customer.CustomerId, CreditAmount = 15, Active = true, SubmitDt = DateTime.Now }).ProcessingStatus);
-            criteria = new CustomerEntity();
-            criteria.SearchItemCollection.AddToSearchItem("tCustomer", "CustomerName", SearchItemExpression.LIKE, "customer renamed");
-            Assert.Equal(Success, MCustomerBO.SearchCustomers(criteria, out list).ProcessingStatus);
             Assert.Equal(15.0, Convert.ToDouble(((DataRow)Assert.Single(list.Rows))["CreditAmount"]));
             MCustomerBO.GetFilterCustomerDataForReport("tCustomer.Active = True And tCustomer.CustomerId = " + customer.CustomerId, out details);
             Assert.Equal("dalcust1", ((DataRow)Assert.Single(details.Rows))["UserId"]);
