@@ -29,7 +29,7 @@ namespace CCMTerminal
             + "urlblocking | bandwidth | settings | quit";
 
         public readonly string Name;
-        /// <summary>The customer logged in here (int.MinValue: none), and the session's minutes the terminal counts.</summary>
+        /// <summary>The customer logged in here (int.MinValue: none).</summary>
         public int CustomerId = int.MinValue;
         public string LoginId;
         /// <summary>The session's minutes not yet reported (counted since the last minute report).</summary>
