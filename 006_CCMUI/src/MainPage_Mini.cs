@@ -140,8 +140,9 @@ namespace CCMUI
                 WindowState = FormWindowState.Normal;
                 // Sized to the working area. heightDiff keeps the gap outside it so later resizes
                 // leave the same space free.
-                Width = Screen.PrimaryScreen.WorkingArea.Width;
-                Height = Screen.PrimaryScreen.WorkingArea.Height;
+                // Width and height are set in one call: setting the width alone raises Resize, whose handler
+                // sizes the form again inside it, and Mono then moves the window back to its old height.
+                Size = Screen.PrimaryScreen.WorkingArea.Size;
                 heightDiff = SystemInformation.PrimaryMonitorSize.Height - Screen.PrimaryScreen.WorkingArea.Height;
                 Cursor = Cursors.WaitCursor;
 
