@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CCMUI;
 using GaldaRio.Data;
+using GaldaRio.DataType;
 using Xunit;
 
 namespace CCMUI.Tests
@@ -130,6 +131,26 @@ namespace CCMUI.Tests
                     Assert.Equal(0, lines.Rows.Count);
                 }
             }, DialogResult.Yes);
+        }
+
+        /// <summary>Closing a ticket session from Home (ViewTerminals.OpenAddSaleWindowForCloseSession) bills no usage by the
+        /// guest rate: the ticket paid for it.</summary>
+        [Fact]
+        public void AddSale_ClosingATicketSessionBillsNoUsage()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('Screens Ticket', True, 3)", "Select @@Identity");
+            int tempSessionId = db.ExecuteQueryWithIdentity("INSERT INTO tTempSession (FromDt, ToDt, TerminalStatus, SessionStatus, TerminalName, CustomerId, LoginType) VALUES (#"
+                + DateTime.Now.AddMinutes(-30).ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#, now(), 'BUSY', 'Logout', 'PC-TICKET', " + customerId + ", " + (int)CCMBusiness.CustomerLoginBO.LoginType.Ticket + ")", "Select @@Identity");
+            AnsweringMessages(() =>
+            {
+                using (AddSale sale = new AddSale { CustomerId = customerId, TempSessionId = tempSessionId, TerminalName = "PC-TICKET", IsCloseSession = true,
+                                                    LoginType = (int)CCMBusiness.CustomerLoginBO.LoginType.Ticket })
+                {
+                    sale.Show();
+                    Assert.Equal(0, Find<TextBox>(sale, "txtTotal").Text.StringToDouble());
+                }
+            });
         }
 
         [Fact]
