@@ -323,6 +323,8 @@ namespace CCMUI
                             TerminalBO.ChangeTerminalStatusOnUI(item.TerminalName, item.TerminalStatus == TerminalBO.TerminalStatus.ABNORMALEXIT
                                 ? TerminalBO.TerminalStatus.SwitchedOff : TerminalBO.TerminalStatus.Idle, CCMCommand.TRANSFERSESSION, item.Version);
                             TerminalBO.ChangeTerminalStatusOnUI(newTerminalName, TerminalBO.TerminalStatus.Busy, CCMCommand.TRANSFERSESSION, string.Empty);
+                            // Terminal Info drops the old terminal's row now, not at the timer's next minute.
+                            TerminalInfoTimer_Tick(null, EventArgs.Empty);
                         }
                     }
                     else

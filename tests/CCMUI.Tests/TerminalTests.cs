@@ -285,6 +285,10 @@ namespace CCMUI.Tests
                         Assert.True(pumpUntil(() => ((CCMUI.CCMListViewItem)tiles.Items["HOME-BUSY"]).TerminalStatus == TerminalBO.TerminalStatus.SwitchedOff
                             && ((CCMUI.CCMListViewItem)tiles.Items["HOME-SPARE"]).TerminalStatus == TerminalBO.TerminalStatus.Busy));
                         Assert.Equal(new[] { "0", "1", "1" }, new[] { count("IdleCount"), count("BusyCount"), count("ConnectedCount") });
+                        // Terminal Info lists the session on the new terminal, not on the old one.
+                        object[] listed = info.Rows.Cast<DataGridViewRow>().Select(row => ((DataRowView)row.DataBoundItem)["TerminalName"]).ToArray();
+                        Assert.Contains("HOME-SPARE", listed);
+                        Assert.DoesNotContain("HOME-BUSY", listed);
                     }
                 }
 
