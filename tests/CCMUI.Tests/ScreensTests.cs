@@ -148,6 +148,8 @@ namespace CCMUI.Tests
                     customers.Show();
                     DataGridView grid = Find<DataGridView>(customers, "CustomerGrid");
                     Assert.True(grid.Rows.Count >= 2);
+                    // No search runs: the wait picture does not stand over the list's heading.
+                    Assert.False(Find<PictureBox>(customers, "WaitPictureBox").Visible);
                     Find<TextBox>(customers, "NameTextBox").Text = "Findme";
                     Find<Button>(customers, "FindButton").PerformClick();
                     // The search runs on a worker thread and fills the grid through the message loop.
