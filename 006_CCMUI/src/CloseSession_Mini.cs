@@ -73,12 +73,13 @@ namespace CCMUI
             }
             object logoutResult = null;
             int pendingMinutes = 0, customerSessionID = 0;
+            bool loggedOut = false;
             DataTable sessionTable = SessionGrid.DataSource as DataTable;
             if (sessionTable != null && sessionTable.Rows.Count > 0)
             {
                 DataRow lastStint = sessionTable.Rows[sessionTable.Rows.Count - 1];
                 customerSessionID = Convert.ToInt32(lastStint["CustomerSessionId"]);
-                MCloseSessionBO.logoutBeforeCloseSession(token.CustomerId, SessionID, Convert.ToString(lastStint["TerminalName"]), out logoutResult, out pendingMinutes);
+                loggedOut = MCloseSessionBO.logoutBeforeCloseSession(token.CustomerId, SessionID, Convert.ToString(lastStint["TerminalName"]), out logoutResult, out pendingMinutes);
             }
             bool running = MCloseSessionBO.isSessionUsedAtClient(SessionID);
             MCloseSessionBO.ClearSession(SessionID, pendingMinutes, logoutResult);
@@ -108,7 +109,8 @@ namespace CCMUI
                 {
                     sessionScreen.UrlTrackingOnLogout(SessionID, Convert.ToDateTime(stint["FromDt"]).ToString("HHmm"), Convert.ToString(stint["TerminalName"]));
                 }
-                if (running)
+                // A terminal that did not answer the logout (its client dropped) stays off the idle list.
+                if (running && loggedOut)
                 {
                     string terminalName = Convert.ToString(sessionTable.Rows[sessionTable.Rows.Count - 1]["TerminalName"]);
                     sessionScreen.TerminalStatusChanged(terminalName, CCMBusiness.TerminalBO.TerminalStatus.Idle, "LOGOUT", CCMBusiness.TerminalBO.GetTerminalVersion(terminalName));
