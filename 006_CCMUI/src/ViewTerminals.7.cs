@@ -352,6 +352,8 @@ namespace CCMUI
                 RenewSessionObject.ShowDialog(this);
             }
             RenewSessionObject = null;
+            // A time just set is extended from now on: the Set Session button takes the mode the session now has.
+            SetContextMenuPermission(item);
         }
 
         private void RenewPackageMenuItem_Click(object sender, EventArgs e)

@@ -223,6 +223,23 @@ namespace CCMUI.Tests
                     Assert.True(shutdownEnabled("HOME-IDLE"));
                     // The registered user's running session (its tile has the registered user's busy picture) may get a logout time.
                     Assert.True(menuItem("HOME-BUSY", "ExtendLogoutMenuItem").Enabled);
+                    // Set Session gives it a logout time; the Set Session button then extends that time, not sets it again.
+                    using (System.Windows.Forms.Timer set = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        set.Tick += (sender, e) =>
+                        {
+                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "RenewSession");
+                            if (dialog != null)
+                            {
+                                set.Stop();
+                                dialog.Controls.Find("ExtendedTimeTextBox", true)[0].Text = "90";
+                                ((Button)dialog.Controls.Find("RenewButton", true)[0]).PerformClick();
+                            }
+                        };
+                        set.Start();
+                        menuItem("HOME-BUSY", "ExtendLogoutMenuItem").PerformClick();
+                    }
+                    Assert.Equal(false, home.Controls.Find("SetSessionButton", true)[0].Tag);
 
                     // The terminal list is rebuilt (as after Delete Terminal): the tiles keep their live states, the busy
                     // terminal's next time sync counts it once, and Terminal Info lists its session once.
