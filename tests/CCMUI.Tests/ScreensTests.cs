@@ -39,7 +39,9 @@ namespace CCMUI.Tests
             xiScreen.FormBorderStyle = FormBorderStyle.None;
             xiScreen.Dock = DockStyle.Fill;
             xiHost.Controls.Add(xiScreen);
+            xiScreen.SuspendLayout();
             xiScreen.Show();
+            xiScreen.ResumeLayout();
             Application.DoEvents();
         }
 
@@ -557,14 +559,7 @@ namespace CCMUI.Tests
                 // MainPage.setApplicationSetting(true), then MainPage.SetCurrentForm docking it.
                 settings.BandwidthCall = true;
                 settings.setPanelToShow();
-                settings.TopLevel = false;
-                settings.FormBorderStyle = FormBorderStyle.None;
-                settings.Dock = DockStyle.Fill;
-                host.Controls.Add(settings);
-                settings.SuspendLayout();
-                settings.Show();
-                settings.ResumeLayout();
-                Application.DoEvents();
+                DockIn(host, settings);
 
                 ListView tabs = (ListView)settings.Controls.Find("listViewSettingTabs", true).Single();
                 Panel bandwidth = (Panel)settings.Controls.Find("PanelBandwidthMonitor", true).Single();
