@@ -74,12 +74,14 @@ namespace CCMUI
             object logoutResult = null;
             int pendingMinutes = 0, customerSessionID = 0;
             bool loggedOut = false;
+            string lastTerminalName = null;
             DataTable sessionTable = SessionGrid.DataSource as DataTable;
             if (sessionTable != null && sessionTable.Rows.Count > 0)
             {
                 DataRow lastStint = sessionTable.Rows[sessionTable.Rows.Count - 1];
                 customerSessionID = Convert.ToInt32(lastStint["CustomerSessionId"]);
-                loggedOut = MCloseSessionBO.logoutBeforeCloseSession(token.CustomerId, SessionID, Convert.ToString(lastStint["TerminalName"]), out logoutResult, out pendingMinutes);
+                lastTerminalName = Convert.ToString(lastStint["TerminalName"]);
+                loggedOut = MCloseSessionBO.logoutBeforeCloseSession(token.CustomerId, SessionID, lastTerminalName, out logoutResult, out pendingMinutes);
             }
             bool running = MCloseSessionBO.isSessionUsedAtClient(SessionID);
             MCloseSessionBO.ClearSession(SessionID, pendingMinutes, logoutResult);
@@ -105,15 +107,17 @@ namespace CCMUI
             if (sessionScreen != null)
             {
                 // The sites of the token's stints are counted into the top 20, as a pause counts them (the screen's selected row, which opened this, gives the name).
-                foreach (DataRow stint in sessionTable != null ? sessionTable.Rows : new DataTable().Rows)
+                if (sessionTable != null)
                 {
-                    sessionScreen.UrlTrackingOnLogout(SessionID, Convert.ToDateTime(stint["FromDt"]).ToString("HHmm"), Convert.ToString(stint["TerminalName"]));
+                    foreach (DataRow stint in sessionTable.Rows)
+                    {
+                        sessionScreen.UrlTrackingOnLogout(SessionID, Convert.ToDateTime(stint["FromDt"]).ToString("HHmm"), Convert.ToString(stint["TerminalName"]));
+                    }
                 }
                 // A terminal that did not answer the logout (its client dropped) stays off the idle list.
                 if (running && loggedOut)
                 {
-                    string terminalName = Convert.ToString(sessionTable.Rows[sessionTable.Rows.Count - 1]["TerminalName"]);
-                    sessionScreen.TerminalStatusChanged(terminalName, CCMBusiness.TerminalBO.TerminalStatus.Idle, "LOGOUT", CCMBusiness.TerminalBO.GetTerminalVersion(terminalName));
+                    sessionScreen.TerminalStatusChanged(lastTerminalName, CCMBusiness.TerminalBO.TerminalStatus.Idle, "LOGOUT", CCMBusiness.TerminalBO.GetTerminalVersion(lastTerminalName));
                 }
                 sessionScreen.ShowAllSessions();
             }
