@@ -214,6 +214,16 @@ namespace CCMUI.Tests
             Assert.Equal("Printed", jobs.Rows[0]["StatusString"]);
             // Only the session's usage line carries the session: the Collection report and Invoice List join the session on each such line.
             Assert.Equal(0, InvoiceDetailBO.getCount("CustomerSessionId IS NOT NULL AND InvoiceDetailId = " + job.InvoiceDetailId));
+
+            // A second job of the session goes onto the same line (AddSale keeps one line per item and writes its quantity over all of them).
+            PrinterJob second = PrinterJobBO.GetObjectFromPrintingJob(new GarriVan.Job { JobId = 8, PrinterName = "Printer-Bill", JobStatus = (int)Printer.JOBSTATUS.Printed, NoOfPages = 2, SubmittedDate = DateTime.Now });
+            second.CustomerId = customerId;
+            Assert.Equal(CProcessingStatus.Status.Success, PrinterJobBO.insert(second).ProcessingStatus);
+            Assert.Equal(CProcessingStatus.Status.Success, PrinterJobBO.updateWithInvoice(second, "PrinterJobId = " + second.PrinterJobId).ProcessingStatus);
+            Assert.Equal(job.InvoiceDetailId, second.InvoiceDetailId);
+            DataTable lines;
+            InvoiceDetailBO.selectEntities("ItemId = " + itemId, out lines, "Quanity");
+            Assert.Equal(5, Convert.ToInt32(Assert.Single(lines.Rows.Cast<DataRow>())["Quanity"]));
         }
 
         [Fact]

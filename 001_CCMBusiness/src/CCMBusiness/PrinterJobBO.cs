@@ -238,9 +238,9 @@ namespace CCMBusiness
         }
 
         /// <summary>
-        /// Bills a printed job once: a line for its pages, priced by the colour, duplex or
-        /// black-and-white item of its printer, on the customer's open invoice (made when there is
-        /// none); then stores the job with that line.
+        /// Bills a printed job once: its pages, priced by the colour, duplex or black-and-white
+        /// item of its printer, go onto that item's line of the customer's open invoice (the line
+        /// and the invoice are made when there is none); then stores the job with that line.
         /// </summary>
         public static CProcessingStatus updateWithInvoice(PrinterJob xiJob, string xiCondition)
         {
@@ -269,7 +269,17 @@ namespace CCMBusiness
                         detail.InvoiceDetailDesc = string.IsNullOrEmpty(xiJob.DocumentName) ? item.ItemName : xiJob.DocumentName;
                         detail.SubmitDt = DateTime.Now;
                         detail.Active = true;
-                        CProcessingStatus detailStatus = InvoiceDetailBO.insert(detail);
+                        // The invoice keeps one active line per item (AddSale writes a quantity over all of them): the pages go onto it.
+                        string lineCondition = string.Format("Active = true AND ItemId = {0} AND InvoiceId = {1}", itemId, invoiceId);
+                        DataTable line;
+                        InvoiceDetailBO.selectEntities(lineCondition, out line, "InvoiceDetailId", "Quanity");
+                        bool onLine = line != null && line.Rows.Count > 0;
+                        if (onLine)
+                        {
+                            detail.InvoiceDetailId = StringUtils.ObjectToInteger(line.Rows[0]["InvoiceDetailId"]);
+                            detail.Quanity += StringUtils.ObjectToInteger(line.Rows[0]["Quanity"]);
+                        }
+                        CProcessingStatus detailStatus = onLine ? InvoiceDetailBO.update(detail, lineCondition, "Quanity") : InvoiceDetailBO.insert(detail);
                         if (detailStatus.ProcessingStatus == CProcessingStatus.Status.Success)
                         {
                             xiJob.InvoiceDetailId = detail.InvoiceDetailId;
