@@ -648,13 +648,13 @@ namespace CCMUI
             {
                 string condition = string.Format("{0}= {1} AND {2} = True", InvoiceDetailDBConstants.COLUMN_INVOICEID, invoiceId,InvoiceDetailDBConstants.COLUMN_ACTIVE);
                 DataTable datatable = null;
-                status = InvoiceDetailBO.selectEntities(condition, out datatable, new string[] { InvoiceDetailDBConstants.COLUMN_PRICE });
+                status = InvoiceDetailBO.selectEntities(condition, out datatable, new string[] { InvoiceDetailDBConstants.COLUMN_PRICE, "Quanity" });
                 if (status.ProcessingStatus == CProcessingStatus.Status.SUCCESS && datatable != null && datatable.Rows.Count > 0)
                 {
-                    // The total is the sum of the active detail prices. For example, prices of 20
-                    // and 15.5 give 35.5.
-                    totalAmount = StringUtils.ObjectToDouble(
-                    datatable.Compute(string.Format("SUM({0})", InvoiceDetailDBConstants.COLUMN_PRICE), string.Empty));
+                    // The total is the sum of the active lines, each its quantity times its unit
+                    // price. For example, 20 x 1 and 2 x 3 give 26.
+                    datatable.Columns.Add("Amount", typeof(double), "Quanity * " + InvoiceDetailDBConstants.COLUMN_PRICE);
+                    totalAmount = StringUtils.ObjectToDouble(datatable.Compute("SUM(Amount)", string.Empty));
                 }
             }
 
