@@ -270,17 +270,13 @@ namespace CCMBusiness
                         detail.SubmitDt = DateTime.Now;
                         detail.Active = true;
                         // The invoice keeps one active line per item (AddSale writes a quantity over all of them): the pages go onto it.
-                        string lineCondition = string.Format("Active = true AND ItemId = {0} AND InvoiceId = {1}", itemId, invoiceId);
-                        DataTable line;
-                        InvoiceDetailBO.selectEntities(lineCondition, out line, "InvoiceDetailId", "Quanity");
-                        bool onLine = line != null && line.Rows.Count > 0;
-                        if (onLine)
+                        DataTable line = BOCommand.Select("SELECT InvoiceDetailId, Quanity FROM tInvoiceDetail WHERE Active = true AND ItemId = ? AND InvoiceId = ?", itemId, invoiceId);
+                        if (line.Rows.Count > 0)
                         {
-                            detail.InvoiceDetailId = StringUtils.ObjectToInteger(line.Rows[0]["InvoiceDetailId"]);
-                            detail.Quanity += StringUtils.ObjectToInteger(line.Rows[0]["Quanity"]);
+                            xiJob.InvoiceDetailId = StringUtils.ObjectToInteger(line.Rows[0]["InvoiceDetailId"]);
+                            BOCommand.Execute("UPDATE tInvoiceDetail SET Quanity = ? WHERE InvoiceDetailId = ?", detail.Quanity + StringUtils.ObjectToInteger(line.Rows[0]["Quanity"]), xiJob.InvoiceDetailId);
                         }
-                        CProcessingStatus detailStatus = onLine ? InvoiceDetailBO.update(detail, lineCondition, "Quanity") : InvoiceDetailBO.insert(detail);
-                        if (detailStatus.ProcessingStatus == CProcessingStatus.Status.Success)
+                        else if (InvoiceDetailBO.insert(detail).ProcessingStatus == CProcessingStatus.Status.Success)
                         {
                             xiJob.InvoiceDetailId = detail.InvoiceDetailId;
                         }
