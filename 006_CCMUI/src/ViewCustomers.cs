@@ -201,6 +201,9 @@ namespace CCMUI
             }
 			// The shown columns size to their cells again for the rows now bound.
 			CustomerGrid.AutoResizeColumns();
+			// Mono scrolls by the widths of all columns in index order, hidden ones too, and draws from there in display
+			// order: hidden columns go last and take no width, or the shown ones do not move for the first hidden widths.
+			foreach (DataGridViewColumn column in CustomerGrid.Columns) if (!column.Visible) { column.DisplayIndex = CustomerGrid.Columns.Count - 1; column.Width = column.MinimumWidth; }
 		}
 
 		// Bug 25732

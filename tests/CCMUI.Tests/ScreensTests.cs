@@ -210,7 +210,32 @@ namespace CCMUI.Tests
                 }
                 Assert.Equal(1, loads);
                 Assert.True(Find<Button>(customers, "FindButton").Visible);
-                Assert.Equal(Find<Panel>(customers, "panelRegisteredCustList").Width - 6, Find<DataGridView>(customers, "CustomerGrid").Right);
+                DataGridView grid = Find<DataGridView>(customers, "CustomerGrid");
+                Assert.Equal(Find<Panel>(customers, "panelRegisteredCustList").Width - 6, grid.Right);
+
+                // 22 customers: the Edit button stays whole under the list (the grid leaves 136 px of the pane to the rest).
+                DataTable table = null;
+                CCMBusiness.CustomerBO.GetCustomerList(ref table);
+                for (int i = 0; i < 22; i++)
+                {
+                    DataRow row = table.NewRow();
+                    row["CustomerId"] = 9000 + i; row["CustomerName"] = "Screens Customer " + i; row["CustomerTypeId"] = 1;
+                    row["UserId"] = "screens.customer." + i + "@example-cybercafe.com";
+                    table.Rows.Add(row);
+                }
+                customers.PopulateControls(new GaldaRio.CProcessingStatus(GaldaRio.CProcessingStatus.Status.Success), table);
+                Application.DoEvents();
+                Button edit = Find<Button>(customers, "EditButton");
+                Assert.True(edit.Parent.Top + edit.Bottom <= Find<Panel>(customers, "panelRegisteredCustList").ClientSize.Height);
+                // The shown columns outgrow the grid by 20 px (less than a hidden column's caption): the scroll bar, moved to
+                // its end, brings the last one whole into view.
+                grid.Width = grid.Columns.Cast<DataGridViewColumn>().Where(column => column.Visible).Sum(column => column.Width) + SystemInformation.VerticalScrollBarWidth - 20;
+                Application.DoEvents();
+                const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                ScrollBar bar = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", hidden).GetValue(grid, null);
+                typeof(ScrollBar).GetMethod("OnScroll", hidden).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Maximum - bar.LargeChange + 1) });
+                System.Drawing.Rectangle last = grid.GetColumnDisplayRectangle(grid.Columns["IsBlockCustomer"].Index, false);
+                Assert.True(last.Width > 0 && last.Right <= bar.Width, last + " in " + bar.Width);
             }
         }
 
