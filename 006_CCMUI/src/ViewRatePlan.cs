@@ -15,6 +15,7 @@ namespace CCMUI
     {
         protected DataGridView RatePlanGrid = new DataGridView();
         protected Button SaveButton = new Button();
+        protected Button AddButton = new Button();
         private DataTable ratePlanTable = new DataTable();
 
         public ViewRatePlan()
@@ -24,6 +25,8 @@ namespace CCMUI
             ratePlanTable.Columns.Add(RatePlanDetailBO.Column_ToMin, typeof(int));
             ratePlanTable.Columns.Add(RatePlanDetailBO.Column_Price, typeof(double));
             RatePlanGrid.Dock = DockStyle.Fill;
+            // Slabs come through Add: Mono's grid, bound to the table, ends the program when its own new row is committed.
+            RatePlanGrid.AllowUserToAddRows = false;
             RatePlanGrid.DataSource = ratePlanTable;
             RatePlanGrid.CellValueChanged += delegate { isChange = true; };
             RatePlanGrid.DataBindingComplete += delegate
@@ -35,7 +38,13 @@ namespace CCMUI
             SaveButton.Dock = DockStyle.Bottom;
             SaveButton.Text = ApplicationSettings.GetResourceString("Save") ?? "Save";
             SaveButton.Click += delegate { SaveRatePlan(); };
+            AddButton.Dock = DockStyle.Bottom;
+            AddButton.Text = ApplicationSettings.GetResourceString("Add") ?? "Add";
+            AddButton.Click += delegate { AddSlab(); };
+            // Tabbed to from a cell being typed in, Mono leaves the button active but without focus, so Enter went nowhere.
+            AddButton.Enter += delegate { BeginInvoke((MethodInvoker)delegate { if (ActiveControl == AddButton) AddButton.Focus(); }); };
             Controls.Add(RatePlanGrid);
+            Controls.Add(AddButton);
             Controls.Add(SaveButton);
             PopulateGuestRatePlan();
         }
@@ -55,6 +64,19 @@ namespace CCMUI
                 }
             }
             isChange = false;
+        }
+
+        /// <summary>
+        /// A new slab starts where the last one ends; its last minute and price are typed in the grid.
+        /// </summary>
+        private void AddSlab()
+        {
+            RatePlanGrid.EndEdit();
+            int count = ratePlanTable.Rows.Count;
+            ratePlanTable.Rows.Add(count == 0 ? 0 : ratePlanTable.Rows[count - 1][1], null, null);
+            RatePlanGrid.Focus();
+            RatePlanGrid.CurrentCell = RatePlanGrid.Rows[count].Cells[1];
+            RatePlanGrid.BeginEdit(true);
         }
 
         /// <summary>

@@ -182,6 +182,24 @@ namespace CCMUI.Tests
                 // Overlapping slabs are refused with a message and the saved plan stays.
                 Assert.Single(Driving(() => Assert.False(SavePlan(new[] { 0, 30, 10.0 }, new[] { 20, 90, 25.0 }))));
                 Assert.Equal(25, Calculator.CalculateInternetUsageAmount(DateTime.Today, 45));
+                // A slab typed as on the screen: Add starts it where the last ends, its last minute typed, then its price in the
+                // grid's last row (Mono's grid ended the program when its own new row, bound to the table, was typed into).
+                Assert.Empty(Driving(() =>
+                {
+                    using (ViewRatePlan plan = new ViewRatePlan())
+                    {
+                        plan.Show();
+                        DataGridView grid = Only<DataGridView>(plan);
+                        plan.Controls.OfType<Button>().First().PerformClick(); // Add, above Save
+                        grid.EditingControl.Text = "150";
+                        grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[2];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = "40";
+                        grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells[0];
+                        Assert.True(plan.SaveRatePlan());
+                    }
+                }));
+                Assert.Equal(40, Calculator.CalculateInternetUsageAmount(DateTime.Today, 120));
             }
             finally
             {
