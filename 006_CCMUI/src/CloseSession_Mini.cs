@@ -89,7 +89,11 @@ namespace CCMUI
             invoice.InvoiceDate = invoice.SubmitDt = DateTime.Now;
             invoice.CustomerId = token.CustomerId;
             invoice.TotalAmount = amount;
-            invoice.CustomerName = invoice.CustomerAddress = invoice.AdjustmentNote = string.Empty;
+            invoice.CustomerAddress = invoice.AdjustmentNote = string.Empty;
+            // The customer's name is stored with the invoice, as OpenSessionDetails_Mini's close of a token stores it.
+            CustomerEntity customer = new CustomerEntity();
+            MCustomerBO.selectEntity(token.CustomerId, customer);
+            invoice.CustomerName = customer.CustomerName ?? string.Empty;
             invoice.InvoiceComplete = invoice.Active = true;
             invoice.InUId = invoice.OutUId = ServerLogin.UId;
             CProcessingStatus status = MInvoiceBO.GenerateInvoice(customerSessionID, invoice);
@@ -106,7 +110,7 @@ namespace CCMUI
             SessionScreen_Mini sessionScreen = SessionScreen_Mini.GetObject();
             if (sessionScreen != null)
             {
-                // The sites of the token's stints are counted into the top 20, as a pause counts them (the screen's selected row, which opened this, gives the name).
+                // The sites of the token's stints are counted into the top 20, as a pause counts them (the screen's selected row, which opened this, gives the name); a file the pause counted is not counted again.
                 if (sessionTable != null)
                 {
                     foreach (DataRow stint in sessionTable.Rows)

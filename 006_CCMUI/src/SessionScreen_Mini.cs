@@ -38,6 +38,11 @@ namespace CCMUI
         public string CustomerName = string.Empty;
 
         /// <summary>
+        /// The tracking files already counted into the top 20, so each is counted once.
+        /// </summary>
+        private readonly System.Collections.Generic.HashSet<string> countedUrlFiles = new System.Collections.Generic.HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
         /// Instance of ViewTermianl class.
         /// </summary>
         private static SessionScreen_Mini ViewTerminalsObject = null;
@@ -674,7 +679,9 @@ namespace CCMUI
                     // CustomerName comes from the selected grid row, so the selected row has to be
                     // the session being tracked.
                     filename = string.Concat(xiSessionId, "_", CustomerName, "_", xiFromDt, ".csv");
-                    URLTrackingBO.CalCulateTop20Sites(filepath, filename, urlFolderPath);
+                    // A pause whose logout failed counts the stint's file, and Close Token counts every stint of the token: a file is counted once.
+                    if (File.Exists(Path.Combine(filepath, filename)) && countedUrlFiles.Add(Path.Combine(filepath, filename)))
+                        URLTrackingBO.CalCulateTop20Sites(filepath, filename, urlFolderPath);
                 }
             }
             catch (Exception ex)

@@ -213,6 +213,8 @@ namespace CCMUI.Tests
                             Assert.Equal(new[] { "TerminalName", "FromDt", "ToDt", "Minutes" }, close.Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().Select(column => column.DataPropertyName));
                             close.Controls.OfType<Button>().Single().PerformClick();
                         }
+                        // A pause whose logout failed counts the stint's file as well (SessionScreen_Mini.PauseSession): it stays counted once.
+                        screen.UrlTrackingOnLogout(token, stint.FromDate.ToString("HHmm"), stint.TerminalName);
                     }
                     finally
                     {
@@ -229,6 +231,8 @@ namespace CCMUI.Tests
                     Assert.Equal("1", db.ExecuteScaler("SELECT COUNT(1) " + line));
                     Assert.Equal(db.ExecuteScaler("SELECT tInvoice.TotalAmount FROM tInvoice WHERE tInvoice.InvoiceId IN (SELECT tInvoiceDetail.InvoiceId " + line + ")"),
                         db.ExecuteScaler("SELECT tInvoiceDetail.Price " + line));
+                    // The invoice carries the customer's name, as the exit window's close of a token stores it.
+                    Assert.Equal("Mini Close", db.ExecuteScaler("SELECT tInvoice.CustomerName FROM tInvoice WHERE tInvoice.InvoiceId IN (SELECT tInvoiceDetail.InvoiceId " + line + ")"));
                     // The session screen's row of the closed token shows the billed amount.
                     System.Data.DataTable sessions;
                     MCustomerSessionBO.GetAllSessionDetails(out sessions);
