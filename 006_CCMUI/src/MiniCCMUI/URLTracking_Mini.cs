@@ -44,6 +44,8 @@ namespace CCMUI.MiniCCMUI
             }
             urlTable.DefaultView.Sort = "Visits DESC";
             URLGrid.DataSource = urlTable;
+            // Each column as wide as its longest text, so the URLs read whole.
+            URLGrid.AutoResizeColumns();
         }
     }
 }
