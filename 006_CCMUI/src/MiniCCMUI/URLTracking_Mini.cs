@@ -21,6 +21,9 @@ namespace CCMUI.MiniCCMUI
             URLGrid.ReadOnly = true;
             URLGrid.AllowUserToAddRows = false;
             Controls.Add(URLGrid);
+            // Escape closes it, as the small edition's other dialogs.
+            KeyPreview = true;
+            KeyPress += delegate(object sender, KeyPressEventArgs e) { if (e.KeyChar == (char)Keys.Escape) Close(); };
             Load += delegate { PopulateURLs(); };
         }
 
