@@ -49,6 +49,16 @@ namespace CCMUI
         }
 
         /// <summary>
+        /// Drops the window of a kept screen before MainPage docks it again: Mono re-creates a docked form's window in
+        /// place, and leaves the old windows of the scroll bars its grids showed standing in the new grids (a second bar
+        /// at a grid's old right edge once the grid widens, as when Quick Help closes); from no window it builds all anew.
+        /// </summary>
+        internal void DropWindow()
+        {
+            if (IsHandleCreated) DestroyHandle();
+        }
+
+        /// <summary>
         /// Locks the screen while the server is locked, and unlocks it.
         /// </summary>
         public virtual void ApplyLock(bool xiLock)

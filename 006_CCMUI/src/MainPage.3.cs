@@ -282,6 +282,7 @@ namespace CCMUI
 		}
 		private void SetCurrentForm(CCMForm xiFormObject)
 		{
+			xiFormObject.DropWindow();
 			// TopLevel must be false before a Form can be added as a child control of the split
 			// panel.
 			m_CurrentForm.TopLevel = false;
