@@ -373,8 +373,8 @@ namespace CCMUI
         {
             // The exit dialog decides the close. With auto backup set, Cancel keeps the form open and
             // any other answer ends the process (Yes after the dialog's backup, No without one), as
-            // nothing else would end it once the form closed. Without auto backup, Yes exits, No or
-            // Cancel keep the form open, and anything else lets the close go ahead.
+            // nothing else would end it once the form closed. Without auto backup, No or Cancel keep
+            // the form open and any other answer (Yes, or the dialog shut by its close box) exits too.
             AutoBackupOnCCMExit autoBackupOnCCMExitObject = new AutoBackupOnCCMExit();
             using (autoBackupOnCCMExitObject)
             {
@@ -397,6 +397,8 @@ namespace CCMUI
                         CloseApplication();
                     else if (autoBackupOnCCMExitObject.ShutDownServerNo || autoBackupOnCCMExitObject.IsCancelButtonPressed)
                         e.Cancel = true;
+                    else
+                        CloseApplication();
                 }
             }
         }
