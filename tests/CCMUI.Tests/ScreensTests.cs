@@ -239,7 +239,7 @@ namespace CCMUI.Tests
             finally { GaldaRio.Cache.AddToCache(GaldaRio.ZalrodexConstants.PIDConst, edition); }
         }
 
-        /// <summary>The print manager as MainPage docks it: its grids span their pane and show the user's columns; one Quick Help box.</summary>
+        /// <summary>The print manager as MainPage docks it: its grids span their pane and show the user's columns, none of them editable; one Quick Help box.</summary>
         [Fact]
         public void ViewPausedJobs_Docked_GridsSpanThePaneWithoutTheIdColumns()
         {
@@ -257,6 +257,11 @@ namespace CCMUI.Tests
                     Assert.DoesNotContain("JobID", shown);
                     Assert.DoesNotContain("CustomerId", shown);
                     Assert.Subset(new HashSet<string>(shown), new HashSet<string> { "DisplayPrinterName", "TerminalName", "CustomerName", "DocumentName", "Pages" });
+                    // No cell of a job opens an editor (Mono opens one on a click on the selected cell).
+                    grid.DataSource = null;
+                    grid.Rows.Add();
+                    grid.CurrentCell = grid.Rows[0].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                    Assert.False(grid.BeginEdit(true));
                 }
                 Assert.True(Find<Panel>(jobs, "HelpPanel").Visible);
                 Assert.False(Find<Panel>(jobs, "HelpInnerPanel").Visible);
