@@ -224,6 +224,10 @@ namespace CCMUI.Tests
             DataTable lines;
             InvoiceDetailBO.selectEntities("ItemId = " + itemId, out lines, "Quanity");
             Assert.Equal(5, Convert.ToInt32(Assert.Single(lines.Rows.Cast<DataRow>())["Quanity"]));
+
+            // Removed from the bill at Close Session (Add Sale's Remove Product): the printed jobs list no longer prices the job.
+            InvoiceDetailBO.update(new InvoiceDetailEntity { Active = false }, "InvoiceDetailId = " + job.InvoiceDetailId, new[] { "Active" });
+            Assert.Equal(0.0, Convert.ToDouble(PrinterJobBO.GetPrinterJobs("tPrinterJob.PrinterJobId = " + job.PrinterJobId).Rows[0]["Price"]));
         }
 
         [Fact]

@@ -23,7 +23,7 @@ namespace CCMBusiness
             "TerminalName", "UId", "Copies", "NoOfPages", "NoOfPagesPrinted", "DocumentName", "Color", "Duplex", "BW", "UserName", "ErrorMessage", "InvoiceDetailId" };
 
         private const string QUERY_JOBS = "SELECT tPrinterJob.*, tPrinterJob.NoOfPagesPrinted AS PagesPrinted, tCustomer.CustomerName, " +
-            "tInvoiceDetail.Price FROM (tPrinterJob LEFT JOIN tCustomer ON tPrinterJob.CustomerId = tCustomer.CustomerId) " +
+            "IIF(tInvoiceDetail.Active = True, tInvoiceDetail.Price, 0) AS Price FROM (tPrinterJob LEFT JOIN tCustomer ON tPrinterJob.CustomerId = tCustomer.CustomerId) " +
             "LEFT JOIN tInvoiceDetail ON tPrinterJob.InvoiceDetailId = tInvoiceDetail.InvoiceDetailId WHERE ";
         private const string QUERY_USAGE = "SELECT tPrinterJob.*, tCustomer.CustomerName, tUser.Name AS EmployeeName, tInvoiceDetail.Price, tInvoiceDetail.Quanity " +
             "FROM ((tPrinterJob LEFT JOIN tCustomer ON tPrinterJob.CustomerId = tCustomer.CustomerId) LEFT JOIN tUser ON tPrinterJob.UId = tUser.UId) " +
