@@ -498,6 +498,7 @@ namespace CCMUI
             this.TerminalListGrid.MouseUp += new System.Windows.Forms.MouseEventHandler(this.TerminalListGrid_MouseUp);
             this.TerminalListGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.TerminalListGrid_CellClick);
             this.TerminalListGrid.SelectionChanged += new System.EventHandler(this.TerminalListGrid_SelectionChanged);
+            this.TerminalListGrid.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.TerminalListGrid_DataBindingComplete);
             // 
             // TerminalStatus
             // 

@@ -144,6 +144,15 @@ namespace CCMUI
         }
 
         /// <summary>
+        /// Mono binds the grid's rows afresh, without their colours, when MainPage docks the kept screen again (its
+        /// DataGridView rebinds on a binding context change); the rows get their colours back.
+        /// </summary>
+        private void TerminalListGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            SetGrid();
+        }
+
+        /// <summary>
         /// The list item of the terminal in the grid's selected row.
         /// </summary>
         private CCMListViewItem GridRowSelectionToListItemSelection()

@@ -45,6 +45,9 @@ namespace CCMUI.Controls
 
         protected override void OnEnabledChanged(EventArgs e)
         {
+            // Mono paints a flat button that the mouse is over in its mouse-over colour even when disabled, and a button
+            // clicked to open a dialog misses its mouse leave while the dialog holds its form: a disabled button is left.
+            if (!Enabled) OnMouseLeave(e);
             SetBackColor();
             base.OnEnabledChanged(e);
         }
