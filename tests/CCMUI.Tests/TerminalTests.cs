@@ -326,6 +326,22 @@ namespace CCMUI.Tests
                     column => Assert.True(TextRenderer.MeasureText(column.HeaderText, grid.ColumnHeadersDefaultCellStyle.Font).Width < column.Width, column.HeaderText));
                 grid.CurrentCell = grid.Rows[0].Cells["CustomerName"];
                 Assert.False(grid.BeginEdit(true));
+                // Home docked as MainPage docks it, then docked again (its window made anew) with a row not busy selected:
+                // Mono binds the grid's rows afresh, and they keep their colours.
+                using (Form host = new Form())
+                {
+                    host.Show();
+                    home.TopLevel = false;
+                    host.Controls.Add(home);
+                    Application.DoEvents();
+                    ((ComboBox)home.Controls.Find("cmbTerminalsLayout", true)[0]).SelectedIndex = 1;
+                    grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["TerminalName"];
+                    typeof(Control).GetMethod("RecreateHandle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(home, null);
+                    Application.DoEvents();
+                    Assert.All(grid.Rows.Cast<DataGridViewRow>(), row => Assert.True(row.Cells["TerminalStatus"].Style.Font?.Bold == true, row.Index + " plain"));
+                    host.Controls.Remove(home);
+                    home.TopLevel = true;
+                }
             }
             finally
             {
