@@ -145,7 +145,7 @@ namespace CCMUI
 
         /// <summary>
         /// Mono binds the grid's rows afresh, without their colours, when MainPage docks the kept screen again (its
-        /// DataGridView rebinds on a binding context change); the rows get their colours back.
+        /// DataGridView rebinds as its window is made anew); the rows get their colours back.
         /// </summary>
         private void TerminalListGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
