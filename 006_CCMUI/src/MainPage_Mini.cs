@@ -1050,7 +1050,7 @@ namespace CCMUI
                     try
                     {
                         SystemMatrixBOObject.SystemMatrixWriter("181");
-                        Process.Start("Owner=490&TerminalID=0");
+                        Process.Start(CommonClass.GetClickTrackingURL("Owner=490&TerminalID=0&"));
                     }
                     catch (Exception ex)
                     {
@@ -1063,7 +1063,7 @@ namespace CCMUI
                     SystemMatrixBOObject.SystemMatrixWriter("95");
                     try
                     {
-                        Process.Start("Owner=489&TerminalID=0");
+                        Process.Start(CommonClass.GetClickTrackingURL("Owner=489&TerminalID=0&"));
                     }
                     catch (Exception ex)
                     {
@@ -1077,7 +1077,7 @@ namespace CCMUI
                     try
                     {
                         SystemMatrixBOObject.SystemMatrixWriter("182");
-                        Process.Start("Owner=491&TerminalID=0");
+                        Process.Start(CommonClass.GetClickTrackingURL("Owner=491&TerminalID=0&"));
                     }
                     catch (Exception ex)
                     {
@@ -1091,7 +1091,7 @@ namespace CCMUI
                     try
                     {
                         SystemMatrixBOObject.SystemMatrixWriter("184");
-                        Process.Start("Owner=493&TerminalID=0");
+                        Process.Start(CommonClass.GetClickTrackingURL("Owner=493&TerminalID=0&"));
                     }
                     catch (Exception ex)
                     {
@@ -1104,7 +1104,7 @@ namespace CCMUI
                     try
                     {
                         SystemMatrixBOObject.SystemMatrixWriter("185");
-                        Process.Start("Owner=492&TerminalID=0");
+                        Process.Start(CommonClass.GetClickTrackingURL("Owner=492&TerminalID=0&"));
                     }
                     catch (Exception ex)
                     {
