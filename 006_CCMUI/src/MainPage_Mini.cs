@@ -567,6 +567,7 @@ namespace CCMUI
         {
             SystemMatrixBOObject.SystemMatrixWriter("188");
             ApplicationSettings objSetting = new ApplicationSettings(true);
+            objSetting.StartPosition = FormStartPosition.CenterParent;
             objSetting.ShowDialog(this);
         }
 
