@@ -84,7 +84,7 @@ namespace CCMUI
         private void AddURL()
         {
             string url = URLTextBox.Text.Trim();
-            if (url == string.Empty || urlTable.Select(string.Format("{0} = '{1}'", URLBlockingBO.Column_Url, url.Replace("'", "''"))).Length > 0)
+            if (url == string.Empty || urlTable.Select(string.Format("{0} = '{1}' AND ISNULL({2}, '') <> 'D'", URLBlockingBO.Column_Url, url.Replace("'", "''"), URLBlockingBO.Column_TempStatus)).Length > 0)
             {
                 return;
             }

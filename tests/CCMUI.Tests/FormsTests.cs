@@ -298,8 +298,23 @@ namespace CCMUI.Tests
                 {
                     Assert.Single(Shown(report).Select("Url = 'forms.example.org'"));
                 }
+                Assert.Single(URLBlockingBO.PopulateUrls().Select("URL = 'forms.example.org' AND URLBlockingTypeId = " + (int)URLBlockingBO.URLBlockingType.PAGE));
+                using (BlockWebsites block = new BlockWebsites())
+                {
+                    block.Show();
+                    foreach (DataGridViewRow row in Only<DataGridView>(block).Rows)
+                    {
+                        row.Selected = Equals(row.Cells[URLBlockingBO.Column_Url].Value, "forms.example.org");
+                    }
+                    Find<Button>(block, "RemoveButton").PerformClick();
+                    // Added again before Save, now as a complete site: the row marked for removal is not the same site.
+                    Only<FlowLayoutPanel>(block).Controls.OfType<CheckBox>().First().Checked = true;
+                    Only<FlowLayoutPanel>(block).Controls.OfType<TextBox>().Single().Text = "forms.example.org";
+                    Find<Button>(block, "AddButton").PerformClick();
+                    Find<Button>(block, "SaveButton").PerformClick();
+                }
             }));
-            Assert.Single(URLBlockingBO.PopulateUrls().Select("URL = 'forms.example.org' AND URLBlockingTypeId = " + (int)URLBlockingBO.URLBlockingType.PAGE));
+            Assert.Single(URLBlockingBO.PopulateUrls().Select("URL = 'forms.example.org' AND URLBlockingTypeId = " + (int)URLBlockingBO.URLBlockingType.COMPLETESITE));
         }
 
         [Fact]
