@@ -74,7 +74,7 @@ namespace CCMUI
         {
             double price = StringUtils.StringToDouble(PriceTextBox.Text.Trim());
             double minutes = StringUtils.StringToDouble(MinutesTextBox.Text.Trim());
-            if (PlanNameTextBox.Text.Trim() == string.Empty || price <= 0 || minutes <= 0)
+            if (PlanNameTextBox.Text.Trim() == string.Empty || price <= 0 || minutes <= 0 || StringUtils.StringToInteger(ValidityTextBox.Text.Trim()) <= 0)
             {
                 ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("AllFieldsMandatoryMessage"), Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

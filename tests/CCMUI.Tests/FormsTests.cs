@@ -443,18 +443,23 @@ namespace CCMUI.Tests
         {
             int customerId = TestDatabase.Open().ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Phone, Gender, Active, CustomerTypeId) VALUES ('Forms Member', '5550777', 'F', True, 1)", "Select @@Identity");
             List<object> offered = null;
-            Assert.Empty(Driving(() =>
+            // The one message: a package without validity days is refused (it would expire on the day it is sold).
+            Assert.Single(Driving(() =>
             {
                 using (ManageMembershipPackages packages = new ManageMembershipPackages { CustomerID = customerId })
                 {
                     packages.Show();
                     FlowLayoutPanel top = Only<FlowLayoutPanel>(packages);
                     // Name, price, minutes, validity days, grace days.
-                    foreach (var box in top.Controls.OfType<TextBox>().Zip(new[] { "Forms Silver", "60", "300", "15", "2" }, (box, value) => new { box, value }))
+                    foreach (string validity in new[] { "", "15" })
                     {
-                        box.box.Text = box.value;
+                        foreach (var box in top.Controls.OfType<TextBox>().Zip(new[] { "Forms Silver", "60", "300", validity, "2" }, (box, value) => new { box, value }))
+                        {
+                            box.box.Text = box.value;
+                        }
+                        top.Controls.OfType<Button>().First().PerformClick();
                     }
-                    top.Controls.OfType<Button>().First().PerformClick();
+                    Assert.Single(((DataTable)Only<DataGridView>(packages).DataSource).Select("PlanName = 'Forms Silver'"));
                     Assert.Single(((DataTable)Only<DataGridView>(packages).DataSource).Select("PlanName = 'Forms Silver' AND TotalMinutes = 300 AND ValidityDays = 15 AND ExpiryDays = 2"));
                     top.Controls.OfType<Button>().Last().PerformClick();
                 }
