@@ -174,6 +174,8 @@ namespace CCMUI.Tests
                     // No search runs: the wait picture does not stand over the list's heading.
                     Assert.False(Find<PictureBox>(customers, "WaitPictureBox").Visible);
                     Find<TextBox>(customers, "NameTextBox").Text = "Findme";
+                    // The login text is in the login id, not in the e-mail.
+                    Find<TextBox>(customers, "LoginIDTextBox").Text = "findme.screens";
                     Find<Button>(customers, "FindButton").PerformClick();
                     // The search runs on a worker thread and fills the grid through the message loop.
                     for (int wait = 0; wait < 1000 && (grid.DataSource == null || grid.Rows.Count == 0); wait++)

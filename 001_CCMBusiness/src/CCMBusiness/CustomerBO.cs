@@ -274,8 +274,26 @@ namespace CCMBusiness
         {
             new Thread(delegate()
             {
-                DataTable result;
+                // The customers screen gives its login text as both the login id and the e-mail, and a customer is found by
+                // either: the search runs with the login id, then with the e-mail (the other criteria in both; the search
+                // writes the values over), and the customers found only by the e-mail are added.
+                SearchItemEntity[] items = (SearchItemEntity[])xiCustomer.SearchItemCollection.ToArray(typeof(SearchItemEntity));
+                string[] values = Array.ConvertAll(items, item => item.Value);
+                int email = Array.FindIndex(items, item => item.ColumnName == "Email"), login = Array.FindIndex(items, item => item.ColumnName == "UserId");
+                bool either = email >= 0 && login >= 0 && !string.IsNullOrEmpty(values[email]);
+                if (either)
+                    items[email].Value = null;
+                DataTable result, byEmail;
                 CProcessingStatus status = MCustomerBO.SearchCustomers(xiCustomer, out result);
+                if (either && result != null)
+                {
+                    for (int i = 0; i < items.Length; i++)
+                        items[i].Value = i == login ? null : values[i];
+                    MCustomerBO.SearchCustomers(xiCustomer, out byEmail);
+                    foreach (DataRow row in byEmail == null ? new DataRow[0] : byEmail.Select())
+                        if (result.Select("CustomerId = " + row["CustomerId"]).Length == 0)
+                            result.ImportRow(row);
+                }
                 LocalSearchCompletedDelegate handler = LocalSearchCompleted;
                 // Each search answers the screens that asked for it once, as MCustomerBO does: ViewCustomers subscribes on every Find.
                 LocalSearchCompleted = null;
