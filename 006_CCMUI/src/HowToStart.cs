@@ -35,7 +35,10 @@ namespace CCMUI
             string GlobalUserOfflineValue = CheckInternetExplorerStatus("GlobalUserOffline");
 
             // Only the exact text "0" counts as online; any other value shows the offline notice, as does
-            // Mono, whose WebBrowser has no engine and would show an empty page.
+            // Mono, whose WebBrowser has no engine (it would show an empty page, and throws on the refresh a
+            // dialog's disabling makes), so it is disposed.
+            if (Type.GetType("Mono.Runtime") != null)
+                webBrowserObject.Dispose();
             if (GlobalUserOfflineValue == "0" && Type.GetType("Mono.Runtime") == null)
             {
                 string OwnerId = ownerid;

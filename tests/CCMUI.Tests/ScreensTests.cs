@@ -242,7 +242,8 @@ namespace CCMUI.Tests
         }
 
         /// <summary>The notice board as the small edition docks it (MainPage_Mini.OpenForm): under Mono its WebBrowser has no
-        /// engine, so the board shows its offline text, not an empty page with the wait picture.</summary>
+        /// engine, so the board shows its offline text, not an empty page with the wait picture; How To Start, docked
+        /// before it, stays too (MainPage keeps it).</summary>
         [Fact]
         public void NoticeBoard_Docked_ShowsItsOfflineTextUnderMono()
         {
@@ -252,8 +253,10 @@ namespace CCMUI.Tests
             {
                 using (Form host = new Form { Width = 1024, Height = 600 })
                 using (NoticeBoard board = new NoticeBoard())
+                using (HowToStart howTo = new HowToStart())
                 {
                     host.Show();
+                    DockIn(host, howTo);
                     DockIn(host, board);
                     Assert.True(Find<Label>(board, "UpperLabel").Visible);
                     Assert.False(Find<PictureBox>(board, "waitPictureBox").Visible);
