@@ -271,7 +271,10 @@ namespace CCMUI.Tests
                     Assert.True(pumpUntil(() => menuItem("HOME-BUSY", "RenewPackageMenuItem").Enabled));
 
                     // A terminal that drops shows as the first load shows one without a connection: during a session with its
-                    // customer (the session is then closed from Home), else switched off.
+                    // customer (the session is then closed from Home), else switched off; so does one whose client is closed there.
+                    busy.Send(new SerializeCCMAppTool { Command = "EXITCLIENT", UserName = "Admin" });
+                    Assert.True(pumpUntil(() => ((CCMUI.CCMListViewItem)tiles.Items["HOME-BUSY"]).TerminalStatus == TerminalBO.TerminalStatus.ABNORMALEXIT));
+                    Assert.Equal("Home Person", ((CCMUI.CCMListViewItem)tiles.Items["HOME-BUSY"]).CustomerName);
                     busy.Dispose();
                     idle.Dispose();
                     Assert.True(pumpUntil(() => ((CCMUI.CCMListViewItem)tiles.Items["HOME-BUSY"]).TerminalStatus == TerminalBO.TerminalStatus.ABNORMALEXIT

@@ -177,7 +177,8 @@ namespace CCMCommunication
         private static CCMMessage ExitClient(CCMMessage xiMessage, string xiIPAddress)
         {
             CCMMessage answer = CloseCafeClientBO.CreateCloseEntry((SerializeCCMAppTool)xiMessage);
-            TerminalBO.ChangeTerminalStatusOnUI(xiMessage.TerminalName, TerminalBO.TerminalStatus.SwitchedOff, xiMessage.Command, string.Empty);
+            // Shown as its drop is: a terminal that holds a session keeps its customer (Abnormal Off), whose session is closed from Home.
+            OnTerminalDisconnected(xiMessage.TerminalName);
             return answer;
         }
 
