@@ -114,10 +114,10 @@ namespace CCMUI
             try
             {
                 // IIF replaces a null StartTime with 01/01/1900 before DateValue is applied. Such
-                // rows appear only when the range covers that date. Ordering is by date only, so
-                // rows on the same day have no order set here.
+                // rows appear only when the range covers that date. Rows of one day are ordered by
+                // their start time, latest first.
                 string strCondition = string.Format("DateValue(IIF({0}.{1} IS NULL, '01/01/1900',{2}.{3})) BETWEEN  #{4}# " +
-                                                "AND #{5}# ORDER BY DateValue({6}) DESC ",
+                                                "AND #{5}# ORDER BY DateValue({6}) DESC, {0}.{6} DESC ",
                                                 "tServerApplicationSession", "StartTime",
                                                 "tServerApplicationSession", "StartTime",
                                                 StringUtils.DateToString(servDwnRpt_FromDatePicker.Value),

@@ -318,6 +318,22 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void ServerUpTimeReport_LeavesOnlyTheDaysLatestSessionWithoutACloseTime()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            db.ExecuteQuery("INSERT INTO tServerApplicationSession (StartTime, EndTime) VALUES (#03/03/2020 08:00:00#, #03/03/2020 09:00:00#)");
+            int latest = db.ExecuteQueryWithIdentity("INSERT INTO tServerApplicationSession (StartTime, EndTime) VALUES (#03/03/2020 10:00:00#, #03/03/2020 10:05:00#)", "Select @@Identity");
+            using (ServerUpDownTimeReport report = new ServerUpDownTimeReport())
+            {
+                report.Show();
+                Find<DateTimePicker>(report, "servDwnRpt_FromDatePicker").Value = Find<DateTimePicker>(report, "servDwnRpt_ToDatePicket").Value = new DateTime(2020, 3, 3);
+                Find<Button>(report, "btnShowServerDownReport").PerformClick();
+                DataRow[] rows = ((DataTable)Only<ReportViewer>(report).LocalReport.DataSources.Single().Value).Select();
+                Assert.Equal(new object[] { latest, "", true }, new object[] { Convert.ToInt32(rows[0]["ServerApplicationSessionid"]), rows[0]["EndTimeWithDate"], rows[1]["EndTimeWithDate"].ToString() != "" });
+            }
+        }
+
+        [Fact]
         public void MemberList_ShowsTheExpiryWithTheGraceDays()
         {
             COleDbHelper db = TestDatabase.Open();
