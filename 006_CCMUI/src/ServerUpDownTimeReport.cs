@@ -114,10 +114,10 @@ namespace CCMUI
             try
             {
                 // IIF replaces a null StartTime with 01/01/1900 before DateValue is applied. Such
-                // rows appear only when the range covers that date. Rows of one day are ordered by
-                // their start time, latest first.
+                // rows appear only when the range covers that date. Ordering is by date only, so
+                // rows on the same day have no order set here.
                 string strCondition = string.Format("DateValue(IIF({0}.{1} IS NULL, '01/01/1900',{2}.{3})) BETWEEN  #{4}# " +
-                                                "AND #{5}# ORDER BY DateValue({6}) DESC, {0}.{6} DESC ",
+                                                "AND #{5}# ORDER BY DateValue({6}) DESC ",
                                                 "tServerApplicationSession", "StartTime",
                                                 "tServerApplicationSession", "StartTime",
                                                 StringUtils.DateToString(servDwnRpt_FromDatePicker.Value),
@@ -128,8 +128,10 @@ namespace CCMUI
                 if (dataTable != null && dataTable.Rows.Count > 0)
                 {
                     dataTable = CDBUtils.ConvertToHijriTable(dataTable, new string[] { COLUMN_DATETIMEFORMAT, COLUMN_ENDTIMEWITHDATE }, false);
-                    // Under the DESC order the first row has the latest start date. Its end time
-                    // is always shown blank.
+                    // Rows of one day come in no set order: the latest session (the highest id) goes first, and
+                    // its end time is always shown blank.
+                    dataTable.DefaultView.Sort = "ServerApplicationSessionid DESC";
+                    dataTable = dataTable.DefaultView.ToTable();
                     dataTable.Rows[0][COLUMN_ENDTIMEWITHDATE] = string.Empty;
                     serverDownReportDataset.ServerDownReport.Merge(dataTable);
                     lblNoData.Visible = false;
