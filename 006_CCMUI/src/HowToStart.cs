@@ -37,9 +37,10 @@ namespace CCMUI
             // Only the exact text "0" counts as online; any other value shows the offline notice, as does
             // Mono, whose WebBrowser has no engine (it would show an empty page, and throws on the refresh a
             // dialog's disabling makes), so it is disposed.
-            if (Type.GetType("Mono.Runtime") != null)
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            if (mono)
                 webBrowserObject.Dispose();
-            if (GlobalUserOfflineValue == "0" && Type.GetType("Mono.Runtime") == null)
+            if (GlobalUserOfflineValue == "0" && !mono)
             {
                 string OwnerId = ownerid;
                 // "owner=" is appended directly, so the base URL must already end with a query

@@ -680,7 +680,8 @@ namespace CCMUI
                     // the session being tracked.
                     filename = string.Concat(xiSessionId, "_", CustomerName, "_", xiFromDt, ".csv");
                     // A pause whose logout failed counts the stint's file, and Close Token counts every stint of the token: a file is counted once.
-                    if (File.Exists(Path.Combine(filepath, filename)) && countedUrlFiles.Add(Path.Combine(filepath, filename)))
+                    string trackingFile = Path.Combine(filepath, filename);
+                    if (File.Exists(trackingFile) && countedUrlFiles.Add(trackingFile))
                         URLTrackingBO.CalCulateTop20Sites(filepath, filename, urlFolderPath);
                 }
             }
