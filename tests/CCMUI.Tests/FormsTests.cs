@@ -685,5 +685,31 @@ namespace CCMUI.Tests
                 Assert.True(keyword.Right <= to.Left && to.Right <= number.Left, keyword.Bounds + " " + to.Bounds + " " + number.Bounds);
             }
         }
+
+        [Fact]
+        public void UrlTracking_Mini_ShowsEveryCountBesideALongUrl()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ccm-top20-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllLines(System.IO.Path.Combine(folder, URLTrackingBO.TOP20_FILENAME), new[] { "cricket.dinesh-scores.example.in,3", "www.priya-shah-portal.example.net/mail/inbox/messages/2026/december/reply-to-the-cafe,1" });
+            AdditionalSettingBO.AddAdditionalSettingInDataBase(new AdditionalSetting { AdditionalSettingName = "UrlTrackingFilePath", AdditionalSettingValue = folder, Active = true, SubmitDt = DateTime.Now });
+            try
+            {
+                using (MiniCCMUI.URLTracking_Mini tracking = new MiniCCMUI.URLTracking_Mini())
+                {
+                    tracking.Show();
+                    DataGridView grid = Only<DataGridView>(tracking);
+                    // The Visits column lies whole inside the grid (less its vertical scroll bar, if shown).
+                    int right = grid.RowHeadersWidth + grid.Columns.Cast<DataGridViewColumn>().Sum(column => column.Width);
+                    Assert.True(right <= grid.ClientSize.Width - grid.Controls.OfType<VScrollBar>().Where(bar => bar.Visible).Sum(bar => bar.Width), right + " " + grid.ClientSize);
+                    // The short URL (the most visited, first) reads whole.
+                    Assert.True(grid.Rows[0].Cells[0].PreferredSize.Width <= grid.Columns[0].Width);
+                }
+            }
+            finally
+            {
+                AdditionalSettingBO.AddAdditionalSettingInDataBase(new AdditionalSetting { AdditionalSettingName = "UrlTrackingFilePath", AdditionalSettingValue = string.Empty });
+            }
+        }
     }
 }

@@ -47,8 +47,10 @@ namespace CCMUI.MiniCCMUI
             }
             urlTable.DefaultView.Sort = "Visits DESC";
             URLGrid.DataSource = urlTable;
-            // Each column as wide as its longest text, so the URLs read whole.
+            // Each column as wide as its longest text, then the URL column fills what the counts leave of the fixed
+            // dialog: short URLs read whole, a longer one is cut rather than pushing the counts out of sight.
             URLGrid.AutoResizeColumns();
+            URLGrid.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
         }
     }
 }
