@@ -55,6 +55,8 @@ namespace CCMUI
         public void PopulateGuestRatePlan()
         {
             DataTable savedTable;
+            // The cell being typed in is dropped first: Mono's grid, docked again, left it on a row the clear removed.
+            RatePlanGrid.CancelEdit();
             ratePlanTable.Rows.Clear();
             if (RatePlanDetailBO.selectEntities(string.Format("{0} = {1}", RatePlanDetailBO.Column_Active, true), out savedTable).ProcessingStatus == CProcessingStatus.Status.Success && savedTable != null)
             {

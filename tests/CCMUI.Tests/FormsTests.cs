@@ -208,6 +208,33 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>Left while a slab is typed in and opened again as MainPage does (reloaded, text cleared, its window
+        /// dropped and docked anew): the saved slab shows, the typing is dropped.</summary>
+        [Fact]
+        public void ViewRatePlan_OpenedAgainAfterLeavingACellInEdit_ShowsTheSavedSlabs()
+        {
+            using (Form host = new Form())
+            using (ViewRatePlan plan = new ViewRatePlan { TopLevel = false })
+            {
+                host.Show();
+                host.Controls.Add(plan);
+                plan.Show();
+                DataGridView grid = Only<DataGridView>(plan);
+                grid.CurrentCell = grid.Rows[0].Cells[2];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "65";
+                host.Controls.Clear();
+                plan.PopulateGuestRatePlan();
+                plan.ClearText();
+                typeof(Control).GetMethod("DestroyHandle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(plan, null);
+                host.Controls.Add(plan);
+                plan.Show();
+                Application.DoEvents();
+                Assert.Equal("20", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells[2].FormattedValue);
+                Assert.False(grid.IsCurrentCellInEditMode);
+            }
+        }
+
         [Fact]
         public void AddEditUser_AddsAnEmployeeWhoCanLogInWithTheGroupsPermissions()
         {
