@@ -151,6 +151,16 @@ namespace CCMUI.Tests
                         System.Data.DataTable open;
                         MCustomerSessionBO.GetOpenSessionDetails(out open);
                         Assert.Contains(open.Rows.Cast<System.Data.DataRow>(), r => Convert.ToInt32(r["SessionId"]) == token);
+                        // No token cell of the screen's grid or the exit window's opens an editor (Mono opens one on a click on the selected cell).
+                        using (CCMUI.MiniCCMUI.OpenSessionDetails_Mini exit = new CCMUI.MiniCCMUI.OpenSessionDetails_Mini())
+                        {
+                            exit.Show();
+                            foreach (DataGridView grid in new[] { screen.Controls.Find("SessionGrid", true).Single(), exit.Controls.Find("OpenSession_Grid", true).Single() })
+                            {
+                                grid.CurrentCell = grid.Rows[0].Cells["SessionID"];
+                                Assert.False(grid.BeginEdit(true));
+                            }
+                        }
                     }
                 }
             });

@@ -639,6 +639,7 @@ namespace CCMUI.MiniCCMUI
             this.OpenSession_Grid.Location = new System.Drawing.Point(12, 59);
             this.OpenSession_Grid.MultiSelect = false;
             this.OpenSession_Grid.Name = "OpenSession_Grid";
+            this.OpenSession_Grid.ReadOnly = true;
             this.OpenSession_Grid.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(240)))), ((int)(((byte)(194)))));
