@@ -231,6 +231,16 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void PrinterSummaryCountsTheCopiesPages()
+        {
+            PrinterJob job = PrinterJobBO.GetObjectFromPrintingJob(new GarriVan.Job { JobId = 9, PrinterName = "Printer-Copies", TerminalName = "PC-COPIES", JobStatus = (int)Printer.JOBSTATUS.Printed, NoOfPages = 3, Copies = 2, SubmittedDate = DateTime.Now });
+            Assert.Equal(CProcessingStatus.Status.Success, PrinterJobBO.insert(job).ProcessingStatus);
+            DataTable summary;
+            PrinterJobBO.GetTerminalPrinterUsageReport("tp.TerminalName = 'PC-COPIES'", out summary);
+            Assert.Equal(6, Convert.ToInt32(Assert.Single(summary.Rows.Cast<DataRow>())["Pages"]));
+        }
+
+        [Fact]
         public void FeatureUseIsCountedInTheIniFileAndClearedAfterTheReport()
         {
             string iniPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ccm-matrix-" + Guid.NewGuid().ToString("N") + ".ini");

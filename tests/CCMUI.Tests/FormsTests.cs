@@ -432,7 +432,7 @@ namespace CCMUI.Tests
             COleDbHelper db = TestDatabase.Open();
             foreach (string printer in new[] { "Summary Laser", "Summary Ink" })
             {
-                db.ExecuteQuery("INSERT INTO tPrinterJob (PrinterName, DisplayPrinterName, JobId, JobStatus, Active, SubmitDt, TerminalName, NoOfPages) VALUES ('" + printer + "', '" + printer + "', 1, 128, True, now(), 'PC-SUMMARY', 2)");
+                db.ExecuteQuery("INSERT INTO tPrinterJob (PrinterName, DisplayPrinterName, JobId, JobStatus, Active, SubmitDt, TerminalName, NoOfPages, Copies) VALUES ('" + printer + "', '" + printer + "', 1, 128, True, now(), 'PC-SUMMARY', 2, 1)");
             }
             Assert.Empty(Driving(() =>
             {

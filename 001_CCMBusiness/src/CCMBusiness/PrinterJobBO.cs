@@ -30,7 +30,7 @@ namespace CCMBusiness
             "LEFT JOIN tInvoiceDetail ON tPrinterJob.InvoiceDetailId = tInvoiceDetail.InvoiceDetailId WHERE ";
         // The printer summary's condition names the table tp.
         private const string QUERY_TERMINALUSAGE = "SELECT tp.TerminalName, tp.DisplayPrinterName, COUNT(tp.PrinterJobId) AS Jobs, " +
-            "SUM(tp.NoOfPages) AS Pages FROM tPrinterJob AS tp WHERE {0} GROUP BY tp.TerminalName, tp.DisplayPrinterName";
+            "SUM(tp.NoOfPages * tp.Copies) AS Pages FROM tPrinterJob AS tp WHERE {0} GROUP BY tp.TerminalName, tp.DisplayPrinterName";
         private const string QUERY_PRINTERSNAME = "SELECT DISTINCT DisplayPrinterName AS PrinterName FROM tPrinterJob WHERE DisplayPrinterName IS NOT NULL ORDER BY DisplayPrinterName";
         private const string QUERY_TERMINALSNAME = "SELECT DISTINCT TerminalName FROM tPrinterJob WHERE TerminalName IS NOT NULL ORDER BY TerminalName";
         private const string CONDITION_SELECTEDPRINTERS = "Selected = True AND Active = True";
