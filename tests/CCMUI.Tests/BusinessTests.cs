@@ -233,6 +233,7 @@ namespace CCMUI.Tests
         [Fact]
         public void PrinterSummaryCountsTheCopiesPages()
         {
+            TestDatabase.Open();
             PrinterJob job = PrinterJobBO.GetObjectFromPrintingJob(new GarriVan.Job { JobId = 9, PrinterName = "Printer-Copies", TerminalName = "PC-COPIES", JobStatus = (int)Printer.JOBSTATUS.Printed, NoOfPages = 3, Copies = 2, SubmittedDate = DateTime.Now });
             Assert.Equal(CProcessingStatus.Status.Success, PrinterJobBO.insert(job).ProcessingStatus);
             DataTable summary;
