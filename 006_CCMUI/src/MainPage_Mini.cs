@@ -2010,6 +2010,7 @@ namespace CCMUI
                     return;
                 }
                 m_CurrentForm = xiFormObject;
+                xiFormObject.DropWindow();
 
                 // The page being replaced is disposed unless it is marked Cached. Cached pages,
                 // such as the shared PrinterHowToSetup, are only detached so the same instance can
