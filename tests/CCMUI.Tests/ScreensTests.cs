@@ -412,6 +412,8 @@ namespace CCMUI.Tests
                 using (AddTicket tickets = new AddTicket())
                 {
                     tickets.Show();
+                    // The sample ticket shows the cafe's name and address only when they are ticked to be printed.
+                    Assert.False(Find<Label>(tickets, "lblSampleCafeName").Visible || Find<Label>(tickets, "lblSampleCafeAddress").Visible);
                     Find<TextBox>(tickets, "txtNumberOfTickets").Text = "3";
                     Find<TextBox>(tickets, "txtPrice").Text = "20";
                     Find<TextBox>(tickets, "txtMinutes").Text = "90";
