@@ -56,7 +56,7 @@ namespace CCMUI
             if (ticketTable != null && ticketTable.Columns.Contains("TicketNumber"))
             {
                 ticketTable.DefaultView.RowFilter = string.Format("Convert(TicketNumber, 'System.String') LIKE '%{0}%'",
-                    TicketTextBox.Text.Trim().Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]"));
+                    TicketTextBox.Text.Trim().Trim('%').Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]"));
             }
             TicketGrid.DataSource = ticketTable;
         }

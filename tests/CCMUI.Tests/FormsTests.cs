@@ -588,6 +588,10 @@ namespace CCMUI.Tests
                         Assert.Equal(ticketNumber, Convert.ToString(found.Cells["TicketNumber"].Value));
                         // The expiry reads as ViewTicketDetails shows it.
                         Assert.Equal(GaldaRio.DataType.StringUtils.DateToString((DateTime)found.Cells["ExpiryDate"].Value, true), found.Cells["ExpiryDate"].FormattedValue);
+                        // The title's wildcard: "%" alone lists every ticket.
+                        Only<FlowLayoutPanel>(search).Controls.OfType<TextBox>().Single().Text = "%";
+                        ((Button)search.AcceptButton).PerformClick();
+                        Assert.True(grid.Rows.Count >= 2);
                     }
                 }));
             }
