@@ -403,6 +403,8 @@ namespace CCMUI
                 }
             }
             UpdateTableView(item);
+            // Terminal Info shows the sale's amount now, not at the timer's next minute.
+            TerminalInfoTimer_Tick(null, EventArgs.Empty);
         }
 
         private void ViewCustomerDetailsMenuItem_Click(object sender, EventArgs e)

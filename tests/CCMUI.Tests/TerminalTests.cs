@@ -219,6 +219,26 @@ namespace CCMUI.Tests
                     // The Terminal Info grid lists the running session with its amounts.
                     DataGridView info = (DataGridView)home.Controls.Find("terminalInfoGrid", true)[0];
                     Assert.True(pumpUntil(() => info.Rows.Cast<DataGridViewRow>().Any(row => "HOME-BUSY".Equals(((DataRowView)row.DataBoundItem)["TerminalName"]) && ((DataRowView)row.DataBoundItem)["TotalAmountRs"] != DBNull.Value)));
+                    // A sale added to the session's bill from its menu shows in Terminal Info at once.
+                    int itemId = TestDatabase.Open().ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Home Cola', 1, 25, 10, 0, True, now())", "Select @@Identity");
+                    using (System.Windows.Forms.Timer sell = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        sell.Tick += (sender, e) =>
+                        {
+                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "AddSale");
+                            if (dialog != null)
+                            {
+                                sell.Stop();
+                                ((ComboBox)dialog.Controls.Find("cmbProduct", true)[0]).SelectedValue = itemId;
+                                dialog.Controls.Find("txtQuantity", true)[0].Text = "2";
+                                ((Button)dialog.Controls.Find("btnAddProduct", true)[0]).PerformClick();
+                                ((Button)dialog.Controls.Find("btnAddToBill", true)[0]).PerformClick();
+                            }
+                        };
+                        sell.Start();
+                        menuItem("HOME-BUSY", "AddSaleMenuItem").PerformClick();
+                    }
+                    Assert.Equal(50.0, Convert.ToDouble(info.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem).Single(row => "HOME-BUSY".Equals(row["TerminalName"]))["ProductServiceRs"]));
                     Assert.False(shutdownEnabled("HOME-BUSY"));
                     Assert.True(shutdownEnabled("HOME-IDLE"));
                     // The registered user's running session (its tile has the registered user's busy picture) may get a logout time.
