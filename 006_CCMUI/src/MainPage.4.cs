@@ -285,6 +285,12 @@ namespace CCMUI
             SystemMatrixBOObject.SystemMatrixWriter("63");
             AddSale frmSaleProduct = new AddSale();
             frmSaleProduct.ShowDialog();
+            // The products list, when on display, shows the stock the sale left.
+            ProductsServices objProductsServices = m_CurrentForm as ProductsServices;
+            if (objProductsServices != null)
+            {
+                objProductsServices.PopulateControls();
+            }
 
         }
 

@@ -130,6 +130,31 @@ namespace CCMUI.Tests
             Assert.Equal(12, Convert.ToInt32(TestDatabase.Open().ExecuteScaler("SELECT Quanity FROM tPurchaseDetail INNER JOIN tItem ON tItem.ItemId = tPurchaseDetail.ItemId WHERE ItemName = 'Forms Juice'")));
         }
 
+        /// <summary>A sale made from the Inventory tab (MainPage's Add Sale) leaves the products list showing the stock it left.</summary>
+        [Fact]
+        public void ProductsServices_ShowsTheStockASaleFromTheInventoryTabLeft()
+        {
+            int itemId = TestDatabase.Open().ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Forms Soda', 1, 2, 10, 1, True, now())", "Select @@Identity");
+            System.Reflection.BindingFlags inner = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            MainPage main = (MainPage)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MainPage));
+            typeof(MainPage).GetField("SystemMatrixBOObject", inner).SetValue(main, new CCMBusiness.SystemMatrixBO.SystemMatrixBO());
+            using (ProductsServices products = new ProductsServices())
+            {
+                products.Show();
+                typeof(MainPage).GetField("m_CurrentForm", inner).SetValue(main, products);
+                Assert.Empty(Driving(() => typeof(MainPage).GetMethod("buttonAddSale_Click", inner).Invoke(main, new object[] { null, EventArgs.Empty }), dialog =>
+                {
+                    Find<ComboBox>(dialog, "cmbProduct").SelectedValue = itemId;
+                    Find<TextBox>(dialog, "txtQuantity").Text = "3";
+                    Find<Button>(dialog, "btnAddProduct").PerformClick();
+                    Find<TextBox>(dialog, "txtCustomerName").Text = "Forms Walk In";
+                    dialog.BeginInvoke((Action)delegate { Find<Button>(dialog, "btnPay").PerformClick(); });
+                }));
+                products.SelectRow(itemId);
+                Assert.Equal(7, Convert.ToInt32(Only<DataGridView>(products).CurrentRow.Cells["AvailableQuantity"].Value));
+            }
+        }
+
         [Fact]
         public void ProductsServices_RestocksTheSelectedProductOnceAndWritesItsPurchase()
         {
