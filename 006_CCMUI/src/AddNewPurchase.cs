@@ -42,7 +42,7 @@ namespace CCMUI
             Item.WarningLevel = StringUtils.StringToInteger(WarningLevelTextBox.Text.Trim());
             if (ItemID <= 0)
             {
-                Item.AvailableQuantity = StringUtils.StringToInteger(QuantityTextBox.Text.Trim());
+                Item.AvailableQuantity = Math.Max(0, StringUtils.StringToInteger(QuantityTextBox.Text.Trim())); // none when left blank
             }
             return true;
         }

@@ -130,6 +130,22 @@ namespace CCMUI.Tests
             Assert.Equal(12, Convert.ToInt32(TestDatabase.Open().ExecuteScaler("SELECT Quanity FROM tPurchaseDetail INNER JOIN tItem ON tItem.ItemId = tPurchaseDetail.ItemId WHERE ItemName = 'Forms Juice'")));
         }
 
+        /// <summary>A product added with its opening stock left blank starts with none in stock.</summary>
+        [Fact]
+        public void ProductsServices_AddsAProductWithoutOpeningStockWithNoneInStock()
+        {
+            Assert.Empty(Driving(() =>
+            {
+                using (ProductsServices products = new ProductsServices())
+                {
+                    products.Show();
+                    Find<Button>(products, "AddProductFormNameButton").PerformClick();
+                    Assert.Equal(new object[] { "Forms Chips", 0 }, new object[] { Only<DataGridView>(products).CurrentRow.Cells["ItemName"].Value,
+                        Convert.ToInt32(Only<DataGridView>(products).CurrentRow.Cells["AvailableQuantity"].Value) });
+                }
+            }, dialog => Fill(dialog, "Forms Chips", "2")));
+        }
+
         /// <summary>A sale made from the Inventory tab (MainPage's Add Sale) leaves the products list showing the stock it left.</summary>
         [Fact]
         public void ProductsServices_ShowsTheStockASaleFromTheInventoryTabLeft()
