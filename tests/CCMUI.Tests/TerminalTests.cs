@@ -154,6 +154,37 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>A terminal holding a walk-in's session logged out and not yet paid refuses another customer's id login,
+        /// as it refuses a walk-in there, so no second session is opened on it.</summary>
+        [Fact]
+        public void AnIdLoginIsRefusedOnATerminalHoldingAnotherCustomersUnpaidSession()
+        {
+            TestDatabase.Open();
+            CustomerEntity customer = new CustomerEntity { CustomerName = "Pending Person", CustomerTypeId = 1, CustomerTypeStatus = true, Active = true, DOB = System.DateTime.MinValue };
+            Assert.Equal(CProcessingStatus.Status.Success, CustomerBO.insert(customer).ProcessingStatus);
+            CustomerLoginBO.insert(new CustomerLoginEntity { CustomerId = customer.CustomerId, LoginId = "pendingperson", Pwd = "pw", Active = true, SubmitDt = System.DateTime.Now, UpdateDatetime = System.DateTime.Now });
+            CommunicationProcessing communication = LiveServiceTests.StartServer();
+            try
+            {
+                using (Terminal terminal = new Terminal("term-pending", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    Assert.NotNull(terminal.Next("HANDSHAKE"));
+                    terminal.Login("WALKINLOGIN", new SerializeCustomerLogin { CustomerName = "Unpaid Walkin" });
+                    Assert.NotNull(terminal.Next("LOGINCONFIRMED"));
+                    terminal.Logout();
+                    Assert.NotNull(terminal.Next("LOGOUT"));
+                    terminal.Login(Communication.COMMAND_LOGIN, new SerializeCustomerLogin { LoginId = "pendingperson", Pwd = "pw" });
+                    Assert.Equal(CCMResources.GetMessage("BCustomerSessionPending"), Assert.IsType<SerializeCCMError>(terminal.Next("LOGIN")).ErrorMessage);
+                    Assert.Equal(0, TempSessionBO.getCount(string.Format("CustomerId = {0}", customer.CustomerId)));
+                    TempSessionBO.CloseSession("TERM-PENDING", Terminal.Version);
+                }
+            }
+            finally
+            {
+                communication.StopServer();
+            }
+        }
+
         /// <summary>The Home screen (ViewTerminals, which starts the server) counts two connected terminals as idle, the one
         /// a customer logs in on as busy, and lets the operator shut down only the idle one.</summary>
         [Fact]

@@ -28,8 +28,7 @@ namespace CCMCommunication
         static partial void MapHandlers()
         {
             Map<SerializeHandshake>(null, Handshake);
-            Map<SerializeCustomerLogin>(Communication.COMMAND_LOGIN, (message, address) =>
-                CustomerLoginBO.CustomerAuthentication(Login(message).LoginId, Login(message).Pwd, message.TerminalName));
+            Map<SerializeCustomerLogin>(Communication.COMMAND_LOGIN, CustomerLogin);
             Map<SerializeCustomerLogin>("SESSION", (message, address) => MSessionIDBO.SessionAuthentication(Login(message).SessionIDS, message.TerminalName));
             Map<SerializeCustomerLogin>("WALKINLOGIN", WalkInLogin);
             Map<SerializeCustomerLogin>(CCMCommand.REGISTRATION, Registration);
@@ -97,6 +96,21 @@ namespace CCMCommunication
                     TempSessionBO.SynchronizeClientTime(handshake.CustomerId, handshake.TerminalName, pendingTickTime, handshake.TotalTickTime);
             }
             return answer;
+        }
+
+        /// <summary>
+        /// Login with id and password; as the server's own login (SendLoginMessageToClient), GetLastSessionData refuses a
+        /// terminal that holds another customer's session (one logged out and not yet paid) and fills in a resumed one.
+        /// </summary>
+        private static CCMMessage CustomerLogin(CCMMessage xiMessage, string xiIPAddress)
+        {
+            CCMMessage answer = CustomerLoginBO.CustomerAuthentication(Login(xiMessage).LoginId, Login(xiMessage).Pwd, xiMessage.TerminalName);
+            SerializeCustomerLogin login = answer as SerializeCustomerLogin;
+            if (login == null)
+                return answer;
+            login.TerminalName = xiMessage.TerminalName;
+            return TempSessionBO.GetLastSessionData(login, login.CType)
+                ? new SerializeCCMError { ErrorMessage = CCMResources.GetMessage("BCustomerSessionPending") } : answer;
         }
 
         private static CCMMessage WalkInLogin(CCMMessage xiMessage, string xiIPAddress)
