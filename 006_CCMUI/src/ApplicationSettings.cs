@@ -2350,6 +2350,17 @@ namespace CCMUI
                         // On a DropDownList combo, setting Text selects the item with that name; a
                         // name that is not in the list leaves the selection unchanged.
                         BWRateDD.Text = serviceTable.Rows[0]["ItemName"].ToString();
+                        // A price per page (the small edition's Print Manager Settings) bills by an inactive item,
+                        // which the service list leaves out: it is listed here, so the rate shows.
+                        DataTable services = BWRateDD.DataSource as DataTable;
+                        if (BWRateDD.SelectedIndex <= 0 && services != null)
+                        {
+                            DataRow service = services.NewRow();
+                            service["ItemName"] = serviceTable.Rows[0]["ItemName"];
+                            service["ItemId"] = serviceTable.Rows[0]["ItemId"];
+                            services.Rows.InsertAt(service, 1);
+                            BWRateDD.SelectedIndex = 1;
+                        }
                     }
                 }
                 catch

@@ -122,6 +122,26 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void Settings_ShowThePricePerPageOfThePrintManagerAsThePrintersRate()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            COleDbHelper db = TestDatabase.Open();
+            // As the small edition's Print Manager Settings store a price per page: an inactive item billed for the printer.
+            int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemDescription, ItemTypeId, SalesPrice, Active, SubmitDt) VALUES ('Printer-77', 'Printer-77', 2, 2, False, Now())", "Select @@Identity");
+            db.ExecuteQuery("DELETE FROM tPrinterDetails");
+            string printer = TestSpooler.NewPrinter();
+            PrinterDetailsBO.Insert(new PrinterDetails { PrinterName = printer, DisplayPrinterName = printer, BWItemId = itemId, ColorItemId = itemId, AddToBill = true, Selected = true, Active = true });
+            using (ApplicationSettings settings = new ApplicationSettings(true))
+            {
+                settings.Show();
+                Assert.Equal("Printer-77", settings.Controls.Find("BWRateDD", true).Single().Text);
+            }
+        }
+
+        [Fact]
         public void ALogoutAtTheTerminalShowsItIdleOnTheSessionScreen()
         {
             if (ZalrodexConstants.culture == null)
