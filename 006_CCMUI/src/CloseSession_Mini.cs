@@ -88,7 +88,11 @@ namespace CCMUI
             InvoiceEntity invoice = new InvoiceEntity();
             invoice.InvoiceDate = invoice.SubmitDt = DateTime.Now;
             invoice.CustomerId = token.CustomerId;
-            invoice.TotalAmount = amount;
+            // Pages printed during the token are already lines of the customer's open invoice, which the bill completes:
+            // they are its other products and part of its total.
+            invoice.OtherProductPrice = Math.Max(0, GaldaRio.DataType.StringUtils.ObjectToDouble(CCMBusiness.BOCommand.Select("SELECT SUM(tInvoiceDetail.Price * tInvoiceDetail.Quanity) FROM tInvoiceDetail INNER JOIN tInvoice ON tInvoiceDetail.InvoiceId = tInvoice.InvoiceId " +
+                "WHERE tInvoice.CustomerId = ? AND tInvoice.InvoiceComplete = False AND tInvoice.Active = True AND tInvoiceDetail.Active = True", token.CustomerId).Rows[0][0]));
+            invoice.TotalAmount = amount + invoice.OtherProductPrice;
             invoice.CustomerAddress = invoice.AdjustmentNote = string.Empty;
             // The customer's name is stored with the invoice, as OpenSessionDetails_Mini's close of a token stores it.
             CustomerEntity customer = new CustomerEntity();

@@ -210,6 +210,39 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void CloseSession_MiniBillsThePagesPrintedDuringTheTokenAsItsOtherProducts()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            WithServer(communication =>
+            {
+                using (Terminal terminal = new Terminal("mini-pc5", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    int token = LoggedInToken(terminal, "Mini Print");
+                    COleDbHelper db = TestDatabase.Open();
+                    string customer = "(SELECT CustomerId FROM tSession WHERE SessionId = " + token + ")";
+                    // As PrinterJobBO bills a printed job: a line of 3 pages at 2 on the customer's open invoice.
+                    int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, CustomerId, InvoiceNumber, InvoiceComplete, SubmitDt, Active) SELECT Now(), CustomerId, 'MINIPRINT', False, Now(), True FROM tSession WHERE SessionId = " + token, "Select @@Identity");
+                    db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, ItemTypeId, Price, Quanity, SubmitDt, Active) VALUES (" + invoiceId + ", 2, 2, 3, Now(), True)");
+                    // The session screen CloseSession_Mini refreshes (SessionScreen_Mini.GetObject would start a second server).
+                    using (SessionScreen_Mini screen = new SessionScreen_Mini())
+                    using (CloseSession_Mini close = new CloseSession_Mini { SessionID = token })
+                    {
+                        Cache.AddToCache("MainScreen", screen);
+                        close.Show();
+                        close.Controls.OfType<Button>().Single().PerformClick();
+                        Cache.AddToCache("MainScreen", null);
+                    }
+                    Assert.Equal("6", Convert.ToString(db.ExecuteScaler("SELECT OtherProductPrice FROM tInvoice WHERE InvoiceComplete = True AND CustomerId = " + customer)));
+                    Assert.Equal("26", Convert.ToString(db.ExecuteScaler("SELECT TotalAmount FROM tInvoice WHERE InvoiceComplete = True AND CustomerId = " + customer)));
+                }
+            });
+            ScreensTests.UnregisterScreens();
+        }
+
+        [Fact]
         public void CloseSession_MiniLogsOutARunningTokenAndBillsItWithItsInvoiceLine()
         {
             if (ZalrodexConstants.culture == null)
