@@ -108,6 +108,8 @@ namespace CCMUI
             }
             if (status.ProcessingStatus == CProcessingStatus.Status.Success || status.ProcessingStatus == CProcessingStatus.Status.SUCCESS)
             {
+                // Its products are the token's (the Other Products report finds them by the customer session).
+                CCMBusiness.BOCommand.Execute("UPDATE tInvoiceDetail SET CustomerSessionId = ? WHERE InvoiceId = ? AND CustomerSessionId IS NULL", customerSessionID, invoice.InvoiceId);
                 MCloseSessionBO.changeStatusToClose(SessionID);
                 MCloseSessionBO.RealTimeSync(customerSessionID);
             }

@@ -237,6 +237,10 @@ namespace CCMUI.Tests
                     }
                     Assert.Equal("6", Convert.ToString(db.ExecuteScaler("SELECT OtherProductPrice FROM tInvoice WHERE InvoiceComplete = True AND CustomerId = " + customer)));
                     Assert.Equal("26", Convert.ToString(db.ExecuteScaler("SELECT TotalAmount FROM tInvoice WHERE InvoiceComplete = True AND CustomerId = " + customer)));
+                    // The Other Products report lists the token's pages.
+                    System.Data.DataTable report = null;
+                    MInvoiceDetailBO.GetDataForOtherProductsReport(ref report, "tSession.SessionId = " + token);
+                    Assert.Equal(6.0, Convert.ToDouble(Assert.Single(report.Rows.Cast<System.Data.DataRow>())["Amount"]));
                 }
             });
             ScreensTests.UnregisterScreens();
