@@ -54,6 +54,9 @@ namespace CCMUI
             CredittReportViewer.RefreshReport();
             ccmTopLine.Size = new System.Drawing.Size(this.Size.Width - 25, 1);
             ccmTopLine.Visible = false;
+            // The small edition opens it from its own reports menu: no reports page to go back to (ShowAllReportsButtonForm
+            // would make the full edition's terminals screen, with a second terminal server).
+            CreditReportBackButton.Visible = GaldaRio.Cache.GetFromCache(GaldaRio.ZalrodexConstants.PIDConst) as string != GaldaRio.ZalrodexConstants.PID_C2R;
         }
 
         /// <summary>

@@ -142,6 +142,31 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void CreditReport_HasNoBackToTheFullEditionsReportsPage()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            TestDatabase.Open();
+            object edition = Cache.GetFromCache(ZalrodexConstants.PIDConst);
+            Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_C2R);
+            try
+            {
+                // As MainPage_Mini's Credit Report opens it.
+                using (CreditReport report = new CreditReport())
+                {
+                    report.Show();
+                    Assert.False(report.Controls.Find("CreditReportBackButton", true).Single().Visible);
+                }
+            }
+            finally
+            {
+                Cache.AddToCache(ZalrodexConstants.PIDConst, edition);
+            }
+        }
+
+        [Fact]
         public void ALogoutAtTheTerminalShowsItIdleOnTheSessionScreen()
         {
             if (ZalrodexConstants.culture == null)
