@@ -60,7 +60,15 @@ namespace CCMUI
             SessionGrid.DataSource = sessionTable;
             MSessionIDBO.GetSessionTotalMinsAmtMini(SessionID, out minutes, out amount, out toDate);
             AmountLabel.Text = string.Format("{0}: {1}   {2}: {3}   {4} {5}: {6}", ApplicationSettings.GetResourceString("ML_Token"), SessionID, ApplicationSettings.GetResourceString("Re_TotalTime"),
-                MApplicationSettingBO.TimeFormat(minutes), ApplicationSettings.GetResourceString("Re_TotalAmount"), ZalrodexConstants.GlobalCurrencySymbolBrackets, amount);
+                MApplicationSettingBO.TimeFormat(minutes), ApplicationSettings.GetResourceString("Re_TotalAmount"), ZalrodexConstants.GlobalCurrencySymbolBrackets, amount + OtherProducts());
+        }
+
+        // Pages printed during the token are already lines of the customer's open invoice, which the bill completes:
+        // they are its other products and part of its total.
+        private double OtherProducts()
+        {
+            return Math.Max(0, GaldaRio.DataType.StringUtils.ObjectToDouble(CCMBusiness.BOCommand.Select("SELECT SUM(tInvoiceDetail.Price * tInvoiceDetail.Quanity) FROM tInvoiceDetail INNER JOIN tInvoice ON tInvoiceDetail.InvoiceId = tInvoice.InvoiceId " +
+                "WHERE tInvoice.CustomerId = (SELECT CustomerId FROM tSession WHERE SessionId = ?) AND tInvoice.InvoiceComplete = False AND tInvoice.Active = True AND tInvoiceDetail.Active = True", SessionID).Rows[0][0]));
         }
 
         private void CloseToken()
@@ -88,10 +96,7 @@ namespace CCMUI
             InvoiceEntity invoice = new InvoiceEntity();
             invoice.InvoiceDate = invoice.SubmitDt = DateTime.Now;
             invoice.CustomerId = token.CustomerId;
-            // Pages printed during the token are already lines of the customer's open invoice, which the bill completes:
-            // they are its other products and part of its total.
-            invoice.OtherProductPrice = Math.Max(0, GaldaRio.DataType.StringUtils.ObjectToDouble(CCMBusiness.BOCommand.Select("SELECT SUM(tInvoiceDetail.Price * tInvoiceDetail.Quanity) FROM tInvoiceDetail INNER JOIN tInvoice ON tInvoiceDetail.InvoiceId = tInvoice.InvoiceId " +
-                "WHERE tInvoice.CustomerId = ? AND tInvoice.InvoiceComplete = False AND tInvoice.Active = True AND tInvoiceDetail.Active = True", token.CustomerId).Rows[0][0]));
+            invoice.OtherProductPrice = OtherProducts();
             invoice.TotalAmount = amount + invoice.OtherProductPrice;
             invoice.CustomerAddress = invoice.AdjustmentNote = string.Empty;
             // The customer's name is stored with the invoice, as OpenSessionDetails_Mini's close of a token stores it.

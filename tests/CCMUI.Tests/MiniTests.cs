@@ -257,6 +257,8 @@ namespace CCMUI.Tests
                     {
                         Cache.AddToCache("MainScreen", screen);
                         close.Show();
+                        // The total it asks for holds the pages.
+                        Assert.EndsWith(": 26", close.Controls.OfType<Label>().Single().Text);
                         close.Controls.OfType<Button>().Single().PerformClick();
                         Cache.AddToCache("MainScreen", null);
                     }
