@@ -122,6 +122,51 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void Settings_ShowThePricePerPageOfThePrintManagerAsThePrintersRate()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            COleDbHelper db = TestDatabase.Open();
+            // As the small edition's Print Manager Settings store a price per page: an inactive item billed for the printer.
+            int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemDescription, ItemTypeId, SalesPrice, Active, SubmitDt) VALUES ('Printer-77', 'Printer-77', 2, 2, False, Now())", "Select @@Identity");
+            db.ExecuteQuery("DELETE FROM tPrinterDetails");
+            string printer = TestSpooler.NewPrinter();
+            PrinterDetailsBO.Insert(new PrinterDetails { PrinterName = printer, DisplayPrinterName = printer, BWItemId = itemId, ColorItemId = itemId, AddToBill = true, Selected = true, Active = true });
+            using (ApplicationSettings settings = new ApplicationSettings(true))
+            {
+                settings.Show();
+                Assert.Equal("Printer-77", settings.Controls.Find("BWRateDD", true).Single().Text);
+            }
+        }
+
+        [Fact]
+        public void CreditReport_HasNoBackToTheFullEditionsReportsPage()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            TestDatabase.Open();
+            object edition = Cache.GetFromCache(ZalrodexConstants.PIDConst);
+            Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_C2R);
+            try
+            {
+                // As MainPage_Mini's Credit Report opens it.
+                using (CreditReport report = new CreditReport())
+                {
+                    report.Show();
+                    Assert.False(report.Controls.Find("CreditReportBackButton", true).Single().Visible);
+                }
+            }
+            finally
+            {
+                Cache.AddToCache(ZalrodexConstants.PIDConst, edition);
+            }
+        }
+
+        [Fact]
         public void ALogoutAtTheTerminalShowsItIdleOnTheSessionScreen()
         {
             if (ZalrodexConstants.culture == null)
@@ -187,6 +232,45 @@ namespace CCMUI.Tests
                 }
             });
             Assert.Equal(string.Empty, db.ExecuteScaler("SELECT IDCardType FROM tCustomer WHERE CustomerName = 'Mini No Card'") ?? string.Empty);
+        }
+
+        [Fact]
+        public void CloseSession_MiniBillsThePagesPrintedDuringTheTokenAsItsOtherProducts()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            WithServer(communication =>
+            {
+                using (Terminal terminal = new Terminal("mini-pc5", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    int token = LoggedInToken(terminal, "Mini Print");
+                    COleDbHelper db = TestDatabase.Open();
+                    string customer = "(SELECT CustomerId FROM tSession WHERE SessionId = " + token + ")";
+                    // As PrinterJobBO bills a printed job: a line of 3 pages at 2 on the customer's open invoice.
+                    int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, CustomerId, InvoiceNumber, InvoiceComplete, SubmitDt, Active) SELECT Now(), CustomerId, 'MINIPRINT', False, Now(), True FROM tSession WHERE SessionId = " + token, "Select @@Identity");
+                    db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, ItemTypeId, Price, Quanity, SubmitDt, Active) VALUES (" + invoiceId + ", 2, 2, 3, Now(), True)");
+                    // The session screen CloseSession_Mini refreshes (SessionScreen_Mini.GetObject would start a second server).
+                    using (SessionScreen_Mini screen = new SessionScreen_Mini())
+                    using (CloseSession_Mini close = new CloseSession_Mini { SessionID = token })
+                    {
+                        Cache.AddToCache("MainScreen", screen);
+                        close.Show();
+                        // The total it asks for holds the pages.
+                        Assert.EndsWith(": 26", close.Controls.OfType<Label>().Single().Text);
+                        close.Controls.OfType<Button>().Single().PerformClick();
+                        Cache.AddToCache("MainScreen", null);
+                    }
+                    Assert.Equal("6", Convert.ToString(db.ExecuteScaler("SELECT OtherProductPrice FROM tInvoice WHERE InvoiceComplete = True AND CustomerId = " + customer)));
+                    Assert.Equal("26", Convert.ToString(db.ExecuteScaler("SELECT TotalAmount FROM tInvoice WHERE InvoiceComplete = True AND CustomerId = " + customer)));
+                    // The Other Products report lists the token's pages.
+                    System.Data.DataTable report = null;
+                    MInvoiceDetailBO.GetDataForOtherProductsReport(ref report, "tSession.SessionId = " + token);
+                    Assert.Equal(6.0, Convert.ToDouble(Assert.Single(report.Rows.Cast<System.Data.DataRow>())["Amount"]));
+                }
+            });
+            ScreensTests.UnregisterScreens();
         }
 
         [Fact]
