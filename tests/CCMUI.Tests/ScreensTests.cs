@@ -155,6 +155,21 @@ namespace CCMUI.Tests
             });
         }
 
+        /// <summary>Closing a session from Home offers Re-login: the button reads its whole caption (ML_ReLoginasUser).</summary>
+        [Fact]
+        public void AddSale_ReloginButtonReadsItsWholeCaption()
+        {
+            AnsweringMessages(() =>
+            {
+                using (AddSale sale = new AddSale { CustomerType = "Walkin", ShowReloginButton = true, ReloginButtonText = "ReLogin as User" })
+                {
+                    sale.Show();
+                    Button relogin = Find<Button>(sale, "ReloginButton");
+                    Assert.True(TextRenderer.MeasureText(relogin.Text, relogin.Font).Width < relogin.Width, relogin.Text);
+                }
+            });
+        }
+
         [Fact]
         public void ViewCustomers_FindsARegisteredCustomerByName()
         {
