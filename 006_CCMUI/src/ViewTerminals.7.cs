@@ -251,13 +251,16 @@ namespace CCMUI
             else if (MainPageObject != null)
             {
                 // "Add user" on an idle terminal: the customer dialog with this terminal chosen, which logs the
-                // customer in there, then the customer list, switched to as MainPage's own menus do.
+                // customer in there, then the customer list, switched to as MainPage's own menus do; a cancel stays on Home.
                 using (SearchAddEditCustomer addCustomer = new SearchAddEditCustomer())
                 {
                     addCustomer.TerminalName = item.TerminalName;
                     addCustomer.ShowDialog(this);
+                    if (addCustomer.CustomerID > 0)
+                    {
+                        MainPageObject.ShowBuyPackageToUsers(null);
+                    }
                 }
-                MainPageObject.ShowBuyPackageToUsers(null);
             }
             if (!sent)
             {
