@@ -406,6 +406,8 @@ namespace CCMUI
                 }
             }
             UpdateTableView(item);
+            // Terminal Info shows the sale's amounts now, not at the timer's next minute.
+            TerminalInfoTimer_Tick(null, EventArgs.Empty);
         }
 
         private void ViewCustomerDetailsMenuItem_Click(object sender, EventArgs e)

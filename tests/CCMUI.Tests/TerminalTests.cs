@@ -240,6 +240,28 @@ namespace CCMUI.Tests
                         menuItem("HOME-BUSY", "ExtendLogoutMenuItem").PerformClick();
                     }
                     Assert.Equal(false, home.Controls.Find("SetSessionButton", true)[0].Tag);
+                    // A product sold to the session (Add Sale) shows in Terminal Info at once.
+                    TestDatabase.Open().ExecuteQuery("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Home Juice', 1, 4, 50, 5, True, now())");
+                    using (System.Windows.Forms.Timer sell = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        sell.Tick += (sender, e) =>
+                        {
+                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "AddSale");
+                            if (dialog != null)
+                            {
+                                sell.Stop();
+                                ComboBox products = (ComboBox)dialog.Controls.Find("cmbProduct", true)[0];
+                                products.SelectedIndex = products.FindStringExact("Home Juice");
+                                dialog.Controls.Find("txtQuantity", true)[0].Text = "2";
+                                ((Button)dialog.Controls.Find("btnAddProduct", true)[0]).PerformClick();
+                                ((Button)dialog.Controls.Find("btnAddToBill", true)[0]).PerformClick();
+                            }
+                        };
+                        sell.Start();
+                        menuItem("HOME-BUSY", "AddSaleMenuItem").PerformClick();
+                    }
+                    Assert.Equal("8", info.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem)
+                        .Single(row => "HOME-BUSY".Equals(row["TerminalName"]))["ProductServiceRs"]);
 
                     // The terminal list is rebuilt (as after Delete Terminal): the tiles keep their live states, the busy
                     // terminal's next time sync counts it once, and Terminal Info lists its session once.
