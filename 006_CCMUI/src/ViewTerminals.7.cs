@@ -366,6 +366,8 @@ namespace CCMUI
             RenewSessionObject = null;
             // A time just set is extended from now on: the Set Session button takes the mode the session now has.
             SetContextMenuPermission(item);
+            // Terminal Info shows the new time remaining now, not at the timer's next minute.
+            TerminalInfoTimer_Tick(null, EventArgs.Empty);
         }
 
         private void RenewPackageMenuItem_Click(object sender, EventArgs e)

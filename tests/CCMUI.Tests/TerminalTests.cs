@@ -240,6 +240,9 @@ namespace CCMUI.Tests
                         menuItem("HOME-BUSY", "ExtendLogoutMenuItem").PerformClick();
                     }
                     Assert.Equal(false, home.Controls.Find("SetSessionButton", true)[0].Tag);
+                    // Terminal Info shows the session's time remaining at once (a hyphen is a session without a logout time).
+                    Assert.NotEqual("-", info.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem)
+                        .Single(row => "HOME-BUSY".Equals(row["TerminalName"]))["TimeRemaining"]);
                     // A product sold to the session (Add Sale) shows in Terminal Info at once.
                     TestDatabase.Open().ExecuteQuery("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Home Juice', 1, 4, 50, 5, True, now())");
                     using (System.Windows.Forms.Timer sell = new System.Windows.Forms.Timer { Interval = 100 })
