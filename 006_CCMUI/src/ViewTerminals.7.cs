@@ -384,6 +384,8 @@ namespace CCMUI
                 buyPackage.isRenewPackage = true;
                 buyPackage.ShowDialog(this);
             }
+            // Terminal Info shows the renewal's amount now, not at the timer's next minute.
+            TerminalInfoTimer_Tick(null, EventArgs.Empty);
         }
 
         private void AddSaleMenuItem_Click(object sender, EventArgs e)

@@ -294,6 +294,26 @@ namespace CCMUI.Tests
                     TestDatabase.Open().ExecuteQuery("UPDATE tTempSession SET CustomerRatePlanId = 1 WHERE CustomerId = " + customer.CustomerId);
                     TerminalBO.ChangeTerminalStatusOnUI("HOME-BUSY", TerminalBO.TerminalStatus.Idle, "HANDSHAKE", "4.1");
                     Assert.True(pumpUntil(() => menuItem("HOME-BUSY", "RenewPackageMenuItem").Enabled));
+                    // The renewal (a package picked and paid in its dialog) shows in Terminal Info at once.
+                    int planId = TestDatabase.Open().ExecuteQueryWithIdentity("INSERT INTO tMMemberRatePlan (PlanName, Price, TotalMinutes, ValidityDays, ExpiryDays, Active, SubmitDt) VALUES ('Home Gold', 30, 600, 30, 60, True, now())", "Select @@Identity");
+                    Func<object> products = () => info.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem).Single(row => "HOME-BUSY".Equals(row["TerminalName"]))["ProductServiceRs"];
+                    object beforeRenewal = products();
+                    using (System.Windows.Forms.Timer renew = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        renew.Tick += (sender, e) =>
+                        {
+                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "BuyPackage");
+                            if (dialog != null)
+                            {
+                                renew.Stop();
+                                ((ComboBox)dialog.Controls.Find("PackageDropDownList", true)[0]).SelectedValue = planId;
+                                ((Button)dialog.Controls.Find("PayButton", true)[0]).PerformClick();
+                            }
+                        };
+                        renew.Start();
+                        menuItem("HOME-BUSY", "RenewPackageMenuItem").PerformClick();
+                    }
+                    Assert.NotEqual(beforeRenewal, products());
 
                     // A terminal that drops shows as the first load shows one without a connection: during a session with its
                     // customer (the session is then closed from Home), else switched off; so does one whose client is closed there.
