@@ -251,13 +251,16 @@ namespace CCMUI
             else if (MainPageObject != null)
             {
                 // "Add user" on an idle terminal: the customer dialog with this terminal chosen, which logs the
-                // customer in there, then the customer list, switched to as MainPage's own menus do.
+                // customer in there, then the customer list, switched to as MainPage's own menus do; a cancel stays on Home.
                 using (SearchAddEditCustomer addCustomer = new SearchAddEditCustomer())
                 {
                     addCustomer.TerminalName = item.TerminalName;
                     addCustomer.ShowDialog(this);
+                    if (addCustomer.CustomerID > 0)
+                    {
+                        MainPageObject.ShowBuyPackageToUsers(null);
+                    }
                 }
-                MainPageObject.ShowBuyPackageToUsers(null);
             }
             if (!sent)
             {
@@ -363,6 +366,8 @@ namespace CCMUI
             RenewSessionObject = null;
             // A time just set is extended from now on: the Set Session button takes the mode the session now has.
             SetContextMenuPermission(item);
+            // Terminal Info shows the new time remaining now, not at the timer's next minute.
+            TerminalInfoTimer_Tick(null, EventArgs.Empty);
         }
 
         private void RenewPackageMenuItem_Click(object sender, EventArgs e)
@@ -379,6 +384,8 @@ namespace CCMUI
                 buyPackage.isRenewPackage = true;
                 buyPackage.ShowDialog(this);
             }
+            // Terminal Info shows the renewal's amount now, not at the timer's next minute.
+            TerminalInfoTimer_Tick(null, EventArgs.Empty);
         }
 
         private void AddSaleMenuItem_Click(object sender, EventArgs e)
