@@ -2006,10 +2006,9 @@ namespace CCMUI
                 Image img = Image.FromStream(inFile);
 
                 FileInfo fileInfoSelected = new FileInfo(openpicturefiledialog.FileName);
-                string maxSize = ApplicationSettings.GetResourceString("ImageMaximumSize");
-                // ImageMaximumSize is read as kilobytes, so "500" allows up to 512000 bytes. The
-                // user can still keep a larger file by pressing OK.
-                if (fileInfoSelected.Length > (StringUtils.StringToDouble(maxSize) * 1024))
+                // The limit is the 0.5 MB that ImageSizeLimitation names. The user can still keep
+                // a larger file by pressing OK.
+                if (fileInfoSelected.Length > 512 * 1024)
                 {
                     DialogResult no = ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("ImageSizeLimitation"), ApplicationSettings.GetResourceString("AddEditCustomerForm"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                     if (no != DialogResult.OK)
@@ -2091,8 +2090,7 @@ namespace CCMUI
                 Image img = Image.FromStream(inFile);
 
                 FileInfo fileInfoSelected = new FileInfo(openphotofiledialog.FileName);
-                string maxSize = ApplicationSettings.GetResourceString("ImageMaximumSize");
-                if (fileInfoSelected.Length > (StringUtils.StringToDouble(maxSize) * 1024))
+                if (fileInfoSelected.Length > 512 * 1024)
                 {
                     DialogResult no = ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("ImageSizeLimitation"), ApplicationSettings.GetResourceString("AddEditCustomerForm"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                     if (no != DialogResult.OK)

@@ -633,6 +633,27 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void SearchAddEditCustomer_BrowsesASmallPictureWithoutTheSizeWarning()
+        {
+            string picture = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "forms-small.png");
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(8, 8))
+            {
+                bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            using (SearchAddEditCustomer customer = new SearchAddEditCustomer())
+            {
+                customer.Show();
+                // The file dialog's name box, then its Open.
+                Assert.Empty(Driving(() => Find<Button>(customer, "PictureBrowseButton").PerformClick(), dialog =>
+                {
+                    dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = picture;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }));
+                Assert.Equal(8, Find<PictureBox>(customer, "WebcamPictureBox").Image.Width);
+            }
+        }
+
+        [Fact]
         public void SearchTicket_FindsATicketByItsNumber()
         {
             CCMEntities.TicketPlanEntity plan = new CCMEntities.TicketPlanEntity { Active = true, Price = 15, GrantedMinutes = 45, TicketCount = 2, ExpiryDate = DateTime.Now.AddDays(5), ThankNote = "Thanks" };
