@@ -1151,7 +1151,9 @@ namespace CCMUI
                 int destHeight = (int)(sourceHeight * ImageRatio);
 
                 bmPhoto = new Bitmap(Width, Height, PixelFormat.Format24bppRgb);
-                bmPhoto.SetResolution(imgPhoto.HorizontalResolution, imgPhoto.VerticalResolution);
+                // A JPEG that holds no resolution reads as 0, which SetResolution refuses.
+                if (imgPhoto.HorizontalResolution > 0 && imgPhoto.VerticalResolution > 0)
+                    bmPhoto.SetResolution(imgPhoto.HorizontalResolution, imgPhoto.VerticalResolution);
                 grPhoto = Graphics.FromImage(bmPhoto);
                 grPhoto.Clear(ColorManager.FormBackColor());
                 grPhoto.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;

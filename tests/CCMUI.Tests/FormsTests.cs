@@ -654,6 +654,21 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void SearchAddEditCustomer_ShowsABrowsedJpegWithoutAResolution()
+        {
+            System.IO.MemoryStream jpeg = new System.IO.MemoryStream();
+            using (System.Drawing.Bitmap white = new System.Drawing.Bitmap(8, 8))
+            {
+                using (System.Drawing.Graphics paint = System.Drawing.Graphics.FromImage(white)) paint.Clear(System.Drawing.Color.White);
+                white.Save(jpeg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            System.Drawing.Image browsed = System.Drawing.Image.FromStream(jpeg);
+            Assert.Equal(0, browsed.HorizontalResolution);
+            System.Drawing.Bitmap shown = (System.Drawing.Bitmap)typeof(SearchAddEditCustomer).GetMethod("FixedSize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { browsed, 8, 8 });
+            Assert.True(shown.GetPixel(4, 4).GetBrightness() > 0.9);
+        }
+
+        [Fact]
         public void SearchTicket_FindsATicketByItsNumber()
         {
             CCMEntities.TicketPlanEntity plan = new CCMEntities.TicketPlanEntity { Active = true, Price = 15, GrantedMinutes = 45, TicketCount = 2, ExpiryDate = DateTime.Now.AddDays(5), ThankNote = "Thanks" };
