@@ -2008,9 +2008,10 @@ namespace CCMUI
                 Image img = Image.FromStream(inFile);
 
                 FileInfo fileInfoSelected = new FileInfo(openpicturefiledialog.FileName);
-                // The limit is the 0.5 MB that ImageSizeLimitation names. The user can still keep
-                // a larger file by pressing OK.
-                if (fileInfoSelected.Length > 512 * 1024)
+                string maxSize = ApplicationSettings.GetResourceString("ImageMaximumSize");
+                // ImageMaximumSize is read as kilobytes, so "500" allows up to 512000 bytes. The
+                // user can still keep a larger file by pressing OK.
+                if (fileInfoSelected.Length > (StringUtils.StringToDouble(maxSize) * 1024))
                 {
                     DialogResult no = ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("ImageSizeLimitation"), ApplicationSettings.GetResourceString("AddEditCustomerForm"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                     if (no != DialogResult.OK)
@@ -2092,7 +2093,8 @@ namespace CCMUI
                 Image img = Image.FromStream(inFile);
 
                 FileInfo fileInfoSelected = new FileInfo(openphotofiledialog.FileName);
-                if (fileInfoSelected.Length > 512 * 1024)
+                string maxSize = ApplicationSettings.GetResourceString("ImageMaximumSize");
+                if (fileInfoSelected.Length > (StringUtils.StringToDouble(maxSize) * 1024))
                 {
                     DialogResult no = ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("ImageSizeLimitation"), ApplicationSettings.GetResourceString("AddEditCustomerForm"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                     if (no != DialogResult.OK)

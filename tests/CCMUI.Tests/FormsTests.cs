@@ -640,16 +640,26 @@ namespace CCMUI.Tests
             {
                 bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
             }
-            using (SearchAddEditCustomer customer = new SearchAddEditCustomer())
+            // The size limit is one of the program's texts, read from beside it (the tests run from elsewhere).
+            System.Resources.ResourceManager texts = GaldaRio.ZalrodexConstants.oResourceManager;
+            GaldaRio.ZalrodexConstants.oResourceManager = System.Resources.ResourceManager.CreateFileBasedResourceManager("Resources.en-in", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LanguageResources"), null);
+            try
             {
-                customer.Show();
-                // The file dialog's name box, then its Open.
-                Assert.Empty(Driving(() => Find<Button>(customer, "PictureBrowseButton").PerformClick(), dialog =>
+                using (SearchAddEditCustomer customer = new SearchAddEditCustomer())
                 {
-                    dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = picture;
-                    ((Button)dialog.AcceptButton).PerformClick();
-                }));
-                Assert.Equal(8, Find<PictureBox>(customer, "WebcamPictureBox").Image.Width);
+                    customer.Show();
+                    // The file dialog's name box, then its Open.
+                    Assert.Empty(Driving(() => Find<Button>(customer, "PictureBrowseButton").PerformClick(), dialog =>
+                    {
+                        dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = picture;
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    }));
+                    Assert.Equal(8, Find<PictureBox>(customer, "WebcamPictureBox").Image.Width);
+                }
+            }
+            finally
+            {
+                GaldaRio.ZalrodexConstants.oResourceManager = texts;
             }
         }
 

@@ -854,7 +854,9 @@ namespace CCMUI.MiniCCMUI
 
                 bmPhoto = new Bitmap(Width, Height,
                                     System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-                bmPhoto.SetResolution(imgPhoto.HorizontalResolution,
+                // A JPEG that holds no resolution reads as 0, which SetResolution refuses.
+                if (imgPhoto.HorizontalResolution > 0 && imgPhoto.VerticalResolution > 0)
+                    bmPhoto.SetResolution(imgPhoto.HorizontalResolution,
                                         imgPhoto.VerticalResolution);
 
                 grPhoto = System.Drawing.Graphics.FromImage(bmPhoto);
