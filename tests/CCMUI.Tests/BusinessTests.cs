@@ -139,6 +139,29 @@ namespace CCMUI.Tests
             Assert.True(InvoiceBO.getCount(string.Format("CustomerId = {0}", customerId)) > 0);
         }
 
+        /// <summary>The start's settings load gives Home the saved download limit and progress setting, not 0 and off.</summary>
+        [Fact]
+        public void TheStartLoadsTheSavedDownloadLimitAndProgress()
+        {
+            TestDatabase.Open();
+            Func<string, string, CProcessingStatus> save = (name, value) => BandwidthBO.AddUpdateBandwidthSettings(new BandwidthEntity { ActionName = name, ActionValue = value, Active = true, BCID = 1, SendStatus = true, SumbitDT = DateTime.Now });
+            save(BandwidthBO.DownloadLimit, "10");
+            save(BandwidthBO.ShowDownloadProgress, "1");
+            BandwidthBO.DownloadLimitValue = 0;
+            BandwidthBO.isShowDownloadProgress = false;
+            try
+            {
+                AdditionalSettingBO.GetAdditionalSettingFromDatabase();
+                Assert.Equal(10, BandwidthBO.DownloadLimitValue);
+                Assert.True(BandwidthBO.isShowDownloadProgress);
+            }
+            finally
+            {
+                save(BandwidthBO.DownloadLimit, "0");
+                save(BandwidthBO.ShowDownloadProgress, "0");
+            }
+        }
+
         [Fact]
         public void MinutesArePricedByTheGuestRatePlan()
         {

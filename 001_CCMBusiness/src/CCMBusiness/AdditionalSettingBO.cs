@@ -457,6 +457,7 @@ namespace CCMBusiness
                 PowerSaveSetting = StringUtils.ObjectToInteger(GetAdditionalSettingValue(PowerSaveSettingString));
                 #region
                 isBandwithEnabled = StringUtils.ObjectToBool(GetAdditionalSettingValue(EnableBandwidth));
+                BandwidthBO.GetSetDownloadValues();
                 #region Receipt
                 ReceiptFooter = StringUtils.objectToString(GetAdditionalSettingValue(ReceiptFooterString));
                 ReceiptHeader = StringUtils.objectToString(GetAdditionalSettingValue(ReceiptHeaderString));
