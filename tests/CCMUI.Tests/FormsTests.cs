@@ -640,6 +640,8 @@ namespace CCMUI.Tests
             {
                 bitmap.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
             }
+            // Mono's file dialog opens on the Desktop folder, which a bare host lacks.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             // The size limit is one of the program's texts, read from beside it (the tests run from elsewhere).
             System.Resources.ResourceManager texts = GaldaRio.ZalrodexConstants.oResourceManager;
             GaldaRio.ZalrodexConstants.oResourceManager = System.Resources.ResourceManager.CreateFileBasedResourceManager("Resources.en-in", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LanguageResources"), null);
