@@ -75,6 +75,27 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void CMSDataGridView_BoundToNewRowsAfterAScroll_ShowsItsScrollBarAtTheTop()
+        {
+            DataTable rows = new DataTable();
+            rows.Columns.Add("Name");
+            for (int i = 0; i < 40; i++) rows.Rows.Add("Row " + i);
+            using (Form host = new Form { Height = 300 })
+            {
+                CCMUI.Controls.CMSDataGridView grid = new CCMUI.Controls.CMSDataGridView { Dock = DockStyle.Fill, DataSource = rows };
+                host.Controls.Add(grid);
+                host.Show();
+                Application.DoEvents();
+                ScrollBar bar = (ScrollBar)typeof(DataGridView).GetProperty("VerticalScrollBar", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(grid);
+                bar.Value = 200;
+                typeof(ScrollBar).GetMethod("OnScroll", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, 200) });
+                Assert.Equal(200, grid.VerticalScrollingOffset);
+                grid.DataSource = rows.Copy();
+                Assert.Equal(0, bar.Value);
+            }
+        }
+
+        [Fact]
         public void CCMForm_CloseConfirmation_AsksOnlyWithUnsavedChanges()
         {
             string caption;

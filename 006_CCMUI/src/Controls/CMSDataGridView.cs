@@ -163,6 +163,13 @@ namespace CCMUI.Controls
 			base.OnResize(e);
 		}
 
+		protected override void OnDataSourceChanged(EventArgs e)
+		{
+			base.OnDataSourceChanged(e);
+			// Mono shows the new rows from the first but leaves its scroll bar where the old rows were scrolled to.
+			VerticalScrollBar.Value = 0;
+		}
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
