@@ -96,6 +96,27 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void CMSDataGridView_BoundToNewRowsAfterASort_DropsTheOldSortGlyph()
+        {
+            DataTable rows = new DataTable();
+            rows.Columns.Add("Name");
+            rows.Rows.Add("A");
+            rows.Rows.Add("B");
+            using (Form host = new Form())
+            {
+                CCMUI.Controls.CMSDataGridView grid = new CCMUI.Controls.CMSDataGridView { AutoGenerateColumns = false };
+                grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Name", SortMode = DataGridViewColumnSortMode.Automatic });
+                host.Controls.Add(grid);
+                host.Show();
+                grid.DataSource = rows;
+                grid.Sort(grid.Columns[0], System.ComponentModel.ListSortDirection.Descending);
+                grid.DataSource = rows.Copy();
+                Assert.Equal("A", grid.Rows[0].Cells[0].Value);
+                Assert.NotEqual(SortOrder.Descending, grid.Columns[0].HeaderCell.SortGlyphDirection);
+            }
+        }
+
+        [Fact]
         public void CCMForm_CloseConfirmation_AsksOnlyWithUnsavedChanges()
         {
             string caption;

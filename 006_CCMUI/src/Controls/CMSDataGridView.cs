@@ -168,6 +168,8 @@ namespace CCMUI.Controls
 			base.OnDataSourceChanged(e);
 			// Mono shows the new rows from the first but leaves its scroll bar where the old rows were scrolled to.
 			VerticalScrollBar.Value = 0;
+			// It also leaves a column's sort arrow on it though the new rows come in their own order.
+			foreach (DataGridViewColumn column in Columns) column.HeaderCell.SortGlyphDirection = SortOrder.None;
 		}
 
 		protected override void OnPaint(PaintEventArgs e)
