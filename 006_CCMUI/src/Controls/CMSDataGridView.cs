@@ -163,6 +163,15 @@ namespace CCMUI.Controls
 			base.OnResize(e);
 		}
 
+		protected override void OnDataSourceChanged(EventArgs e)
+		{
+			base.OnDataSourceChanged(e);
+			// Mono shows the new rows from the first but leaves its scroll bar where the old rows were scrolled to.
+			VerticalScrollBar.Value = 0;
+			// It also leaves a column's sort arrow on it though the new rows come in their own order.
+			foreach (DataGridViewColumn column in Columns) column.HeaderCell.SortGlyphDirection = SortOrder.None;
+		}
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
