@@ -155,6 +155,36 @@ namespace CCMUI.Tests
             });
         }
 
+        /// <summary>Closing a member's session from Home with pulse billing on charges the package whole pulses: 7 minutes
+        /// at 15-minute pulses take 15 from the plan (the tile gives the member kind RateOrPackage).</summary>
+        [Fact]
+        public void AddSale_ClosingAMembersSessionWithPulsesChargesWholePulses()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('Screens Member', True, 2)", "Select @@Identity");
+            int planId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomerPlan (CustomerId, TotalMinuteGranted, TotalMinutesConsumed, TimeConsumedAtSessionStart, DateOfExpiry, Active) VALUES (" + customerId + ", 300, 17, 10, now() + 30, True)", "Select @@Identity");
+            int sessionId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomerSession (CustomerPlanRateId, FromDt, CustomerId, Minutes, Active) VALUES (" + planId + ", now(), " + customerId + ", 7, True)", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tCustomerSessionRatePlan (CustomerSessionId, CustomerPlanRateId, Minutes, AppliedPulse, Active) VALUES (" + sessionId + ", " + planId + ", 7, 15, True)");
+            int tempSessionId = db.ExecuteQueryWithIdentity("INSERT INTO tTempSession (FromDt, ToDt, TerminalStatus, SessionStatus, CustomerSessionId, TerminalName, CustomerRatePlanId, CustomerId, LoginType) VALUES (now(), now(), 'BUSY', 'Logout', "
+                + sessionId + ", 'PC-PULSE', " + planId + ", " + customerId + ", 0)", "Select @@Identity");
+            CCMBusiness.AdditionalSettingBO.EnablePulseBaseMembership = true;
+            CCMBusiness.AdditionalSettingBO.PulseMinutes = "15";
+            try
+            {
+                AnsweringMessages(() =>
+                {
+                    using (AddSale sale = new AddSale { CustomerId = customerId, TempSessionId = tempSessionId, TerminalName = "PC-PULSE", IsCloseSession = true,
+                                                        CustomerType = CCMBusiness.CustomerBO.CustomerType.RateOrPackage.ToString() })
+                    {
+                        sale.Show();
+                        Find<Button>(sale, "btnPay").PerformClick();
+                    }
+                }, DialogResult.Yes);
+            }
+            finally { CCMBusiness.AdditionalSettingBO.EnablePulseBaseMembership = false; CCMBusiness.AdditionalSettingBO.PulseMinutes = string.Empty; }
+            Assert.Equal(25, Convert.ToInt32(db.ExecuteScaler("SELECT TotalMinutesConsumed FROM tCustomerPlan WHERE CustomerRatePlanId = " + planId)));
+        }
+
         /// <summary>Closing a session from Home offers Re-login: the button reads its whole caption (ML_ReLoginasUser).</summary>
         [Fact]
         public void AddSale_ReloginButtonReadsItsWholeCaption()
