@@ -239,7 +239,7 @@ namespace CCMUI.Tests
             Assert.Equal(0, InvoiceDetailBO.getCount("CustomerSessionId IS NOT NULL AND InvoiceDetailId = " + job.InvoiceDetailId));
 
             // A second job of the session goes onto the same line (AddSale keeps one line per item and writes its quantity over all of them).
-            PrinterJob second = PrinterJobBO.GetObjectFromPrintingJob(new GarriVan.Job { JobId = 8, PrinterName = "Printer-Bill", JobStatus = (int)Printer.JOBSTATUS.Printed, NoOfPages = 2, SubmittedDate = DateTime.Now });
+            PrinterJob second = PrinterJobBO.GetObjectFromPrintingJob(new GarriVan.Job { JobId = 8, PrinterName = "Printer-Bill", JobStatus = (int)Printer.JOBSTATUS.Printed, NoOfPages = 2, Copies = 1, SubmittedDate = DateTime.Now });
             second.CustomerId = customerId;
             Assert.Equal(CProcessingStatus.Status.Success, PrinterJobBO.insert(second).ProcessingStatus);
             Assert.Equal(CProcessingStatus.Status.Success, PrinterJobBO.updateWithInvoice(second, "PrinterJobId = " + second.PrinterJobId).ProcessingStatus);
@@ -247,6 +247,10 @@ namespace CCMUI.Tests
             DataTable lines;
             InvoiceDetailBO.selectEntities("ItemId = " + itemId, out lines, "Quanity");
             Assert.Equal(5, Convert.ToInt32(Assert.Single(lines.Rows.Cast<DataRow>())["Quanity"]));
+            // The Printer Usage report gives each job its own pages, not the shared line's.
+            DataTable usage;
+            PrinterJobBO.GetPrinterUsageReport("tPrinterJob.PrinterJobId = " + second.PrinterJobId, out usage);
+            Assert.Equal(2, Convert.ToInt32(usage.Rows[0]["Quanity"]));
 
             // Removed from the bill at Close Session (Add Sale's Remove Product): the printed jobs list no longer prices the job.
             InvoiceDetailBO.update(new InvoiceDetailEntity { Active = false }, "InvoiceDetailId = " + job.InvoiceDetailId, new[] { "Active" });

@@ -25,7 +25,8 @@ namespace CCMBusiness
         private const string QUERY_JOBS = "SELECT tPrinterJob.*, tPrinterJob.NoOfPagesPrinted AS PagesPrinted, tCustomer.CustomerName, " +
             "IIF(tInvoiceDetail.Active = True, tInvoiceDetail.Price, 0) AS Price FROM (tPrinterJob LEFT JOIN tCustomer ON tPrinterJob.CustomerId = tCustomer.CustomerId) " +
             "LEFT JOIN tInvoiceDetail ON tPrinterJob.InvoiceDetailId = tInvoiceDetail.InvoiceDetailId WHERE ";
-        private const string QUERY_USAGE = "SELECT tPrinterJob.*, tCustomer.CustomerName, tUser.Name AS EmployeeName, tInvoiceDetail.Price, tInvoiceDetail.Quanity " +
+        private const string QUERY_USAGE = "SELECT tPrinterJob.*, tCustomer.CustomerName, tUser.Name AS EmployeeName, tInvoiceDetail.Price, " +
+            "IIF(tInvoiceDetail.InvoiceDetailId IS NULL, NULL, tPrinterJob.NoOfPages * tPrinterJob.Copies) AS Quanity " +
             "FROM ((tPrinterJob LEFT JOIN tCustomer ON tPrinterJob.CustomerId = tCustomer.CustomerId) LEFT JOIN tUser ON tPrinterJob.UId = tUser.UId) " +
             "LEFT JOIN tInvoiceDetail ON tPrinterJob.InvoiceDetailId = tInvoiceDetail.InvoiceDetailId WHERE ";
         // The printer summary's condition names the table tp.
