@@ -234,6 +234,24 @@ namespace CCMUI.Tests
                 return terminals.ContextMenuStrip.Items[item];
             };
             Func<string, bool> shutdownEnabled = name => menuItem(name, "ShutdownTerminalMenuItem").Enabled;
+            // Clicks the busy terminal's menu item and fills in the dialog it opens (named by its form's type) once it shows.
+            Action<string, string, Action<Form>> throughDialog = (item, dialogName, fill) =>
+            {
+                using (System.Windows.Forms.Timer wait = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    wait.Tick += (sender, e) =>
+                    {
+                        Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == dialogName);
+                        if (dialog != null)
+                        {
+                            wait.Stop();
+                            fill(dialog);
+                        }
+                    };
+                    wait.Start();
+                    menuItem("HOME-BUSY", item).PerformClick();
+                }
+            };
             try
             {
                 using (Terminal busy = new Terminal("home-busy", "127.0.0.1", CommunicationProcessing.TCPListen))
@@ -252,44 +270,24 @@ namespace CCMUI.Tests
                     Assert.True(pumpUntil(() => info.Rows.Cast<DataGridViewRow>().Any(row => "HOME-BUSY".Equals(((DataRowView)row.DataBoundItem)["TerminalName"]) && ((DataRowView)row.DataBoundItem)["TotalAmountRs"] != DBNull.Value)));
                     // A sale added to the session's bill from its menu shows in Terminal Info at once.
                     int itemId = TestDatabase.Open().ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Home Cola', 1, 25, 10, 0, True, now())", "Select @@Identity");
-                    using (System.Windows.Forms.Timer sell = new System.Windows.Forms.Timer { Interval = 100 })
+                    throughDialog("AddSaleMenuItem", "AddSale", dialog =>
                     {
-                        sell.Tick += (sender, e) =>
-                        {
-                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "AddSale");
-                            if (dialog != null)
-                            {
-                                sell.Stop();
-                                ((ComboBox)dialog.Controls.Find("cmbProduct", true)[0]).SelectedValue = itemId;
-                                dialog.Controls.Find("txtQuantity", true)[0].Text = "2";
-                                ((Button)dialog.Controls.Find("btnAddProduct", true)[0]).PerformClick();
-                                ((Button)dialog.Controls.Find("btnAddToBill", true)[0]).PerformClick();
-                            }
-                        };
-                        sell.Start();
-                        menuItem("HOME-BUSY", "AddSaleMenuItem").PerformClick();
-                    }
+                        ((ComboBox)dialog.Controls.Find("cmbProduct", true)[0]).SelectedValue = itemId;
+                        dialog.Controls.Find("txtQuantity", true)[0].Text = "2";
+                        ((Button)dialog.Controls.Find("btnAddProduct", true)[0]).PerformClick();
+                        ((Button)dialog.Controls.Find("btnAddToBill", true)[0]).PerformClick();
+                    });
                     Assert.Equal(50.0, Convert.ToDouble(info.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem).Single(row => "HOME-BUSY".Equals(row["TerminalName"]))["ProductServiceRs"]));
                     Assert.False(shutdownEnabled("HOME-BUSY"));
                     Assert.True(shutdownEnabled("HOME-IDLE"));
                     // The registered user's running session (its tile has the registered user's busy picture) may get a logout time.
                     Assert.True(menuItem("HOME-BUSY", "ExtendLogoutMenuItem").Enabled);
                     // Set Session gives it a logout time; the Set Session button then extends that time, not sets it again.
-                    using (System.Windows.Forms.Timer set = new System.Windows.Forms.Timer { Interval = 100 })
+                    throughDialog("ExtendLogoutMenuItem", "RenewSession", dialog =>
                     {
-                        set.Tick += (sender, e) =>
-                        {
-                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "RenewSession");
-                            if (dialog != null)
-                            {
-                                set.Stop();
-                                dialog.Controls.Find("ExtendedTimeTextBox", true)[0].Text = "90";
-                                ((Button)dialog.Controls.Find("RenewButton", true)[0]).PerformClick();
-                            }
-                        };
-                        set.Start();
-                        menuItem("HOME-BUSY", "ExtendLogoutMenuItem").PerformClick();
-                    }
+                        dialog.Controls.Find("ExtendedTimeTextBox", true)[0].Text = "90";
+                        ((Button)dialog.Controls.Find("RenewButton", true)[0]).PerformClick();
+                    });
                     Assert.Equal(false, home.Controls.Find("SetSessionButton", true)[0].Tag);
                     // Terminal Info shows the session's time remaining at once (a hyphen is a session without a logout time).
                     Assert.NotEqual("-", info.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem)
@@ -327,21 +325,11 @@ namespace CCMUI.Tests
                     int planId = TestDatabase.Open().ExecuteQueryWithIdentity("INSERT INTO tMMemberRatePlan (PlanName, Price, TotalMinutes, ValidityDays, ExpiryDays, Active, SubmitDt) VALUES ('Home Gold', 30, 600, 30, 60, True, now())", "Select @@Identity");
                     Func<object> products = () => info.Rows.Cast<DataGridViewRow>().Select(row => (DataRowView)row.DataBoundItem).Single(row => "HOME-BUSY".Equals(row["TerminalName"]))["ProductServiceRs"];
                     object beforeRenewal = products();
-                    using (System.Windows.Forms.Timer renew = new System.Windows.Forms.Timer { Interval = 100 })
+                    throughDialog("RenewPackageMenuItem", "BuyPackage", dialog =>
                     {
-                        renew.Tick += (sender, e) =>
-                        {
-                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "BuyPackage");
-                            if (dialog != null)
-                            {
-                                renew.Stop();
-                                ((ComboBox)dialog.Controls.Find("PackageDropDownList", true)[0]).SelectedValue = planId;
-                                ((Button)dialog.Controls.Find("PayButton", true)[0]).PerformClick();
-                            }
-                        };
-                        renew.Start();
-                        menuItem("HOME-BUSY", "RenewPackageMenuItem").PerformClick();
-                    }
+                        ((ComboBox)dialog.Controls.Find("PackageDropDownList", true)[0]).SelectedValue = planId;
+                        ((Button)dialog.Controls.Find("PayButton", true)[0]).PerformClick();
+                    });
                     Assert.NotEqual(beforeRenewal, products());
 
                     // A terminal that drops shows as the first load shows one without a connection: during a session with its
@@ -359,22 +347,14 @@ namespace CCMUI.Tests
                     // Its session moves to another terminal (Transfer, the terminal picked in its dialog): the dropped terminal
                     // shows switched off, as closing its session leaves it, not idle.
                     using (Terminal spare = new Terminal("home-spare", "127.0.0.1", CommunicationProcessing.TCPListen))
-                    using (System.Windows.Forms.Timer pick = new System.Windows.Forms.Timer { Interval = 100 })
                     {
                         Assert.NotNull(spare.Next("HANDSHAKE"));
                         Assert.True(shows("1", "0"));
-                        pick.Tick += (sender, e) =>
+                        throughDialog("TransferMenuItem", "TransferSession", dialog =>
                         {
-                            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "TransferSession");
-                            if (dialog != null)
-                            {
-                                pick.Stop();
-                                dialog.Controls.OfType<ComboBox>().Single().SelectedItem = "HOME-SPARE";
-                                dialog.Controls.OfType<Button>().Single().PerformClick();
-                            }
-                        };
-                        pick.Start();
-                        menuItem("HOME-BUSY", "TransferMenuItem").PerformClick();
+                            dialog.Controls.OfType<ComboBox>().Single().SelectedItem = "HOME-SPARE";
+                            dialog.Controls.OfType<Button>().Single().PerformClick();
+                        });
                         Assert.NotNull(spare.Next("TRANSFERSESSION"));
                         Assert.True(pumpUntil(() => ((CCMUI.CCMListViewItem)tiles.Items["HOME-BUSY"]).TerminalStatus == TerminalBO.TerminalStatus.SwitchedOff
                             && ((CCMUI.CCMListViewItem)tiles.Items["HOME-SPARE"]).TerminalStatus == TerminalBO.TerminalStatus.Busy));
