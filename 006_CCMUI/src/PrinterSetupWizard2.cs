@@ -884,7 +884,7 @@ namespace CCMUI
                 {
                     if (item.PrinterDetailId <= 0)
                     {
-                        string driverName = PrinterDetailsBO.CreateDriverName(item.DriversName, item.ServerName, xiPrinterName);
+                        string driverName = PrinterDetailsBO.CreateDriverName(item.DriversName, item.ServerName, item.PrinterName);
                         if (string.Compare(driverName, xiDriverName, true) == 0)
                         {
                             listViewItem = item;

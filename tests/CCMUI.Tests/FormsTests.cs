@@ -522,6 +522,25 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void PrintManagerSettings_ShowASavedPrinterOnItselfBesideAnotherOfItsDriver()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            db.ExecuteQuery("DELETE FROM tPrinterDetails");
+            TestSpooler.NewPrinter();
+            TestSpooler.NewPrinter();
+            // The stand-in printers share one driver; the saved one is listed last (the list sorts by name).
+            PrinterInfo saved = PrinterJobBO.GetPrinterList().Cast<PrinterInfo>().OrderBy(printer => printer.PrinterName).Last();
+            PrinterDetailsBO.Insert(new PrinterDetails { PrinterName = saved.PrinterName, DisplayPrinterName = saved.PrinterName, DriverName = PrinterDetailsBO.CreateDriverName(saved.DriverName, saved.ServerName, saved.PrinterName), Selected = true, Active = true });
+            using (PrinterSetupWizard2 wizard = new PrinterSetupWizard2())
+            {
+                wizard.Show();
+                CCMPrinterListViewItem bound = Assert.Single(Find<ListView>(wizard, "PrinterListView").Items.Cast<CCMPrinterListViewItem>(), item => item.PrinterDetailId > 0);
+                Assert.Equal(saved.PrinterName, bound.PrinterName);
+                Assert.True(bound.MonitorPrinter);
+            }
+        }
+
+        [Fact]
         public void SmallEditionReports_ShowTheirDateInTheProgramsFormat()
         {
             Assert.Empty(Driving(() =>
