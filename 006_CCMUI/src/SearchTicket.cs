@@ -55,8 +55,15 @@ namespace CCMUI
             TicketBO.SelectTickets("1 = 1", out ticketTable);
             if (ticketTable != null && ticketTable.Columns.Contains("TicketNumber"))
             {
-                ticketTable.DefaultView.RowFilter = string.Format("Convert(TicketNumber, 'System.String') LIKE '%{0}%'",
-                    TicketTextBox.Text.Trim().Trim('%').Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]"));
+                // A typed % at the start or end is the wildcard (K% those starting with K); text without one matches any part.
+                // An inner % stays literal: the DataView's LIKE takes wildcards only at the ends.
+                string text = TicketTextBox.Text.Trim();
+                if (text.IndexOf('%') < 0)
+                {
+                    text = "%" + text + "%";
+                }
+                ticketTable.DefaultView.RowFilter = string.Format("Convert(TicketNumber, 'System.String') LIKE '{0}{1}{2}'", text.StartsWith("%") ? "%" : string.Empty,
+                    text.Trim('%').Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]"), text.EndsWith("%") ? "%" : string.Empty);
             }
             TicketGrid.DataSource = ticketTable;
         }

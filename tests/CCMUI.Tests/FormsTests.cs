@@ -715,18 +715,23 @@ namespace CCMUI.Tests
                     {
                         search.Show();
                         DataGridView grid = Only<DataGridView>(search);
-                        Assert.True(grid.Rows.Count >= 2);
+                        int all = grid.Rows.Count;
+                        Assert.True(all >= 2);
                         Assert.Equal(new[] { "TicketNumber", "CustomerName", "GrantedMinutes", "Price", "ExpiryDate", "ConsumedMinutes", "Status" }, grid.Columns.Cast<DataGridViewColumn>().Where(column => column.Visible).Select(column => column.Name));
-                        Only<FlowLayoutPanel>(search).Controls.OfType<TextBox>().Single().Text = ticketNumber;
+                        // Text without % finds by any part of the number.
+                        Only<FlowLayoutPanel>(search).Controls.OfType<TextBox>().Single().Text = ticketNumber.Substring(2);
                         ((Button)search.AcceptButton).PerformClick();
                         DataGridViewRow found = Assert.Single(grid.Rows.Cast<DataGridViewRow>());
                         Assert.Equal(ticketNumber, Convert.ToString(found.Cells["TicketNumber"].Value));
                         // The expiry reads as ViewTicketDetails shows it.
                         Assert.Equal(GaldaRio.DataType.StringUtils.DateToString((DateTime)found.Cells["ExpiryDate"].Value, true), found.Cells["ExpiryDate"].FormattedValue);
-                        // The title's wildcard: "%" alone lists every ticket.
-                        Only<FlowLayoutPanel>(search).Controls.OfType<TextBox>().Single().Text = "%";
-                        ((Button)search.AcceptButton).PerformClick();
-                        Assert.True(grid.Rows.Count >= 2);
+                        // The title's wildcard: "%" alone lists every ticket, "TK%" those starting TK (all), "K%" those starting K (none).
+                        foreach (string pattern in new[] { "%", "TK%", "K%" })
+                        {
+                            Only<FlowLayoutPanel>(search).Controls.OfType<TextBox>().Single().Text = pattern;
+                            ((Button)search.AcceptButton).PerformClick();
+                            Assert.Equal(pattern == "K%" ? 0 : all, grid.Rows.Count);
+                        }
                     }
                 }));
             }
