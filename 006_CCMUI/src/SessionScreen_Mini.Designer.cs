@@ -301,6 +301,7 @@ namespace CCMUI
             this.SessionGrid.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.SessionGrid_CellPainting);
             this.SessionGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.SessionGrid_CellClick);
             this.SessionGrid.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.SessionGrid_CellContentClick);
+            this.SessionGrid.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.SessionGrid_DataBindingComplete);
             // 
             // SessionID
             // 

@@ -1354,6 +1354,15 @@ namespace CCMUI
         }
 
         /// <summary>
+        /// Mono binds the grid's rows afresh, without their colours, when MainPage_Mini docks the kept screen again (its
+        /// DataGridView rebinds as its window is made anew); the rows get their colours back.
+        /// </summary>
+        private void SessionGrid_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            SetSessionGridBackGroundColor(SessionGrid);
+        }
+
+        /// <summary>
         /// Handles the Expand Collapse Event.
         /// </summary>
         /// <param name="sender">sender.</param>

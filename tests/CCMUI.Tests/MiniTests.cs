@@ -213,6 +213,35 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void SessionScreen_RowsKeepTheirColoursWhenDockedAgain()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            WithServer(communication =>
+            {
+                using (Terminal terminal = new Terminal("mini-pc6", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    int token = LoggedInToken(terminal, "Mini Colour");
+                    using (SessionScreen_Mini screen = new SessionScreen_Mini { TopLevel = false })
+                    using (Form host = new Form())
+                    {
+                        host.Show();
+                        host.Controls.Add(screen);
+                        screen.Show();
+                        // Docked again as MainPage_Mini.OpenForm docks it (its window made anew): Mono binds the grid's rows afresh.
+                        typeof(Control).GetMethod("RecreateHandle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, null);
+                        Application.DoEvents();
+                        DataGridViewRow row = ((DataGridView)screen.Controls.Find("SessionGrid", true).Single()).Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SessionID"].Value) == token);
+                        Assert.Equal(CCMUI.UILibrary.ColorManager.SessionActiveColor(), row.Cells["Status"].Style.ForeColor);
+                    }
+                }
+            });
+            ScreensTests.UnregisterScreens();
+        }
+
+        [Fact]
         public void NewCustomer_StoresNoIdCardTypeWhenNoneIsChosen()
         {
             if (ZalrodexConstants.culture == null)
