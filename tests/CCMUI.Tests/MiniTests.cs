@@ -264,6 +264,34 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void SearchCustomers_EnterInTheNameBoxFinds()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            TestDatabase.Open().ExecuteQuery("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('Mini Enter', True, 1)");
+            TestDatabase.Open().ExecuteQuery("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('Mini Other', True, 1)");
+            using (CCMUI.MiniCCMUI.SearchCustomers_Mini form = new CCMUI.MiniCCMUI.SearchCustomers_Mini())
+            {
+                form.Show();
+                TextBox name = (TextBox)form.Controls.Find("NameTextBox", true).Single();
+                name.Focus();
+                name.Text = "Mini Enter";
+                // Enter in the name box, as the text box takes a key press.
+                Message enter = Message.Create(name.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);
+                name.PreProcessMessage(ref enter);
+                DataGridView grid = (DataGridView)form.Controls.Find("CustomerGrid", true).Single();
+                for (int wait = 0; wait < 300 && grid.Rows.Count != 1; wait++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                Assert.Equal("Mini Enter", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["CustomerName"].Value);
+            }
+        }
+
+        [Fact]
         public void CloseSession_MiniBillsThePagesPrintedDuringTheTokenAsItsOtherProducts()
         {
             if (ZalrodexConstants.culture == null)

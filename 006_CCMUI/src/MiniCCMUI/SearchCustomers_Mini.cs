@@ -220,8 +220,11 @@ namespace CCMUI.MiniCCMUI
         private void SearchTextBox_LostFocus(object sender, EventArgs e)
         {
             // Enter runs Find while the name box has focus and View Details elsewhere. Typing
-            // switches it back to Find.
-            this.AcceptButton = this.ViewDetailsButton;
+            // switches it back to Find. Mono's Enter moves the focus to Find before it clicks it.
+            if (this.ActiveControl != this.FindButton)
+            {
+                this.AcceptButton = this.ViewDetailsButton;
+            }
         }
         /// <summary>
         /// Gridview current cellchanged
