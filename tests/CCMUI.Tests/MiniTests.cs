@@ -213,6 +213,35 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void SessionScreen_RowsKeepTheirColoursWhenDockedAgain()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            WithServer(communication =>
+            {
+                using (Terminal terminal = new Terminal("mini-pc6", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    int token = LoggedInToken(terminal, "Mini Colour");
+                    using (SessionScreen_Mini screen = new SessionScreen_Mini { TopLevel = false })
+                    using (Form host = new Form())
+                    {
+                        host.Show();
+                        host.Controls.Add(screen);
+                        screen.Show();
+                        // Docked again as MainPage_Mini.OpenForm docks it (its window made anew): Mono binds the grid's rows afresh.
+                        typeof(Control).GetMethod("RecreateHandle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, null);
+                        Application.DoEvents();
+                        DataGridViewRow row = ((DataGridView)screen.Controls.Find("SessionGrid", true).Single()).Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SessionID"].Value) == token);
+                        Assert.Equal(CCMUI.UILibrary.ColorManager.SessionActiveColor(), row.Cells["Status"].Style.ForeColor);
+                    }
+                }
+            });
+            ScreensTests.UnregisterScreens();
+        }
+
+        [Fact]
         public void NewCustomer_StoresNoIdCardTypeWhenNoneIsChosen()
         {
             if (ZalrodexConstants.culture == null)
@@ -232,6 +261,34 @@ namespace CCMUI.Tests
                 }
             });
             Assert.Equal(string.Empty, db.ExecuteScaler("SELECT IDCardType FROM tCustomer WHERE CustomerName = 'Mini No Card'") ?? string.Empty);
+        }
+
+        [Fact]
+        public void SearchCustomers_EnterInTheNameBoxFinds()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            TestDatabase.Open().ExecuteQuery("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('Mini Enter', True, 1)");
+            TestDatabase.Open().ExecuteQuery("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('Mini Other', True, 1)");
+            using (CCMUI.MiniCCMUI.SearchCustomers_Mini form = new CCMUI.MiniCCMUI.SearchCustomers_Mini())
+            {
+                form.Show();
+                TextBox name = (TextBox)form.Controls.Find("NameTextBox", true).Single();
+                name.Focus();
+                name.Text = "Mini Enter";
+                // Enter in the name box, as the text box takes a key press.
+                Message enter = Message.Create(name.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);
+                name.PreProcessMessage(ref enter);
+                DataGridView grid = (DataGridView)form.Controls.Find("CustomerGrid", true).Single();
+                for (int wait = 0; wait < 300 && grid.Rows.Count != 1; wait++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                Assert.Equal("Mini Enter", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["CustomerName"].Value);
+            }
         }
 
         [Fact]
