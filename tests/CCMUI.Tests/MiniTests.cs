@@ -288,6 +288,9 @@ namespace CCMUI.Tests
                     System.Threading.Thread.Sleep(10);
                 }
                 Assert.Equal("Mini Enter", Assert.Single(grid.Rows.Cast<DataGridViewRow>()).Cells["CustomerName"].Value);
+                // Enter in the grid opens View Details again.
+                grid.Focus();
+                Assert.Same(form.Controls.Find("ViewDetailsButton", true).Single(), form.AcceptButton);
             }
         }
 

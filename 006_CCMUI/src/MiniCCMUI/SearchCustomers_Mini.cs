@@ -220,7 +220,8 @@ namespace CCMUI.MiniCCMUI
         private void SearchTextBox_LostFocus(object sender, EventArgs e)
         {
             // Enter runs Find while the name box has focus and View Details elsewhere. Typing
-            // switches it back to Find. Mono's Enter moves the focus to Find before it clicks it.
+            // switches it back to Find. Mono's Enter moves the focus to Find before it clicks it,
+            // so Find keeps Enter until the focus leaves it too.
             if (this.ActiveControl != this.FindButton)
             {
                 this.AcceptButton = this.ViewDetailsButton;

@@ -158,6 +158,7 @@ namespace CCMUI.MiniCCMUI
             this.FindButton.Name = "FindButton";
             this.FindButton.Scheme = CCMUI.Controls.CCMButton.Schemes.Blue;
             this.FindButton.Click += new System.EventHandler(this.FindButton_Click);
+            this.FindButton.LostFocus += new System.EventHandler(this.SearchTextBox_LostFocus);
             // 
             // NameTextBox
             // 
