@@ -1236,9 +1236,9 @@ namespace CCMUI
                     }
                     TempSessionBO.CloseSession(CustomerId, TerminalName, objInternetUsage);
                     //Adjust the Member's Plan after closing the session
-                    if (this.CustomerType == CustomerBO.CustomerType.Member.ToString() && AdditionalSettingBO.EnablePulseBaseMembership)
+                    if (this.CustomerType == CustomerBO.CustomerType.Monthly.ToString() && AdditionalSettingBO.EnablePulseBaseMembership)
                     {
-                        // Pulse-based member plans (the tile's RateOrPackage kind) have their consumed minutes updated only after
+                        // Pulse-based monthly plans have their consumed minutes updated only after
                         // the session is closed.
                         this.AdjustMemberPlanAfterCloseSession(customerSessionId);
                     }

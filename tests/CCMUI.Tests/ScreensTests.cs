@@ -185,6 +185,31 @@ namespace CCMUI.Tests
             Assert.Equal(25, Convert.ToInt32(db.ExecuteScaler("SELECT TotalMinutesConsumed FROM tCustomerPlan WHERE CustomerRatePlanId = " + planId)));
         }
 
+        /// <summary>Closing a member's session from Home with Pay stores a zero bill on the member's open invoice (the session's
+        /// 0 line, a sale taken off the bill), as AddSale's member rules say.</summary>
+        [Fact]
+        public void AddSale_ClosingAMembersSessionStoresItsZeroBill()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('Screens Zero Member', True, 2)", "Select @@Identity");
+            int planId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomerPlan (CustomerId, TotalMinuteGranted, TotalMinutesConsumed, DateOfExpiry, Active) VALUES (" + customerId + ", 300, 5, now() + 30, True)", "Select @@Identity");
+            int sessionId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomerSession (CustomerPlanRateId, FromDt, CustomerId, Minutes, Active) VALUES (" + planId + ", now(), " + customerId + ", 5, True)", "Select @@Identity");
+            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceNumber, CustomerId, InvoiceDate, TotalAmount, Active, InvoiceComplete) VALUES ('ZERO-1', " + customerId + ", now(), 0, True, False)", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, CustomerSessionId, ItemTypeId, Price, Quanity, Active) VALUES (" + invoiceId + ", " + sessionId + ", 3, 0, 1, True)");
+            int tempSessionId = db.ExecuteQueryWithIdentity("INSERT INTO tTempSession (FromDt, ToDt, TerminalStatus, SessionStatus, CustomerSessionId, TerminalName, CustomerRatePlanId, CustomerId, LoginType) VALUES (now(), now(), 'BUSY', 'Logout', "
+                + sessionId + ", 'PC-ZERO', " + planId + ", " + customerId + ", 0)", "Select @@Identity");
+            AnsweringMessages(() =>
+            {
+                using (AddSale sale = new AddSale { CustomerId = customerId, TempSessionId = tempSessionId, TerminalName = "PC-ZERO", IsCloseSession = true,
+                                                    CustomerType = CCMBusiness.CustomerBO.CustomerType.RateOrPackage.ToString() })
+                {
+                    sale.Show();
+                    Find<Button>(sale, "btnPay").PerformClick();
+                }
+            }, DialogResult.Yes);
+            Assert.True(Convert.ToBoolean(db.ExecuteScaler("SELECT InvoiceComplete FROM tInvoice WHERE InvoiceId = " + invoiceId)));
+        }
+
         /// <summary>Closing a session from Home offers Re-login: the button reads its whole caption (ML_ReLoginasUser).</summary>
         [Fact]
         public void AddSale_ReloginButtonReadsItsWholeCaption()

@@ -51,7 +51,7 @@ namespace CCMBusiness
         /// a ticket made: Customers offers to register it and may always assign it a terminal, as the customer form does
         /// with the type 3 it gives new customers and with TEMPORARY (WEALTHY, that form's kind before one is set); a
         /// customer of the live server still to be registered (Sole_Trader); on the terminal screen a walk-in (Prospect,
-        /// SYSTEMADMIN, ANONYMOUS).
+        /// SYSTEMADMIN, ANONYMOUS). AddSale's member rules name the member Monthly.
         /// </summary>
         public enum CustomerType
         {
@@ -61,7 +61,7 @@ namespace CCMBusiness
             Member = 2, MEMBER = Member, RateOrPackage = Member, MERCHANTADMIN = Member,
             RegisterUser = 3, Walkin = RegisterUser, TEMPORARY = RegisterUser, WEALTHY = RegisterUser, Sole_Trader = RegisterUser,
             Prospect = RegisterUser, ANONYMOUS = RegisterUser, SYSTEMADMIN = RegisterUser,
-            Monthly = 4,
+            Monthly = Member,
             GENERALCUSTOMER = None
         }
 
