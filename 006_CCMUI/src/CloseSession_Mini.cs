@@ -96,8 +96,9 @@ namespace CCMUI
             InvoiceEntity invoice = new InvoiceEntity();
             invoice.InvoiceDate = invoice.SubmitDt = DateTime.Now;
             invoice.CustomerId = token.CustomerId;
-            invoice.OtherProductPrice = OtherProducts();
-            invoice.TotalAmount = amount + invoice.OtherProductPrice;
+            // GenerateInvoice adds the customer's open invoice (pages printed during the token) as its other products.
+            invoice.OtherProductPrice = 0;
+            invoice.TotalAmount = amount;
             invoice.CustomerAddress = invoice.AdjustmentNote = string.Empty;
             // The customer's name is stored with the invoice, as OpenSessionDetails_Mini's close of a token stores it.
             CustomerEntity customer = new CustomerEntity();
@@ -113,8 +114,6 @@ namespace CCMUI
             }
             if (status.ProcessingStatus == CProcessingStatus.Status.Success || status.ProcessingStatus == CProcessingStatus.Status.SUCCESS)
             {
-                // Its products are the token's (the Other Products report finds them by the customer session).
-                CCMBusiness.BOCommand.Execute("UPDATE tInvoiceDetail SET CustomerSessionId = ? WHERE InvoiceId = ? AND CustomerSessionId IS NULL", customerSessionID, invoice.InvoiceId);
                 MCloseSessionBO.changeStatusToClose(SessionID);
                 MCloseSessionBO.RealTimeSync(customerSessionID);
             }

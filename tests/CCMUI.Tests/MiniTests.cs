@@ -248,8 +248,8 @@ namespace CCMUI.Tests
                     int token = LoggedInToken(terminal, "Mini Print");
                     COleDbHelper db = TestDatabase.Open();
                     string customer = "(SELECT CustomerId FROM tSession WHERE SessionId = " + token + ")";
-                    // As PrinterJobBO bills a printed job: a line of 3 pages at 2 on the customer's open invoice.
-                    int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, CustomerId, InvoiceNumber, InvoiceComplete, SubmitDt, Active) SELECT Now(), CustomerId, 'MINIPRINT', False, Now(), True FROM tSession WHERE SessionId = " + token, "Select @@Identity");
+                    // As PrinterJobBO bills a printed job: a line of 3 pages at 2 on the customer's open invoice, whose total holds it.
+                    int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, CustomerId, InvoiceNumber, TotalAmount, InvoiceComplete, SubmitDt, Active) SELECT Now(), CustomerId, 'MINIPRINT', 6, False, Now(), True FROM tSession WHERE SessionId = " + token, "Select @@Identity");
                     db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, ItemTypeId, Price, Quanity, SubmitDt, Active) VALUES (" + invoiceId + ", 2, 2, 3, Now(), True)");
                     // The session screen CloseSession_Mini refreshes (SessionScreen_Mini.GetObject would start a second server).
                     using (SessionScreen_Mini screen = new SessionScreen_Mini())
@@ -265,6 +265,58 @@ namespace CCMUI.Tests
                     Assert.Equal("6", Convert.ToString(db.ExecuteScaler("SELECT OtherProductPrice FROM tInvoice WHERE InvoiceComplete = True AND CustomerId = " + customer)));
                     Assert.Equal("26", Convert.ToString(db.ExecuteScaler("SELECT TotalAmount FROM tInvoice WHERE InvoiceComplete = True AND CustomerId = " + customer)));
                     // The Other Products report lists the token's pages.
+                    System.Data.DataTable report = null;
+                    MInvoiceDetailBO.GetDataForOtherProductsReport(ref report, "tSession.SessionId = " + token);
+                    Assert.Equal(6.0, Convert.ToDouble(Assert.Single(report.Rows.Cast<System.Data.DataRow>())["Amount"]));
+                }
+            });
+            ScreensTests.UnregisterScreens();
+        }
+
+        [Fact]
+        public void TheExitWindowBillsThePagesPrintedDuringTheTokenAsItsOtherProducts()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            WithServer(communication =>
+            {
+                using (Terminal terminal = new Terminal("mini-pc6", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    int token = LoggedInToken(terminal, "Mini Exit Print");
+                    COleDbHelper db = TestDatabase.Open();
+                    string customer = Convert.ToString(db.ExecuteScaler("SELECT CustomerId FROM tSession WHERE SessionId = " + token));
+                    // A job of 3 pages printed during the token, billed at 2 a page.
+                    int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, Active, SubmitDt) VALUES ('Mini page', 2, 2, True, Now())", "Select @@Identity");
+                    PrinterDetailsBO.Insert(new PrinterDetails { PrinterName = "Printer-Mini", DisplayPrinterName = "Printer-Mini", BWItemId = itemId, AddToBill = true, Selected = true, Active = true });
+                    PrinterJob job = PrinterJobBO.GetObjectFromPrintingJob(new GarriVan.Job { JobId = 9, PrinterName = "Printer-Mini", JobStatus = (int)Printer.JOBSTATUS.Printed, NoOfPages = 3, Copies = 1, SubmittedDate = DateTime.Now });
+                    job.CustomerId = Convert.ToInt32(customer);
+                    PrinterJobBO.insert(job);
+                    PrinterJobBO.updateWithInvoice(job, "PrinterJobId = " + job.PrinterJobId);
+                    terminal.Logout();
+                    for (int wait = 0; wait < 300 && MSessionIDBO.GetSessionState(Convert.ToInt32(MSessionIDBO.GetSessionIdStatus(token))) != MSessionIDBO.SessionStatus.Open; wait++)
+                    {
+                        System.Threading.Thread.Sleep(10);
+                    }
+                    // The session screen the exit window refreshes (SessionScreen_Mini.GetObject would start a second server).
+                    using (SessionScreen_Mini screen = new SessionScreen_Mini())
+                    {
+                        Cache.AddToCache("MainScreen", screen);
+                        ScreensTests.AnsweringMessages(() =>
+                        {
+                            using (CCMUI.MiniCCMUI.OpenSessionDetails_Mini exit = new CCMUI.MiniCCMUI.OpenSessionDetails_Mini())
+                            {
+                                exit.Show();
+                                ((Button)exit.Controls.Find("CloseAllTokenButton", true).Single()).PerformClick();
+                            }
+                        }, DialogResult.Yes);
+                        Cache.AddToCache("MainScreen", null);
+                    }
+                    string bill = " FROM tInvoice WHERE InvoiceComplete = True AND CustomerId = " + customer;
+                    Assert.Equal(6.0, Convert.ToDouble(db.ExecuteScaler("SELECT OtherProductPrice" + bill)));
+                    Assert.Equal(6.0 + Convert.ToDouble(db.ExecuteScaler("SELECT Price FROM tInvoiceDetail WHERE ItemTypeId = 3 AND InvoiceId = (SELECT InvoiceId" + bill + ")")),
+                        Convert.ToDouble(db.ExecuteScaler("SELECT TotalAmount" + bill)));
                     System.Data.DataTable report = null;
                     MInvoiceDetailBO.GetDataForOtherProductsReport(ref report, "tSession.SessionId = " + token);
                     Assert.Equal(6.0, Convert.ToDouble(Assert.Single(report.Rows.Cast<System.Data.DataRow>())["Amount"]));

@@ -281,6 +281,11 @@ namespace CCMBusiness
                         {
                             xiJob.InvoiceDetailId = detail.InvoiceDetailId;
                         }
+                        // The open invoice's total holds its lines, as Add To Bill and the logout's usage line keep it.
+                        if (xiJob.InvoiceDetailId > 0)
+                        {
+                            BOCommand.Execute("UPDATE tInvoice SET TotalAmount = IIF(TotalAmount > 0, TotalAmount, 0) + ? WHERE InvoiceId = ?", detail.Price * detail.Quanity, invoiceId);
+                        }
                     }
                 }
             }

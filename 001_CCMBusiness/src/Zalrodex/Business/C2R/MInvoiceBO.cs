@@ -60,6 +60,8 @@ namespace Zalrodex.Business.C2R
                         //minimum balance amount
                         if (StringUtils.ObjectToDouble(dt.Rows[0]["TotalAmount"]) > 0)
                             amt += StringUtils.ObjectToDouble(dt.Rows[0]["TotalAmount"]);
+                        // It holds what was sold during the session (pages printed): the session's other products.
+                        xiInvoice.OtherProductPrice = Math.Max(0, StringUtils.ObjectToDouble(dt.Rows[0]["TotalAmount"]));
                         xiInvoice.InvoiceNumber = StringUtils.objectToString(dt.Rows[0]["InvoiceNumber"]);
                         xiInvoice.SubmitDt = StringUtils.ObjectToDateTime(dt.Rows[0]["SubmitDt"]);
                         xiInvoice.InUId = StringUtils.ObjectToInteger(dt.Rows[0]["InUId"]);
@@ -69,9 +71,10 @@ namespace Zalrodex.Business.C2R
                     xiInvoice.TotalAmount = amt;
                     xiInvoice.InvoiceDate = DateTime.Now;
                     xiInvoice.InvoiceId = invid;
-                    xiInvoice.OtherProductPrice = xiInvoice.OtherProductPrice;
                     string condition2 = string.Format("InvoiceId = {0}", invid);
                     processStatus = InvoiceBO.update(xiInvoice, condition2, new string[] { });
+                    // Its lines without a session are the session's (the Other Products report finds them by it).
+                    BOCommand.Execute("UPDATE tInvoiceDetail SET CustomerSessionId = ? WHERE InvoiceId = ? AND CustomerSessionId IS NULL", xiCustomerSessionID, invid);
                 }
                 else
                 {
