@@ -1965,15 +1965,16 @@ namespace CCMUI
         {
 
             pictureDevice.Stop();
-            // Set before the dialog so that every early return and catch below clears it again. It
-            // stays true only when an image is actually placed in the box.
+            // Set before the dialog; every early return and catch below puts back the value it had
+            // before this Browse, as the box still shows the picture it had.
+            bool captured = pictureCaptureClicked;
             pictureCaptureClicked = true;
 
             OpenFileDialog openpicturefiledialog = new OpenFileDialog();
 
             openpicturefiledialog.Filter = ApplicationSettings.GetResourceString("ImageFilter");
             // The dialog result is not checked. On cancel FileName is "", new FileInfo("") throws
-            // ArgumentException, and the handler below clears the flag without a message.
+            // ArgumentException, and the handler below puts the flag back without a message.
             openpicturefiledialog.ShowDialog();
 
             this.PictureStartButton.Enabled = true;
@@ -2001,7 +2002,7 @@ namespace CCMUI
                 if (!extensionmatched)
                 {
                     ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("SelectOnlyImage"), ApplicationSettings.GetResourceString("AddEditCustomerForm"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    pictureCaptureClicked = false;
+                    pictureCaptureClicked = captured;
                     return;
                 }
                 inFile = new FileStream(openpicturefiledialog.FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
@@ -2016,7 +2017,7 @@ namespace CCMUI
                     DialogResult no = ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("ImageSizeLimitation"), ApplicationSettings.GetResourceString("AddEditCustomerForm"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                     if (no != DialogResult.OK)
                     {
-                        pictureCaptureClicked = false;
+                        pictureCaptureClicked = captured;
                         return;
                     }
                 }
@@ -2039,11 +2040,11 @@ namespace CCMUI
                 {
                     ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("SelectOnlyImage"), ApplicationSettings.GetResourceString("AddEditCustomerForm"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                pictureCaptureClicked = false;
+                pictureCaptureClicked = captured;
             }
             catch (Exception)
             {
-                pictureCaptureClicked = false;
+                pictureCaptureClicked = captured;
             }
             finally
             {
@@ -2057,6 +2058,7 @@ namespace CCMUI
         private void PhotoIDBrowseButton_Click(object sender, System.EventArgs e)
         {
             photoDevice.Stop();
+            bool captured = photoIDCaptureClicked;
             photoIDCaptureClicked = true;
 
             OpenFileDialog openphotofiledialog = new OpenFileDialog();
@@ -2086,7 +2088,7 @@ namespace CCMUI
                 if (!extensionmatched)
                 {
                     ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("SelectOnlyImage"), ApplicationSettings.GetResourceString("AddEditCustomerForm"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    photoIDCaptureClicked = false;
+                    photoIDCaptureClicked = captured;
                     return;
                 }
                 inFile = new FileStream(openphotofiledialog.FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
@@ -2099,7 +2101,7 @@ namespace CCMUI
                     DialogResult no = ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("ImageSizeLimitation"), ApplicationSettings.GetResourceString("AddEditCustomerForm"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                     if (no != DialogResult.OK)
                     {
-                        photoIDCaptureClicked = false;
+                        photoIDCaptureClicked = captured;
                         return;
                     }
                 }
@@ -2119,11 +2121,11 @@ namespace CCMUI
                 {
                     ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("SelectOnlyImage"), ApplicationSettings.GetResourceString("AddEditCustomerForm"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                photoIDCaptureClicked = false;
+                photoIDCaptureClicked = captured;
             }
             catch (Exception)
             {
-                photoIDCaptureClicked = false;
+                photoIDCaptureClicked = captured;
             }
             finally
             {

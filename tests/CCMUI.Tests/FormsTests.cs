@@ -632,8 +632,8 @@ namespace CCMUI.Tests
             Assert.Equal(100.0, Convert.ToDouble(db.ExecuteScaler("SELECT TotalAmount FROM tInvoice WHERE CustomerId = " + customerId)));
         }
 
-        [Fact]
-        public void SearchAddEditCustomer_BrowsesASmallPictureWithoutTheSizeWarning()
+        /// <summary>Runs xiRun on a new customer dialog, with an 8x8 picture to browse.</summary>
+        private static void WithPicture(Action<SearchAddEditCustomer, string> xiRun)
         {
             string picture = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "forms-small.png");
             using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(8, 8))
@@ -650,19 +650,51 @@ namespace CCMUI.Tests
                 using (SearchAddEditCustomer customer = new SearchAddEditCustomer())
                 {
                     customer.Show();
-                    // The file dialog's name box, then its Open.
-                    Assert.Empty(Driving(() => Find<Button>(customer, "PictureBrowseButton").PerformClick(), dialog =>
-                    {
-                        dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = picture;
-                        ((Button)dialog.AcceptButton).PerformClick();
-                    }));
-                    Assert.Equal(8, Find<PictureBox>(customer, "WebcamPictureBox").Image.Width);
+                    xiRun(customer, picture);
                 }
             }
             finally
             {
                 GaldaRio.ZalrodexConstants.oResourceManager = texts;
             }
+        }
+
+        /// <summary>Browse for the photo: the file dialog's name box, then its Open; without a file its Cancel.</summary>
+        private static List<string> Browse(Form xiCustomer, string xiFile)
+        {
+            return Driving(() => Find<Button>(xiCustomer, "PictureBrowseButton").PerformClick(), dialog =>
+            {
+                if (xiFile == null)
+                {
+                    dialog.DialogResult = DialogResult.Cancel;
+                    return;
+                }
+                dialog.Controls.OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = xiFile;
+                ((Button)dialog.AcceptButton).PerformClick();
+            });
+        }
+
+        [Fact]
+        public void SearchAddEditCustomer_BrowsesASmallPictureWithoutTheSizeWarning()
+        {
+            WithPicture((customer, picture) =>
+            {
+                Assert.Empty(Browse(customer, picture));
+                Assert.Equal(8, Find<PictureBox>(customer, "WebcamPictureBox").Image.Width);
+            });
+        }
+
+        [Fact]
+        public void SearchAddEditCustomer_StoresTheShownPictureAfterACancelledBrowse()
+        {
+            WithPicture((customer, picture) =>
+            {
+                Assert.Empty(Browse(customer, picture));
+                Assert.Empty(Browse(customer, null));
+                Find<TextBox>(customer, "NameTextBox").Text = "Forms Photo";
+                Assert.Empty(Driving(() => Find<Button>(customer, "FinishButton").PerformClick()));
+            });
+            Assert.NotEmpty(TestDatabase.Open().ExecuteScaler("SELECT PhotoURL FROM tCustomer WHERE CustomerName = 'Forms Photo'"));
         }
 
         [Fact]

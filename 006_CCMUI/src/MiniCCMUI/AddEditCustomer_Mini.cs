@@ -1173,6 +1173,7 @@ namespace CCMUI.MiniCCMUI
 
             if (DialogResult.OK == Result)
             {
+                bool captured = pictureCaptureClicked;
                 pictureCaptureClicked = true;
                 PictureStartButton.Enabled = true;
                 PictureCaptureButton.Enabled = false;
@@ -1212,7 +1213,7 @@ namespace CCMUI.MiniCCMUI
                         DialogResult cancelButtonCheck = MessageBox.Show((String)UILibrary.ApplicationSettings.GetResourceString("ImageSizeLimitation"), (String)UILibrary.ApplicationSettings.GetResourceString("AddEditCustomer"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                         if (cancelButtonCheck != DialogResult.OK)
                         {
-                            this.pictureCaptureClicked = false;
+                            this.pictureCaptureClicked = captured;
                             return;
                         }
                     }
@@ -1256,6 +1257,7 @@ namespace CCMUI.MiniCCMUI
             DialogResult Result = newOpenFileDlg.ShowDialog();
             if (DialogResult.OK == Result)
             {
+                bool captured = photoIDCaptureClicked;
                 photoIDCaptureClicked = true;
                 PhotoIDStartButton.Enabled = true;
                 PhotoIDCaptureButton.Enabled = false;
@@ -1295,7 +1297,7 @@ namespace CCMUI.MiniCCMUI
                         DialogResult cancelButtonCheck = MessageBox.Show((String)UILibrary.ApplicationSettings.GetResourceString("ImageSizeLimitation"), (String)UILibrary.ApplicationSettings.GetResourceString("AddEditCustomer"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                         if (cancelButtonCheck != DialogResult.OK)
                         {
-                            this.photoIDCaptureClicked = false;
+                            this.photoIDCaptureClicked = captured;
                             return;
                         }
                     }
