@@ -282,12 +282,9 @@ namespace CCMUI
                         }
                         else
                         {
-                            // If permission 1029 is missing, the button keeps whatever state it
-                            // had before.
-                            if (CommonClass.SetUserPermission(1029))
-                            {
-                                CloseSessionButton.Enabled = true;
-                            }
+                            // Off without permission 1029, as for an employee who took over
+                            // (Switch Employee, Unlock) from one who had it.
+                            CloseSessionButton.Enabled = CommonClass.SetUserPermission(1029);
                         }
                         LoginViewCustomerDetailsButton.Enabled = selectedListViewItemObject.CustomerLoginType != CustomerBO.CustomerType.GENERALCUSTOMER || !string.IsNullOrEmpty(selectedListViewItemObject.CustomerName);
                         CustomerLoginButton.Enabled = CommonClass.SetUserPermission(1055) && selectedListViewItemObject.TerminalStatus == TerminalBO.TerminalStatus.IDLE;

@@ -265,6 +265,16 @@ namespace CCMUI.Tests
                     busy.Login(Communication.COMMAND_LOGIN, new SerializeCustomerLogin { LoginId = "homeperson", Pwd = "pw" });
                     Assert.NotNull(busy.Next("LOGINCONFIRMED"));
                     Assert.True(shows("1", "1"));
+                    // An employee without Close Session (1029) takes over (Switch Employee, Unlock) while the busy terminal is picked.
+                    home.MainPageObject = (MainPage)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(MainPage));
+                    menuItem("HOME-BUSY", "CloseSessionMenuItem");
+                    Control closeSession = home.Controls.Find("CloseSessionButton", true)[0];
+                    Assert.True(closeSession.Enabled);
+                    ServerLogin.Permission = new System.Collections.Hashtable();
+                    home.getButtonEnableDisable();
+                    Assert.False(closeSession.Enabled);
+                    ServerLogin.Permission = SecurityPermissionGroupBO.getHashTableSecurityPermissionGroup(ServerLogin.UId);
+                    home.MainPageObject = null;
                     // The Terminal Info grid lists the running session with its amounts.
                     DataGridView info = (DataGridView)home.Controls.Find("terminalInfoGrid", true)[0];
                     Assert.True(pumpUntil(() => info.Rows.Cast<DataGridViewRow>().Any(row => "HOME-BUSY".Equals(((DataRowView)row.DataBoundItem)["TerminalName"]) && ((DataRowView)row.DataBoundItem)["TotalAmountRs"] != DBNull.Value)));
