@@ -1013,7 +1013,7 @@ namespace CCMUI
 
                 int SessionId = StringUtils.ObjectToInteger(SessionGrid.GetSelectedColumnValue("SessionID"));
                 String TerminalName = StringUtils.objectToString(SessionGrid.GetSelectedColumnValue("Terminal"));
-                int CustomerSessionId = StringUtils.ObjectToInteger(SessionGrid.GetSelectedColumnValue("SessionID"));
+                int CustomerSessionId = StringUtils.ObjectToInteger(SessionGrid.GetSelectedColumnValue("CustomerId"));
                 object result = null;
 
                 int intStateValue = 0;

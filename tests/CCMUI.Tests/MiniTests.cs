@@ -23,7 +23,8 @@ namespace CCMUI.Tests
         {
             COleDbHelper db = TestDatabase.Open();
             int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('" + xiCustomerName + "', True, 1)", "Select @@Identity");
-            int token = MSessionIDBO.GetMaxSessionID(0) + 1;
+            // The token's number differs from its customer's id, as it does once tokens are reissued.
+            int token = Math.Max(MSessionIDBO.GetMaxSessionID(0), customerId) + 1;
             MSessionIDBO.insert(new SessionIDEntity { CustomerId = customerId, SessionIDS = token, SessionStatus = MSessionIDBO.GetSessionState(MSessionIDBO.SessionStatus.Unused), SlotTime = -1, SubmitDT = DateTime.Now.ToString(), PrimaryKey = token });
             Assert.NotNull(xiTerminal.Next("HANDSHAKE"));
             xiTerminal.Login("SESSION", new SerializeCustomerLogin { SessionIDS = token });
@@ -236,6 +237,36 @@ namespace CCMUI.Tests
                         DataGridViewRow row = ((DataGridView)screen.Controls.Find("SessionGrid", true).Single()).Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SessionID"].Value) == token);
                         Assert.Equal(CCMUI.UILibrary.ColorManager.SessionActiveColor(), row.Cells["Status"].Style.ForeColor);
                     }
+                }
+            });
+            ScreensTests.UnregisterScreens();
+        }
+
+        [Fact]
+        public void PauseToken_LogsOutTheTokensCustomerAtItsTerminal()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            WithServer(communication =>
+            {
+                using (Terminal terminal = new Terminal("mini-pc7", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    int token = LoggedInToken(terminal, "Mini Pause");
+                    using (SessionScreen_Mini screen = new SessionScreen_Mini { TopLevel = false })
+                    using (Form host = new Form())
+                    {
+                        host.Show();
+                        host.Controls.Add(screen);
+                        screen.Show();
+                        DataGridView grid = (DataGridView)screen.Controls.Find("SessionGrid", true).Single();
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SessionID"].Value) == token).Cells["SessionID"];
+                        Assert.True(screen.PauseSession());
+                    }
+                    SerializeCustomerLogout logout = Assert.IsType<SerializeCustomerLogout>(terminal.Next("CLOSESESSIONLOGOUT"));
+                    Assert.Equal(Convert.ToInt32(new COleDbHelper().ExecuteScaler("SELECT CustomerId FROM tSession WHERE SessionId = " + token)), logout.CustomerId);
+                    Assert.Equal(MSessionIDBO.SessionStatus.Paused, MSessionIDBO.GetSessionState(Convert.ToInt32(MSessionIDBO.GetSessionIdStatus(token))));
                 }
             });
             ScreensTests.UnregisterScreens();
