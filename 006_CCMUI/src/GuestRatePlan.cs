@@ -1,7 +1,7 @@
 namespace CCMUI
 {
     /// <summary>
-    /// The small edition's guest rate plan: ViewRatePlan shown as a dialog, which its Close button (or Escape) closes.
+    /// The small edition's guest rate plan: ViewRatePlan shown as a dialog, which its Close button (or Escape) closes; a save refreshes the session screen.
     /// </summary>
     public class GuestRatePlan : ViewRatePlan
     {
@@ -13,6 +13,8 @@ namespace CCMUI
             closeButton.Click += delegate { Close(); };
             Controls.Add(closeButton);
             CancelButton = closeButton;
+            // The session screen prices its tokens by the saved plan at once, as Close Token bills them.
+            SaveButton.Click += delegate { SessionScreen_Mini.GetObject().ShowAllSessions(); };
         }
     }
 }

@@ -273,6 +273,50 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void RatePlan_SavedPricesTheSessionScreensTokensAnew()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            WithServer(communication =>
+            {
+                using (Terminal terminal = new Terminal("mini-pc8", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    int token = LoggedInToken(terminal, "Mini Rate");
+                    MSessionIDBO.PauseSessionID(token, 0);
+                    using (SessionScreen_Mini screen = new SessionScreen_Mini { TopLevel = false })
+                    using (Form host = new Form())
+                    using (GuestRatePlan plan = new GuestRatePlan())
+                    {
+                        host.Show();
+                        host.Controls.Add(screen);
+                        screen.Show();
+                        plan.Show();
+                        Cache.AddToCache("MainScreen", screen);
+                        System.Data.DataTable slabs = (System.Data.DataTable)plan.Controls.OfType<DataGridView>().Single().DataSource;
+                        Button save = (Button)typeof(ViewRatePlan).GetField("SaveButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(plan);
+                        try
+                        {
+                            // The seeded slab (0 to 60 minutes at 20) at 25: the paused token's minutes cost 25.
+                            slabs.Rows[0][2] = 25;
+                            save.PerformClick();
+                            DataGridView grid = (DataGridView)screen.Controls.Find("SessionGrid", true).Single();
+                            Assert.Equal(25, Convert.ToDouble(grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SessionID"].Value) == token).Cells["Amount"].Value));
+                        }
+                        finally
+                        {
+                            slabs.Rows[0][2] = 20;
+                            save.PerformClick();
+                            Cache.AddToCache("MainScreen", null);
+                        }
+                    }
+                }
+            });
+            ScreensTests.UnregisterScreens();
+        }
+
+        [Fact]
         public void NewCustomer_StoresNoIdCardTypeWhenNoneIsChosen()
         {
             if (ZalrodexConstants.culture == null)
