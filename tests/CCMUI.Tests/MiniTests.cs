@@ -23,7 +23,8 @@ namespace CCMUI.Tests
         {
             COleDbHelper db = TestDatabase.Open();
             int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('" + xiCustomerName + "', True, 1)", "Select @@Identity");
-            int token = MSessionIDBO.GetMaxSessionID(0) + 1;
+            // The token's number differs from its customer's id, as it does once tokens are reissued.
+            int token = Math.Max(MSessionIDBO.GetMaxSessionID(0), customerId) + 1;
             MSessionIDBO.insert(new SessionIDEntity { CustomerId = customerId, SessionIDS = token, SessionStatus = MSessionIDBO.GetSessionState(MSessionIDBO.SessionStatus.Unused), SlotTime = -1, SubmitDT = DateTime.Now.ToString(), PrimaryKey = token });
             Assert.NotNull(xiTerminal.Next("HANDSHAKE"));
             xiTerminal.Login("SESSION", new SerializeCustomerLogin { SessionIDS = token });
@@ -235,6 +236,80 @@ namespace CCMUI.Tests
                         Application.DoEvents();
                         DataGridViewRow row = ((DataGridView)screen.Controls.Find("SessionGrid", true).Single()).Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SessionID"].Value) == token);
                         Assert.Equal(CCMUI.UILibrary.ColorManager.SessionActiveColor(), row.Cells["Status"].Style.ForeColor);
+                    }
+                }
+            });
+            ScreensTests.UnregisterScreens();
+        }
+
+        [Fact]
+        public void PauseToken_LogsOutTheTokensCustomerAtItsTerminal()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            WithServer(communication =>
+            {
+                using (Terminal terminal = new Terminal("mini-pc7", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    int token = LoggedInToken(terminal, "Mini Pause");
+                    using (SessionScreen_Mini screen = new SessionScreen_Mini { TopLevel = false })
+                    using (Form host = new Form())
+                    {
+                        host.Show();
+                        host.Controls.Add(screen);
+                        screen.Show();
+                        DataGridView grid = (DataGridView)screen.Controls.Find("SessionGrid", true).Single();
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SessionID"].Value) == token).Cells["SessionID"];
+                        Assert.True(screen.PauseSession());
+                    }
+                    SerializeCustomerLogout logout = Assert.IsType<SerializeCustomerLogout>(terminal.Next("CLOSESESSIONLOGOUT"));
+                    Assert.Equal(Convert.ToInt32(new COleDbHelper().ExecuteScaler("SELECT CustomerId FROM tSession WHERE SessionId = " + token)), logout.CustomerId);
+                    Assert.Equal(MSessionIDBO.SessionStatus.Paused, MSessionIDBO.GetSessionState(Convert.ToInt32(MSessionIDBO.GetSessionIdStatus(token))));
+                }
+            });
+            ScreensTests.UnregisterScreens();
+        }
+
+        [Fact]
+        public void RatePlan_SavedPricesTheSessionScreensTokensAnew()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            WithServer(communication =>
+            {
+                using (Terminal terminal = new Terminal("mini-pc8", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    int token = LoggedInToken(terminal, "Mini Rate");
+                    MSessionIDBO.PauseSessionID(token, 0);
+                    using (SessionScreen_Mini screen = new SessionScreen_Mini { TopLevel = false })
+                    using (Form host = new Form())
+                    using (GuestRatePlan plan = new GuestRatePlan())
+                    {
+                        host.Show();
+                        host.Controls.Add(screen);
+                        screen.Show();
+                        plan.Show();
+                        Cache.AddToCache("MainScreen", screen);
+                        System.Data.DataTable slabs = (System.Data.DataTable)plan.Controls.OfType<DataGridView>().Single().DataSource;
+                        Button save = (Button)typeof(ViewRatePlan).GetField("SaveButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(plan);
+                        try
+                        {
+                            // The seeded slab (0 to 60 minutes at 20) at 25: the paused token's minutes cost 25.
+                            slabs.Rows[0][2] = 25;
+                            save.PerformClick();
+                            DataGridView grid = (DataGridView)screen.Controls.Find("SessionGrid", true).Single();
+                            Assert.Equal(25, Convert.ToDouble(grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SessionID"].Value) == token).Cells["Amount"].Value));
+                        }
+                        finally
+                        {
+                            slabs.Rows[0][2] = 20;
+                            save.PerformClick();
+                            Cache.AddToCache("MainScreen", null);
+                        }
                     }
                 }
             });
