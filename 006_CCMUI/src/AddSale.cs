@@ -2031,7 +2031,8 @@ namespace CCMUI
                         int Quantity;
 
                         // Rows from a saved invoice carry InvoiceId. Lines added in this dialog
-                        // never touched stored stock, so the quantity returned for them is 0.
+                        // never touched stored stock, so the quantity returned is the saved line's
+                        // (0 for a new line), not the row's, which may hold more added here.
                         if (dtItems.Columns["InvoiceId"] == null)
                         {
                             inVoiceId = 0;
@@ -2051,7 +2052,8 @@ namespace CCMUI
                         }
                         else
                         {
-                            Quantity = oResult["Quanity"].ObjectToInteger();
+                            DataTable savedLine = BOCommand.Select("SELECT Quanity FROM tInvoiceDetail WHERE Active = true AND ItemId = ? AND InvoiceId = ?", ItemID, inVoiceId);
+                            Quantity = savedLine.Rows.Count > 0 ? savedLine.Rows[0]["Quanity"].ObjectToInteger() : 0;
                         }
 
                         int ItemTypeID = oResult["ItemTypeId"].ObjectToInteger();

@@ -135,6 +135,32 @@ namespace CCMUI.Tests
             }, DialogResult.Yes);
         }
 
+        /// <summary>Add Sale on a customer's open invoice: taking off a billed product after more of it was added in the dialog
+        /// gives the stock back what the bill took (3), not the row's 5.</summary>
+        [Fact]
+        public void AddSale_RemovingABilledProductAddedToAgainReturnsWhatTheBillTook()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('Screens Soda', 1, 15, 41, 5, True, now())", "Select @@Identity");
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('Screens Soda Guest', True, 3)", "Select @@Identity");
+            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceNumber, CustomerId, InvoiceDate, TotalAmount, Active, InvoiceComplete) VALUES ('SODA-1', " + customerId + ", now(), 45, True, False)", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, ItemId, ItemTypeId, Price, Quanity, Active) VALUES (" + invoiceId + ", " + itemId + ", 1, 15, 3, True)");
+            AnsweringMessages(() =>
+            {
+                using (AddSale sale = new AddSale { CustomerId = customerId, TerminalName = "PC-SODA" })
+                {
+                    sale.Show();
+                    Find<ComboBox>(sale, "cmbProduct").SelectedValue = itemId;
+                    Find<TextBox>(sale, "txtQuantity").Text = "2";
+                    Find<Button>(sale, "btnAddProduct").PerformClick();
+                    DataGridView lines = Find<DataGridView>(sale, "dgvSaleProduct");
+                    lines.CurrentCell = lines.Rows[0].Cells[0];
+                    Find<Button>(sale, "btnMinusProduct").PerformClick();
+                }
+            }, DialogResult.Yes);
+            Assert.Equal(44, Convert.ToInt32(db.ExecuteScaler("SELECT AvailableQuantity FROM tItem WHERE ItemId = " + itemId)));
+        }
+
         /// <summary>Closing a ticket session from Home (ViewTerminals.OpenAddSaleWindowForCloseSession) bills no usage by the
         /// guest rate: the ticket paid for it.</summary>
         [Fact]
