@@ -78,7 +78,7 @@ CREATE TABLE tReportDts (ReportDt DATETIME PRIMARY KEY);
 CREATE VIEW Q_InvoiceDetail AS
 SELECT i.CustomerId, i.InvoiceId, d.SubmitDt, i.InvoiceDate, i.InvoiceNumber, i.CustomerName, i.AdjustmentAmount, i.PreviousBalance,
        d.ItemTypeId, d.Price, d.Quanity, d.CustomerRatePlanId, d.ItemId,
-       IIF(d.ItemTypeId = 3 AND d.CustomerRatePlanId IS NULL, 1, 0) AS IsGuestLogIn,
+       IIF(d.ItemTypeId = 3 AND (SELECT s.CustomerPlanRateId FROM tCustomerSession s WHERE s.CustomerSessionId = d.CustomerSessionId) IS NULL, 1, 0) AS IsGuestLogIn,
        u.Name AS [Out Staff], i.Active AS InvActive, d.Active AS InvDetActive,
        (SELECT MAX(l.UserId) FROM tCustomerLogin l WHERE l.CustomerId = i.CustomerId) AS UserId, i.InvoiceComplete
 FROM tInvoice i INNER JOIN tInvoiceDetail d ON d.InvoiceId = i.InvoiceId LEFT JOIN tUser u ON u.UId = i.OutUId;

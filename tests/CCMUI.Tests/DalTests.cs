@@ -204,5 +204,32 @@ namespace CCMUI.Tests
                 Assert.Contains(list.Rows.Cast<DataRow>(), r => Convert.ToInt64(r["InvoiceNumber"]) == 99017 && Convert.ToDouble(r["CreditAmount"]) == 5.0);
             });
         }
+
+        [Fact]
+        public void CollectionReportShowsAMembersSessionOnceAsAMember()
+        {
+            CustomerLoginEntity login;
+            CustomerEntity customer = AddCustomer("Member Customer", "dalmember", out login);
+            // A member registered at a terminal (CustomerTypeStatus True), on a package for the session.
+            TestDatabase.Open().ExecuteQuery("UPDATE tCustomer SET CustomerTypeId = 2, CustomerTypeStatus = True WHERE CustomerId = " + customer.CustomerId);
+            var session = new CustomerSessionEntity { CustomerId = customer.CustomerId, CustomerRatePlanId = 1, FromDate = DateTime.Now, ToDate = DateTime.Now, SubmitDate = DateTime.Now, Active = true, Minutes = 7 };
+            Assert.Equal(Success, CustomerSessionBO.insert(session).ProcessingStatus);
+            var invoice = new InvoiceEntity { InvoiceDate = DateTime.Now, CustomerId = customer.CustomerId, TotalAmount = 10, InvoiceNumber = "99018", CustomerName = customer.CustomerName,
+                                              InvoiceComplete = true, Active = true };
+            Assert.Equal(Success, InvoiceDAL.Insert(invoice).ProcessingStatus);
+            // A product sold during the session and the session's 0 line, as the close of a member's session stores them.
+            Assert.Equal(Success, InvoiceDetailBO.insert(new InvoiceDetailEntity { InvoiceId = invoice.InvoiceId, ItemId = 1, ItemTypeId = 1, Price = 10, Quanity = 1, SubmitDt = DateTime.Now, Active = true }).ProcessingStatus);
+            Assert.Equal(Success, InvoiceDetailBO.insert(new InvoiceDetailEntity { InvoiceId = invoice.InvoiceId, CustomerSessionId = session.CustomerSessionId, ItemTypeId = 3, Price = 0, Quanity = 1, SubmitDt = DateTime.Now, Active = true }).ProcessingStatus);
+
+            TestDatabase.InCulture("en-GB", () =>
+            {
+                string day = StringUtils.DateToString(DateTime.Today);
+                DataTable collection;
+                Assert.Equal(Success, InvoiceDetailBO.GetDataForCollectionReport(out collection, day, day).ProcessingStatus);
+                DataRow collected = collection.Rows.Cast<DataRow>().Single(r => ((string)r["CustomerName"]).StartsWith(customer.CustomerName));
+                Assert.Equal("Member", collected["Type"]);
+                Assert.Equal(10.0, Convert.ToDouble(collected["ProductServices"]));
+            });
+        }
     }
 }
