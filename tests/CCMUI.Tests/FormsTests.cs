@@ -661,6 +661,9 @@ namespace CCMUI.Tests
             }
             // Mono's file dialog opens on the Desktop folder, which a bare host lacks.
             System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            // It also lists the working folder, whose stored photos Mono makes thumbnails of while the dialog closes (a hang).
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             // The size limit is one of the program's texts, read from beside it (the tests run from elsewhere).
             System.Resources.ResourceManager texts = GaldaRio.ZalrodexConstants.oResourceManager;
             GaldaRio.ZalrodexConstants.oResourceManager = System.Resources.ResourceManager.CreateFileBasedResourceManager("Resources.en-in", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LanguageResources"), null);
@@ -675,6 +678,7 @@ namespace CCMUI.Tests
             finally
             {
                 GaldaRio.ZalrodexConstants.oResourceManager = texts;
+                Environment.CurrentDirectory = folder;
             }
         }
 
