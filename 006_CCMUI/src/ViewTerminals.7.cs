@@ -317,13 +317,14 @@ namespace CCMUI
             {
                 return;
             }
-            TempSessionEntity oldSession = new TempSessionEntity();
-            TempSessionBO.selectEntity(string.Format("{0} = {1} AND {2} = {3}", TempSessionDBConstants.COLUMN_TERMINALNAME, CDBUtils.convertTextToDBString(item.TerminalName),
-                TempSessionDBConstants.COLUMN_CUSTOMERID, item.CustomerId), oldSession);
             using (TransferSessionObject = new TransferSession(item.TerminalName, GetTerminalList(TerminalBO.TerminalStatus.IDLE)))
             {
                 if (TransferSessionObject.ShowDialog(this) == DialogResult.OK && !string.IsNullOrEmpty(TransferSessionObject.NewTerminalName))
                 {
+                    // The session is read once the terminal is picked, with the minutes its terminal reported meanwhile.
+                    TempSessionEntity oldSession = new TempSessionEntity();
+                    TempSessionBO.selectEntity(string.Format("{0} = {1} AND {2} = {3}", TempSessionDBConstants.COLUMN_TERMINALNAME, CDBUtils.convertTextToDBString(item.TerminalName),
+                        TempSessionDBConstants.COLUMN_CUSTOMERID, item.CustomerId), oldSession);
                     string newTerminalName = TransferSessionObject.NewTerminalName;
                     string errorMessage;
                     if (TempSessionBO.SendTransferSessionMessageToTerminal(oldSession, newTerminalName, out errorMessage))

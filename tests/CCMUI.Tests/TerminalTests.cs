@@ -362,10 +362,13 @@ namespace CCMUI.Tests
                         Assert.True(shows("1", "0"));
                         throughDialog("TransferMenuItem", "TransferSession", dialog =>
                         {
+                            // A time sync reaches the session (7 minutes) while the dialog is open.
+                            TestDatabase.Open().ExecuteQuery("UPDATE tTempSession SET ToDt = DateAdd('n', 7, FromDt) WHERE CustomerId = " + customer.CustomerId);
                             dialog.Controls.OfType<ComboBox>().Single().SelectedItem = "HOME-SPARE";
                             dialog.Controls.OfType<Button>().Single().PerformClick();
                         });
                         Assert.NotNull(spare.Next("TRANSFERSESSION"));
+                        Assert.Equal(7, Convert.ToInt32(TestDatabase.Open().ExecuteDataTable("SELECT Minutes FROM tCustomerSessionTerminal WHERE TerminalName = 'HOME-BUSY' AND ToDt IS NOT NULL ORDER BY CustomerSessionTerminalId DESC").Rows[0][0]));
                         Assert.True(pumpUntil(() => ((CCMUI.CCMListViewItem)tiles.Items["HOME-BUSY"]).TerminalStatus == TerminalBO.TerminalStatus.SwitchedOff
                             && ((CCMUI.CCMListViewItem)tiles.Items["HOME-SPARE"]).TerminalStatus == TerminalBO.TerminalStatus.Busy));
                         Assert.Equal(new[] { "0", "1", "1" }, new[] { count("IdleCount"), count("BusyCount"), count("ConnectedCount") });
