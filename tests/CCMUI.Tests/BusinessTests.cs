@@ -391,5 +391,13 @@ namespace CCMUI.Tests
             DataTable lines = db.ExecuteDataTable("SELECT Price FROM tInvoiceDetail WHERE InvoiceId = " + invoiceId);
             Assert.Equal(25.0, Convert.ToDouble(Assert.Single(lines.Rows.Cast<DataRow>())["Price"]));
         }
+
+        [Fact]
+        public void TicketStatusListOffersEachStatusOnceWithoutDeleted()
+        {
+            DataTable statuses;
+            TicketBO.GetTicketType(out statuses);
+            Assert.Equal(new[] { "0", "1", "2", "3", "4", "5" }, statuses.Rows.Cast<DataRow>().Select(row => row[TicketBO.strStatusValue].ToString()));
+        }
     }
 }

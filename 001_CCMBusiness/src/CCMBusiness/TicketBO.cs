@@ -443,13 +443,13 @@ namespace CCMBusiness
             int i = 0;
             // The counter i stands in for the enum value, so this relies on Status having
             // consecutive values starting at 0, as it is declared. Deleted is left out of the
-            // list. The counter still advances past it, so the values stay aligned.
+            // list, and so are the names after it (Issued and Available repeat Sold and InUse).
             foreach (string loParameter in System.Enum.GetNames(typeof(Status)))
             {
                 DataRow oCRow = dtTicketStatus.NewRow();
                 oCRow[Column_Status] = GetTicketType(i);
                 oCRow[strStatusValue] = i;
-                if (!String.Equals(loParameter, StringUtils.objectToString(Status.Deleted)))
+                if (i < (int)Status.Deleted)
                 dtTicketStatus.Rows.Add(oCRow);
                 i++;
             }
