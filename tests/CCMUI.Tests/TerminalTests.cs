@@ -122,7 +122,8 @@ namespace CCMUI.Tests
         }
 
         /// <summary>A customer who registers at a terminal becomes a registered user (type 1) with the login id and password
-        /// given, and so logs in with them from a terminal later.</summary>
+        /// given, and so logs in with them from a terminal later; a registration on a terminal whose session is not yet closed gets
+        /// the walk-in's refusal message.</summary>
         [Fact]
         public void ACustomerRegisteredAtATerminalLogsInWithItsLoginIdLater()
         {
@@ -142,6 +143,8 @@ namespace CCMUI.Tests
 
                     terminal.Logout();
                     Assert.NotNull(terminal.Next("LOGOUT"));
+                    terminal.Login("REGISTRATION", new SerializeCustomerLogin { CustomerName = "Second Person" });
+                    Assert.Equal(CCMResources.GetMessage("BCustomerSessionPending"), Assert.IsType<SerializeCCMError>(terminal.Next("REGISTRATION")).ErrorMessage);
                     TempSessionBO.CloseSession("TERM-REGISTER", Terminal.Version);
                     terminal.Login(Communication.COMMAND_LOGIN, new SerializeCustomerLogin { LoginId = "regperson", Pwd = "pw" });
                     Assert.NotNull(terminal.Next("LOGINCONFIRMED"));

@@ -128,9 +128,10 @@ namespace CCMCommunication
         private static CCMMessage Registration(CCMMessage xiMessage, string xiIPAddress)
         {
             SerializeCustomerLogin registration = Login(xiMessage);
-            SerializeCustomerLogin login = WalkInLogin(xiMessage, xiIPAddress) as SerializeCustomerLogin;
+            CCMMessage answer = WalkInLogin(xiMessage, xiIPAddress);
+            SerializeCustomerLogin login = answer as SerializeCustomerLogin;
             if (login == null)
-                return new SerializeCCMError();
+                return answer;
             string customerCondition = string.Format(CustomerLoginBO.CustomerIDCondition, login.CustomerId);
             if (!string.IsNullOrEmpty(registration.LoginId))
                 login.LoginId = registration.LoginId;
