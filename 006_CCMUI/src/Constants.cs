@@ -74,7 +74,7 @@ namespace CCMUI
         public const string COLUMN_CUSTOMERNAME = "CustomerName";
         public const string COLUMN_TOTALAMOUNT = "TotalAmount";
         public const string COLUMN_INVOICECOMPLETE = "InvoiceComplete";
-        public const string COLUMN_OUTUID = "OutUID";
+        public const string COLUMN_OUTUID = "OutUId";
         public const string COLUMN_EXTRA1 = "Extra1";
         public const string COLUMN_ACTIVE = "Active";
     }

@@ -393,6 +393,20 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void HomeCloseSessionCompletesTheInvoiceWithTheClosingUser()
+        {
+            GaldaRio.Data.COleDbHelper db = TestDatabase.Open();
+            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (CustomerId, InvoiceDate, Active, InvoiceComplete, InUId) VALUES (4242, now(), True, False, 6)", "Select @@Identity");
+            object user = GaldaRio.Cache.GetFromCache("LoggedInUserId");
+            GaldaRio.Cache.AddToCache("LoggedInUserId", 7);
+            typeof(CCMUI.ViewTerminals).GetMethod("UpdateInvoice", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .Invoke(null, new object[] { new CCMUI.CCMListViewItem { CustomerId = 4242, CustomerName = "Ann" } });
+            GaldaRio.Cache.AddToCache("LoggedInUserId", user);
+
+            Assert.Equal("7", db.ExecuteDataTable("SELECT OutUId FROM tInvoice WHERE InvoiceId = " + invoiceId).Rows[0]["OutUId"].ToString());
+        }
+
+        [Fact]
         public void TicketStatusListOffersEachStatusOnceWithoutDeleted()
         {
             DataTable statuses;
