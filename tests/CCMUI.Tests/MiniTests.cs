@@ -48,6 +48,42 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>Runs xiRun with a token logged in (and paused, if asked) at a new terminal and the session screen docked
+        /// in a form, as MainPage_Mini docks it.</summary>
+        private static void WithDockedToken(string xiTerminalName, string xiCustomerName, bool xiPaused, Action<Terminal, int, SessionScreen_Mini> xiRun)
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            WithServer(communication =>
+            {
+                using (Terminal terminal = new Terminal(xiTerminalName, "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    int token = LoggedInToken(terminal, xiCustomerName);
+                    if (xiPaused)
+                    {
+                        MSessionIDBO.PauseSessionID(token, 0);
+                    }
+                    using (SessionScreen_Mini screen = new SessionScreen_Mini { TopLevel = false })
+                    using (Form host = new Form())
+                    {
+                        host.Show();
+                        host.Controls.Add(screen);
+                        screen.Show();
+                        xiRun(terminal, token, screen);
+                    }
+                }
+            });
+            ScreensTests.UnregisterScreens();
+        }
+
+        /// <summary>The token's row of the session screen's grid.</summary>
+        private static DataGridViewRow TokenRow(SessionScreen_Mini xiScreen, int xiToken)
+        {
+            return ((DataGridView)xiScreen.Controls.Find("SessionGrid", true).Single()).Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SessionID"].Value) == xiToken);
+        }
+
         [Fact]
         public void ATokenLogsInAtATerminalIsPausedThenReopenedAndLogsInAgain()
         {
@@ -216,104 +252,55 @@ namespace CCMUI.Tests
         [Fact]
         public void SessionScreen_RowsKeepTheirColoursWhenDockedAgain()
         {
-            if (ZalrodexConstants.culture == null)
+            WithDockedToken("mini-pc6", "Mini Colour", false, (terminal, token, screen) =>
             {
-                ZalrodexConstants.SetCulture();
-            }
-            WithServer(communication =>
-            {
-                using (Terminal terminal = new Terminal("mini-pc6", "127.0.0.1", CommunicationProcessing.TCPListen))
-                {
-                    int token = LoggedInToken(terminal, "Mini Colour");
-                    using (SessionScreen_Mini screen = new SessionScreen_Mini { TopLevel = false })
-                    using (Form host = new Form())
-                    {
-                        host.Show();
-                        host.Controls.Add(screen);
-                        screen.Show();
-                        // Docked again as MainPage_Mini.OpenForm docks it (its window made anew): Mono binds the grid's rows afresh.
-                        typeof(Control).GetMethod("RecreateHandle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, null);
-                        Application.DoEvents();
-                        DataGridViewRow row = ((DataGridView)screen.Controls.Find("SessionGrid", true).Single()).Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SessionID"].Value) == token);
-                        Assert.Equal(CCMUI.UILibrary.ColorManager.SessionActiveColor(), row.Cells["Status"].Style.ForeColor);
-                    }
-                }
+                // Docked again as MainPage_Mini.OpenForm docks it (its window made anew): Mono binds the grid's rows afresh.
+                typeof(Control).GetMethod("RecreateHandle", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(screen, null);
+                Application.DoEvents();
+                Assert.Equal(CCMUI.UILibrary.ColorManager.SessionActiveColor(), TokenRow(screen, token).Cells["Status"].Style.ForeColor);
             });
-            ScreensTests.UnregisterScreens();
         }
 
         [Fact]
         public void PauseToken_LogsOutTheTokensCustomerAtItsTerminal()
         {
-            if (ZalrodexConstants.culture == null)
+            WithDockedToken("mini-pc7", "Mini Pause", false, (terminal, token, screen) =>
             {
-                ZalrodexConstants.SetCulture();
-            }
-            WithServer(communication =>
-            {
-                using (Terminal terminal = new Terminal("mini-pc7", "127.0.0.1", CommunicationProcessing.TCPListen))
-                {
-                    int token = LoggedInToken(terminal, "Mini Pause");
-                    using (SessionScreen_Mini screen = new SessionScreen_Mini { TopLevel = false })
-                    using (Form host = new Form())
-                    {
-                        host.Show();
-                        host.Controls.Add(screen);
-                        screen.Show();
-                        DataGridView grid = (DataGridView)screen.Controls.Find("SessionGrid", true).Single();
-                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SessionID"].Value) == token).Cells["SessionID"];
-                        Assert.True(screen.PauseSession());
-                    }
-                    SerializeCustomerLogout logout = Assert.IsType<SerializeCustomerLogout>(terminal.Next("CLOSESESSIONLOGOUT"));
-                    Assert.Equal(Convert.ToInt32(new COleDbHelper().ExecuteScaler("SELECT CustomerId FROM tSession WHERE SessionId = " + token)), logout.CustomerId);
-                    Assert.Equal(MSessionIDBO.SessionStatus.Paused, MSessionIDBO.GetSessionState(Convert.ToInt32(MSessionIDBO.GetSessionIdStatus(token))));
-                }
+                DataGridViewRow row = TokenRow(screen, token);
+                row.DataGridView.CurrentCell = row.Cells["SessionID"];
+                Assert.True(screen.PauseSession());
+                SerializeCustomerLogout logout = Assert.IsType<SerializeCustomerLogout>(terminal.Next("CLOSESESSIONLOGOUT"));
+                Assert.Equal(Convert.ToInt32(new COleDbHelper().ExecuteScaler("SELECT CustomerId FROM tSession WHERE SessionId = " + token)), logout.CustomerId);
+                Assert.Equal(MSessionIDBO.SessionStatus.Paused, MSessionIDBO.GetSessionState(Convert.ToInt32(MSessionIDBO.GetSessionIdStatus(token))));
             });
-            ScreensTests.UnregisterScreens();
         }
 
         [Fact]
         public void RatePlan_SavedPricesTheSessionScreensTokensAnew()
         {
-            if (ZalrodexConstants.culture == null)
+            WithDockedToken("mini-pc8", "Mini Rate", true, (terminal, token, screen) =>
             {
-                ZalrodexConstants.SetCulture();
-            }
-            WithServer(communication =>
-            {
-                using (Terminal terminal = new Terminal("mini-pc8", "127.0.0.1", CommunicationProcessing.TCPListen))
+                using (GuestRatePlan plan = new GuestRatePlan())
                 {
-                    int token = LoggedInToken(terminal, "Mini Rate");
-                    MSessionIDBO.PauseSessionID(token, 0);
-                    using (SessionScreen_Mini screen = new SessionScreen_Mini { TopLevel = false })
-                    using (Form host = new Form())
-                    using (GuestRatePlan plan = new GuestRatePlan())
+                    plan.Show();
+                    Cache.AddToCache("MainScreen", screen);
+                    System.Data.DataTable slabs = (System.Data.DataTable)plan.Controls.OfType<DataGridView>().Single().DataSource;
+                    Button save = (Button)typeof(ViewRatePlan).GetField("SaveButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(plan);
+                    try
                     {
-                        host.Show();
-                        host.Controls.Add(screen);
-                        screen.Show();
-                        plan.Show();
-                        Cache.AddToCache("MainScreen", screen);
-                        System.Data.DataTable slabs = (System.Data.DataTable)plan.Controls.OfType<DataGridView>().Single().DataSource;
-                        Button save = (Button)typeof(ViewRatePlan).GetField("SaveButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(plan);
-                        try
-                        {
-                            // The seeded slab (0 to 60 minutes at 20) at 25: the paused token's minutes cost 25.
-                            slabs.Rows[0][2] = 25;
-                            save.PerformClick();
-                            DataGridView grid = (DataGridView)screen.Controls.Find("SessionGrid", true).Single();
-                            Assert.Equal(25, Convert.ToDouble(grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["SessionID"].Value) == token).Cells["Amount"].Value));
-                        }
-                        finally
-                        {
-                            slabs.Rows[0][2] = 20;
-                            save.PerformClick();
-                            Cache.AddToCache("MainScreen", null);
-                        }
+                        // The seeded slab (0 to 60 minutes at 20) at 25: the paused token's minutes cost 25.
+                        slabs.Rows[0][2] = 25;
+                        save.PerformClick();
+                        Assert.Equal(25, Convert.ToDouble(TokenRow(screen, token).Cells["Amount"].Value));
+                    }
+                    finally
+                    {
+                        slabs.Rows[0][2] = 20;
+                        save.PerformClick();
+                        Cache.AddToCache("MainScreen", null);
                     }
                 }
             });
-            ScreensTests.UnregisterScreens();
         }
 
         [Fact]

@@ -181,6 +181,20 @@ namespace CCMUI.Tests
             });
         }
 
+        /// <summary>Home's Close Session of a member's logged-out session on xiTerminal, paid with Pay.</summary>
+        private static void PayOnMembersClose(int xiCustomerId, int xiTempSessionId, string xiTerminal)
+        {
+            AnsweringMessages(() =>
+            {
+                using (AddSale sale = new AddSale { CustomerId = xiCustomerId, TempSessionId = xiTempSessionId, TerminalName = xiTerminal, IsCloseSession = true,
+                                                    CustomerType = CCMBusiness.CustomerBO.CustomerType.RateOrPackage.ToString() })
+                {
+                    sale.Show();
+                    Find<Button>(sale, "btnPay").PerformClick();
+                }
+            }, DialogResult.Yes);
+        }
+
         /// <summary>Closing a member's session from Home with pulse billing on charges the package whole pulses: 7 minutes
         /// at 15-minute pulses take 15 from the plan (the tile gives the member kind RateOrPackage).</summary>
         [Fact]
@@ -197,15 +211,7 @@ namespace CCMUI.Tests
             CCMBusiness.AdditionalSettingBO.PulseMinutes = "15";
             try
             {
-                AnsweringMessages(() =>
-                {
-                    using (AddSale sale = new AddSale { CustomerId = customerId, TempSessionId = tempSessionId, TerminalName = "PC-PULSE", IsCloseSession = true,
-                                                        CustomerType = CCMBusiness.CustomerBO.CustomerType.RateOrPackage.ToString() })
-                    {
-                        sale.Show();
-                        Find<Button>(sale, "btnPay").PerformClick();
-                    }
-                }, DialogResult.Yes);
+                PayOnMembersClose(customerId, tempSessionId, "PC-PULSE");
             }
             finally { CCMBusiness.AdditionalSettingBO.EnablePulseBaseMembership = false; CCMBusiness.AdditionalSettingBO.PulseMinutes = string.Empty; }
             Assert.Equal(25, Convert.ToInt32(db.ExecuteScaler("SELECT TotalMinutesConsumed FROM tCustomerPlan WHERE CustomerRatePlanId = " + planId)));
@@ -224,15 +230,7 @@ namespace CCMUI.Tests
             db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, CustomerSessionId, ItemTypeId, Price, Quanity, Active) VALUES (" + invoiceId + ", " + sessionId + ", 3, 0, 1, True)");
             int tempSessionId = db.ExecuteQueryWithIdentity("INSERT INTO tTempSession (FromDt, ToDt, TerminalStatus, SessionStatus, CustomerSessionId, TerminalName, CustomerRatePlanId, CustomerId, LoginType) VALUES (now(), now(), 'BUSY', 'Logout', "
                 + sessionId + ", 'PC-ZERO', " + planId + ", " + customerId + ", 0)", "Select @@Identity");
-            AnsweringMessages(() =>
-            {
-                using (AddSale sale = new AddSale { CustomerId = customerId, TempSessionId = tempSessionId, TerminalName = "PC-ZERO", IsCloseSession = true,
-                                                    CustomerType = CCMBusiness.CustomerBO.CustomerType.RateOrPackage.ToString() })
-                {
-                    sale.Show();
-                    Find<Button>(sale, "btnPay").PerformClick();
-                }
-            }, DialogResult.Yes);
+            PayOnMembersClose(customerId, tempSessionId, "PC-ZERO");
             Assert.True(Convert.ToBoolean(db.ExecuteScaler("SELECT InvoiceComplete FROM tInvoice WHERE InvoiceId = " + invoiceId)));
         }
 
