@@ -185,7 +185,9 @@ namespace CCMUI.Tests
         {
             CustomerLoginEntity login;
             CustomerEntity customer = AddCustomer("Invoice Customer", "dalinvoice", out login);
-            var invoice = new InvoiceEntity { InvoiceDate = DateTime.Now, CustomerId = customer.CustomerId, TotalAmount = 30, InvoiceNumber = "99017", CustomerName = customer.CustomerName,
+            // The program's next number, so no invoice the program makes can share it.
+            string number = InvoiceBO.GetUniqueKey();
+            var invoice = new InvoiceEntity { InvoiceDate = DateTime.Now, CustomerId = customer.CustomerId, TotalAmount = 30, InvoiceNumber = number, CustomerName = customer.CustomerName,
                                               InvoiceComplete = true, Active = true };
             Assert.Equal(Success, InvoiceDAL.Insert(invoice).ProcessingStatus);
             Assert.Equal(Success, InvoiceDetailBO.insert(new InvoiceDetailEntity { InvoiceId = invoice.InvoiceId, ItemTypeId = 3, Price = 30, Quanity = 1, SubmitDt = DateTime.Now, Active = true }).ProcessingStatus);
@@ -201,7 +203,7 @@ namespace CCMUI.Tests
                 Assert.Equal(5.0, Convert.ToDouble(collected["CreditAmount"]));
                 Assert.Equal(30.0, Convert.ToDouble(collected["InternetUsage"]));
                 Assert.Equal(Success, InvoiceDetailBO.GetDataForInvoiceListReport(out list, day, day).ProcessingStatus);
-                Assert.Contains(list.Rows.Cast<DataRow>(), r => Convert.ToInt64(r["InvoiceNumber"]) == 99017 && Convert.ToDouble(r["CreditAmount"]) == 5.0);
+                Assert.Contains(list.Rows.Cast<DataRow>(), r => Convert.ToString(r["InvoiceNumber"]) == number && Convert.ToDouble(r["CreditAmount"]) == 5.0);
             });
         }
 
@@ -214,7 +216,7 @@ namespace CCMUI.Tests
             TestDatabase.Open().ExecuteQuery("UPDATE tCustomer SET CustomerTypeId = 2, CustomerTypeStatus = True WHERE CustomerId = " + customer.CustomerId);
             var session = new CustomerSessionEntity { CustomerId = customer.CustomerId, CustomerRatePlanId = 1, FromDate = DateTime.Now, ToDate = DateTime.Now, SubmitDate = DateTime.Now, Active = true, Minutes = 7 };
             Assert.Equal(Success, CustomerSessionBO.insert(session).ProcessingStatus);
-            var invoice = new InvoiceEntity { InvoiceDate = DateTime.Now, CustomerId = customer.CustomerId, TotalAmount = 10, InvoiceNumber = "99018", CustomerName = customer.CustomerName,
+            var invoice = new InvoiceEntity { InvoiceDate = DateTime.Now, CustomerId = customer.CustomerId, TotalAmount = 10, InvoiceNumber = InvoiceBO.GetUniqueKey(), CustomerName = customer.CustomerName,
                                               InvoiceComplete = true, Active = true };
             Assert.Equal(Success, InvoiceDAL.Insert(invoice).ProcessingStatus);
             // A product sold during the session and the session's 0 line, as the close of a member's session stores them.

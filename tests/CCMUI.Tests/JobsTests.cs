@@ -29,7 +29,9 @@ namespace CCMUI.Tests
         public void APackageLineWrittenAsBuyPackageWritesItCountsInTheInvoiceList()
         {
             CustomerEntity customer = AddCustomer("Package Buyer", "jobspackage");
-            var invoice = new InvoiceEntity { InvoiceDate = DateTime.Now, CustomerId = customer.CustomerId, TotalAmount = 100, InvoiceNumber = "99031", CustomerName = customer.CustomerName,
+            // The program's next number (InvoiceBO.GetUniqueKey, as BuyPackage takes it), so no invoice the program makes can share it.
+            string number = InvoiceBO.GetUniqueKey();
+            var invoice = new InvoiceEntity { InvoiceDate = DateTime.Now, CustomerId = customer.CustomerId, TotalAmount = 100, InvoiceNumber = number, CustomerName = customer.CustomerName,
                                               InvoiceComplete = true, Active = true };
             Assert.Equal(Success, InvoiceDAL.Insert(invoice).ProcessingStatus);
             // BuyPackage.SaveInInvoiceAndInvoiceDetail sets these and leaves Active as the entity starts it.
@@ -42,7 +44,7 @@ namespace CCMUI.Tests
                 string day = StringUtils.DateToString(DateTime.Today);
                 DataTable list;
                 Assert.Equal(Success, InvoiceDetailBO.GetDataForInvoiceListReport(out list, day, day).ProcessingStatus);
-                DataRow row = list.Rows.Cast<DataRow>().Single(r => Convert.ToString(r["InvoiceNumber"]) == "99031");
+                DataRow row = list.Rows.Cast<DataRow>().Single(r => Convert.ToString(r["InvoiceNumber"]) == number);
                 Assert.Equal(100.0, Convert.ToDouble(row["MembershipPackage"]));
             });
         }
