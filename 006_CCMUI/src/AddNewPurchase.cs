@@ -30,7 +30,7 @@ namespace CCMUI
         {
             QuantityTextBox.Enabled = CostTextBox.Enabled = false;
             QuantityTextBox.Text = Item.AvailableQuantity.ToString();
-            WarningLevelTextBox.Text = Item.WarningLevel.ToString();
+            WarningLevelTextBox.Text = StringUtils.IntegerToString(Item.WarningLevel); // empty when the product has none
         }
 
         protected override bool ReadItem()

@@ -146,6 +146,24 @@ namespace CCMUI.Tests
             }, dialog => Fill(dialog, "Forms Chips", "2")));
         }
 
+        /// <summary>Editing a product that has no stock warning level shows the level's box empty.</summary>
+        [Fact]
+        public void ProductsServices_EditsAProductWithoutWarningLevelWithTheBoxEmpty()
+        {
+            int itemId = TestDatabase.Open().ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Active, SubmitDt) VALUES ('Forms Pen', 1, 3, 5, True, now())", "Select @@Identity");
+            string shown = null;
+            Assert.Empty(Driving(() =>
+            {
+                using (ProductsServices products = new ProductsServices())
+                {
+                    products.Show();
+                    products.SelectRow(itemId);
+                    Find<Button>(products, "EditButton").PerformClick();
+                }
+            }, dialog => { shown = Find<TextBox>(dialog, "WarningLevelTextBox").Text; dialog.Close(); }));
+            Assert.Equal(string.Empty, shown);
+        }
+
         /// <summary>A sale made from the Inventory tab (MainPage's Add Sale) leaves the products list showing the stock it left.</summary>
         [Fact]
         public void ProductsServices_ShowsTheStockASaleFromTheInventoryTabLeft()
