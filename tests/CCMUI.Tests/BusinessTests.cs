@@ -258,6 +258,27 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void DuplexJobIsBilledAtThePrintersRate()
+        {
+            int customerId = NewCustomer("Duplex Person", "duplexperson", "pw", 1);
+            ProductServicesEntity page = new ProductServicesEntity { ItemName = "Duplex rate", ItemTypeId = 2, SalesPrice = 3, Active = true, SubmitDt = DateTime.Now };
+            Assert.Equal(CProcessingStatus.Status.Success, ProductServicesBO.insert(page).ProcessingStatus);
+            DataTable item;
+            ProductServicesBO.selectEntities("ItemName = 'Duplex rate'", out item, "ItemId");
+            int itemId = Convert.ToInt32(item.Rows[0]["ItemId"]);
+            // As Print Manager Settings and Settings save a billed printer: one rate, for black-and-white and colour.
+            PrinterDetailsBO.SavePrinterDetails(new PrinterDetails { PrinterDetailsId = int.MinValue, PrinterName = "Printer-Duplex", DisplayPrinterName = "Printer-Duplex", BWItemId = itemId, ColorItemId = itemId, AddToBill = true, Selected = true, Active = true });
+
+            PrinterJob job = PrinterJobBO.GetObjectFromPrintingJob(new GarriVan.Job { JobId = 11, PrinterName = "Printer-Duplex", JobStatus = (int)Printer.JOBSTATUS.Printed, NoOfPages = 4, Copies = 1, Duplex = true, BW = true, SubmittedDate = DateTime.Now });
+            job.CustomerId = customerId;
+            Assert.Equal(CProcessingStatus.Status.Success, PrinterJobBO.insert(job).ProcessingStatus);
+            Assert.Equal(CProcessingStatus.Status.Success, PrinterJobBO.updateWithInvoice(job, "PrinterJobId = " + job.PrinterJobId).ProcessingStatus);
+            DataTable lines;
+            InvoiceDetailBO.selectEntities("ItemId = " + itemId, out lines, "Quanity");
+            Assert.Equal(4, Convert.ToInt32(Assert.Single(lines.Rows.Cast<DataRow>())["Quanity"]));
+        }
+
+        [Fact]
         public void PrinterSummaryCountsTheCopiesPages()
         {
             TestDatabase.Open();

@@ -239,9 +239,10 @@ namespace CCMBusiness
         }
 
         /// <summary>
-        /// Bills a printed job once: its pages, priced by the colour, duplex or black-and-white
-        /// item of its printer, go onto that item's line of the customer's open invoice (the line
-        /// and the invoice are made when there is none); then stores the job with that line.
+        /// Bills a printed job once: its pages, priced by the colour or black-and-white item of its
+        /// printer (the settings screens set no duplex item), go onto that item's line of the
+        /// customer's open invoice (the line and the invoice are made when there is none); then
+        /// stores the job with that line.
         /// </summary>
         public static CProcessingStatus updateWithInvoice(PrinterJob xiJob, string xiCondition)
         {
@@ -252,7 +253,7 @@ namespace CCMBusiness
                 PrinterDetailsBO.SelectEntities(string.Format("PrinterName = {0}", GaldaRio.Data.CDBUtils.convertTextToDBString(xiJob.PrinterName)), out printer);
                 if (printer != null && printer.Rows.Count > 0 && StringUtils.ObjectToBool(printer.Rows[0]["AddToBill"]))
                 {
-                    int itemId = StringUtils.ObjectToInteger(printer.Rows[0][xiJob.Color ? "ColorItemId" : (xiJob.Duplex ? "DuplexItemId" : "BWItemId")]);
+                    int itemId = StringUtils.ObjectToInteger(printer.Rows[0][xiJob.Color ? "ColorItemId" : "BWItemId"]);
                     ProductServicesEntity item = new ProductServicesEntity();
                     ProductServicesBO.selectEntity(itemId, item);
                     int invoiceId = OpenInvoiceId(xiJob);
