@@ -1270,14 +1270,19 @@ namespace CCMUI
         }
 
         /// <summary>
-        /// Also sets isTextChanged, so a rate change resaves the cafe details on Submit. An empty
-        /// or unbound source is ignored.
+        /// Also sets isTextChanged, so a rate change resaves the cafe details on Submit. A rate the
+        /// user picks is saved for the printers on Submit, as a change of Monitor or Add to Bill
+        /// is. An empty or unbound source is ignored.
         /// </summary>
         private void DropDown_SelectedIndexChanged(object sender, EventArgs e)
         {
             isTextChanged = true;
             CCMForm.isChange = true;
             ComboBox comboBox = sender as ComboBox;
+            if (comboBox.Focused)
+            {
+                isMonitorCheckBoxEnabled = true;
+            }
             DataTable serviceTable = comboBox.DataSource as DataTable;
             if (serviceTable == null || serviceTable.Rows.Count == 0)
             {

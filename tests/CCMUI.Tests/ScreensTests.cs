@@ -715,5 +715,36 @@ namespace CCMUI.Tests
                 Assert.False(CCMForm.isChange);
             }
         }
+
+        [Fact]
+        public void ApplicationSettings_SubmitSavesThePrintersRateChosenAlone()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int first = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, Active, SubmitDt) VALUES ('Screens Page', 2, 2, True, Now())", "Select @@Identity");
+            int second = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, Active, SubmitDt) VALUES ('Screens Colour Page', 2, 5, True, Now())", "Select @@Identity");
+            db.ExecuteQuery("DELETE FROM tPrinterDetails");
+            string printer = TestSpooler.NewPrinter();
+            CCMBusiness.PrinterDetailsBO.Insert(new CCMBusiness.PrinterDetails { PrinterName = printer, DisplayPrinterName = printer, BWItemId = first, ColorItemId = first, AddToBill = true, Selected = true, Active = true });
+            using (Form host = new Form { Width = 1024, Height = 600 })
+            using (ApplicationSettings settings = new ApplicationSettings(true))
+            {
+                host.Show();
+                // As MainPage's Settings opens it (setApplicationSetting(false), SetCurrentForm).
+                settings.setPanelToShow();
+                DockIn(host, settings);
+                Find<TextBox>(settings, "txtCyberCafeName").Text = "Screens Cafe";
+                ListView tabs = Find<ListView>(settings, "listViewSettingTabs");
+                tabs.Items.Cast<ListViewItem>().Single(tab => tab.Name == "Printer Settings").Selected = true;
+                // Only the rate is changed, as the user picks it from the list.
+                ComboBox rate = Find<ComboBox>(settings, "BWRateDD");
+                rate.Focus();
+                rate.SelectedValue = second;
+                // Submit asks whether the installed printers are set so: Yes.
+                AnsweringMessages(() => Find<Button>(settings, "SubmitButton").PerformClick(), DialogResult.Yes);
+            }
+            DataTable saved;
+            CCMBusiness.PrinterDetailsBO.SelectEntities("PrinterName = '" + printer + "'", out saved);
+            Assert.Equal(second, Convert.ToInt32(Assert.Single(saved.Rows.Cast<DataRow>())["BWItemId"]));
+        }
     }
 }
