@@ -112,7 +112,8 @@ namespace CCMUI
             {
                 DataTable dtProductDetails = new DataTable();
                 CCMBusiness.ProductServicesBO.GetProductList(1, out dtProductDetails);
-
+                // The "All" row at index 0 (no ItemId) takes the purchases of every product.
+                CommonClass.InsertDataRow(dtProductDetails, "ItemName", ApplicationSettings.GetResourceString("ML_AllDropDown"), 0);
                 CommonClass.BindDataSource(cmbItemName, dtProductDetails, "ItemName", "ItemId");
             }
             catch (Exception ex)

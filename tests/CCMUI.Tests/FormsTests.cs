@@ -472,6 +472,27 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void PurchaseReport_OpensWithThePurchasesOfEveryProduct()
+        {
+            // Two products bought today, one of them listed first by name.
+            COleDbHelper db = TestDatabase.Open();
+            foreach (string name in new[] { "AAA Purchased", "ZZZ Purchased" })
+            {
+                int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Active, SubmitDt) VALUES ('" + name + "', 1, 4, 5, True, now())", "Select @@Identity");
+                db.ExecuteQuery("INSERT INTO tPurchaseDetail (ItemId, Price, Quanity, PurchaseDt, SubmitDt, Active) VALUES (" + itemId + ", 2, 5, now(), now(), True)");
+            }
+            Assert.Empty(Driving(() =>
+            {
+                using (PurchaseReport report = new PurchaseReport())
+                {
+                    report.Show();
+                    DataTable shown = (DataTable)Find<ReportViewer>(report, "PurchaseReportViewer").LocalReport.DataSources.Single().Value;
+                    Assert.Superset(new HashSet<object> { "AAA Purchased", "ZZZ Purchased" }, new HashSet<object>(shown.Rows.Cast<DataRow>().Select(row => row["ItemName"])));
+                }
+            }));
+        }
+
+        [Fact]
         public void InventoryConsumption_ListsAllFirstSoThatTheFirstProductCanBePickedAlone()
         {
             COleDbHelper db = TestDatabase.Open();
