@@ -115,6 +115,39 @@ namespace CCMUI.Tests
             Assert.Equal(47, Convert.ToInt32(db.ExecuteScaler("SELECT AvailableQuantity FROM tItem WHERE ItemId = " + itemId)));
         }
 
+        /// <summary>A sale paid with the percentage discount type and no discount typed stores no discount.</summary>
+        [Fact]
+        public void AddSale_PaidWithAPercentageDiscountLeftBlankStoresNoDiscount()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            db.ExecuteQuery("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, AvailableQuantity, Warninglevel, Active, SubmitDt) VALUES ('(first) Screens Juice', 1, 3, 50, 5, True, now())");
+            // The texts the program reads from beside it (the tests run from elsewhere): the blank discount box is given one.
+            System.Resources.ResourceManager texts = GaldaRio.ZalrodexConstants.oResourceManager;
+            GaldaRio.ZalrodexConstants.oResourceManager = System.Resources.ResourceManager.CreateFileBasedResourceManager("Resources.en-in", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LanguageResources"), null);
+            try
+            {
+                Assert.Empty(AnsweringMessages(() =>
+                {
+                    using (AddSale sale = new AddSale { CustomerType = "Walkin" })
+                    {
+                        sale.Show();
+                        Find<Button>(sale, "btnAddProduct").PerformClick();
+                        Find<ComboBox>(sale, "cmbDiscountType").SelectedIndex = 1;
+                        Find<TextBox>(sale, "txtCustomerName").Text = "Percent Blank Guest";
+                        Find<TextBox>(sale, "txtAmountReceived").Text = "10";
+                        Find<Button>(sale, "btnPay").PerformClick();
+                        Assert.True(sale.DataSaved);
+                    }
+                }));
+            }
+            finally
+            {
+                GaldaRio.ZalrodexConstants.oResourceManager = texts;
+            }
+            object adjustment = db.ExecuteScaler("SELECT AdjustmentAmount FROM tInvoice WHERE CustomerName = 'Percent Blank Guest'");
+            Assert.Equal(0.0, adjustment == DBNull.Value ? 0.0 : Convert.ToDouble(adjustment));
+        }
+
         /// <summary>Removing the sale's only line (answered Yes) leaves an empty sale: the grid, deleting its row, has no
         /// current row while it reports the selection change.</summary>
         [Fact]
