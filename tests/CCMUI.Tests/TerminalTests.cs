@@ -157,6 +157,32 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>A registration at a terminal with a login id another customer holds is refused with the message for an
+        /// unavailable id, and no second login with that id is stored.</summary>
+        [Fact]
+        public void ARegistrationWithALoginIdAnotherCustomerHoldsIsRefused()
+        {
+            TestDatabase.Open();
+            CustomerEntity customer = new CustomerEntity { CustomerName = "Taken Person", CustomerTypeId = 1, CustomerTypeStatus = true, Active = true, DOB = System.DateTime.MinValue };
+            Assert.Equal(CProcessingStatus.Status.Success, CustomerBO.insert(customer).ProcessingStatus);
+            CustomerLoginBO.insert(new CustomerLoginEntity { CustomerId = customer.CustomerId, LoginId = "takenid", Pwd = "pw", Active = true, SubmitDt = System.DateTime.Now, UpdateDatetime = System.DateTime.Now });
+            CommunicationProcessing communication = LiveServiceTests.StartServer();
+            try
+            {
+                using (Terminal terminal = new Terminal("term-taken", "127.0.0.1", CommunicationProcessing.TCPListen))
+                {
+                    Assert.NotNull(terminal.Next("HANDSHAKE"));
+                    terminal.Login("REGISTRATION", new SerializeCustomerLogin { CustomerName = "Other Person", LoginId = "takenid", Pwd = "other", Email = "other@example.org" });
+                    Assert.Equal(CCMResources.GetMessage("BLoginIdNotAvailable"), Assert.IsType<SerializeCCMError>(terminal.Next("REGISTRATION")).ErrorMessage);
+                    Assert.Equal(1, CustomerLoginBO.getCount("UserId = 'takenid'"));
+                }
+            }
+            finally
+            {
+                communication.StopServer();
+            }
+        }
+
         /// <summary>A terminal holding a walk-in's session logged out and not yet paid refuses another customer's id login,
         /// as it refuses a walk-in there, so no second session is opened on it.</summary>
         [Fact]

@@ -123,11 +123,14 @@ namespace CCMCommunication
         /// <summary>
         /// Self-registration at a terminal (CustomerName, and LoginId, Pwd, Email and a secret question and answer when the
         /// customer gives them): the customer and its login are made and logged in as for a walk-in, become a registered
-        /// user (tMCustomerType 1) with those, and are registered with the live server (UpdateRegistration).
+        /// user (tMCustomerType 1) with those, and are registered with the live server (UpdateRegistration). A login id
+        /// another customer holds is refused before any customer is made.
         /// </summary>
         private static CCMMessage Registration(CCMMessage xiMessage, string xiIPAddress)
         {
             SerializeCustomerLogin registration = Login(xiMessage);
+            if (!string.IsNullOrEmpty(registration.LoginId) && BOCommand.Select("SELECT CustomerLoginId FROM tCustomerLogin WHERE UserId = ?", registration.LoginId).Rows.Count > 0)
+                return new SerializeCCMError { ErrorMessage = CCMResources.GetMessage("BLoginIdNotAvailable") };
             CCMMessage answer = WalkInLogin(xiMessage, xiIPAddress);
             SerializeCustomerLogin login = answer as SerializeCustomerLogin;
             if (login == null)
