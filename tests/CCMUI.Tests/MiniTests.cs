@@ -326,6 +326,27 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void NewCustomer_StartsInTheNameBoxAndTabsDownTheFields()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            using (CCMUI.MiniCCMUI.AddEditCustomer_Mini form = new CCMUI.MiniCCMUI.AddEditCustomer_Mini())
+            {
+                form.Show();
+                // The first stop is the name; Tab goes on to Mobile, Email ID and the gender, as the boxes stand.
+                string[] order = { "NameTextBox", "MobileTextBox", "EmailIDTextBox", "maleRadioButton" };
+                Control at = null;
+                foreach (string name in order)
+                {
+                    do { at = form.GetNextControl(at, true); } while (!at.CanSelect || !at.TabStop);
+                    Assert.Equal(name, at.Name);
+                }
+            }
+        }
+
+        [Fact]
         public void SearchCustomers_EnterInTheNameBoxFinds()
         {
             if (ZalrodexConstants.culture == null)
