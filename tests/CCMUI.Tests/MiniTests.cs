@@ -336,13 +336,35 @@ namespace CCMUI.Tests
             {
                 form.Show();
                 // The first stop is the name; Tab goes on to Mobile, Email ID and the gender, as the boxes stand.
-                string[] order = { "NameTextBox", "MobileTextBox", "EmailIDTextBox", "maleRadioButton" };
-                Control at = null;
-                foreach (string name in order)
-                {
-                    do { at = form.GetNextControl(at, true); } while (!at.CanSelect || !at.TabStop);
-                    Assert.Equal(name, at.Name);
-                }
+                Assert.Equal(new[] { "NameTextBox", "MobileTextBox", "EmailIDTextBox", "maleRadioButton" }, TabStops(form, 4));
+            }
+        }
+
+        /// <summary>The names of the first controls Tab stops at on the shown form, in order.</summary>
+        private static string[] TabStops(Form xiForm, int xiCount)
+        {
+            string[] names = new string[xiCount];
+            Control at = null;
+            for (int i = 0; i < xiCount; i++)
+            {
+                do { at = xiForm.GetNextControl(at, true); } while (!at.CanSelect || !at.TabStop);
+                names[i] = at.Name;
+            }
+            return names;
+        }
+
+        [Fact]
+        public void UserLogin_StartsInThePasswordBox()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            using (CCMUI.MiniCCMUI.UserLogin form = new CCMUI.MiniCCMUI.UserLogin())
+            {
+                form.Show();
+                // Typed at once, the password goes into its box; Tab then reaches Login before Close.
+                Assert.Equal(new[] { "txtPassword", "LoginButton", "CloseButton" }, TabStops(form, 3));
             }
         }
 
