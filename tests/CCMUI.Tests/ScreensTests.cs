@@ -626,7 +626,7 @@ namespace CCMUI.Tests
                         Find<Button>(schedule, "SaveScheduleButton").PerformClick();
                     }
                 }));
-                // DataBaseBackupBO.ScheduledAutoBackup compares the clock's "hh:mm tt" with it.
+                // English (India): "hh:mm tt", the pattern DataBaseBackupBO.ScheduledAutoBackup writes the clock in.
                 Assert.Equal("02:05 PM", CCMBusiness.DatabaseBackup.DataBaseBackupBO.TakeBackupBetweenTime);
                 Assert.Equal("02:05 PM", CCMBusiness.ApplicationSettingBO.GetApplicationSettingsValue("TakeBackupBetweenTime"));
             }
@@ -634,6 +634,51 @@ namespace CCMUI.Tests
             {
                 CCMBusiness.ApplicationSettingBO.AddApplicationSettingsInDataBase(new CCMEntities.ApplicationSettingEntity { SettingName = "IsScheduledBackupSet", SettingValue = bool.FalseString });
                 System.IO.Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>
+        /// A language other than English (India) takes the short time pattern of the culture (e.g. "H:mm"); the
+        /// server's minute check (DataBaseBackupBO.ScheduledAutoBackup, run by the heartbeat) takes the backup at
+        /// the time Schedule Backup stored in that pattern.
+        /// </summary>
+        [Fact]
+        public void ScheduleBackup_TakesTheBackupAtThePickedTimeUnderAnotherTimePattern()
+        {
+            TestDatabase.Open();
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "screens-schedule-" + Guid.NewGuid().ToString("N"));
+            string timeFormat = GaldaRio.ZalrodexConstants.ShortTimeFormat;
+            List<string> backups = new List<string>();
+            CCMBusiness.DatabaseBackup.DataBaseBackupBO.ScheduledBackupHandler handler = path => backups.Add(path);
+            GaldaRio.ZalrodexConstants.ShortTimeFormat = "H:mm";
+            CCMBusiness.DatabaseBackup.DataBaseBackupBO.ScheduledBackupEvent += handler;
+            try
+            {
+                while (DateTime.Now.Second > 50)
+                    System.Threading.Thread.Sleep(1000);
+                Assert.Empty(AnsweringMessages(() =>
+                {
+                    using (ScheduleBackup schedule = new ScheduleBackup())
+                    {
+                        schedule.Show();
+                        Find<CheckBox>(schedule, "CheckBoxForScheduledBackup").Checked = true;
+                        Find<TextBox>(schedule, "ScheduledBackupPathTextBox").Text = folder;
+                        Find<TextBox>(schedule, "BackupAfterDaysTextBox").Text = "1";
+                        Find<TextBox>(schedule, "KeepLastBackupFiles_ScheduleBackupTextBox").Text = "3";
+                        Find<DateTimePicker>(schedule, "TimePicker").Value = DateTime.Now;
+                        Find<Button>(schedule, "SaveScheduleButton").PerformClick();
+                    }
+                }));
+                CCMBusiness.DatabaseBackup.DataBaseBackupBO.ScheduledAutoBackup(null, folder);
+                Assert.Equal(new[] { folder }, backups);
+            }
+            finally
+            {
+                CCMBusiness.DatabaseBackup.DataBaseBackupBO.ScheduledBackupEvent -= handler;
+                GaldaRio.ZalrodexConstants.ShortTimeFormat = timeFormat;
+                CCMBusiness.ApplicationSettingBO.AddApplicationSettingsInDataBase(new CCMEntities.ApplicationSettingEntity { SettingName = "IsScheduledBackupSet", SettingValue = bool.FalseString });
+                if (System.IO.Directory.Exists(folder))
+                    System.IO.Directory.Delete(folder, true);
             }
         }
 

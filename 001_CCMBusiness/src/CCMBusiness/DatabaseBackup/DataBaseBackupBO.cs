@@ -165,7 +165,8 @@ namespace CCMBusiness.DatabaseBackup
         }
         else
         {
-          if (string.Compare(DateTime.Now.ToString("hh:mm tt", DateTimeFormatInfo.InvariantInfo), TakeBackupBetweenTime, true) != 0)
+          // The clock is written as Schedule Backup writes the picked time (the language's short time pattern).
+          if (string.Compare(DateTime.Now.ToString(ZalrodexConstants.ShortTimeFormat, DateTimeFormatInfo.InvariantInfo), TakeBackupBetweenTime, true) != 0)
             return;
 
           if (ScheduledBackupEvent != null)
