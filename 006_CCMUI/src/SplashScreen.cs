@@ -1096,6 +1096,8 @@ namespace CCMUI
                 }
                 else if (GaldaRio.Cache.GetFromCache("PID").ToString() == "10")
                 {
+                    // Read here: DoProcess loads the backup settings only after this tick's copy.
+                    CCMBusiness.DatabaseBackup.DataBaseBackupBO.GetDataForScheduleBackup();
                     if (!(CCMBusiness.DatabaseBackup.DataBaseBackupBO.IsAutoBackupSet))
                     {
                         AutoDBBackupProcess();

@@ -712,6 +712,36 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>The splash screen's first tick (job 2): the full edition copies the database at the start only when
+        /// backup on exit is not set; at a program start nothing has read the backup settings yet.</summary>
+        [Fact]
+        public void SplashScreen_TakesNoStartCopyOfTheDatabaseWhenBackupOnExitIsSet()
+        {
+            TestDatabase.Open();
+            CCMConstant.srcDataBasePath = TestDatabase.FilePath;
+            GaldaRio.Cache.AddToCache(GaldaRio.ZalrodexConstants.PIDConst, GaldaRio.ZalrodexConstants.PID_CCM);
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "start-copy-" + Guid.NewGuid().ToString("N"));
+            string startCopies = CCMConstant.dstDataBasePath;
+            CCMConstant.dstDataBasePath = folder + System.IO.Path.DirectorySeparatorChar;
+            CCMBusiness.ApplicationSettingBO.AddApplicationSettingsInDataBase(new CCMEntities.ApplicationSettingEntity { SettingName = "IsAutoBackupSet", SettingValue = "True" });
+            CCMBusiness.DatabaseBackup.DataBaseBackupBO.IsAutoBackupSet = false;
+            try
+            {
+                using (SplashScreen splash = new SplashScreen())
+                {
+                    typeof(SplashScreen).GetMethod("CheckProductConditionForDBBackup", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(splash, null);
+                }
+                Assert.False(System.IO.Directory.Exists(folder) && System.IO.Directory.GetFiles(folder).Any());
+            }
+            finally
+            {
+                CCMBusiness.ApplicationSettingBO.AddApplicationSettingsInDataBase(new CCMEntities.ApplicationSettingEntity { SettingName = "IsAutoBackupSet", SettingValue = "False" });
+                CCMBusiness.DatabaseBackup.DataBaseBackupBO.IsAutoBackupSet = false;
+                CCMConstant.dstDataBasePath = startCopies;
+                if (System.IO.Directory.Exists(folder)) System.IO.Directory.Delete(folder, true);
+            }
+        }
+
         /// <summary>The Application Settings screen as MainPage opens it.</summary>
         [Fact]
         public void ApplicationSettings_DockedFromTheBandwidthMenu_ShowsTheBandwidthMonitorTab()
