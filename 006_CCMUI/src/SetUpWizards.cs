@@ -8,7 +8,8 @@ namespace CCMUI
     /// <summary>
     /// First-run setup, shown as a dialog by the splash screen on the first-run path: the guest rate plan the cafe
     /// charges by (ViewRatePlan), then Finish records WizardStatus and ends the dialog with OK, after which the splash
-    /// screen goes on to its next form.
+    /// screen goes on to its next form; closed without Finish, it records nothing (so it shows again at the next start)
+    /// and the splash screen goes on the same way.
     /// dispalyRegLessInfo shows the note that the install runs unregistered.
     /// </summary>
     public class SetUpWizards : CCMDialog

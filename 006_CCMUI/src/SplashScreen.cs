@@ -266,7 +266,7 @@ namespace CCMUI
                     // CafeCode value equal to "iCafe" ignoring case.
                     if (((getCount == 0) && string.IsNullOrEmpty(currString)) || currString.ToUpper().Trim() == "iCafe".ToUpper().Trim())
                     {
-                        continueStart = false; // the setup wizard's Finish goes on below, as a later start does
+                        continueStart = false; // the setup wizard, finished or closed, goes on below, as a later start does
                         if (GaldaRio.Cache.GetFromCache("PID").ToString() == "10")
                         {
                             CafeKeyActivationBO.AsyncGetSniffIDList();
@@ -298,7 +298,8 @@ namespace CCMUI
                             if (StartupFormMode == 3)
                             {
                                 SetUpWizards setUp = new SetUpWizards();
-                                continueStart = setUp.ShowDialog() == DialogResult.OK;
+                                setUp.ShowDialog();
+                                continueStart = true;
                             }
                             else if (StartupFormMode == ApplicationSettings.NumInt2)
                             {
@@ -314,7 +315,8 @@ namespace CCMUI
                             {
                                 SetUpWizards setUp = new SetUpWizards();
                                 setUp.dispalyRegLessInfo = false;
-                                continueStart = setUp.ShowDialog() == DialogResult.OK;
+                                setUp.ShowDialog();
+                                continueStart = true;
                             }
                             else
                             {
@@ -327,7 +329,8 @@ namespace CCMUI
                         else
                         {
                             SetUpWizards setUp = new SetUpWizards();
-                            continueStart = setUp.ShowDialog() == DialogResult.OK;
+                            setUp.ShowDialog();
+                            continueStart = true;
                         }
                     }
                     if (continueStart)

@@ -884,7 +884,7 @@ namespace CCMUI.Tests
                     slabs.Rows.Add(60, 120, 30.0);
                     Only<Button>(wizard).PerformClick();
                 }));
-                // SplashScreen.SplashScreenProcess goes on to its live-update check and NextDisplayForm on OK.
+                // SplashScreen.SplashScreenProcess goes on to its live-update check and NextDisplayForm after the dialog.
                 Assert.Equal(DialogResult.OK, result);
                 Assert.Equal("1", ApplicationSettingBO.GetApplicationSettingsValue("WizardStatus"));
                 Assert.Equal(30, Calculator.CalculateInternetUsageAmount(DateTime.Today, 90));
@@ -893,6 +893,25 @@ namespace CCMUI.Tests
             {
                 Driving(() => SavePlan(new[] { 0, 60, 20.0 }));
             }
+        }
+
+        /// <summary>The start's first-run path (SplashScreen.SplashScreenProcess) with the wizard closed by its close box:
+        /// the splash screen goes on to the login as after Finish, and WizardStatus stays unset for the next start.</summary>
+        [Fact]
+        public void SetUpWizards_ClosedWithoutFinishTheSplashScreenGoesOnToTheLogin()
+        {
+            TestDatabase.Open().ExecuteQuery("DELETE FROM tApplicationSetting WHERE SettingName = 'WizardStatus'");
+            List<string> dialogs = new List<string>();
+            Driving(() =>
+            {
+                using (SplashScreen splash = new SplashScreen())
+                {
+                    typeof(SplashScreen).GetMethod("SplashScreenProcess", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(splash, null);
+                }
+            }, dialog => { dialogs.Add(dialog.GetType().Name); dialog.Close(); });
+            ServerLogin[] logins = Application.OpenForms.OfType<ServerLogin>().ToArray();
+            foreach (ServerLogin login in logins) login.Dispose();
+            Assert.Equal(new object[] { "SetUpWizards", 1, "" }, new object[] { string.Join(", ", dialogs), logins.Length, ApplicationSettingBO.GetApplicationSettingsValue("WizardStatus") });
         }
 
         [Fact]
