@@ -190,7 +190,7 @@ namespace CCMUI
 
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 string sURL = "Owner=546&TerminalID=0&";
-                System.Diagnostics.Process.Start(sURL);
+                System.Diagnostics.Process.Start(CommonClass.GetClickTrackingURL(sURL));
                 this.Cursor = System.Windows.Forms.Cursors.Default;
             }
             catch

@@ -906,6 +906,40 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void ContactUs_Mini_OfficeContactLinkOpensTheClickTrackingPage()
+        {
+            // Mono here starts no browser for a web address: it runs the file of that name found from the working folder.
+            // An empty program laid at the click-tracking page's address there stands for the browser.
+            string page = UILibrary.CommonClass.GetClickTrackingURL("Owner=546&TerminalID=0&");
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            string browser = System.IO.Path.Combine(Environment.CurrentDirectory, page);
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(browser));
+            System.IO.File.WriteAllText(browser, "#!/bin/sh\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + browser + "\"").WaitForExit();
+            try
+            {
+                List<string> shown = ScreensTests.AnsweringMessages(() =>
+                {
+                    using (ContactUS_Mini contact = new ContactUS_Mini())
+                    {
+                        contact.Show();
+                        // "To view our office contact details: Click here".
+                        LinkLabel office = Find<LinkLabel>(contact, "OfficeContactDetailslinkLabel");
+                        typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(office, new object[] { new LinkLabelLinkClickedEventArgs(office.Links[0]) });
+                    }
+                });
+                // The page was opened: no "The web page could not be opened" message.
+                Assert.Empty(shown);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+            }
+        }
+
+        [Fact]
         public void UrlTracking_Mini_ShowsEveryCountBesideALongUrl()
         {
             string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ccm-top20-" + Guid.NewGuid().ToString("N"));
