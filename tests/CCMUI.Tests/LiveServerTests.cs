@@ -148,5 +148,35 @@ namespace CCMUI.Tests
             }
             Assert.Equal(new[] { "CafeRegistartionFailed", "CafeCodeEnterIsInvalid" }.Select(UILibrary.ApplicationSettings.GetResourceString), shown);
         }
+
+        [Fact]
+        public void ANewerNoticeBoardIsMarkedUpdatedWhereDatesReadDayFirst()
+        {
+            string savedIni = CCMBusiness.IniFile.IniFileBO.InIFilePath;
+            System.Globalization.CultureInfo savedCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            CCMBusiness.IniFile.IniFileBO.InIFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ccm-" + Guid.NewGuid().ToString("N") + ".ini");
+            try
+            {
+                // The board last read on the 10th; the live server's board changed on the 15th.
+                new CCMBusiness.IniFile.IniFileBO().IniWriteValue("NoticeBoard", "NoticeBoardDate", "2026-12-10");
+                new CCMBusiness.IniFile.IniFileBO().IniWriteValue("NoticeBoard", "NoticeBoardStatus", "Done");
+                using (TestLiveServer live = new TestLiveServer())
+                {
+                    typeof(CCMLiveServer.LiveServer).GetField("noticeBoardDate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .SetValue(live.Server, new DateTime(2026, 12, 15));
+                    // The check's thread in the culture of an Indian Windows (short dates day first).
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-IN");
+                    ServerApplicationSessionBO.CheckNoticBoardUpdate("CAFE1", string.Empty, "10", string.Empty, string.Empty);
+                }
+                Assert.Equal("Updated", new CCMBusiness.IniFile.IniFileBO().IniReadValue("NoticeBoard", "NoticeBoardStatus"));
+                Assert.Equal("2026-12-15", new CCMBusiness.IniFile.IniFileBO().IniReadValue("NoticeBoard", "NoticeBoardDate"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = savedCulture;
+                System.IO.File.Delete(CCMBusiness.IniFile.IniFileBO.InIFilePath);
+                CCMBusiness.IniFile.IniFileBO.InIFilePath = savedIni;
+            }
+        }
     }
 }

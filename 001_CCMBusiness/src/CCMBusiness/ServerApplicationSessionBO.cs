@@ -777,11 +777,8 @@ namespace CCMBusiness
                             System.Globalization.DateTimeFormatInfo lobjFormat = new System.Globalization.DateTimeFormatInfo();
                             DateTime lobjDateTime = System.DateTime.Parse(lstrResult, lobjFormat);
 
-                            // Cuts the server time down to its date, using the current culture's
-                            // short date pattern, then reads it back as en-US. This only
-                            // round-trips when the current culture's short date is compatible with
-                            // en-US.
-                            string stringDateTime = lobjDateTime.ToShortDateString().ToString(culture);
+                            // Cuts the server time down to its date, written and read back as en-US.
+                            string stringDateTime = lobjDateTime.ToString("d", culture);
 
                             // Only a server date strictly after the stored one marks the notice
                             // board as Updated; the same or an earlier date changes nothing.
