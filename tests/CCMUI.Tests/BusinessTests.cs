@@ -139,6 +139,23 @@ namespace CCMUI.Tests
             Assert.True(InvoiceBO.getCount(string.Format("CustomerId = {0}", customerId)) > 0);
         }
 
+        /// <summary>A member's logout at the terminal within the session's first minute (no minute reported) takes the minute the
+        /// session is billed from the package, as the operator's Close Session of such a session does.</summary>
+        [Fact]
+        public void AMembersLogoutWithinTheFirstMinuteTakesAMinuteFromThePackage()
+        {
+            GaldaRio.Data.COleDbHelper db = TestDatabase.Open();
+            int customerId = NewCustomer("Minute Member", "minutemember", "pw", 2);
+            int planId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomerPlan (CustomerId, MemberRatePlanId, PlanName, Price, TotalMinuteGranted, TotalMinutesConsumed, TimeConsumedAtSessionStart, MinuteCarryForward, DateOfExpiry, ExpiryDays, SubmitDt, Active) VALUES ("
+                + customerId + ", 1, 'P10', 50, 10, 0, 0, 0, #" + DateTime.Today.AddDays(30).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#, 0, now(), True)", "Select @@Identity");
+            TerminalBO.insert(new TerminalEntity { TerminalName = "PC-MINUTE", Active = true, SubmitDate = DateTime.Now, TerminalType = (int)TerminalBO.TerminalType.Other });
+            Assert.False(TempSessionBO.CreateCustomerSesion(customerId, "PC-MINUTE", true, 0));
+
+            TempSessionBO.LogoutCustomer(new SerializeCustomerLogout { Command = "LOGOUT", CustomerId = customerId, TerminalName = "PC-MINUTE", PendingTickTime = 0, TotalTickTime = 0 });
+            Assert.Equal(1, Convert.ToInt32(db.ExecuteScaler("SELECT Minutes FROM tCustomerSession WHERE CustomerId = " + customerId)));
+            Assert.Equal(1, Convert.ToInt32(db.ExecuteScaler("SELECT TotalMinutesConsumed FROM tCustomerPlan WHERE CustomerRatePlanId = " + planId)));
+        }
+
         /// <summary>The start's settings load gives Home the saved download limit and progress setting, not 0 and off.</summary>
         [Fact]
         public void TheStartLoadsTheSavedDownloadLimitAndProgress()

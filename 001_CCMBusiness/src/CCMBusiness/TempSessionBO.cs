@@ -1524,7 +1524,9 @@ namespace CCMBusiness
                         }
                     }
                     else
-                        customerPlanObject.TotalMinutesConsumed += xiPendingTickTime;
+                        // A session with no minute recorded is billed one minute (UpdateCustomerSessionTerminal),
+                        // and that minute is taken from the plan, as Close Session does.
+                        customerPlanObject.TotalMinutesConsumed += xiPendingTickTime == 0 && xiTempSessionObject.ToDate == xiTempSessionObject.FromDate ? 1 : xiPendingTickTime;
 
                     // The whole plan entity is written back, so every field loaded above is stored
                     // again.
