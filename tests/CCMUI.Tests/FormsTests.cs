@@ -760,6 +760,17 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void SearchAddEditCustomer_StartsInTheNameBoxAndTabsDownTheFields()
+        {
+            using (SearchAddEditCustomer customer = new SearchAddEditCustomer())
+            {
+                customer.Show();
+                // A name typed at once goes into its box; Tab goes on to Mobile, Login ID and the gender, as the boxes stand.
+                Assert.Equal(new[] { "NameTextBox", "MobileTextBox", "LoginIDTextBox", "maleRadioButton" }, MiniTests.TabStops(customer, 4));
+            }
+        }
+
+        [Fact]
         public void SearchAddEditCustomer_ShowsABrowsedJpegWithoutAResolution()
         {
             System.IO.MemoryStream jpeg = new System.IO.MemoryStream();

@@ -341,7 +341,7 @@ namespace CCMUI.Tests
         }
 
         /// <summary>The names of the first controls Tab stops at on the shown form, in order.</summary>
-        private static string[] TabStops(Form xiForm, int xiCount)
+        internal static string[] TabStops(Form xiForm, int xiCount)
         {
             string[] names = new string[xiCount];
             Control at = null;
