@@ -215,6 +215,17 @@ namespace CCMUI.Tests
             Assert.Equal(new[] { 5.0, 1.5 }, new[] { Convert.ToDouble(purchase["Quanity"]), Convert.ToDouble(purchase["Price"]) });
         }
 
+        [Fact]
+        public void AddPurchase_StartsInTheProductAndTabsDownTheFields()
+        {
+            using (AddPurchase purchase = new AddPurchase())
+            {
+                purchase.Show();
+                // The product first, then Quantity, Purchase Date and Notes, as they stand; the buttons last.
+                Assert.Equal(new[] { "cmbProductList", "txtQuantity", "datePicker", "txtNotes" }, MiniTests.TabStops(purchase, 4));
+            }
+        }
+
         private static bool SavePlan(params double[][] xiSlabs)
         {
             using (ViewRatePlan plan = new ViewRatePlan())
