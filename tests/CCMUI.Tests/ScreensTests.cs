@@ -597,6 +597,19 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void AssignTicket_StartsInTheCustomerNameAndTabsOnToTheDiscountBeforeSold()
+        {
+            using (AssignTicket assign = new AssignTicket())
+            {
+                assign.Show();
+                // The name first; the ticket's lists between; the discount, then Sold, then Cancel.
+                Assert.Equal(new[] { "txtCustName" }, MiniTests.TabStops(assign, 1));
+                assign.SelectNextControl(Find<TextBox>(assign, "txtDiscount"), true, true, true, false);
+                Assert.Same(Find<Button>(assign, "btnSold"), assign.ActiveControl);
+            }
+        }
+
+        [Fact]
         public void DataBaseBackUp_ZipsACopyOfTheDatabaseAndRecordsTheBackup()
         {
             COleDbHelper db = TestDatabase.Open();
