@@ -652,6 +652,20 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void ScheduleBackup_StartsAtTheFirstBoxAndTabsDownEachBackupsFields()
+        {
+            using (ScheduleBackup schedule = new ScheduleBackup())
+            {
+                schedule.Show();
+                Find<CheckBox>(schedule, "CheckBoxForBackupOnCloseCCM").Checked = true;
+                Find<CheckBox>(schedule, "CheckBoxForScheduledBackup").Checked = true;
+                // Each tick box, then its own folder, copies and link, as they stand; Save and Cancel after the panel.
+                Assert.Equal(new[] { "CheckBoxForBackupOnCloseCCM", "AutoBackupBrowserButton", "KeepLastBackupFiles_OnCloseCCMTextBox", "OpenFolder_OnCCMCloseLinkLabel",
+                    "CheckBoxForScheduledBackup", "ScheduledBrowserButton", "KeepLastBackupFiles_ScheduleBackupTextBox", "TimePicker", "BackupAfterDaysTextBox" }, MiniTests.TabStops(schedule, 9));
+            }
+        }
+
+        [Fact]
         public void ScheduleBackup_StoresThePickedTimeAsTheScheduledBackupComparesIt()
         {
             TestDatabase.Open();
