@@ -340,8 +340,8 @@ namespace CCMUI.Tests
             }
         }
 
-        /// <summary>The names of the first controls Tab stops at on the shown form, in order.</summary>
-        internal static string[] TabStops(Form xiForm, int xiCount)
+        /// <summary>The names of the first controls Tab stops at on the shown form (or in one of its panels), in order.</summary>
+        internal static string[] TabStops(Control xiForm, int xiCount)
         {
             string[] names = new string[xiCount];
             Control at = null;

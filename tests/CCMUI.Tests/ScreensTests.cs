@@ -559,6 +559,17 @@ namespace CCMUI.Tests
             Assert.All(issued.Rows.Cast<DataRow>(), ticket => Assert.False(string.IsNullOrEmpty(ticket["Pwd"].ToString())));
         }
 
+        [Fact]
+        public void AddTicket_TabsDownTheFieldsFromTheNumberOfTickets()
+        {
+            using (AddTicket tickets = new AddTicket())
+            {
+                tickets.Show();
+                // In its panel: number, price, minutes and expiry, then the boxes and text below them, as they stand; Save and Print last.
+                Assert.Equal(new[] { "txtNumberOfTickets", "txtPrice", "txtMinutes", "datePickerExpiry", "chkPasswordRequired" }, MiniTests.TabStops(Find<Panel>(tickets, "pnlLeft"), 5));
+            }
+        }
+
         private static void SelectByValue(ComboBox xiComboBox, string xiValue)
         {
             if (xiComboBox.Visible)
