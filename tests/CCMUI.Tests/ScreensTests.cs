@@ -269,6 +269,17 @@ namespace CCMUI.Tests
 
         /// <summary>Closing a session from Home offers Re-login: the button reads its whole caption (ML_ReLoginasUser).</summary>
         [Fact]
+        public void AddSale_TabsFromTheCustomerDownTheFields()
+        {
+            using (AddSale sale = new AddSale { CustomerType = "Walkin" })
+            {
+                sale.Show();
+                // In its panel: customer, address and date, then product, quantity and the buttons below them, as they stand.
+                Assert.Equal(new[] { "txtCustomerName", "txtAddress", "datePicker", "cmbProduct", "txtQuantity", "btnAddProduct" }, MiniTests.TabStops(Find<Panel>(sale, "panelLeftSide"), 6));
+            }
+        }
+
+        [Fact]
         public void AddSale_ReloginButtonReadsItsWholeCaption()
         {
             AnsweringMessages(() =>
