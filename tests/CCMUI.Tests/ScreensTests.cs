@@ -674,6 +674,17 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void RenewSession_StartsInTheSessionTimeBox()
+        {
+            using (RenewSession renew = new RenewSession())
+            {
+                renew.Show();
+                // The minutes typed at once go into their box; Tab then reaches Save before Cancel.
+                Assert.Equal(new[] { "ExtendedTimeTextBox", "RenewButton", "CancelCancelButton" }, MiniTests.TabStops(renew, 3));
+            }
+        }
+
+        [Fact]
         public void ScheduleBackup_StartsAtTheFirstBoxAndTabsDownEachBackupsFields()
         {
             using (ScheduleBackup schedule = new ScheduleBackup())
