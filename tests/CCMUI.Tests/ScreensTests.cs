@@ -632,6 +632,24 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void BuyPackage_TabsFromThePackageToTheCarryForwardThenPayAndPrint()
+        {
+            string[] stops = null;
+            AnsweringMessages(() =>
+            {
+                using (BuyPackage package = new BuyPackage())
+                {
+                    package.Show();
+                    // As a member's renewal enables them: the package, the carry-forward box and minutes, then the buttons as they stand.
+                    Find<CheckBox>(package, "CarryForwardExistingMinutesCheckBox").Enabled = true;
+                    Find<TextBox>(package, "MinutesToCarryForwardTextBox").Enabled = true;
+                    stops = MiniTests.TabStops(package, 6);
+                }
+            });
+            Assert.Equal(new[] { "PackageDropDownList", "CarryForwardExistingMinutesCheckBox", "MinutesToCarryForwardTextBox", "PayPrintButton", "PayButton", "CancelButton" }, stops);
+        }
+
+        [Fact]
         public void DataBaseBackUp_ZipsACopyOfTheDatabaseAndRecordsTheBackup()
         {
             COleDbHelper db = TestDatabase.Open();
