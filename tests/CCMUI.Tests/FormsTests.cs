@@ -215,6 +215,17 @@ namespace CCMUI.Tests
             Assert.Equal(new[] { 5.0, 1.5 }, new[] { Convert.ToDouble(purchase["Quanity"]), Convert.ToDouble(purchase["Price"]) });
         }
 
+        [Fact]
+        public void AddPurchase_StartsInTheProductAndTabsDownTheFields()
+        {
+            using (AddPurchase purchase = new AddPurchase())
+            {
+                purchase.Show();
+                // The product first, then Quantity, Purchase Date and Notes, as they stand; the buttons last.
+                Assert.Equal(new[] { "cmbProductList", "txtQuantity", "datePicker", "txtNotes" }, MiniTests.TabStops(purchase, 4));
+            }
+        }
+
         private static bool SavePlan(params double[][] xiSlabs)
         {
             using (ViewRatePlan plan = new ViewRatePlan())
@@ -757,6 +768,17 @@ namespace CCMUI.Tests
                 Assert.Empty(Driving(() => Find<Button>(customer, "FinishButton").PerformClick()));
             });
             Assert.NotEmpty(TestDatabase.Open().ExecuteScaler("SELECT PhotoURL FROM tCustomer WHERE CustomerName = 'Forms Photo'"));
+        }
+
+        [Fact]
+        public void SearchAddEditCustomer_StartsInTheNameBoxAndTabsDownTheFields()
+        {
+            using (SearchAddEditCustomer customer = new SearchAddEditCustomer())
+            {
+                customer.Show();
+                // A name typed at once goes into its box; Tab goes on to Mobile, Login ID and the gender, as the boxes stand.
+                Assert.Equal(new[] { "NameTextBox", "MobileTextBox", "LoginIDTextBox", "maleRadioButton" }, MiniTests.TabStops(customer, 4));
+            }
         }
 
         [Fact]

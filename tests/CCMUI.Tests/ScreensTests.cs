@@ -269,6 +269,17 @@ namespace CCMUI.Tests
 
         /// <summary>Closing a session from Home offers Re-login: the button reads its whole caption (ML_ReLoginasUser).</summary>
         [Fact]
+        public void AddSale_TabsFromTheCustomerDownTheFields()
+        {
+            using (AddSale sale = new AddSale { CustomerType = "Walkin" })
+            {
+                sale.Show();
+                // In its panel: customer, address and date, then product, quantity and the buttons below them, as they stand.
+                Assert.Equal(new[] { "txtCustomerName", "txtAddress", "datePicker", "cmbProduct", "txtQuantity", "btnAddProduct" }, MiniTests.TabStops(Find<Panel>(sale, "panelLeftSide"), 6));
+            }
+        }
+
+        [Fact]
         public void AddSale_ReloginButtonReadsItsWholeCaption()
         {
             AnsweringMessages(() =>
@@ -559,6 +570,17 @@ namespace CCMUI.Tests
             Assert.All(issued.Rows.Cast<DataRow>(), ticket => Assert.False(string.IsNullOrEmpty(ticket["Pwd"].ToString())));
         }
 
+        [Fact]
+        public void AddTicket_TabsDownTheFieldsFromTheNumberOfTickets()
+        {
+            using (AddTicket tickets = new AddTicket())
+            {
+                tickets.Show();
+                // In its panel: number, price, minutes and expiry, then the boxes and text below them, as they stand; Save and Print last.
+                Assert.Equal(new[] { "txtNumberOfTickets", "txtPrice", "txtMinutes", "datePickerExpiry", "chkPasswordRequired" }, MiniTests.TabStops(Find<Panel>(tickets, "pnlLeft"), 5));
+            }
+        }
+
         private static void SelectByValue(ComboBox xiComboBox, string xiValue)
         {
             if (xiComboBox.Visible)
@@ -594,6 +616,37 @@ namespace CCMUI.Tests
             Assert.Equal((int)CCMBusiness.TicketBO.Status.Sold, Convert.ToInt32(ticket["Status"]));
             Assert.Equal("Ticket Buyer", db.ExecuteScaler("SELECT CustomerName FROM tCustomer WHERE CustomerId = " + ticket["CustomerID"]));
             Assert.Equal(35.0, Convert.ToDouble(db.ExecuteScaler("SELECT TotalAmount FROM tInvoice WHERE InvoiceComplete = True AND CustomerId = " + ticket["CustomerID"])));
+        }
+
+        [Fact]
+        public void AssignTicket_StartsInTheCustomerNameAndTabsOnToTheDiscountBeforeSold()
+        {
+            using (AssignTicket assign = new AssignTicket())
+            {
+                assign.Show();
+                // The name first; the ticket's lists between; the discount, then Sold, then Cancel.
+                Assert.Equal(new[] { "txtCustName" }, MiniTests.TabStops(assign, 1));
+                assign.SelectNextControl(Find<TextBox>(assign, "txtDiscount"), true, true, true, false);
+                Assert.Same(Find<Button>(assign, "btnSold"), assign.ActiveControl);
+            }
+        }
+
+        [Fact]
+        public void BuyPackage_TabsFromThePackageToTheCarryForwardThenPayAndPrint()
+        {
+            string[] stops = null;
+            AnsweringMessages(() =>
+            {
+                using (BuyPackage package = new BuyPackage())
+                {
+                    package.Show();
+                    // As a member's renewal enables them: the package, the carry-forward box and minutes, then the buttons as they stand.
+                    Find<CheckBox>(package, "CarryForwardExistingMinutesCheckBox").Enabled = true;
+                    Find<TextBox>(package, "MinutesToCarryForwardTextBox").Enabled = true;
+                    stops = MiniTests.TabStops(package, 6);
+                }
+            });
+            Assert.Equal(new[] { "PackageDropDownList", "CarryForwardExistingMinutesCheckBox", "MinutesToCarryForwardTextBox", "PayPrintButton", "PayButton", "CancelButton" }, stops);
         }
 
         [Fact]
@@ -635,6 +688,31 @@ namespace CCMUI.Tests
             finally
             {
                 System.IO.Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void RenewSession_StartsInTheSessionTimeBox()
+        {
+            using (RenewSession renew = new RenewSession())
+            {
+                renew.Show();
+                // The minutes typed at once go into their box; Tab then reaches Save before Cancel.
+                Assert.Equal(new[] { "ExtendedTimeTextBox", "RenewButton", "CancelCancelButton" }, MiniTests.TabStops(renew, 3));
+            }
+        }
+
+        [Fact]
+        public void ScheduleBackup_StartsAtTheFirstBoxAndTabsDownEachBackupsFields()
+        {
+            using (ScheduleBackup schedule = new ScheduleBackup())
+            {
+                schedule.Show();
+                Find<CheckBox>(schedule, "CheckBoxForBackupOnCloseCCM").Checked = true;
+                Find<CheckBox>(schedule, "CheckBoxForScheduledBackup").Checked = true;
+                // Each tick box, then its own folder, copies and link, as they stand; Save and Cancel after the panel.
+                Assert.Equal(new[] { "CheckBoxForBackupOnCloseCCM", "AutoBackupBrowserButton", "KeepLastBackupFiles_OnCloseCCMTextBox", "OpenFolder_OnCCMCloseLinkLabel",
+                    "CheckBoxForScheduledBackup", "ScheduledBrowserButton", "KeepLastBackupFiles_ScheduleBackupTextBox", "TimePicker", "BackupAfterDaysTextBox" }, MiniTests.TabStops(schedule, 9));
             }
         }
 
