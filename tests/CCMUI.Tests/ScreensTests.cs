@@ -762,7 +762,11 @@ namespace CCMUI.Tests
             List<string> backups = new List<string>();
             CCMBusiness.DatabaseBackup.DataBaseBackupBO.ScheduledBackupHandler handler = path => backups.Add(path);
             GaldaRio.ZalrodexConstants.ShortTimeFormat = "H:mm";
-            CCMBusiness.DatabaseBackup.DataBaseBackupBO.ScheduledBackupEvent += handler;
+            // The main page of an earlier test may have registered its Schedule Backup screen, whose handler zips the
+            // database and reports on a form long closed: it is set aside while this test's handler listens alone.
+            System.Reflection.FieldInfo registered = typeof(CCMBusiness.DatabaseBackup.DataBaseBackupBO).GetField("ScheduledBackupEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object earlier = registered.GetValue(null);
+            registered.SetValue(null, handler);
             try
             {
                 while (DateTime.Now.Second > 50)
@@ -785,7 +789,7 @@ namespace CCMUI.Tests
             }
             finally
             {
-                CCMBusiness.DatabaseBackup.DataBaseBackupBO.ScheduledBackupEvent -= handler;
+                registered.SetValue(null, earlier);
                 GaldaRio.ZalrodexConstants.ShortTimeFormat = timeFormat;
                 CCMBusiness.ApplicationSettingBO.AddApplicationSettingsInDataBase(new CCMEntities.ApplicationSettingEntity { SettingName = "IsScheduledBackupSet", SettingValue = bool.FalseString });
                 if (System.IO.Directory.Exists(folder))

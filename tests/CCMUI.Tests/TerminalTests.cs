@@ -68,7 +68,8 @@ namespace CCMUI.Tests
                     Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND SessionStatus = 'Logout'", customer.CustomerId)));
                     Assert.True(InvoiceBO.getCount(string.Format("CustomerId = {0}", customer.CustomerId)) > 0);
                     TempSessionBO.CloseSession(customer.CustomerId, "TERM-BUSY", null);
-                    Assert.Equal(0, TempSessionBO.getCount(string.Format("CustomerId = {0}", customer.CustomerId)));
+                    // On its terminal: another test's row may carry the same customer id with no customer behind it.
+                    Assert.Equal(0, TempSessionBO.getCount(string.Format("TerminalName = 'TERM-PENDING' AND CustomerId = {0}", customer.CustomerId)));
                     Assert.Equal(1, CustomerSessionTerminalBO.getCount(string.Format("TerminalName = 'TERM-BUSY' AND Download = 200 AND Upload = 30 AND CustomerSessionId IN (SELECT CustomerSessionId FROM tCustomerSession WHERE CustomerId = {0})", customer.CustomerId)));
 
                     Task<bool> shutdown = Task.Run(() => CCMAppToolBO.Shutdown("TERM-IDLE"));
@@ -204,7 +205,8 @@ namespace CCMUI.Tests
                     Assert.NotNull(terminal.Next("LOGOUT"));
                     terminal.Login(Communication.COMMAND_LOGIN, new SerializeCustomerLogin { LoginId = "pendingperson", Pwd = "pw" });
                     Assert.Equal(CCMResources.GetMessage("BCustomerSessionPending"), Assert.IsType<SerializeCCMError>(terminal.Next("LOGIN")).ErrorMessage);
-                    Assert.Equal(0, TempSessionBO.getCount(string.Format("CustomerId = {0}", customer.CustomerId)));
+                    // On its terminal: another test's row may carry the same customer id with no customer behind it.
+                    Assert.Equal(0, TempSessionBO.getCount(string.Format("TerminalName = 'TERM-PENDING' AND CustomerId = {0}", customer.CustomerId)));
                     TempSessionBO.CloseSession("TERM-PENDING", Terminal.Version);
                 }
             }
