@@ -16,7 +16,7 @@ namespace CCMUI.Tests
     /// <summary>The business objects' rules, on the temporary database made from CCM.sql.</summary>
     public class BusinessTests
     {
-        private static int NewCustomer(string xiName, string xiLoginId, string xiPassword, int xiCustomerTypeId)
+        internal static int NewCustomer(string xiName, string xiLoginId, string xiPassword, int xiCustomerTypeId)
         {
             TestDatabase.Open();
             CustomerEntity customer = new CustomerEntity { CustomerName = xiName, CustomerTypeId = xiCustomerTypeId, CustomerTypeStatus = true, Active = true, DOB = DateTime.MinValue };

@@ -23,9 +23,7 @@ namespace CCMUI.Tests
         public async Task TwoTerminalsAreListedACustomerLogsInAndOutOnOneAndTheIdleOneIsShutDown()
         {
             TestDatabase.Open();
-            CustomerEntity customer = new CustomerEntity { CustomerName = "Terminal Person", CustomerTypeId = 1, CustomerTypeStatus = true, Active = true, DOB = System.DateTime.MinValue };
-            Assert.Equal(CProcessingStatus.Status.Success, CustomerBO.insert(customer).ProcessingStatus);
-            CustomerLoginBO.insert(new CustomerLoginEntity { CustomerId = customer.CustomerId, LoginId = "terminalperson", Pwd = "pw", Active = true, SubmitDt = System.DateTime.Now, UpdateDatetime = System.DateTime.Now });
+            int customerId = BusinessTests.NewCustomer("Terminal Person", "terminalperson", "pw", 1);
 
             CommunicationProcessing communication = LiveServiceTests.StartServer();
             AdditionalSettingBO.isBandwithEnabled = true;
@@ -49,9 +47,9 @@ namespace CCMUI.Tests
 
                     busy.Login(Communication.COMMAND_LOGIN, new SerializeCustomerLogin { LoginId = "terminalperson", Pwd = "pw" });
                     Assert.NotNull(busy.Next("LOGINCONFIRMED"));
-                    Assert.Equal(customer.CustomerId, busy.CustomerId);
-                    Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND TerminalName = 'TERM-BUSY'", customer.CustomerId)));
-                    Assert.Equal(1, CustomerSessionTerminalBO.getCount(string.Format("TerminalName = 'TERM-BUSY' AND CustomerSessionId IN (SELECT CustomerSessionId FROM tCustomerSession WHERE CustomerId = {0})", customer.CustomerId)));
+                    Assert.Equal(customerId, busy.CustomerId);
+                    Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND TerminalName = 'TERM-BUSY'", customerId)));
+                    Assert.Equal(1, CustomerSessionTerminalBO.getCount(string.Format("TerminalName = 'TERM-BUSY' AND CustomerSessionId IN (SELECT CustomerSessionId FROM tCustomerSession WHERE CustomerId = {0})", customerId)));
 
                     // With the bandwidth monitor on, the traffic the terminal reports (its session totals) is kept on the
                     // time sync and goes with the logout into the session's terminal row, which the bandwidth report reads.
@@ -59,18 +57,18 @@ namespace CCMUI.Tests
                     busy.Upload = 30;
                     busy.SyncTime(2, 2);
                     Assert.NotNull(busy.Next("SESSIONHANDSHAKE"));
-                    Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND Download = 120 AND BandWidth = 150", customer.CustomerId)));
+                    Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND Download = 120 AND BandWidth = 150", customerId)));
                     busy.Download = 200;
 
                     // A guest's logout bills the session and leaves it for the operator, whose close ends it.
                     busy.Logout();
                     Assert.False(Assert.IsType<SerializeCustomerLogout>(busy.Next("LOGOUT")).CloseSession);
-                    Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND SessionStatus = 'Logout'", customer.CustomerId)));
-                    Assert.True(InvoiceBO.getCount(string.Format("CustomerId = {0}", customer.CustomerId)) > 0);
-                    TempSessionBO.CloseSession(customer.CustomerId, "TERM-BUSY", null);
+                    Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND SessionStatus = 'Logout'", customerId)));
+                    Assert.True(InvoiceBO.getCount(string.Format("CustomerId = {0}", customerId)) > 0);
+                    TempSessionBO.CloseSession(customerId, "TERM-BUSY", null);
                     // On its terminal: another test's row may carry the same customer id with no customer behind it.
-                    Assert.Equal(0, TempSessionBO.getCount(string.Format("TerminalName = 'TERM-PENDING' AND CustomerId = {0}", customer.CustomerId)));
-                    Assert.Equal(1, CustomerSessionTerminalBO.getCount(string.Format("TerminalName = 'TERM-BUSY' AND Download = 200 AND Upload = 30 AND CustomerSessionId IN (SELECT CustomerSessionId FROM tCustomerSession WHERE CustomerId = {0})", customer.CustomerId)));
+                    Assert.Equal(0, TempSessionBO.getCount(string.Format("TerminalName = 'TERM-BUSY' AND CustomerId = {0}", customerId)));
+                    Assert.Equal(1, CustomerSessionTerminalBO.getCount(string.Format("TerminalName = 'TERM-BUSY' AND Download = 200 AND Upload = 30 AND CustomerSessionId IN (SELECT CustomerSessionId FROM tCustomerSession WHERE CustomerId = {0})", customerId)));
 
                     Task<bool> shutdown = Task.Run(() => CCMAppToolBO.Shutdown("TERM-IDLE"));
                     SerializeCCMAppTool tool = Assert.IsType<SerializeCCMAppTool>(idle.Next("SYSTEMTOOL"));
@@ -164,9 +162,7 @@ namespace CCMUI.Tests
         public void ARegistrationWithALoginIdAnotherCustomerHoldsIsRefused()
         {
             TestDatabase.Open();
-            CustomerEntity customer = new CustomerEntity { CustomerName = "Taken Person", CustomerTypeId = 1, CustomerTypeStatus = true, Active = true, DOB = System.DateTime.MinValue };
-            Assert.Equal(CProcessingStatus.Status.Success, CustomerBO.insert(customer).ProcessingStatus);
-            CustomerLoginBO.insert(new CustomerLoginEntity { CustomerId = customer.CustomerId, LoginId = "takenid", Pwd = "pw", Active = true, SubmitDt = System.DateTime.Now, UpdateDatetime = System.DateTime.Now });
+            BusinessTests.NewCustomer("Taken Person", "takenid", "pw", 1);
             CommunicationProcessing communication = LiveServiceTests.StartServer();
             try
             {
@@ -190,9 +186,7 @@ namespace CCMUI.Tests
         public void AnIdLoginIsRefusedOnATerminalHoldingAnotherCustomersUnpaidSession()
         {
             TestDatabase.Open();
-            CustomerEntity customer = new CustomerEntity { CustomerName = "Pending Person", CustomerTypeId = 1, CustomerTypeStatus = true, Active = true, DOB = System.DateTime.MinValue };
-            Assert.Equal(CProcessingStatus.Status.Success, CustomerBO.insert(customer).ProcessingStatus);
-            CustomerLoginBO.insert(new CustomerLoginEntity { CustomerId = customer.CustomerId, LoginId = "pendingperson", Pwd = "pw", Active = true, SubmitDt = System.DateTime.Now, UpdateDatetime = System.DateTime.Now });
+            int customerId = BusinessTests.NewCustomer("Pending Person", "pendingperson", "pw", 1);
             CommunicationProcessing communication = LiveServiceTests.StartServer();
             try
             {
@@ -206,7 +200,7 @@ namespace CCMUI.Tests
                     terminal.Login(Communication.COMMAND_LOGIN, new SerializeCustomerLogin { LoginId = "pendingperson", Pwd = "pw" });
                     Assert.Equal(CCMResources.GetMessage("BCustomerSessionPending"), Assert.IsType<SerializeCCMError>(terminal.Next("LOGIN")).ErrorMessage);
                     // On its terminal: another test's row may carry the same customer id with no customer behind it.
-                    Assert.Equal(0, TempSessionBO.getCount(string.Format("TerminalName = 'TERM-PENDING' AND CustomerId = {0}", customer.CustomerId)));
+                    Assert.Equal(0, TempSessionBO.getCount(string.Format("TerminalName = 'TERM-PENDING' AND CustomerId = {0}", customerId)));
                     TempSessionBO.CloseSession("TERM-PENDING", Terminal.Version);
                 }
             }
@@ -222,9 +216,7 @@ namespace CCMUI.Tests
         public void TheHomeScreenShowsConnectedTerminalsIdleAndTheOneACustomerLogsInOnBusy()
         {
             TestDatabase.Open();
-            CustomerEntity customer = new CustomerEntity { CustomerName = "Home Person", CustomerTypeId = 1, CustomerTypeStatus = true, Active = true, DOB = DateTime.MinValue };
-            Assert.Equal(CProcessingStatus.Status.Success, CustomerBO.insert(customer).ProcessingStatus);
-            CustomerLoginBO.insert(new CustomerLoginEntity { CustomerId = customer.CustomerId, LoginId = "homeperson", Pwd = "pw", Active = true, SubmitDt = DateTime.Now, UpdateDatetime = DateTime.Now });
+            int customerId = BusinessTests.NewCustomer("Home Person", "homeperson", "pw", 1);
             // What the start and the admin's login set before the Home screen opens.
             if (ZalrodexConstants.culture == null)
             {
@@ -355,11 +347,11 @@ namespace CCMUI.Tests
                     Assert.True(pumpUntil(() => menuItem("HOME-BUSY", "ReLoginSessionMenuItem").Enabled));
                     menuItem("HOME-BUSY", "ReLoginSessionMenuItem").PerformClick();
                     Assert.NotNull(busy.Next("RELOGIN"));
-                    Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND SessionStatus = 'Login'", customer.CustomerId)));
+                    Assert.Equal(1, TempSessionBO.getCount(string.Format("CustomerId = {0} AND SessionStatus = 'Login'", customerId)));
 
                     // The terminal comes back at its start (a handshake) while the session is open: it awaits the relogin,
                     // and for a member (a plan on the session) the operator may renew the package.
-                    TestDatabase.Open().ExecuteQuery("UPDATE tTempSession SET CustomerRatePlanId = 1 WHERE CustomerId = " + customer.CustomerId);
+                    TestDatabase.Open().ExecuteQuery("UPDATE tTempSession SET CustomerRatePlanId = 1 WHERE CustomerId = " + customerId);
                     TerminalBO.ChangeTerminalStatusOnUI("HOME-BUSY", TerminalBO.TerminalStatus.Idle, "HANDSHAKE", "4.1");
                     Assert.True(pumpUntil(() => menuItem("HOME-BUSY", "RenewPackageMenuItem").Enabled));
                     // The renewal (a package picked and paid in its dialog) shows in Terminal Info at once.
@@ -394,7 +386,7 @@ namespace CCMUI.Tests
                         throughDialog("TransferMenuItem", "TransferSession", dialog =>
                         {
                             // A time sync reaches the session (7 minutes) while the dialog is open.
-                            TestDatabase.Open().ExecuteQuery("UPDATE tTempSession SET ToDt = DateAdd('n', 7, FromDt) WHERE CustomerId = " + customer.CustomerId);
+                            TestDatabase.Open().ExecuteQuery("UPDATE tTempSession SET ToDt = DateAdd('n', 7, FromDt) WHERE CustomerId = " + customerId);
                             dialog.Controls.OfType<ComboBox>().Single().SelectedItem = "HOME-SPARE";
                             dialog.Controls.OfType<Button>().Single().PerformClick();
                         });
