@@ -26,6 +26,16 @@ namespace CCMUI.Tests
             return customer.CustomerId;
         }
 
+        /// <summary>A new service (item type 2) at the price given; its item id.</summary>
+        private static int NewService(string xiName, decimal xiPrice)
+        {
+            ProductServicesEntity service = new ProductServicesEntity { ItemName = xiName, ItemTypeId = 2, SalesPrice = xiPrice, Active = true, SubmitDt = DateTime.Now };
+            Assert.Equal(CProcessingStatus.Status.Success, ProductServicesBO.insert(service).ProcessingStatus);
+            DataTable item;
+            ProductServicesBO.selectEntities(string.Format("ItemName = '{0}'", xiName), out item, "ItemId");
+            return Convert.ToInt32(item.Rows[0]["ItemId"]);
+        }
+
         [Fact]
         public void InsertedCustomerIsFoundByTheLocalSearch()
         {
@@ -227,11 +237,7 @@ namespace CCMUI.Tests
         public void PrintedJobIsBilledOnTheCustomersOpenInvoice()
         {
             int customerId = NewCustomer("Print Person", "printperson", "pw", 1);
-            ProductServicesEntity page = new ProductServicesEntity { ItemName = "BW page", ItemTypeId = 2, SalesPrice = 2, Active = true, SubmitDt = DateTime.Now };
-            Assert.Equal(CProcessingStatus.Status.Success, ProductServicesBO.insert(page).ProcessingStatus);
-            DataTable item;
-            ProductServicesBO.selectEntities("ItemName = 'BW page'", out item, "ItemId");
-            int itemId = Convert.ToInt32(item.Rows[0]["ItemId"]);
+            int itemId = NewService("BW page", 2);
             PrinterDetailsBO.Insert(new PrinterDetails { PrinterName = "Printer-Bill", DisplayPrinterName = "Printer-Bill", BWItemId = itemId, ColorItemId = itemId, DuplexItemId = itemId, AddToBill = true, Selected = true, Active = true });
 
             PrinterJob job = PrinterJobBO.GetObjectFromPrintingJob(new GarriVan.Job { JobId = 7, PrinterName = "Printer-Bill", JobStatus = (int)Printer.JOBSTATUS.Printed, NoOfPages = 3, SubmittedDate = DateTime.Now });
@@ -278,11 +284,7 @@ namespace CCMUI.Tests
         public void DuplexJobIsBilledAtThePrintersRate()
         {
             int customerId = NewCustomer("Duplex Person", "duplexperson", "pw", 1);
-            ProductServicesEntity page = new ProductServicesEntity { ItemName = "Duplex rate", ItemTypeId = 2, SalesPrice = 3, Active = true, SubmitDt = DateTime.Now };
-            Assert.Equal(CProcessingStatus.Status.Success, ProductServicesBO.insert(page).ProcessingStatus);
-            DataTable item;
-            ProductServicesBO.selectEntities("ItemName = 'Duplex rate'", out item, "ItemId");
-            int itemId = Convert.ToInt32(item.Rows[0]["ItemId"]);
+            int itemId = NewService("Duplex rate", 3);
             // As Print Manager Settings and Settings save a billed printer: one rate, for black-and-white and colour.
             PrinterDetailsBO.SavePrinterDetails(new PrinterDetails { PrinterDetailsId = int.MinValue, PrinterName = "Printer-Duplex", DisplayPrinterName = "Printer-Duplex", BWItemId = itemId, ColorItemId = itemId, AddToBill = true, Selected = true, Active = true });
 

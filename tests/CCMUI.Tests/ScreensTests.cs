@@ -716,6 +716,26 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>Schedule Backup saved with scheduled backups every day at the time given into the folder, the last 3
+        /// kept; the messages it showed.</summary>
+        private static List<string> SaveSchedule(string xiFolder, DateTime xiTime)
+        {
+            return AnsweringMessages(() =>
+            {
+                using (ScheduleBackup schedule = new ScheduleBackup())
+                {
+                    schedule.Show();
+                    Find<CheckBox>(schedule, "CheckBoxForScheduledBackup").Checked = true;
+                    // The folder as the folder browser leaves it.
+                    Find<TextBox>(schedule, "ScheduledBackupPathTextBox").Text = xiFolder;
+                    Find<TextBox>(schedule, "BackupAfterDaysTextBox").Text = "1";
+                    Find<TextBox>(schedule, "KeepLastBackupFiles_ScheduleBackupTextBox").Text = "3";
+                    Find<DateTimePicker>(schedule, "TimePicker").Value = xiTime;
+                    Find<Button>(schedule, "SaveScheduleButton").PerformClick();
+                }
+            });
+        }
+
         [Fact]
         public void ScheduleBackup_StoresThePickedTimeAsTheScheduledBackupComparesIt()
         {
@@ -723,20 +743,7 @@ namespace CCMUI.Tests
             string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "screens-schedule-" + Guid.NewGuid().ToString("N"));
             try
             {
-                Assert.Empty(AnsweringMessages(() =>
-                {
-                    using (ScheduleBackup schedule = new ScheduleBackup())
-                    {
-                        schedule.Show();
-                        Find<CheckBox>(schedule, "CheckBoxForScheduledBackup").Checked = true;
-                        // The folder as the folder browser leaves it.
-                        Find<TextBox>(schedule, "ScheduledBackupPathTextBox").Text = folder;
-                        Find<TextBox>(schedule, "BackupAfterDaysTextBox").Text = "1";
-                        Find<TextBox>(schedule, "KeepLastBackupFiles_ScheduleBackupTextBox").Text = "3";
-                        Find<DateTimePicker>(schedule, "TimePicker").Value = new DateTime(2020, 1, 1, 14, 5, 0);
-                        Find<Button>(schedule, "SaveScheduleButton").PerformClick();
-                    }
-                }));
+                Assert.Empty(SaveSchedule(folder, new DateTime(2020, 1, 1, 14, 5, 0)));
                 // English (India): "hh:mm tt", the pattern DataBaseBackupBO.ScheduledAutoBackup writes the clock in.
                 Assert.Equal("02:05 PM", CCMBusiness.DatabaseBackup.DataBaseBackupBO.TakeBackupBetweenTime);
                 Assert.Equal("02:05 PM", CCMBusiness.ApplicationSettingBO.GetApplicationSettingsValue("TakeBackupBetweenTime"));
@@ -771,19 +778,7 @@ namespace CCMUI.Tests
             {
                 while (DateTime.Now.Second > 50)
                     System.Threading.Thread.Sleep(1000);
-                Assert.Empty(AnsweringMessages(() =>
-                {
-                    using (ScheduleBackup schedule = new ScheduleBackup())
-                    {
-                        schedule.Show();
-                        Find<CheckBox>(schedule, "CheckBoxForScheduledBackup").Checked = true;
-                        Find<TextBox>(schedule, "ScheduledBackupPathTextBox").Text = folder;
-                        Find<TextBox>(schedule, "BackupAfterDaysTextBox").Text = "1";
-                        Find<TextBox>(schedule, "KeepLastBackupFiles_ScheduleBackupTextBox").Text = "3";
-                        Find<DateTimePicker>(schedule, "TimePicker").Value = DateTime.Now;
-                        Find<Button>(schedule, "SaveScheduleButton").PerformClick();
-                    }
-                }));
+                Assert.Empty(SaveSchedule(folder, DateTime.Now));
                 CCMBusiness.DatabaseBackup.DataBaseBackupBO.ScheduledAutoBackup(null, folder);
                 Assert.Equal(new[] { folder }, backups);
             }
