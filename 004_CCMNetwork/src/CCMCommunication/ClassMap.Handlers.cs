@@ -129,7 +129,7 @@ namespace CCMCommunication
         private static CCMMessage Registration(CCMMessage xiMessage, string xiIPAddress)
         {
             SerializeCustomerLogin registration = Login(xiMessage);
-            if (!string.IsNullOrEmpty(registration.LoginId) && BOCommand.Select("SELECT CustomerLoginId FROM tCustomerLogin WHERE UserId = ?", registration.LoginId).Rows.Count > 0)
+            if (!string.IsNullOrEmpty(registration.LoginId) && CustomerLoginBO.getCount(MCustomerBO.getCustomerLogin(registration.LoginId)) > 0)
                 return new SerializeCCMError { ErrorMessage = CCMResources.GetMessage("BLoginIdNotAvailable") };
             CCMMessage answer = WalkInLogin(xiMessage, xiIPAddress);
             SerializeCustomerLogin login = answer as SerializeCustomerLogin;
