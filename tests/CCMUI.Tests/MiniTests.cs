@@ -262,6 +262,39 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void TheExitWindowWithAnOpenTokenEndsWithYesOnCloseServerAndNoOnCancel()
+        {
+            WithDockedToken("mini-pc9", "Mini Exit", false, (terminal, token, screen) =>
+            {
+                terminal.Logout();
+                for (int wait = 0; wait < 300 && MSessionIDBO.GetSessionState(Convert.ToInt32(MSessionIDBO.GetSessionIdStatus(token))) != MSessionIDBO.SessionStatus.Open; wait++)
+                {
+                    System.Threading.Thread.Sleep(10);
+                }
+                foreach (var click in new[] { new { button = "CancelButton", result = DialogResult.No }, new { button = "CloseServerButton", result = DialogResult.Yes } })
+                {
+                    bool listed = false;
+                    using (CCMUI.MiniCCMUI.OpenSessionDetails_Mini exit = new CCMUI.MiniCCMUI.OpenSessionDetails_Mini())
+                    using (Timer timer = new Timer { Interval = 50 })
+                    {
+                        // Clicked from the dialog's own loop, as MainPage_Mini shows it on the exit.
+                        timer.Tick += delegate
+                        {
+                            timer.Stop();
+                            listed = ((DataGridView)exit.Controls.Find("OpenSession_Grid", true).Single()).Rows.Cast<DataGridViewRow>().Any(r => Convert.ToInt32(r.Cells["SessionID"].Value) == token);
+                            ((Button)exit.Controls.Find(click.button, true).Single()).PerformClick();
+                        };
+                        timer.Start();
+                        Assert.Equal(click.result, exit.ShowDialog());
+                    }
+                    Assert.True(listed);
+                }
+                // Neither closes the token.
+                Assert.Equal(MSessionIDBO.SessionStatus.Open, MSessionIDBO.GetSessionState(Convert.ToInt32(MSessionIDBO.GetSessionIdStatus(token))));
+            });
+        }
+
+        [Fact]
         public void PauseToken_LogsOutTheTokensCustomerAtItsTerminal()
         {
             WithDockedToken("mini-pc7", "Mini Pause", false, (terminal, token, screen) =>

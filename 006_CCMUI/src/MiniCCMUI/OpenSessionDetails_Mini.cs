@@ -319,8 +319,9 @@ namespace CCMUI.MiniCCMUI
         /// <summary>
         /// Every path that closes the dialog sets ServerClose first, and this handler turns it into
         /// the result the caller sees: true gives Yes, false gives No. It overrides the Cancel
-        /// result the designer puts on CloseServerButton and CancelButton. A close from the title
-        /// bar reports the flag's current value, which starts as false.
+        /// result the designer puts on CancelButton. CloseServerButton has none, since Mono raises
+        /// this handler as soon as a button's result is set, before its Click handler sets the flag.
+        /// A close from the title bar reports the flag's current value, which starts as false.
         /// </summary>
         private void OpenSessionDetails_Mini_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -676,7 +677,7 @@ namespace CCMUI.MiniCCMUI
             // 
             this.CloseServerButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.CloseServerButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(225)))), ((int)(((byte)(225)))), ((int)(((byte)(225)))));
-            this.CloseServerButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.CloseServerButton.DialogResult = System.Windows.Forms.DialogResult.None;
             this.CloseServerButton.Hint = GaldaRio.ZalrodexConstants.GetResourceString("ScheduleBackupNoDecimals");
             this.CloseServerButton.Location = new System.Drawing.Point(827, 377);
             this.CloseServerButton.Name = "CloseServerButton";
