@@ -34,6 +34,16 @@ namespace CCMUI.Tests
             return token;
         }
 
+        /// <summary>The token's customer logs out at the terminal; waits until the server has the token OPEN.</summary>
+        private static void LogOut(Terminal xiTerminal, int xiToken)
+        {
+            xiTerminal.Logout();
+            for (int wait = 0; wait < 300 && MSessionIDBO.GetSessionState(Convert.ToInt32(MSessionIDBO.GetSessionIdStatus(xiToken))) != MSessionIDBO.SessionStatus.Open; wait++)
+            {
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
         private static void WithServer(Action<CommunicationProcessing> xiAction)
         {
             // The small edition's start puts its PID in the cache.
@@ -266,11 +276,7 @@ namespace CCMUI.Tests
         {
             WithDockedToken("mini-pc9", "Mini Exit", false, (terminal, token, screen) =>
             {
-                terminal.Logout();
-                for (int wait = 0; wait < 300 && MSessionIDBO.GetSessionState(Convert.ToInt32(MSessionIDBO.GetSessionIdStatus(token))) != MSessionIDBO.SessionStatus.Open; wait++)
-                {
-                    System.Threading.Thread.Sleep(10);
-                }
+                LogOut(terminal, token);
                 foreach (var click in new[] { new { button = "CancelButton", result = DialogResult.No }, new { button = "CloseServerButton", result = DialogResult.Yes } })
                 {
                     bool listed = false;
@@ -492,11 +498,7 @@ namespace CCMUI.Tests
                     job.CustomerId = Convert.ToInt32(customer);
                     PrinterJobBO.insert(job);
                     PrinterJobBO.updateWithInvoice(job, "PrinterJobId = " + job.PrinterJobId);
-                    terminal.Logout();
-                    for (int wait = 0; wait < 300 && MSessionIDBO.GetSessionState(Convert.ToInt32(MSessionIDBO.GetSessionIdStatus(token))) != MSessionIDBO.SessionStatus.Open; wait++)
-                    {
-                        System.Threading.Thread.Sleep(10);
-                    }
+                    LogOut(terminal, token);
                     // The session screen the exit window refreshes (SessionScreen_Mini.GetObject would start a second server).
                     using (SessionScreen_Mini screen = new SessionScreen_Mini())
                     {
