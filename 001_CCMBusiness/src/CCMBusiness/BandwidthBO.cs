@@ -187,7 +187,7 @@ namespace CCMBusiness
 
             // The static caches are updated only after a successful write, so they never hold a
             // value the database rejected.
-            if (processStatus.ProcessingStatus == CProcessingStatus.Status.SUCCESS)
+            if (processStatus.ProcessingStatus == CProcessingStatus.Status.SUCCESS && bandwidthActionID == (int)BandwidthCategory.DOWNLOAD)
             {
                 if (xiBandwidthEntity.ActionName == ShowDownloadProgress)
                     isShowDownloadProgress = (xiBandwidthEntity.ActionValue.Trim() == (1).ToString() ? true : false);
