@@ -400,7 +400,7 @@ namespace CCMBusiness
                 if (isVerified != value)
                 {
                     isVerified = value;
-                    NotifyPropertyChanged("IsLocal");
+                    NotifyPropertyChanged("IsVerified");
                 }
             }
         }
