@@ -366,6 +366,7 @@ namespace CCMBusiness
                 CustomerLoginEntity xiCustomerLogin = new CustomerLoginEntity();
                 xiCustomerLogin.Pwd = xiPasswordObject.NewPwd;
                 xiCustomerLogin.UpdateDatetime = DateTime.Now;
+                txtNameCondition = string.Format(CustomerLoginBO.tCustomerLoginActiveTrue, string.Format(CustomerLoginBO.UserIDCondition, CDBUtils.convertTextToDBString(StringUtils.objectToString(xodtResult.Rows[0][CustomerLoginBO.Column_LoginId]))));
                 if (!ApplicationSettingBO.isIndia)
                     txtNameCondition = string.Format(CustomerLoginBO.CustomerIdANDtCustomerLogin, CDBUtils.convertIntegerToDBString(customerId));
                 CProcessingStatus xoStatus = update(xiCustomerLogin, txtNameCondition, xiColumns);
