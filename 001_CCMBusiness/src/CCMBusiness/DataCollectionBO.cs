@@ -49,9 +49,10 @@ IIF(TOTALAMOUNT IS NULL,0,TOTALAMOUNT) AS TA, IIF(TOTALINTERNETUSAGE IS NULL,0,T
 IIF(TOTALOTHERPRODUCTPRICE IS NULL,0,TOTALOTHERPRODUCTPRICE) AS TS, IIF(TotalDiscount IS NULL,0,TotalDiscount) AS TD, 
 (SELECT IIF(SUM(CreditAmount) IS NULL,0,SUM(CreditAmount)) FROM tCredit AS TCR,tInvoice AS TI WHERE TI.InvoiceDate {2} 
 AND TI.InvoiceComplete = TRUE AND TI.Active = TRUE AND TCR.InvoiceId = TI.InvoiceId AND TCR.IsActive = TRUE ) AS TC, 0 AS TP,0 AS TMP 
-FROM (SELECT SUM(TI.TotalAmount) AS TOTALAMOUNT,SUM(TI.AdjustmentAmount) AS TOTALDISCOUNT,SUM(TI.OtherProductPrice) AS TOTALOTHERPRODUCTPRICE , 
-SUM(TID.Price) AS TOTALINTERNETUSAGE FROM tInvoiceDetail AS TID INNER JOIN tInvoice AS TI ON TID.InvoiceId=TI.InvoiceId WHERE TI.InvoiceDate {2} AND 
-TI.InvoiceComplete = TRUE AND TI.Active = TRUE AND TID.ItemTypeId = 3 )";
+FROM (SELECT SUM(TI.TotalAmount) AS TOTALAMOUNT,SUM(TI.AdjustmentAmount) AS TOTALDISCOUNT,SUM(TI.OtherProductPrice) AS TOTALOTHERPRODUCTPRICE 
+FROM tInvoice AS TI WHERE TI.InvoiceDate {2} AND TI.InvoiceComplete = TRUE AND TI.Active = TRUE AND TI.InvoiceId IN (SELECT TID.InvoiceId FROM tInvoiceDetail AS TID WHERE TID.ItemTypeId = 3)) AS TINV, 
+(SELECT SUM(TID.Price) AS TOTALINTERNETUSAGE FROM tInvoiceDetail AS TID INNER JOIN tInvoice AS TI ON TID.InvoiceId=TI.InvoiceId WHERE TI.InvoiceDate {2} AND 
+TI.InvoiceComplete = TRUE AND TI.Active = TRUE AND TID.ItemTypeId = 3 ) AS TIUS";
 
         /// <summary>
         /// For month 12, DATESERIAL(year,13,1) rolls over to 1 January of the next year, and one
@@ -78,8 +79,12 @@ TI.InvoiceComplete = TRUE AND TI.Active = TRUE AND TID.ItemTypeId = 3 )";
                 if (lInvoiceCount > 0)
                 {
                     lRtrStatus = DataCollectionBO.GetMonthCafeRevenue(lMonth, lYear, out lMonthCafeRevenueDataset);
-                    // If the query step fails, xoSatus keeps SUCCESS while the returned status is
-                    // Fail, and the caller only checks xoSatus.
+                    // If the query step fails, xoSatus is set to FAIL as well, since the caller
+                    // only checks xoSatus.
+                    if (lRtrStatus.ProcessingStatus != CProcessingStatus.Status.Success)
+                    {
+                        xoSatus = FAIL;
+                    }
                     if (lRtrStatus.ProcessingStatus == CProcessingStatus.Status.Success)
                     {
                         // Only the first row is used. The month filter limits the CCM query to at
