@@ -899,9 +899,9 @@ namespace CCMBusiness
         public static CProcessingStatus RealTimeSaveError(Exception xiException, string xiFunction, string xiModule)
         {
             if (xiException != null)
-                return RealTimeSaveError(xiException.Message, xiModule, xiFunction);
+                return RealTimeSaveError(xiException.Message, xiFunction, xiModule);
             else
-                return RealTimeSaveError(string.Empty, xiModule, xiFunction);
+                return RealTimeSaveError(string.Empty, xiFunction, xiModule);
 
         }
 
@@ -937,9 +937,9 @@ namespace CCMBusiness
         public static void RealTimeSaveErrorAsync(System.Exception xiException, string xiFunction, string xiModule)
         {
             if (xiException != null)
-                RealTimeSaveErrorAsync(xiException.Message, xiModule, xiFunction);
+                RealTimeSaveErrorAsync(xiException.Message, xiFunction, xiModule);
             else
-                RealTimeSaveErrorAsync(string.Empty, xiModule, xiFunction);
+                RealTimeSaveErrorAsync(string.Empty, xiFunction, xiModule);
 
         }
 
@@ -953,9 +953,9 @@ namespace CCMBusiness
             // proceeds first.
             System.Threading.Thread.Sleep(500); //pause for 0.5 Second for sync
             ArrayList al = (ArrayList)xiObject;
-           // The elements are passed on in their stored order. ToString assumes none of them is
-           // null, and a null here throws on the worker thread with no catch.
-           var status = RealTimeSaveError(al[0].ToString(), al[1].ToString(),al[2].ToString());
+           // The elements are read back from their stored indexes. Each is cast, so a null is
+           // passed on as null.
+           var status = RealTimeSaveError((string)al[0], (string)al[2], (string)al[1]);
         }
 
         /// <summary>
