@@ -28,7 +28,7 @@ namespace CCMBusiness.Helper
 
         encStream = new CryptoStream(buffStream, desdecrypt,CryptoStreamMode.Read);
       }
-      catch { }
+      catch { throw; }
       finally { if (fsInput != null) fsInput.Close(); }
       return encStream;
     }    
