@@ -487,6 +487,10 @@ namespace CCMBusiness
             }
             catch (Exception e)
             {
+                if (ps == null)
+                {
+                    ps = new CProcessingStatus(GaldaRio.CProcessingStatus.Status.Failure);
+                }
                 ps.ProcessingStatus = CProcessingStatus.Status.Failure;
                 Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.Name, MethodBase.GetCurrentMethod().Name, e.Message);
             }
@@ -616,7 +620,7 @@ namespace CCMBusiness
                 {
                     entity.LoginId = xiCustomerLoginId;
                     entity.Pwd = xiCustomerLoginId;
-                    attributeList = new string[] { "UserId" };
+                    attributeList = new string[] { "UserId", "Pwd" };
                 }
                 else if (GaldaRio.Cache.GetFromCache("PID").ToString() == "10")
                 {
