@@ -140,7 +140,7 @@ namespace CCMBusiness
                sb.Append(string.Format(FORMAT_UPDATE, sSeparator, Column_ColorItemId, CDBUtils.convertIntegerToDBString(xiPrinterDetails.ColorItemId)));
                sSeparator                       =   COMMASEAPARATOR;
            }
-           if (bUpdateAllCoulmns || sColumnNames.Contains(Column_PrinterName))
+           if (bUpdateAllCoulmns || xiColumnsToUpdate.Contains(Column_PrinterName))
            {
                sb.Append(string.Format(FORMAT_UPDATE, sSeparator, Column_PrinterName, CDBUtils.convertTextToDBString(xiPrinterDetails.PrinterName)));
                sSeparator                       =   COMMASEAPARATOR;
