@@ -71,7 +71,7 @@ namespace CCMBusiness
                 int lastIncrementedCode = dbHelper.ExecuteQueryWithIdentity(query, queryIdentity);
 
                 // Select query to get the saved entity
-                string condition = string.Format(ParameterCondition, Column_GuestRatePlanDetailId, lastIncrementedCode + 1);
+                string condition = string.Format(ParameterCondition, Column_GuestRatePlanDetailId, lastIncrementedCode);
                 query = string.Empty;
                 query = getSelectQuery(condition);
                 DataSet dataSet = dbHelper.ExecuteDataset(query);
@@ -326,7 +326,7 @@ namespace CCMBusiness
 
         public static DataTable getRatePlanDetails(out string[] columnCollection)
         {
-            string[] tempColumnCollection = new string[] { Column_GuestRateDurationTo, Column_Price };
+            string[] tempColumnCollection = new string[] { Column_ToMin, Column_Price };
             columnCollection = tempColumnCollection;
             string condition = string.Format(ParameterCondition, Column_Active, true);
             DataTable dtRatePlanDetails = new DataTable();
