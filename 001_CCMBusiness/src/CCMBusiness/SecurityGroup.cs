@@ -56,7 +56,7 @@ namespace CCMBusiness
                 if (!secutiryCategoryId.Equals(value))
                 {
                     secutiryCategoryId = value;
-                    NotifyPropertyChanged("SecutiryCategoryId");
+                    NotifyPropertyChanged("SecurityCategoryId");
                 }
             }
         }
