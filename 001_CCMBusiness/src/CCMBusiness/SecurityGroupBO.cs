@@ -23,7 +23,7 @@ namespace CCMBusiness
         /// "SecutiryCategoryId" is spelled this way to match the column in the database; it also
         /// appears in Column_SecurityCategoryId below.
         /// </summary>
-        private const string QUERY_GET_SECURITYGROUPDATA = "SELECT DISTINCT tSecurityGroup.SecurityGroupId,SecutiryCategoryId FROM (tSecurityGroup INNER JOIN tSecurityPermissionGroup ON tSecurityGroup.SecurityGroupId = tSecurityPermissionGroup.SecurityGroupId) INNER JOIN tUserSecurityPermission ON tSecurityPermissionGroup.SecurityPermissionGroupId = tUserSecurityPermission.SecurityPermissionGroupId WHERE tSecurityGroup.Active = True ";
+        private const string QUERY_GET_SECURITYGROUPDATA = "SELECT DISTINCT tSecurityGroup.SecurityGroupId,SecutiryCategoryId FROM (tSecurityGroup INNER JOIN tSecurityPermissionGroup ON tSecurityGroup.SecurityGroupId = tSecurityPermissionGroup.SecurityGroupId) INNER JOIN tUserSecurityPermission ON tSecurityPermissionGroup.SecurityPermissionGroupId = tUserSecurityPermission.SecurityPermissionGroupId WHERE tSecurityGroup.Active = True AND tSecurityPermissionGroup.Active = True AND tUserSecurityPermission.Active = True ";
         private const string CONDITION_AND_UID = " AND tUserSecurityPermission.UId = {0}";
         /// <summary>
         /// Column names are joined with " , " into the SELECT list.
