@@ -1509,7 +1509,7 @@ namespace CCMBusiness
                             else
                             {
                                 if (pulseTime < xiPendingTickTime)
-                                    xiPendingTickTime = StringUtils.ObjectToInteger(Math.Round(Convert.ToDecimal(xiPendingTickTime / pulseTime), 0, MidpointRounding.AwayFromZero) * pulseTime);
+                                    xiPendingTickTime = StringUtils.ObjectToInteger(Math.Round(Convert.ToDecimal(xiPendingTickTime) / pulseTime, 0, MidpointRounding.AwayFromZero) * pulseTime);
                                 else
                                     xiPendingTickTime = pulseTime;
 
@@ -1708,14 +1708,14 @@ namespace CCMBusiness
                 String invDetailsCondition = query = String.Format(CONDITION_INVOICEID_ITEMTYPEID, invoiceId, 3);
                 DataTable dtInvoiceDetail = null;
                 proccessingStatus = InvoiceDetailBO.selectEntities(invDetailsCondition, out dtInvoiceDetail, "Price", "InvoiceDetailId");
-                Int32 amt = 0;
+                Double amt = 0.0;
                 // An existing type-3 line is repriced in place instead of adding a second one.
                 if (proccessingStatus.ProcessingStatus == CProcessingStatus.Status.Success && dtInvoiceDetail != null && dtInvoiceDetail.Rows.Count > 0)
                 {
                     InvoiceDetailObject.InvoiceDetailId = StringUtils.ObjectToInteger(dtInvoiceDetail.Rows[0]["InvoiceDetailId"]);
-                    // The old price is read as an integer, so any fractional part is dropped
-                    // before it is subtracted.
-                    amt = StringUtils.ObjectToInteger(dtInvoiceDetail.Rows[0]["Price"]);
+                    // The old price is read in full, including any fractional part, before it is
+                    // subtracted.
+                    amt = StringUtils.ObjectToDouble(dtInvoiceDetail.Rows[0]["Price"]);
                     String condition = String.Format(CONDITION_INVOICEDETAILID, InvoiceDetailObject.InvoiceDetailId);
                     proccessingStatus = InvoiceDetailBO.update(InvoiceDetailObject, condition, "Price");
                 }
