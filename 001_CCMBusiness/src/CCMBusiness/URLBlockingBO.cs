@@ -193,8 +193,8 @@ namespace CCMBusiness
 
         #region SaveURLList
         /// <summary>
-        /// Returns false only when an exception is thrown; the statuses from delete and insert are
-        /// not checked. Deletes run before inserts.
+        /// Returns false when an exception is thrown or a delete or insert does not succeed.
+        /// Deletes run before inserts.
         /// </summary>
         public static bool SaveURLList(DataTable datatableURLs, bool IsRemoveAll)
 		{
@@ -205,7 +205,8 @@ namespace CCMBusiness
 				{
 					// An empty condition is passed to delete, so every blocked URL goes, not only
 					// the rows marked D.
-					delete(string.Empty);
+					if (delete(string.Empty).ProcessingStatus != CProcessingStatus.Status.SUCCESS)
+						blnRetResult = false;
 				}
 				else
 				{
@@ -217,7 +218,8 @@ namespace CCMBusiness
 						foreach (DataRow dr in drURLTopDelete)
 						{
 							string condition = string.Format("{0} = {1}", Column_UrlBlockingListId, StringUtils.ObjectToInteger(dr[Column_UrlBlockingListId]));
-							delete(condition);
+							if (delete(condition).ProcessingStatus != CProcessingStatus.Status.SUCCESS)
+								blnRetResult = false;
 						}
 					}
 				}
@@ -237,7 +239,8 @@ namespace CCMBusiness
 									URLBlockingTypeId = StringUtils.ObjectToInteger(dr["URLBlockingTypeId"]),
 									Active = true
 								};
-								insert(entity);
+								if (insert(entity).ProcessingStatus != CProcessingStatus.Status.SUCCESS)
+									blnRetResult = false;
 							}
 						}
 					}
