@@ -113,7 +113,7 @@ namespace Zalrodex.Business.C2R
 
                     iCreditEntity.Active = false;
                     iCreditEntity.SubmitDt = DateTime.Now;
-                    MCreditBO.UpdateStatus(iCreditEntity);
+                    CreditDAL.Update(iCreditEntity, string.Format("{0}={1} AND {2}={3}", Column_Active, true, Column_CreditId, CreditID), new string[] { Column_Active });
                 }
 
 
