@@ -940,9 +940,9 @@ namespace Zalrodex.Business.C2R
                         //Update Total Minutes
                         CSObject.ToDate = ToDate;
                         CSObject.SessionId = TempSessionObject.SessionId;
-                        // Paused is set to true before the IsPaused check as well, so the check
-                        // below never changes the value that is written.
-                        CSObject.Paused = true;
+                        // Paused starts as false and is set to true below only when IsPaused is
+                        // set.
+                        CSObject.Paused = false;
                         // Compute over an empty table yields DBNull, and ObjectToInteger turns
                         // that into the session total. For example, terminal rows of 30, 45 and 12
                         // minutes give Minutes = 87.
