@@ -187,9 +187,9 @@ namespace Zalrodex.Business.C2R
         }
 
         /// <summary>
-        /// Extends the session. When the extension reports success, the terminal's customer is
+        /// Extends the session. When the extension reports failure, the terminal's customer is
         /// looked up and a kill is sent; if that kill is accepted, every TempSession row for the
-        /// terminal is deleted. The result is true only on the non-extended path.
+        /// terminal is deleted. The result is true only when no failure is reported.
         /// </summary>
         public static bool SynchronizeClientTime(int xiSessionID, int xiCustomerId, String xiTerminalName, int xiPendingTickTime, int xiTotalTickTime)
         {
@@ -230,7 +230,7 @@ namespace Zalrodex.Business.C2R
 
         /// <summary>
         /// Does nothing and returns false when no pending time is reported. Otherwise it moves ToDt
-        /// forward by the adjusted pending minutes.
+        /// forward by the adjusted pending minutes. True means a failure.
         /// </summary>
         public static bool SynchronizeClientTime(int xiSessionID, int xiCustomerId, String xiTerminalName, int xiPendingTickTime, int xiTotalTickTime, bool handShake)
         {
@@ -250,7 +250,7 @@ namespace Zalrodex.Business.C2R
                         xiPendingTickTime = GetAdjustedPendingTT(xiCustomerId, xiPendingTickTime, xiTotalTickTime);
                         xiTempSessionObject.ToDate = xiToDt.AddMinutes(xiPendingTickTime);
                         // Only ToDt is written; the entity is otherwise empty.
-                        bResult = TempSessionDAL.Update(xiTempSessionObject, Where, columnNames);
+                        bResult = !TempSessionDAL.Update(xiTempSessionObject, Where, columnNames);
                     }
                     else
                     {
@@ -261,7 +261,7 @@ namespace Zalrodex.Business.C2R
                 }
                 else
                 {
-                    // A failed select is reported as true, the same as a successful extension.
+                    // A failed select is reported as true, the same as a failed extension.
                     bResult = true;
                 }
             }
