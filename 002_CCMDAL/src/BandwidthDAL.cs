@@ -269,7 +269,7 @@ namespace CCMDAL
 
                 if (status.ProcessingStatus == CProcessingStatus.Status.NORMAL)
                 {
-                    CreateEntity(odtResult, xiBandwidthEntity);
+                    status = CreateEntity(odtResult, xiBandwidthEntity);
                 }
             }
             catch (Exception ex)
