@@ -306,7 +306,7 @@ namespace CCMDAL
                 xiCredit.SubmitDt = (DateTime)CDBUtils.convertDBTo(xidrRow[CreditDAL.Column_SubmitDt], CDBUtils.DataType.Date);
                 xiCredit.Active = (bool)CDBUtils.convertDBTo(xidrRow[CreditDAL.Column_Active], CDBUtils.DataType.Bool);
 
-                xiCredit.PrimaryKey = xiCredit.InvoiceId;
+                xiCredit.PrimaryKey = (int)CDBUtils.convertDBTo(xidrRow[CreditDAL.Column_CreditId], CDBUtils.DataType.Tinyint);
             }
             catch (Exception ex)
             {
@@ -445,6 +445,10 @@ namespace CCMDAL
                 {
                     SelectQuery = string.Format(QUERY_APPEND_WHERE, SelectQuery, xiCondition);
                     SelectQuery = string.Format("{0} AND {1} ", SelectQuery, QUERY_ACTIVECONDTION);
+                }
+                else
+                {
+                    SelectQuery = string.Format(QUERY_APPEND_WHERE, SelectQuery, QUERY_ACTIVECONDTION);
                 }
                 SelectQuery = string.Format("{0} {1} ", SelectQuery, QUERY_CREDITORDERBY);
             }
