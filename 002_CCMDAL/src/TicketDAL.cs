@@ -81,7 +81,7 @@ namespace CCMDAL
         /// <summary>
         /// Query to Get Summary Report
         /// </summary>
-        private const string QUERY_SUMMERY_REPORT = @"SELECT tMTicketPlan.GrantedMinutes,tMTicketPlan.Price,Count(IIF(tTicketDetail.Status IS NULL OR 
+        private const string QUERY_SUMMERY_REPORT = @"SELECT tMTicketPlan.GrantedMinutes,tMTicketPlan.Price,SUM(IIF(tTicketDetail.Status IS NULL OR 
         tTicketDetail.Status= 0, 1, 0 )) AS Printed,SUM( IIF(tTicketDetail.Status IS NULL OR tTicketDetail.Status= 1, 1, 0 )) AS Sold,
         SUM(IIF(tTicketDetail.Status IS NULL OR tTicketDetail.Status= 2, 1, 0 )) AS InUse,SUM( IIF(tTicketDetail.Status IS NULL OR 
         tTicketDetail.Status= 3, 1, 0 )) AS Used,SUM( IIF(tTicketDetail.Status IS NULL OR tTicketDetail.Status= 4, 1, 0 )) AS Expired,
