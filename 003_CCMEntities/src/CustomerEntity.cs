@@ -476,7 +476,7 @@ namespace CCMEntities
         }
         /// <summary>
         /// IsVerified has no XmlElement attribute and raises its change event under the name
-        /// "IsLocal", not "IsVerified".
+        /// "IsVerified".
         /// </summary>
         public bool IsVerified
         {
@@ -490,7 +490,7 @@ namespace CCMEntities
                 {
                     isVerified = value;
 
-                    NotifyPropertyChanged("IsLocal");
+                    NotifyPropertyChanged("IsVerified");
 
                 }
             }
