@@ -75,8 +75,11 @@ namespace CCMNetwork
         /// <param name="xiCCMClientObject">Valid CCMClient object to add to the CCMClient object Collection.</param>
         private void AddCCMClient(CCMClient xiCCMClientObject)
         {
+            lock (syncRoot1)
+            {
             if (!CCMClientCollection.Contains(xiCCMClientObject.IPAddress)) {
                CCMClientCollection.Add(xiCCMClientObject.IPAddress, xiCCMClientObject);
+            }
             }
         }
 
@@ -86,9 +89,12 @@ namespace CCMNetwork
         /// <param name="xiIPAddress">Valid CCMClient IPAddress, used to remove from the CCMClient object Collection.</param>
         private void RemoveCCMClient(string xiIPAddress)
         {
+            lock (syncRoot1)
+            {
             if (CCMClientCollection.Contains(xiIPAddress))
             {
                 CCMClientCollection.Remove(xiIPAddress);
+            }
             }
         }
 
@@ -102,6 +108,8 @@ namespace CCMNetwork
                 while (true)
                 {
                     Socket acceptedSocket = SocketObject.Accept();
+                    try
+                    {
 
                     CCMClient objCCMClient = new CCMClient();
                     // The key is the remote endpoint including its port, so lookups need
@@ -122,6 +130,12 @@ namespace CCMNetwork
                     // are accepted until it returns.
                     if (objCCMClient != null)
                         objCCMClient.WaitForData();
+                    }
+                    catch
+                    {
+                        if (acceptedSocket != null)
+                            acceptedSocket.Close();
+                    }
                 }
 
             }
@@ -169,9 +183,9 @@ namespace CCMNetwork
         /// <param name="xiData">Partial Data to be sent to the client.</param>
 
         public void BroadcastUsingTCP(string xiData) {
-            // Holds a different lock from the callback, so the collection may change during the
-            // loop, which throws and ends the broadcast for remaining clients.
-            lock (syncRoot2)
+            // Holds the same lock as the callback and the collection updates, so the collection
+            // cannot change during the loop.
+            lock (syncRoot1)
             {
                 try {
                     if (CCMClientCollection != null) {
@@ -275,8 +289,8 @@ namespace CCMNetwork
             string xmlMessage;
             try
             {
-                // Callbacks with empty client data raise no event, whatever the status.
-                if (!string.IsNullOrEmpty(xiCCMClientObject.ClientData.ToString())) 
+                // Data callbacks with empty client data raise no event.
+                if (xiCCMClientObject.Status != CCMClientStatus.DataReceived || !string.IsNullOrEmpty(xiCCMClientObject.ClientData.ToString())) 
                 {
                     switch (xiCCMClientObject.Status) 
                     {
