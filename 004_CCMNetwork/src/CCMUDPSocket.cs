@@ -48,8 +48,7 @@ namespace CCMNetwork
         /// <param name="xiDataToSend">UDP data string to send.</param>
         public void Broadcast(string xiDataToSend)
         {
-            // Uses the port given to Open; with the check below, this overload sends nothing once
-            // Open has succeeded.
+            // Uses the port given to Open.
             Broadcast(portNumber, xiDataToSend);
         }
 
@@ -64,16 +63,15 @@ namespace CCMNetwork
             {
                 UdpClient udpSendClientObject = null;
                 try {
-                    // Sending is skipped when the target port equals the port this instance
-                    // listens on, since a second bind to that port would fail.
-                    if (portNumber != xiPortNumber)
+                    // The send client is not bound to the target port, so any port can be used,
+                    // including the one this instance listens on.
                     {
                         // The address is the UDPBroadcastAddress setting, 255.255.255.255 when it is not set.
                         IPEndPoint broadcast = new IPEndPoint(IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["UDPBroadcastAddress"] ?? "255.255.255.255"), xiPortNumber);
 
-                        // A fresh client bound to the target port is created for each send and
+                        // A fresh client on a system-chosen local port is created for each send and
                         // closed in the finally block.
-                        udpSendClientObject = new UdpClient(xiPortNumber);
+                        udpSendClientObject = new UdpClient();
 
                         string strLength = xiDataToSend.Length.ToString();
                         byte[] rgb = StringUtils.StringToUTF8ByteArray(xiDataToSend);
@@ -117,9 +115,8 @@ namespace CCMNetwork
                             // Raise the DataReceived event and pass the UDP data.
                             if (null != DataReceived)
                             {
-                                // The sender address is not passed on; handlers always get an
-                                // empty IP string.
-                                DataReceived(xmlData, "");
+                                // The sender address is passed on to the handlers.
+                                DataReceived(xmlData, ipLocal.Address.ToString());
                             }
                         }
                         
