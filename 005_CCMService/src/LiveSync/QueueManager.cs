@@ -478,10 +478,12 @@ namespace CCMService.LiveSync
                                 string UserID = string.Empty;
                                 string IDCType = string.Empty;
                                 string IDCardNumber = string.Empty;
-                                // The return value is ignored. When the lookup finds no row or
-                                // throws, the item is still sent, with empty LoginId, IDCType and
-                                // IDCardNo.
-                                CovertDBQuerytoXMLWithSerz(query, out UserID, out IDCType, out IDCardNumber);
+                                // When the lookup finds no row or throws, the item is left out of
+                                // this batch and its queue row stays active.
+                                if (!CovertDBQuerytoXMLWithSerz(query, out UserID, out IDCType, out IDCardNumber))
+                                {
+                                    continue;
+                                }
                                 CustomerDetailsItem CDI = new CustomerDetailsItem();
                                 CDI.LoginId = UserID;
                                 CDI.IDCType = IDCType;
@@ -663,16 +665,17 @@ namespace CCMService.LiveSync
                     status = true;
                 }
             }
-            catch
+            catch (Exception exception)
             {
                 status = false;
+                Log.ErrorLog(MethodInfo.GetCurrentMethod().ReflectedType.Name, MethodInfo.GetCurrentMethod().Name, exception.Message);
             }
             return status;
         }
         /// <summary>
         /// When several rows come back, each overwrites the previous one, so only the last row is
-        /// serialized. No rows gives a default object in CDATA, and any error gives an empty
-        /// string.
+        /// serialized. No rows gives a default object in CDATA, and any error is passed on to the
+        /// caller.
         /// </summary>
         private static string CovertCustomerPhotoToXML(string xiSqlQuery,string xiCustomerPhotoPath)
         {
@@ -695,8 +698,8 @@ namespace CCMService.LiveSync
                         CustomerUpdateDetails.IDCardPhotoURLName = Row["IDURL"].ToString();
                         CustomerUpdateDetails.PhotoURL = ImageQueueforSync(CustomerUpdateDetails.PhotoURLName, xiCustomerPhotoPath);
                         CustomerUpdateDetails.IDCardPhotoURL = ImageQueueforSync(CustomerUpdateDetails.IDCardPhotoURLName, xiCustomerPhotoPath);
-                        // LCID must be an integer. Otherwise Convert throws, and the empty result
-                        // is returned from the catch.
+                        // LCID must be an integer. Otherwise Convert throws, and the error is
+                        // passed on to the caller.
                         CustomerUpdateDetails.CustomerID = Convert.ToInt32(Row["LCID"].ToString());
                     }
                 }
@@ -707,6 +710,7 @@ namespace CCMService.LiveSync
             }
             catch
             {
+                throw;
             }
             return CustomerPhotoXML;
         }
