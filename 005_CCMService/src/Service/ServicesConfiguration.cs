@@ -35,8 +35,8 @@ namespace CCMService.Service
                 EWSServiceStatus = true;
                 FinanceDataServiceStatus = true;
                 SMSServciesServiceStatus = true;
-                // In this branch URLTOP20Status is only ever set to true, so a true from an
-                // earlier call stays.
+                // URLTOP20Status is cleared first, so it follows the bit of this call alone.
+                URLTOP20Status = false;
                 if ((ServicesConfiguration.URLTop20 & xiLiveServerValue) == ServicesConfiguration.URLTop20)
                 {
                     URLTOP20Status = true;
