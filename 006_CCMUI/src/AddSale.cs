@@ -1228,7 +1228,7 @@ namespace CCMUI
                     }
                     // The terminal was not reached, so site statistics are computed from the
                     // stored session instead.
-                    if (!logoutStatus)
+                    if (!logoutStatus && objSession != null)
                     {
                         objSession.TerminalName = TerminalName;
                         objSession.CustomerId = CustomerId;
@@ -1367,7 +1367,7 @@ namespace CCMUI
         private bool PayBill()
         {
             // Returns false to keep the dialog open after a failed check or a stop for review;
-            // true lets the caller close it. Exceptions are swallowed and still return true.
+            // true lets the caller close it. Exceptions are logged and return false.
             try
             {
 
@@ -1427,9 +1427,11 @@ namespace CCMUI
                 // initial value.
                 CCMEventLogs.Show(CustomerId, customerSessionId, TerminalName);
             }
-            catch
+            catch (Exception ex)
             {
-
+                Log.ErrorLog(System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.Name,
+                    System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                return false;
             }
             return true;
         }
