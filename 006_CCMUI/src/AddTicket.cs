@@ -396,6 +396,8 @@ namespace CCMUI
             catch (Exception ex)
             {
                 Log.ErrorLog(System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);                
+                ZalrodexConstants.ShowMessageBox(ex.Message, ApplicationSettings.GetResourceString("MS_GenerateTicket"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
         #endregion
