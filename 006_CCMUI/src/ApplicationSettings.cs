@@ -1109,8 +1109,8 @@ namespace CCMUI
 
         /// <summary>
         /// Order matters. The server is stopped and its UDP socket closed before the database
-        /// connection is released. If the release throws, the method returns with the server
-        /// stopped and no language written.
+        /// connection is released. If the release throws, the error is logged and the language
+        /// is still written and the application restored.
         /// </summary>
         private void RestartServer(string xiLangString)
         {
@@ -1123,9 +1123,9 @@ namespace CCMUI
                 {
                     new COleDbHelper().ReleaseConnection();
                 }
-                catch
+                catch (Exception releaseException)
                 {
-                    return;
+                    Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.Name, MethodBase.GetCurrentMethod().Name, releaseException.Message);
                 }
 
                 // Nothing is written when there is no main page. A null terminal form throws here
