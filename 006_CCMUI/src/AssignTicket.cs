@@ -508,6 +508,7 @@ namespace CCMUI
                     dtPrice = ticketPriceTable.DefaultView.ToTable(true, "Price");
                     if (dtPrice.Rows.Count > 1)
                     {
+                        cmbPrice.SelectedIndexChanged -= new System.EventHandler(this.cmbPrice_SelectedIndexChanged);
                         SetComboBoxProperties(cmbPrice, txtPrice, dtPrice, "Price", "Price");
                         // Same pattern as the minutes level: bind first, attach the handler, then
                         // fill the next level directly.
@@ -543,6 +544,7 @@ namespace CCMUI
                     dtExpiry = ticketExpiryTable.DefaultView.ToTable(true, "ExpiryDate");
                     if (dtExpiry.Rows.Count > 1)
                     {
+                        cmbExpiryDate.SelectedIndexChanged -= new System.EventHandler(this.cmbExpiryDate_SelectedIndexChanged);
                         SetComboBoxProperties(cmbExpiryDate, txtExpiryDt, dtExpiry, "ExpiryDate", "ExpiryDate");
                         // Same pattern again: bind, attach, then look up the tickets directly.
                         cmbExpiryDate.SelectedIndexChanged += new System.EventHandler(this.cmbExpiryDate_SelectedIndexChanged);
@@ -593,6 +595,7 @@ namespace CCMUI
                      // that no tickets are available.
                      txtTicketCode.Visible = true;
                      txtTicketCode.Text = string.Empty;
+                     cmbTicketList.DataSource = null;
                      cmbTicketList.Visible = false;
                  }
             }
