@@ -319,9 +319,12 @@ namespace CCMUI
 
                 if (status.ProcessingStatus == CProcessingStatus.Status.SUCCESS && dtSearchSessionCustomerIDReport != null && dtSearchSessionCustomerIDReport.Rows.Count > 0)
                 {
-                    // Only the first row gets a status text. Later rows keep a null Status.
-                    String statusstr = MSessionIDBO.GetSessionState(StringUtils.StringToInteger(dtSearchSessionCustomerIDReport.Rows[0]["StatusInt"].ToString())).ToString();
-                    dtSearchSessionCustomerIDReport.Rows[0]["Status"] = statusstr;
+                    // Every row gets a status text built from its own StatusInt.
+                    foreach (DataRow sessionRow in dtSearchSessionCustomerIDReport.Rows)
+                    {
+                        String statusstr = MSessionIDBO.GetSessionState(StringUtils.StringToInteger(sessionRow["StatusInt"].ToString())).ToString();
+                        sessionRow["Status"] = statusstr;
+                    }
 
                     string custphotourl = string.Empty;
                     string cardphotourl = string.Empty;
@@ -464,7 +467,7 @@ namespace CCMUI
                     // The report definition is read from CCMReportPath.ReportPath at run time.
                     ViewCustomerSessionReportViewer.LocalReport.ReportPath = CCMReportPath.ReportPath + @"CustomerAllSessionReport_Mini.rdlc";
                     // "CustomerDataSet" must match a dataset name in the report definition.
-                    ReportDataSource objReportData = new ReportDataSource("CustomerDataSet", objCustDataSet.Tables["CustomerTable"]);
+                    ReportDataSource objReportData = new ReportDataSource("CustomerDataSet", objCustomerSessionDataSet.SearchCustomerID);
                     ViewCustomerSessionReportViewer.LocalReport.DataSources.Add(objReportData);
                     ViewCustomerSessionReportViewer.RefreshReport();
                     // After a report is shown, Enter no longer triggers a form button.
