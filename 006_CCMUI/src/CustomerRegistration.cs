@@ -139,9 +139,10 @@ namespace CCMUI
                                 fieldsToModify = new string[] { "UserId" };
                                 login.LoginId = xiEmailId;
                                 status = CustomerLoginBO.update(login, whereClause, fieldsToModify);
-                                string xiWhereClause = (("SystemObjectID='" + entity.CustomerId) + "' AND ") + "ServiceRequstID = " + 110;
-                                // When a matching sync row exists, the insert is skipped and
-                                // status keeps the login update's result.
+                                string xiWhereClause = (("SystemObjectID='" + entity.CustomerId) + "' AND ") + "ServiceRequstID IN (" + 110 + ", " + 0x6f + ")";
+                                // When a queued update, or a queued insert of the customer that
+                                // carries the address, exists, the insert is skipped and status
+                                // keeps the login update's result.
                                 bool flag2 = SystemObjectSyncBO.getCount(xiWhereClause) > 0;
                                 if ((status.ProcessingStatus == GaldaRio.CProcessingStatus.Status.OK) && !flag2)
                                 {
