@@ -438,6 +438,8 @@ namespace CCMUI
       catch (Exception ex)
       {
         Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.Name, MethodBase.GetCurrentMethod().Name, ex.Message);
+        ShowMessageBox(ApplicationSettings.GetResourceString("BackupUnknownError"));
+        showHideWaitImage(this, true);
       }
     }
 
