@@ -57,7 +57,7 @@ namespace CCMUI
             // the flag back to "FALSE".
             Cache.AddToCache("IsDownloadPageOpened", "TRUE");
             // The download target lives in Help\Temp. Its file name must match the one the
-            // progress callback moves.
+            // completion callback moves.
             FileName = Application.StartupPath + @"\Help\Temp\CLINCK Help.CHM";
             BackColor = ColorManager.FormBackColor();
         }
@@ -170,6 +170,11 @@ namespace CCMUI
                 else
                 {
                     WebClientObject = null;
+                    // The client has released the file, so it can now replace any earlier help file.
+                    if (File.Exists(HelpDirPath + @"\" + "CLINCK Help.CHM"))
+                        File.Delete(HelpDirPath + @"\" + "CLINCK Help.CHM");
+                    File.Move(TempHelpDirPath + @"\" + "CLINCK Help.CHM", HelpDirPath + @"\" + "CLINCK Help.CHM");
+                    Directory.Delete(TempHelpDirPath, true);
                 }
                 Close();
             }
@@ -181,22 +186,14 @@ namespace CCMUI
         }
 
         /// <summary>
-        /// Moves the downloaded help file into the help folder once all bytes are received
+        /// Handles download progress; the help file is moved by the completion handler
         /// </summary>
         private void DownloadProgressCallback(object sender, DownloadProgressChangedEventArgs e)
         {
             try
             {
-                // The move to Help and the removal of the temp folder happen here, once the
-                // received byte count equals the announced total. Nulling the client means
-                // FormClosing will not cancel the download or write "180".
-                if (e.BytesReceived == e.TotalBytesToReceive)
-                {
-                    File.Move(TempHelpDirPath + @"\" + "CLINCK Help.CHM", HelpDirPath + @"\" + "CLINCK Help.CHM");
-                    Directory.Delete(TempHelpDirPath, true);
-                    WebClientObject = null;
-                    Close();
-                }
+                // The move to Help and the removal of the temp folder happen in the completion
+                // handler, once the client has closed the target file.
             }
             catch (Exception exception)
             {
