@@ -873,10 +873,16 @@ namespace CCMUI
         {
             if (e.KeyCode == System.Windows.Forms.Keys.Return)
             {
-                if (txtSearchBox.Text.Trim() != UILibrary.ApplicationSettings.GetResourceString("ML_DefaultSearchText") ||
+                if (txtSearchBox.Text.Trim() != UILibrary.ApplicationSettings.GetResourceString("ML_DefaultSearchText") &&
                     txtSearchBox.Text.Trim() != string.Empty)
                 {
                     SearchText();
+                }
+                else
+                {
+                    ZalrodexConstants.ShowMessageBox(UILibrary.ApplicationSettings.GetResourceString("SearchTextMsg"), UILibrary.ApplicationSettings.GetResourceString("CyberCafeManager"),
+                        MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    txtSearchBox.Focus();
                 }
             }
         }
