@@ -951,7 +951,7 @@ namespace CCMUI
                         MCustomerSessionBO.GetGuestLogOutTime(sessionTimerForm.iSessionID, out bIsLogoutTimerset,
                                                               out timerLogoutTime, out sessionTimerTotalTime);
 
-                        remainingTimerForSession = timerLogoutTime;
+                        remainingTimerForSession = 0;
                         // This replaces the total that GetGuestLogOutTime returned. Only
                         // timerLogoutTime and bIsLogoutTimerset are kept from that call.
                         sessionTimerTotalTime = MTempSessionBO.GetTotalSessionTimeforMini(sessionTimerForm.iSessionID);
@@ -1348,13 +1348,18 @@ namespace CCMUI
         }
 
         /// <summary>
-        /// Runs on the monitor thread and reacts only when NoticeBoardStatus reads "Updated".
+        /// Called from the monitor thread, runs on the UI thread and reacts only when NoticeBoardStatus reads "Updated".
         /// </summary>
         private void NoticBoardStatus()
         {
             string val = string.Empty;
             try
             {
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new MethodInvoker(NoticBoardStatus));
+                    return;
+                }
                 CCMBusiness.IniFile.IniFileBO objIniFileBO = new CCMBusiness.IniFile.IniFileBO();
                 val = objIniFileBO.IniReadValue("NoticeBoard", "NoticeBoardStatus");
                 if (!string.IsNullOrEmpty(val) && val.Trim() == "Updated")
