@@ -803,14 +803,21 @@ namespace CCMUI.MiniCCMUI
 
                     string savePath = System.IO.Path.Combine(photoPath, xiPath);
 
-                    if (File.Exists(savePath))
+                    if (savedSuccessfull)
                     {
-                        File.SetAttributes(savePath, FileAttributes.Normal);
-                        File.Delete(savePath);
-                    }
+                        if (File.Exists(savePath))
+                        {
+                            File.SetAttributes(savePath, FileAttributes.Normal);
+                            File.Delete(savePath);
+                        }
 
-                    Crypto.EncryptFile(tempPath, savePath);
-                    File.Delete(tempPath);
+                        Crypto.EncryptFile(tempPath, savePath);
+                        File.Delete(tempPath);
+                    }
+                    else
+                    {
+                        savedSuccessfull = File.Exists(savePath);
+                    }
                 }
             }
             catch
