@@ -245,8 +245,9 @@ namespace CCMUI.MiniCCMUI
                             SystemObjectSyncBO.insert(xiSystemObjectSync);
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        EWSBO.SaveError(ex, "asyncCustomerCall()", "AsyncCallorCustomer.cs");
                     }
                 }
         }
