@@ -118,7 +118,7 @@ namespace CCMUI.MiniCCMUI
         {
             base.OnKeyPress(e);
 
-            if (e.KeyChar == (char)Keys.Escape)
+            if (e.KeyChar == (char)Keys.Escape && CancelButton.Enabled)
             {
                 // KeyPreview is set, so Escape reaches this form first and is routed through the
                 // Cancel path.
