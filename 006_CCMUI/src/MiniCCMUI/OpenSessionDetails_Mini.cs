@@ -199,12 +199,16 @@ namespace CCMUI.MiniCCMUI
                                 }
 
                             }
+                            if (ProcessingStatus.ProcessingStatus != GaldaRio.CProcessingStatus.Status.Success)
+                            {
+                                NoError = false;
+                            }
                         }
                         else
                         {
                             MessageBox.Show("Token Number " + SessionId + " state has been changed so cannot be Closed currently. Please try again.", CCMUI.UILibrary.ApplicationSettings.GetResourceString("OpenTokenDetails_Mini"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            // Only a changed session state clears NoError. An invoice or status
-                            // failure on a row does not.
+                            // A changed session state clears NoError, as does an invoice or
+                            // status failure on a row.
                             NoError =false;
                             break;
                         }
@@ -255,9 +259,13 @@ namespace CCMUI.MiniCCMUI
                         Zalrodex.Business.C2R.MSessionIDBO.GetSessionIDInfo(SessionId, out sessionIDEntity);
                         if (Zalrodex.Business.C2R.MSessionIDBO.GetSessionState(Zalrodex.Business.C2R.MSessionIDBO.SessionStatus.Open) == sessionIDEntity.SessionStatus)
                         {
-                            // The pause result is not checked, so a failed pause does not stop the
-                            // loop or change ServerClose.
+                            // A failed pause does not stop the loop, but it leaves ServerClose
+                            // false.
                             ProcessingStatus = Zalrodex.Business.C2R.MSessionIDBO.PauseSessionID(SessionId, 0);
+                            if (ProcessingStatus.ProcessingStatus != GaldaRio.CProcessingStatus.Status.Success)
+                            {
+                                NoError = false;
+                            }
                         }
                         else
                         {
