@@ -191,10 +191,15 @@ namespace CCMUI.MiniCCMUI
         /// </summary>
         void ShowCustomerResult(CProcessingStatus xiProcessingStatusObject, DataTable xiDataTableObject)
         {
-            // On a non-Ok status the grid stays empty and only the wait image is hidden.
+            Zalrodex.Business.C2R.MCustomerBO.LocalSearchCompleted -= new Zalrodex.Business.C2R.MCustomerBO.LocalSearchCompletedDelegate(ShowCustomerResult);
+            // On a non-Ok status the grid stays empty, the wait image is hidden and Find is enabled again.
             if (xiProcessingStatusObject.ProcessingStatus == CProcessingStatus.Status.Ok)
             {
                 DoUIChanges(xiProcessingStatusObject, xiDataTableObject);
+            }
+            else
+            {
+                this.BeginInvoke(new MethodInvoker(delegate { EnableDisableFindButton(true); }));
             }
             HideWaitImage();
         }
@@ -307,6 +312,11 @@ namespace CCMUI.MiniCCMUI
             {
                 this.CancelButton_Click(new object(), new EventArgs());
             }
+        }
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Zalrodex.Business.C2R.MCustomerBO.LocalSearchCompleted -= new Zalrodex.Business.C2R.MCustomerBO.LocalSearchCompletedDelegate(ShowCustomerResult);
+            base.OnFormClosed(e);
         }
         /// <summary>
         /// View details button clcik event
@@ -536,7 +546,7 @@ namespace CCMUI.MiniCCMUI
             {
                 EditButton.Enabled = true;
                 AssignSessionIDButton.Visible = true;
-                ViewDetailsButton.Enabled = true;
+                ViewDetailsButton.Enabled = ServerLogin.Permission.ContainsValue(1013) || ServerLogin.UserName.ToUpper() == "iiplteam".ToUpper();
                 AssignSessionIDButtonEnableDisable();
             }
             else
