@@ -144,9 +144,9 @@ namespace CCMUI
             {
                 if (webBrowserObject.Document.Url != null)
                 {
-                    // From the first navigation on, this field holds the browser's current
-                    // address, no longer the configured board page.
-                    messageBoardUrl = webBrowserObject.Url.ToString();
+                    // The browser's current address is read here; the field keeps the
+                    // configured board page.
+                    string currentUrl = webBrowserObject.Url.ToString();
                     String Urlscheme = webBrowserObject.Document.Url.Scheme;
                     String UrlHost = webBrowserObject.Document.Url.Host;
                     String UrlPath = webBrowserObject.Document.Url.LocalPath;
