@@ -110,11 +110,10 @@ namespace CCMUI
                     COleDbHelper objcnconn = new COleDbHelper();
                     objcnconn.ReleaseConnection();
                 }
-                catch
+                catch (Exception releaseEx)
                 {
-                    // If the connection cannot be released, the server stays stopped, the main
-                    // window is not restarted, and nothing is logged.
-                    return;
+                    // If the connection cannot be released, the error is saved and the restart continues.
+                    EWSBO.SaveError(releaseEx.Message, MethodBase.GetCurrentMethod().Name, MethodBase.GetCurrentMethod().ReflectedType.Name);
                 }
                 // Take Main page instance and restart the server
                 ViewTerminals viewTerminalsObj = ViewTerminals.GetObject();
