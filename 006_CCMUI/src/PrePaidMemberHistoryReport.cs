@@ -166,8 +166,8 @@ namespace CCMUI
                 // For customer 5 this yields "Active = True AND CustomerId = 5".
                 string filter = string.Format("{0} = {1} AND {2} = {3}", "Active", true, "CustomerId", CustomerId);
                 CustomerPlanBO.selectEntities(filter, out planTable);
-                // Only the first active plan row is shown. If there is none, the labels keep their
-                // previous text.
+                // Only the first active plan row is shown. If there is none, the labels show the
+                // placeholder text.
                 if (planTable != null && planTable.Rows.Count > 0)
                 {
                     lblPackageName.Text = planTable.Rows[0]["PlanName"].ToString();
@@ -176,6 +176,10 @@ namespace CCMUI
                     // so 90.75 shows as 90.
                     double totalMinutes = StringUtils.StringToDouble(planTable.Rows[0]["TotalMinuteGranted"].ToString());
                     lblTotalMinutes.Text = StringUtils.IntegerToString((int)totalMinutes);
+                }
+                else
+                {
+                    lblPackageName.Text = lblPackagePrice.Text = lblTotalMinutes.Text = ApplicationSettings.GetResourceString("lblPackageName");
                 }
             }
             catch (Exception ex)
