@@ -2477,7 +2477,11 @@ namespace CCMUI
 
                         }
                     }
-                    // Set even when either insert failed.
+                    // Set only when both inserts succeeded.
+                    if (processingStatus.ProcessingStatus != GaldaRio.CProcessingStatus.Status.Success)
+                    {
+                        return false;
+                    }
                     successSaving = true;
                 }
                 else
