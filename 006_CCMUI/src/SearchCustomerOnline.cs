@@ -107,6 +107,7 @@ namespace CCMUI
 				// The handler is attached before the search starts, so a fast completion still
 				// reaches SearchCompleted.
 				CCMBusiness.CustomerBO.OnlineSearchCompleted += new CCMBusiness.CustomerBO.OnlineSearchCompletedDelegate(SearchCompleted);
+				this.FormClosed += new FormClosedEventHandler(DetachSearchCompleted);
 				CCMBusiness.CustomerBO.OnlineSearchCustomerAsync(UserLoginID,string.Empty, ContactNo, CustName, out  customerDataTableObject, out serverStatus);
 			}
 			catch 
@@ -114,6 +115,14 @@ namespace CCMUI
 			}
 		}
 
+
+		/// <summary>
+		/// Detaches SearchCompleted from the static search event when the dialog closes.
+		/// </summary>
+		private void DetachSearchCompleted(object sender, FormClosedEventArgs e)
+		{
+			CCMBusiness.CustomerBO.OnlineSearchCompleted -= new CCMBusiness.CustomerBO.OnlineSearchCompletedDelegate(SearchCompleted);
+		}
 
 		/// <summary>
 		/// This function handles the CurrentCellSelectionChange event of the CustomerGrid.
