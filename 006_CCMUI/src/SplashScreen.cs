@@ -418,10 +418,9 @@ namespace CCMUI
                 CCMBusiness.LiveUpdate.CCMLiveUpdate.UpdateVersionAfterLiveUpdate(xiCafeCode, xiDBVersion, xiProductID, out xoLiveUpdate);
             }
 
-            catch
+            catch (Exception exceptObject)
             {
-                Close();
-                NextDisplayForm();
+                EWSBO.RealTimeSaveErrorAsync(exceptObject.Message, "UpdateProductVersionAfterLiveUpdate", PageName);
             }
         }
 
@@ -977,7 +976,7 @@ namespace CCMUI
                     string dstDataBasePath = Path.Combine(currentDirectoryName, CCMUI.UILibrary.ApplicationSettings.GetResourceString("Database"));
                     string currentDBPath = Path.Combine(dstDataBasePath, ConstDBFileName);
                     string backupDbPath = Path.Combine(dstDataBasePath, ConstDBBackFileName);
-                    if (File.Exists(currentDBPath))
+                    if (File.Exists(currentDBPath) && File.Exists(backupDbPath))
                     {
                         // Attributes are reset to Normal so a read-only file can still be deleted
                         // or copied.
@@ -986,7 +985,7 @@ namespace CCMUI
                         // already exists.
                         File.Delete(currentDBPath);
                     }
-                    // If the backup file is absent, the database stays deleted and nothing is
+                    // If the backup file is absent, the database is left in place and nothing is
                     // restored.
                     if (File.Exists(backupDbPath))
                     {
