@@ -236,9 +236,10 @@ namespace CCMUI
             }
             catch (Exception ex)
             {
-                // Failures are only logged. The viewer and the no-data label keep their previous
-                // state.
+                // Failures are logged and the viewer is hidden. The no-data label keeps its
+                // previous state.
                 Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.Name, MethodBase.GetCurrentMethod().Name, ex.Message);
+                TicketHistoryReportViewer.Visible = false;
             }
         }
         
