@@ -185,9 +185,12 @@ namespace CCMUI.UILibrary
                                                       ex.InnerException : ex;
                 EWSBO.RealTimeSaveErrorAsync(ex.Message, "CompactAndRepair", "CompactRepair.cs");
                 processinStatusObject.ProcessingStatus = CProcessingStatus.Status.Error;
-                // Removes any partial output. If the failure came before the original was deleted,
-                // CCM.c3m is still intact and the backup exists.
-                DeleteFile(destCompactedRepairedFile);
+                // Removes any partial output while CCM.c3m still exists. If the failure came before
+                // the original was deleted, CCM.c3m is still intact and the backup exists.
+                if (File.Exists(destFileName))
+                {
+                    DeleteFile(destCompactedRepairedFile);
+                }
             }
             return processinStatusObject;
         }
