@@ -32,7 +32,7 @@ namespace CCMUI.UILibrary
             }
             catch
             {
-
+                throw;
             }
             finally
             {
