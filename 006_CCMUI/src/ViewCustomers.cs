@@ -63,6 +63,7 @@ namespace CCMUI
 			// Must be set before ApplyPermissions, which passes it to the search permission check.
 			isCultureINDIA = ApplicationSettingBO.isIndia;
 			ApplyPermissions();
+			Disposed += delegate { CustomerBO.LocalSearchCompleted -= new CustomerBO.LocalSearchCompletedDelegate(ShowCustomerResult); };
 		}
 		#endregion	
 
@@ -458,6 +459,7 @@ namespace CCMUI
 			ShowWaitImage();
 			// The handler runs on the search thread. ShowCustomerResult therefore marshals its UI
 			// work through DoUIChanges and HideWaitImage.
+			CustomerBO.LocalSearchCompleted -= new CustomerBO.LocalSearchCompletedDelegate(ShowCustomerResult);
 			CustomerBO.LocalSearchCompleted += new CustomerBO.LocalSearchCompletedDelegate(ShowCustomerResult);
 			CustomerBO.LocalSearchCustomersAsyn(CustomerEntityObject);
             ViewCustomerLabel.Text =ApplicationSettings.GetResourceString("ViewCustomerLabel");//Bug:25202 
@@ -819,6 +821,7 @@ namespace CCMUI
 				MobileTextBox.Text = string.Empty;
 				CustomerEntity CustomerEntityObject = new CustomerEntity();// to fill all list hence enitity object blank.
 				ShowWaitImage();
+				CustomerBO.LocalSearchCompleted -= new CustomerBO.LocalSearchCompletedDelegate(ShowCustomerResult);
 				CustomerBO.LocalSearchCompleted += new CustomerBO.LocalSearchCompletedDelegate(ShowCustomerResult);
                 CustomerBO.LocalSearchCustomersAsyn(CustomerEntityObject);
 			}
