@@ -476,13 +476,13 @@ namespace CCMUI
                     TempSessionEntity tempSessionEntity = new TempSessionEntity();
 
                     TempSessionBO.selectEntity(condition, tempSessionEntity);
-                    // The id is used only when it is positive. Any exception leaves the result at
-                    // 0.
-                    if (tempSessionEntity != null && tempSessionEntity.CustomerSessionId > 0)
+                    // A non-positive id is looked up through the pending session instead. Any
+                    // exception leaves the result at 0.
+                    if (tempSessionEntity != null)
                     {
                         customerSessionId = tempSessionEntity.CustomerSessionId;
 
-                        if (customerSessionId < 0)
+                        if (customerSessionId <= 0)
                         {
                             customerSessionId = PendingSessionBO.GetCustomerSessionIDOnCSPIssue(tempListViewItem.CustomerId);
                         }
@@ -595,10 +595,13 @@ namespace CCMUI
                             return false;
                         }
                     }
+                    else
+                    {
+                        return false;
+                    }
 
-                    // This runs whenever the item was found, even if the operator declined the
-                    // time-out-of-sync prompt. In that case closeSessionResult is still false and
-                    // the terminal is marked ENABLE below.
+                    // This runs only after the close was attempted. If it failed,
+                    // closeSessionResult is still false and the terminal is marked ENABLE below.
                     UpdateInvoice(tempListViewItem);
 
                     // The terminal goes OFFLINE only when TempSessionBO.CloseSession reported
