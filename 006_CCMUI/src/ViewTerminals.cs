@@ -439,8 +439,14 @@ namespace CCMUI
                         shownStatus[shownItem.Name] = shownItem.TerminalStatus;
                     }
                     TerminalListView.Items.Clear();
-                    TerminalListGrid.Rows.Clear();
-                    TerminalListGridTable.Rows.Clear();
+                    if (TerminalListGrid.DataSource == null)
+                    {
+                        TerminalListGrid.Rows.Clear();
+                    }
+                    if (TerminalListGridTable != null)
+                    {
+                        TerminalListGridTable.Rows.Clear();
+                    }
                     idleTerminals = 0;
                     busyTerminals = 0;
                     DataTable dtTerminals = TerminalBO.GetTerminals((string)null);
@@ -520,8 +526,9 @@ namespace CCMUI
                         HeadingTextLabel.Visible = false;
                     }
                 }
-                catch
+                catch (Exception exShowTerminalsOnScreen)
                 {
+                    Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.Name, MethodBase.GetCurrentMethod().Name, exShowTerminalsOnScreen.Message);
                 }
             }
             // Runs after both branches, including the one that only queues the refresh with
