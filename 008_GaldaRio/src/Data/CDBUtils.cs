@@ -375,12 +375,12 @@ namespace GaldaRio.Data
             String l_sDateTime = "";
             // Access is tested first, so it always gets a date-only # literal. For other types, a
             // TO_DATE call with the time is built only when the current culture's default text
-            // contains "AM". Otherwise only the date is kept, bare for SQL SERVER and # delimited
+            // contains "AM" or "PM". Otherwise only the date is kept, bare for SQL SERVER and # delimited
             // for the rest.
             if (a_sDBType == "Access")
                 l_sDateTime = "#" + a_sDate.ToString("MM/dd/yyyy") + "#";
             else
-                if (a_sDate.ToString().LastIndexOf("AM") >= 0)
+                if (a_sDate.ToString().LastIndexOf("AM") >= 0 || a_sDate.ToString().LastIndexOf("PM") >= 0)
                     l_sDateTime = "TO_DATE('" + a_sDate.ToString("yyyyMMdd:hh:mm:ss tt") + "','YYYYMMDD:HH:MI:SSAM')";
                 else
                     if (a_sDBType == "SQL SERVER")
@@ -518,8 +518,8 @@ namespace GaldaRio.Data
         public static int recordCount(DataSet a_oDataSet, int a_iTableIndex)
         {
             int l_iCount = 0;
-            // Returns 0 when the set is null, has no tables or its first table is empty.
-            if (datasetHasRows(a_oDataSet))
+            // Returns 0 when the set is null, has no tables, the index is out of range or the requested table is empty.
+            if (datasetHasRows(a_oDataSet, a_iTableIndex) && a_iTableIndex >= 0 && a_iTableIndex < a_oDataSet.Tables.Count)
             {
                 l_iCount = a_oDataSet.Tables[a_iTableIndex].Rows.Count;
             }
