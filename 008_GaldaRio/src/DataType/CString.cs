@@ -400,17 +400,18 @@ namespace GaldaRio.DataType
             try
             {
                 // A trailing separator leaves an empty fraction, which counts as "00" so that
-                // "12." passes. With no separator at all, index 1 is out of range and the catch
-                // returns true.
+                // "12." passes. With no separator at all, there are no decimals and false is
+                // returned.
+                if (splitString.Length < 2)
+                    return false;
                 if (splitString[1].Trim() == string.Empty)
                     splitString[1] = "00";
                 Int32.Parse(splitString[1]);
             }
             catch (Exception)
             {
-                // A missing or non-integer fraction is reported as true, the same answer as "too
-                // many digits".
-                return true;
+                // A fraction that does not parse is judged by its length alone.
+                return splitString[1].Length > 2;
             }
 
             if (splitString[1].Length > 2)
@@ -435,12 +436,15 @@ namespace GaldaRio.DataType
             // trailing space fails IsNumeric.
             if (txt.Trim().Contains(GaldaRio.ZalrodexConstants.NumberDecimalSeparatorString))
             {
-                // Only the first two parts are checked, so "1.2.x" is accepted once "1" and "2"
-                // pass.
+                // More than one separator is rejected, so "1.2.x" fails.
                 string[] parts = txt.Split(GaldaRio.ZalrodexConstants.NumberDecimalSeparatorChar);
+                if (parts.Length != 2 || (parts[0] == "" && parts[1] == ""))
+                {
+                    return false;
+                }
 
-                // An empty side counts as zero, so ".5" and "5." both pass, but "." alone passes
-                // as well.
+                // An empty side counts as zero, so ".5" and "5." both pass, but "." alone is
+                // rejected above.
                 if (parts[0] == "")
                     parts[0] = "0";
                 if (!IsNumeric(parts[0]))
