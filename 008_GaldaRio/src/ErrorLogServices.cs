@@ -48,6 +48,8 @@ namespace GaldaRio
 			webrequest.ContentLength = byte1.Length;
 
 			Stream newStream = null;
+			HttpWebResponse HttpWebResponse = null;
+			Stream streamResponse = null;
 
 			try 
 			{
@@ -64,8 +66,8 @@ namespace GaldaRio
 				// Return response
 				//-----------------------------------------
 				HttpWebResponse =(HttpWebResponse)webrequest.GetResponse();
-				// The response and its stream are kept in shared static fields, so two reports
-				// running at once can overwrite each other's values.
+				// The response and its stream are kept in locals, so each report
+				// reads and closes only its own response.
 				streamResponse = HttpWebResponse.GetResponseStream();
 			}
 			catch(Exception e)
@@ -156,7 +158,7 @@ namespace GaldaRio
 
 			// Parameters are read back by position, message, module then function, matching the
 			// order they were added, not the order of this method's arguments.
-			CProcessingStatus tempStatus = RealTimeDatabaseError(arrayListParameters[0].ToString(), arrayListParameters[1].ToString(), arrayListParameters[2].ToString());			
+			CProcessingStatus tempStatus = RealTimeDatabaseError(Convert.ToString(arrayListParameters[0]), Convert.ToString(arrayListParameters[1]), Convert.ToString(arrayListParameters[2]));			
 		}
 	}
 }
