@@ -517,6 +517,13 @@ namespace GaldaRio
             catch (Exception th)
             {
                 Debug.WriteLine(th);
+                Log.WriteLog(System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name + ": " + th.Message);
+                if (oResourceManager == null)
+                {
+                    ResourceFilePath = System.IO.Path.Combine(Application.StartupPath, "LanguageResources");
+                    oResourceManager = ResourceManager.CreateFileBasedResourceManager("Resources." + Language, ResourceFilePath, null);
+                    oResourceManagerDefault = ResourceManager.CreateFileBasedResourceManager("Resources.en-in", ResourceFilePath, null);
+                }
             }
         }
 
