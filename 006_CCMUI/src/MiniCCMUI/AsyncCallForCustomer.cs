@@ -305,7 +305,7 @@ namespace CCMUI.MiniCCMUI
                 status = CCMBusiness.CustomerLoginBO.update(
                                                     xiCustomerLogin,
                                                     whereClause,
-                                                    new string[] { "UserId" });
+                                                    new string[] { "UserId", "Pwd" });
 
                 // A null result from the update counts as not updated.
                 if (status != null && status.ProcessingStatus == GaldaRio.CProcessingStatus.Status.Success)
