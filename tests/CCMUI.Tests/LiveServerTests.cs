@@ -102,6 +102,56 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void AnErrorReportOfAnExceptionOrFromTheBackgroundKeepsItsModuleAndFunction()
+        {
+            TestDatabase.Open();
+            ZalrodexConstants.EwsLogFlag = true;
+            CCMService.Service.ServicesConfiguration.EWSServiceStatus = true;
+            string thrown = Guid.NewGuid().ToString("N"), queued = Guid.NewGuid().ToString("N");
+
+            using (TestLiveServer live = new TestLiveServer())
+            {
+                EWSBO.RealTimeSaveError(new Exception(thrown), "Run", "Backup");
+                EWSBO.RealTimeSaveErrorAsync(queued, "Run", "Backup");
+                for (int wait = 0; wait < 1000 && !live.Server.Received("RealTimeEWS").Any(post => post.Fields["Message"] == queued); wait++)
+                {
+                    System.Threading.Thread.Sleep(10);
+                }
+                foreach (string message in new[] { thrown, queued })
+                {
+                    Assert.Contains(live.Server.Received("RealTimeEWS"), post => post.Fields["Message"] == message && post.Fields["ModuleName"] == "Backup" && post.Fields["FunctionName"] == "Run");
+                }
+            }
+        }
+
+        [Fact]
+        public void TheSmallEditionsCustomerSyncKeepsTheLoginIdTheServerGivesAsLoginAndPassword()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            object edition = Cache.GetFromCache(ZalrodexConstants.PIDConst);
+            Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_C2R);
+            string local = "local" + Guid.NewGuid().ToString("N").Substring(0, 8), given = "live" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // As AddEditCustomer_Mini saves a customer: the password is the login id.
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Active) VALUES ('Mini Sync Customer', True)", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tCustomerLogin (CustomerId, UserId, Pwd, Active) VALUES (" + customerId + ", '" + local + "', '" + local + "', True)");
+            int syncId = db.ExecuteQueryWithIdentity("INSERT INTO tSystemObjectSync (ServiceRequstID, SystemObjectID, CreationDt, Active) VALUES (110, '" + customerId + "', now(), True)", "Select @@Identity");
+            // The live server's answer, in the form its stand-in gives, with a login id of its own.
+            string answer = "<CustomerDataSyncResponse><DataSyncResponseItems><CustomerDataSyncResponseItem><Status>Success</Status><SystemObjectSyncID>" + syncId
+                          + "</SystemObjectSyncID><SystemObjectID>" + customerId + "</SystemObjectID><LoginID>" + given + "</LoginID><CustomerID>7</CustomerID>"
+                          + "</CustomerDataSyncResponseItem></DataSyncResponseItems></CustomerDataSyncResponse>";
+            try
+            {
+                Initialization.DeleteAfterSynchrizeForAddCustomer(answer, "Success", string.Empty);
+            }
+            finally
+            {
+                Cache.AddToCache(ZalrodexConstants.PIDConst, edition);
+            }
+
+            Assert.Equal(given, Convert.ToString(db.ExecuteScaler("SELECT Pwd FROM tCustomerLogin WHERE CustomerId = " + customerId + " AND UserId = '" + given + "'")));
+        }
+
+        [Fact]
         public void TheRefusedCafeStatusCheckLeavesTheLicenceStateAsItWas()
         {
             const string path = "SOFTWARE\\zalrodex\\iCafe Manager\\1.00.0000";
