@@ -189,6 +189,25 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void CreditReport_DeletingOneCreditKeepsTheCustomersOtherCredits()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('Two Credits', True, 1)", "Select @@Identity");
+            int[] credits = new int[2];
+            for (int i = 0; i < credits.Length; i++)
+            {
+                int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, CustomerId, TotalAmount, InvoiceComplete, Active) VALUES (now(), " + customerId + ", 50, True, True)", "Select @@Identity");
+                credits[i] = db.ExecuteQueryWithIdentity("INSERT INTO tCredit (InvoiceId, CustomerId, CreditAmount, SubmitDt, IsActive) VALUES (" + invoiceId + ", " + customerId + ", 20, now(), True)", "Select @@Identity");
+            }
+
+            // The small edition's Credit Report, on Yes to deleting the first credit.
+            MCreditBO.DeleteFromCredit(credits[0]);
+
+            Assert.Equal(0, Convert.ToInt32(db.ExecuteScaler("SELECT COUNT(*) FROM tCredit WHERE IsActive = True AND CreditId = " + credits[0])));
+            Assert.Equal(1, Convert.ToInt32(db.ExecuteScaler("SELECT COUNT(*) FROM tCredit WHERE IsActive = True AND CreditId = " + credits[1])));
+        }
+
+        [Fact]
         public void CreditReport_HasNoBackToTheFullEditionsReportsPage()
         {
             if (ZalrodexConstants.culture == null)
