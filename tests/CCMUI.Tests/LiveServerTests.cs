@@ -152,6 +152,38 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void TheSmallEditionsMonthlyRevenueCountsAnInvoiceOnceWhateverItsUsageLines()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            object edition = Cache.GetFromCache(ZalrodexConstants.PIDConst);
+            Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_C2R);
+            string savedIni = CCMBusiness.IniFile.IniFileBO.InIFilePath;
+            // No revenue sent before: last month's goes.
+            CCMBusiness.IniFile.IniFileBO.InIFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ccm-" + Guid.NewGuid().ToString("N") + ".ini");
+            DateTime lastMonth = DateTime.Now.AddMonths(-1);
+            string day = "'" + new DateTime(lastMonth.Year, lastMonth.Month, 15).ToString("yyyy-MM-dd") + " 10:00:00'";
+            // One invoice of 100 for two stints of internet use, 40 and 60.
+            int invoiceId = db.ExecuteQueryWithIdentity("INSERT INTO tInvoice (InvoiceDate, CustomerId, TotalAmount, AdjustmentAmount, OtherProductPrice, InvoiceComplete, Active, SubmitDt) VALUES (" + day + ", 1, 100, 0, 0, True, True, " + day + ")", "Select @@Identity");
+            foreach (int price in new[] { 40, 60 })
+                db.ExecuteQuery("INSERT INTO tInvoiceDetail (InvoiceId, ItemTypeId, Price, Quanity, SubmitDt, Active) VALUES (" + invoiceId + ", 3, " + price + ", 1, " + day + ", True)");
+            try
+            {
+                using (TestLiveServer live = new TestLiveServer())
+                {
+                    DataCollectionBO.SendCollectionRevenue_LiveServer();
+                    CCMLiveServer.LiveServer.Post sent = Assert.Single(live.Server.Received("CafeRevenueServices"));
+                    Assert.Equal(100, double.Parse(sent.Fields["TotalAmount"]));
+                    Assert.Equal(100, double.Parse(sent.Fields["InternetUsages"]));
+                }
+            }
+            finally
+            {
+                Cache.AddToCache(ZalrodexConstants.PIDConst, edition);
+                CCMBusiness.IniFile.IniFileBO.InIFilePath = savedIni;
+            }
+        }
+
+        [Fact]
         public void TheRefusedCafeStatusCheckLeavesTheLicenceStateAsItWas()
         {
             const string path = "SOFTWARE\\zalrodex\\iCafe Manager\\1.00.0000";
