@@ -397,7 +397,7 @@ namespace CCMDAL
 
                 if (lds != null && lds.Tables.Count > 0)
                 {
-                    CreateEntity(lds, xiCustomer);
+                    lStatus = CreateEntity(lds, xiCustomer);
                 }
             }
             catch (Exception lException)
