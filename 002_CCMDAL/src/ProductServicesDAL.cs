@@ -246,7 +246,7 @@ namespace CCMDAL
                 pStatus = SelectEntities(xiCondition, out dtResult);
                 if (pStatus.ProcessingStatus == CProcessingStatus.Status.Successful)
                 {
-                    CreateEntity(dtResult, xoProductServices);
+                    pStatus = CreateEntity(dtResult, xoProductServices);
                 }
             }
             catch (Exception ex)
