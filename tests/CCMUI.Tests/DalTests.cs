@@ -181,6 +181,17 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void AnInsertedCreditKeepsItsOwnId()
+        {
+            CustomerLoginEntity login;
+            CustomerEntity customer = AddCustomer("Credit Customer", "dalcredit", out login);
+            var credit = new CreditEntity { CustomerId = customer.CustomerId, CreditAmount = 5, Active = true, SubmitDt = DateTime.Now };
+            Assert.Equal(Success, CreditDAL.Insert(credit).ProcessingStatus);
+            // The key is the new credit's own id, which later updates of this credit go by.
+            Assert.Equal(TestDatabase.Open().ExecuteScalerInteger("SELECT CreditId FROM tCredit WHERE CustomerId = " + customer.CustomerId), credit.CreditId);
+        }
+
+        [Fact]
         public void CollectionAndInvoiceListReportsShowACompletedInvoiceWithItsCredit()
         {
             CustomerLoginEntity login;
