@@ -173,5 +173,22 @@ namespace CCMUI.Tests
             TicketDAL.SelectEntities("TicketNumber IN ('tkdbold', 'tkdbnew') ORDER BY TicketNumber DESC", out tickets, "Status");
             Assert.Equal(new[] { 4, 1 }, tickets.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Status"])).ToArray());
         }
+
+        [Fact]
+        public void TicketSummaryCountsOnlyTheStillPrintedTicketsAsPrinted()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            var day = new DateTime(2031, 4, 5);
+            int plan = db.ExecuteQueryWithIdentity("INSERT INTO tMTicketPlan (TicketCount, Price, GrantedMinutes, ExpiryDate, SubmitDt, Active) VALUES (3, 9, 77, #01/01/2099#, #04/05/2031#, True)", "Select @@Identity");
+            // One ticket printed, one sold, one used.
+            foreach (int status in new[] { 0, 1, 3 })
+                db.ExecuteQuery("INSERT INTO tTicketDetail (TicketPlanID, TicketNumber, Status) VALUES (" + plan + ", 'TKSUM" + status + "', " + status + ")");
+            DataTable summary;
+            Assert.Equal(Success, TicketBO.GetTicketSummaryDataReport(day, day, out summary).ProcessingStatus);
+            DataRow row = Assert.Single(summary.Rows.Cast<DataRow>());
+            Assert.Equal(1, Convert.ToInt32(row["Printed"]));
+            Assert.Equal(1, Convert.ToInt32(row["Sold"]));
+            Assert.Equal(1, Convert.ToInt32(row["Used"]));
+        }
     }
 }
