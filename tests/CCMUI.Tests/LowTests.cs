@@ -201,5 +201,27 @@ namespace CCMUI.Tests
                 Assert.Equal(new[] { logout }, received.ToArray());
             });
         }
+
+        [Fact]
+        public void AClientThatLeavesBeforeSendingIsRemoved()
+        {
+            int port = FreePort();
+            CCMSocket server = new CCMSocket(port);
+            ManualResetEvent disconnected = new ManualResetEvent(false);
+            server.Disconnected += ipAddress => disconnected.Set();
+            try
+            {
+                using (TcpClient client = new TcpClient())
+                {
+                    client.Connect(IPAddress.Loopback, port);
+                }
+                // Disconnected is raised once the client is taken out of the server's list.
+                Assert.True(disconnected.WaitOne(20000));
+            }
+            finally
+            {
+                server.StopServer();
+            }
+        }
     }
 }
