@@ -189,6 +189,8 @@ namespace CCMUI.MiniCCMUI
             catch (Exception exception)
             {
                 EWSBO.SaveError(exception, "ProcessBackup()", "CCMUI.DataBaseBackUp.cs");
+                ShowMessageBox(ApplicationSettings.GetResourceString("BackupUnknownError"));
+                HideWaitImage();
             }
         }
 
