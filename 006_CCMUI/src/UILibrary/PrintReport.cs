@@ -270,7 +270,7 @@ namespace CCMUI.UILibrary
 
         /// <summary>
         /// Prints login tickets split into two columns. Nothing prints for a null or empty table,
-        /// and any failure is only logged, with no result returned to the caller.
+        /// and any failure is logged and thrown on to the caller.
         /// </summary>
         public void PrintTicket(DataTable xiTicketDetail, string ThankuNote, Boolean AddCafeName, Boolean AddCafeAddress)
         {
@@ -349,10 +349,11 @@ namespace CCMUI.UILibrary
                 }
                 catch (Exception ex)
                 {
-                    // All failures from data splitting, rendering or printing end here and are
-                    // only logged, including the exception Print throws when no pages were
-                    // rendered.
+                    // All failures from data splitting, rendering or printing end here, including
+                    // the exception Print throws when no pages were rendered; they are logged and
+                    // passed on to the caller.
                     Log.ErrorLog(System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message); ;
+                    throw;
                 }
             }
         }
