@@ -146,8 +146,9 @@ namespace CCMUI
             }
             catch (Exception ex)
             {
-                // Errors are only logged, so the viewer keeps its previous contents.
+                // Errors are logged and the viewer is hidden.
                 Log.ErrorLog(MethodInfo.GetCurrentMethod().ReflectedType.ToString(), MethodInfo.GetCurrentMethod().Name, ex.Message);
+                ServerUpDownTimeReportViewer.Visible = false;
             }
         }
         #endregion Methods
