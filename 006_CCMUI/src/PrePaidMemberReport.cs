@@ -270,6 +270,7 @@ namespace CCMUI
             catch (Exception exp)
             {
                 GaldaRio.Log.ErrorLog(System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, exp.Message);
+                PrePaidMemberReportViewer.Visible = false;
             }
         }
     }
