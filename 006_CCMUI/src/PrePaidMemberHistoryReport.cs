@@ -259,6 +259,7 @@ namespace CCMUI
             catch (Exception ex)
             {
                 Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.ToString(), MethodBase.GetCurrentMethod().Name, ex.Message);
+                PrePaidMemberHistoryReportViewer.Visible = false;
             }
         }
     }
