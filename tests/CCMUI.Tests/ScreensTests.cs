@@ -864,6 +864,35 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>The splash screen's check after a compaction (job 2): a database whose DB Version reads empty stays
+        /// when there is no copy to put in its place.</summary>
+        [Fact]
+        public void SplashScreen_KeepsTheDatabaseWhenItsVersionReadsEmptyAndNoCopyExists()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            string folder = System.IO.Path.Combine(Application.StartupPath, CCMUI.UILibrary.ApplicationSettings.GetResourceString("Database"));
+            string database = System.IO.Path.Combine(folder, "CCM.c3m");
+            Assert.False(System.IO.File.Exists(database) || System.IO.File.Exists(System.IO.Path.Combine(folder, "C3MOriginal.tdc")));
+            GaldaRio.Cache.AddToCache(GaldaRio.ZalrodexConstants.PIDConst, GaldaRio.ZalrodexConstants.PID_CCM);
+            string version = CCMBusiness.LiveUpdate.CCMLiveUpdate.VersionNumber("DB Version");
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllText(database, "cafe data");
+            db.ExecuteQuery("UPDATE tApplicationSetting SET KeyValue = '' WHERE SettingName = 'DB Version'");
+            try
+            {
+                using (SplashScreen splash = new SplashScreen())
+                {
+                    typeof(SplashScreen).GetMethod("CheckDBCorrupted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(splash, null);
+                }
+                Assert.True(System.IO.File.Exists(database));
+            }
+            finally
+            {
+                db.ExecuteQuery("UPDATE tApplicationSetting SET KeyValue = '" + version + "' WHERE SettingName = 'DB Version'");
+                System.IO.File.Delete(database);
+            }
+        }
+
         /// <summary>The Application Settings screen as MainPage opens it.</summary>
         [Fact]
         public void ApplicationSettings_DockedFromTheBandwidthMenu_ShowsTheBandwidthMonitorTab()
