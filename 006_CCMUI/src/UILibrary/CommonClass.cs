@@ -224,8 +224,7 @@ namespace CCMUI.UILibrary
 
         /// <summary>
         /// Stops the server and closes its UDP socket before the connection is released. If
-        /// releasing the connection throws, the method returns quietly: the main page stays open
-        /// and the language is not changed.
+        /// releasing the connection throws, the error is logged and the restart continues.
         /// </summary>
         public static void RestartServer(string xiLangString)
         {
@@ -239,9 +238,9 @@ namespace CCMUI.UILibrary
                     GaldaRio.Data.COleDbHelper olduHelp = new GaldaRio.Data.COleDbHelper();
                     olduHelp.ReleaseConnection();
                 }
-                catch
+                catch (Exception releaseEx)
                 {
-                    return;
+                    GaldaRio.Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.Name, MethodBase.GetCurrentMethod().Name, releaseEx.Message);
                 }
 
                 ViewTerminals objViewTerminals = ViewTerminals.GetObject();
