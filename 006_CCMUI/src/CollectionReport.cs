@@ -187,6 +187,7 @@ namespace CCMUI
             catch (Exception ex)
             {
                 Log.ErrorLog(MethodInfo.GetCurrentMethod().ReflectedType.ToString(), MethodInfo.GetCurrentMethod().Name, ex.Message);
+                CollectionReportViewer.Visible = false;
             }
         }
 
