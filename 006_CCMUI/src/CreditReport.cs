@@ -189,6 +189,7 @@ namespace CCMUI
             catch (Exception ex)
             {
                 GaldaRio.Log.ErrorLog(System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                CredittReportViewer.Visible = false;
             }
         }
 
