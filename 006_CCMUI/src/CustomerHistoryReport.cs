@@ -88,7 +88,7 @@ namespace CCMUI
             try
             {
                 // If no active customers were bound, SelectedValue is null and ToString throws;
-                // the catch below logs it and the screen is left as it was.
+                // the catch below logs it and hides the viewer.
                 string strCustomerId = cmbCustomerName.SelectedValue.ToString();
                 CustomerSessionBO.GetDataForCustomerHistoryReport(out dtCustomerHistoryReport, strCustomerId, StringUtils.DateToString(FromDatePicker.Value), StringUtils.DateToString(ToDatePicker.Value));
                 if (dtCustomerHistoryReport != null && dtCustomerHistoryReport.Rows.Count > 0)
@@ -111,6 +111,7 @@ namespace CCMUI
             catch (Exception ex)
             {
                 Log.ErrorLog(System.Reflection.MethodInfo.GetCurrentMethod().ReflectedType.ToString(), System.Reflection.MethodInfo.GetCurrentMethod().Name, ex.Message);
+                CustomerHistoryReportViewer.Visible = false;
             }
         }
 
