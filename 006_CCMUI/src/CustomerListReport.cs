@@ -179,6 +179,7 @@ namespace CCMUI
             {
                 // Errors are logged and not rethrown, so the form stays open.
                 GaldaRio.Log.ErrorLog(System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.ToString(), System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                CustomerListReportViewer.Visible = false;
             }
         }
 
