@@ -148,9 +148,9 @@ namespace CCMUI
             }
             catch (Exception ex)
             {
-                // Errors are logged without telling the user. The screen keeps whatever it last
-                // displayed.
+                // Errors are logged without telling the user, and the viewer is hidden.
                 Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.ToString(), MethodBase.GetCurrentMethod().Name, ex.Message);
+                BandwidthConsumptionReportViewer.Visible = false;
             }
         }
         #endregion
