@@ -189,9 +189,10 @@ namespace CCMUI
             }
             catch (Exception ex)
             {
-                // Failures are only logged. Nothing is shown to the user, and the viewer and
-                // notice keep their previous state.
+                // Failures are logged and the viewer is hidden. Nothing is shown to the user, and
+                // the notice keeps its previous state.
                 Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.ToString(), MethodBase.GetCurrentMethod().Name, ex.Message);
+                DailyRegisterReportViewer.Visible = false;
             }
         }
         #endregion
