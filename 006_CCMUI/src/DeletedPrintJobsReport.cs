@@ -331,6 +331,7 @@ namespace CCMUI
             catch (Exception exception)
             {
                 EWSBO.SaveError(exception, "ShowDeletedPrintJobsReport()", "DeletedPrintJobsReport.cs");
+                DeletedPrintJobsReportViewer.Visible = false;
             }
         }
 
