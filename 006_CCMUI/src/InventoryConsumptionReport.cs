@@ -133,8 +133,9 @@ namespace CCMUI
             }
             catch (Exception _ex)
             {
-                // Failures are only logged, so the previous report or label stays on screen.
+                // Failures are logged and the viewer is hidden; the label keeps its previous state.
                 Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.ToString(), MethodBase.GetCurrentMethod().Name, _ex.Message);
+                InventoryConsumptionReportViewer.Visible = false;
             }
         }
 
