@@ -311,9 +311,10 @@ namespace CCMUI
             }
             catch (Exception Ex)
             {
-                // Any failure while loading data or building the report ends here and is only
-                // logged. Whatever the viewer or label showed before stays on screen.
+                // Any failure while loading data or building the report ends here, is logged and
+                // hides the viewer. The label keeps its previous state.
                 GaldaRio.Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.ToString(), MethodBase.GetCurrentMethod().Name, Ex.Message);
+                InvoiceDetailReportViewer.Visible = false;
             }
         }
         private System.Collections.Generic.List<Microsoft.Reporting.WinForms.ReportParameter> GetParameterList()
