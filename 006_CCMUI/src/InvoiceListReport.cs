@@ -89,8 +89,9 @@ namespace CCMUI
             }
             catch (Exception exception)
             {
-                // Failures are only logged with their message. The user gets no prompt.
+                // Failures are logged and the viewer is hidden. The user gets no prompt.
                 Log.ErrorLog(MethodInfo.GetCurrentMethod().ReflectedType.ToString(), MethodInfo.GetCurrentMethod().Name, exception.Message);
+                InvoiceListReportViewer.Visible = false;
             }
         }
 
