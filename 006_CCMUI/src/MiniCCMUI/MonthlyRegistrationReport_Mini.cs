@@ -221,6 +221,7 @@ namespace CCMUI.MiniCCMUI
             catch (Exception ex)
             {
                 EWSBO.SaveError(ex.Message, @"ShowMonthlyCollectionReport()", @"MonthlyRegistrationReport_Mini");
+                this.MonthlyCollectionReportViewer.Visible = false;
             }
         }
 
