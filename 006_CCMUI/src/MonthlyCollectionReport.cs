@@ -403,9 +403,10 @@ namespace CCMUI
             }
             catch (Exception ex)
             {
-                // Failures are only logged, and the user sees no message.
+                // Failures are logged and the viewer is hidden; the user sees no message.
                 Log.ErrorLog(System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.ToString(),
                     System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                this.MonthlyCollectionReportViewer.Visible = false;
 
             }
         }
