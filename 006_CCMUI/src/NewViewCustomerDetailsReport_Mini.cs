@@ -177,6 +177,7 @@ namespace CCMUI
             catch (Exception ex)
             {
                 EWSBO.SaveError(ex, "ShowReport()", "ViewCustomerDetailsReport.cs");
+                ViewCustomerReportViewer.Visible = false;
             }
         }
 
