@@ -188,6 +188,7 @@ namespace CCMUI
             catch (Exception exception)
             {
                 Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.ToString(), MethodBase.GetCurrentMethod().Name, exception.Message);
+                PrinterSummaryReportViewer.Visible = false;
             }
         }
         #endregion
