@@ -320,6 +320,7 @@ namespace CCMUI
                 //Insert Error Log in log table 
                 Log.ErrorLog(System.Reflection.MethodBase.GetCurrentMethod().ReflectedType.ToString(),
                                 System.Reflection.MethodBase.GetCurrentMethod().Name, ex.Message);
+                PrinterUsageReportViewer.Visible = false;
             }
         }
         #endregion
