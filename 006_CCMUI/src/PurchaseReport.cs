@@ -156,9 +156,10 @@ namespace CCMUI
             }
             catch (Exception ex)
             {
-                // Failures are only logged, so the viewer and label keep whatever state they had
-                // before.
+                // Failures are logged and the viewer is hidden. The label keeps whatever state it
+                // had before.
                 GaldaRio.Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.ToString(), MethodBase.GetCurrentMethod().Name, ex.Message);
+                PurchaseReportViewer.Visible = false;
             }
         }
 
