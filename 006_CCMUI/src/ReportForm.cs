@@ -87,6 +87,7 @@ namespace CCMUI
             catch (Exception ex)
             {
                 Log.ErrorLog(GetType().Name, "ShowReport", ex.Message);
+                ReportViewerControl.Visible = false;
             }
         }
     }
