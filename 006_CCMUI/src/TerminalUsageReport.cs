@@ -239,8 +239,9 @@ namespace CCMUI
             }
             catch (Exception exception)
             {
-                // Errors are only logged, so the viewer keeps whatever it showed before.
+                // Errors are logged and the viewer is hidden.
                 Log.ErrorLog(MethodInfo.GetCurrentMethod().ReflectedType.ToString(), MethodInfo.GetCurrentMethod().Name, exception.Message);
+                PCUsageReportViewer.Visible = false;
             }
 
         }
