@@ -167,9 +167,10 @@ namespace CCMUI
             }
             catch (Exception ex)
             {
-                // Exceptions are only logged, so the viewer and label keep whatever state they had
-                // before the failure.
+                // Exceptions are logged and the viewer is hidden. The label keeps whatever state
+                // it had before the failure.
                 Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.Name, MethodBase.GetCurrentMethod().Name, ex.Message);
+                TicketSummaryReportViewer.Visible = false;
             }
         }
        
