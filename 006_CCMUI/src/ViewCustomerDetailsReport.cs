@@ -242,8 +242,9 @@ namespace CCMUI
             }
             catch (Exception ex)
             {
-                // Exceptions are logged only, and the viewer keeps whatever it showed before.
+                // Exceptions are logged and the viewer is hidden.
                 Log.ErrorLog(MethodBase.GetCurrentMethod().ReflectedType.ToString(), MethodBase.GetCurrentMethod().Name, ex.Message);
+                ViewCustomerDetailsReportViewer.Visible = false;
             }
         }
 
