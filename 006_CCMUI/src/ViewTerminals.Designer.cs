@@ -4,7 +4,7 @@ using CCMUI.Controls;
 namespace CCMUI
 {
     /// <summary>
-    /// The designer half of the home screen: the controls that InitializeComponent (ViewTerminals.5.cs) builds.
+    /// The designer half of the home screen: the controls that InitializeComponent (ViewTerminals.InitializeComponent.cs) builds.
     /// </summary>
     public partial class ViewTerminals
     {
