@@ -114,7 +114,7 @@ namespace CCMUI
         public bool CancelButtonClicked;
         
         string previousTokenSetting = string.Empty;
-        // Task #20131118.13 : Comparison of before change and after
+        // Comparison of before change and after
         #endregion
 
         #region Events
@@ -194,7 +194,7 @@ namespace CCMUI
             // The baseline is taken after PopulateControls. Save, Cancel and DoUIValidations
             // compare against it.
             previousTokenSetting = GetTokenSettingString();
-            // Task #20131118.13 : Comparison of before change and after
+            // Comparison of before change and after
         }
 
         private void chkPassword_CheckedChanged(object sender, EventArgs e)
@@ -224,7 +224,7 @@ namespace CCMUI
             // Returns true when validation fails.
             bool isValidationFail = false;
 
-            // Task #20131118.01 : You should not be allow to change Token settings if customer data is already
+            // You should not be allow to change Token settings if customer data is already
             // created in tempsession for the same customer
             string isWhereConditionForcount = "CustomerId Is Not Null";
             // Any TempSession row with a CustomerId blocks changing token settings.
@@ -249,7 +249,7 @@ namespace CCMUI
         /// Calculates current token enabled setting state as single string composed of digits '1' (enabled) or '0' (disabled).
         /// </summary>
         /// <returns>String containing current token enable state</returns>
-        private string GetTokenSettingString() // Task #20131118.13 : Comparison of before change and after
+        private string GetTokenSettingString() // Comparison of before change and after
         {
             string tokenSetting = String.Empty;
             // One digit per checkbox, token first. Token on and password off gives "10".
@@ -262,7 +262,7 @@ namespace CCMUI
         /// </summary>
         /// <param name="settingvalue">true/false enabled state</param>
         /// <returns>"1" or "0" string</returns>
-        private string GetSettingSteingValue(bool settingvalue) // Task #20131118.13 : Comparison of before change and after
+        private string GetSettingSteingValue(bool settingvalue) // Comparison of before change and after
         {
             if (settingvalue == false)
                 return "0";
@@ -276,8 +276,8 @@ namespace CCMUI
         /// Return type : NA
         /// Creation date : 23-Aug-2013
         /// Modified date:18-Nov-2013
-        /// Reason : Task #20131118.13 : Comparison of before change and after
-        /// Task #20130823.07: Decide whethere Token and Token password are enable for Customer
+        /// Reason : Comparison of before change and after
+        /// Decide whethere Token and Token password are enable for Customer
         /// </summary>
         /// 
         public void PopulateControls()
@@ -329,7 +329,7 @@ namespace CCMUI
         {
             // With unsaved changes the operator must confirm. Answering No keeps the dialog open.
             // CancelButtonClicked is set only on this path.
-            if (previousTokenSetting != GetTokenSettingString()) // Task #20131118.13 : Comparison of before change and after
+            if (previousTokenSetting != GetTokenSettingString()) // Comparison of before change and after
             {
 
                 DialogResult lResult = ZalrodexConstants.ShowMessageBox(

@@ -24,7 +24,7 @@ namespace CCMUI
 		private const string labelRatePlan = "labelRatePlan";
 
 		//End
-		private const string Column_LoginId = "LoginID"; //04Nov2014 Bug-30778
+		private const string Column_LoginId = "LoginID";
 		private const string Column_CustomerName = "CustomerName";
 		private const string Column_CustomerID = "CustomerID";
 		private const string Column_RegistrationDate = "RegistrationDate";
@@ -80,14 +80,14 @@ namespace CCMUI
 			{
 				// Reads SelectedRows[0] and assumes binding left a row selected. Users to register
 				// keep the button state set elsewhere.
-				if (StringUtils.StringToInteger(CustomerGrid.SelectedRows[0].Cells["CustomerTypeId"].Value.ToString()) != (int)CustomerBO.CustomerType.RegisterUser)//Bugid-34303
+				if (StringUtils.StringToInteger(CustomerGrid.SelectedRows[0].Cells["CustomerTypeId"].Value.ToString()) != (int)CustomerBO.CustomerType.RegisterUser)
 				{
 					BuyPackageButton.Enabled = CommonClass.SetUserPermission((int)CommonClass.Permission.ConverttoMember);
 				}
 				EditButton.Focus();
 			}
 			SetControlsColor();
-			CustomerGridHeight();//Bug-27892 ~ No scroll bar is displayed
+			CustomerGridHeight();// No scroll bar is displayed
             // Runs last, so the online search button always starts hidden whatever permissions or
             // results set earlier.
             ControlsVisible();
@@ -174,7 +174,7 @@ namespace CCMUI
             
 			// Header double-clicks report row -1 and are ignored.
 			if (e.RowIndex == -1 || !EditButton.Enabled) return;
-			//Open Link Bug-27833
+			//Open Link
 			if (CommonClass.SetUserPermission((int)CommonClass.Permission.Edit))
 			{
 				EditButton_Click(new Object(), new EventArgs());
@@ -207,7 +207,6 @@ namespace CCMUI
 			foreach (DataGridViewColumn column in CustomerGrid.Columns) if (!column.Visible) { column.DisplayIndex = CustomerGrid.Columns.Count - 1; column.Width = column.MinimumWidth; }
 		}
 
-		// Bug 25732
 		private void CustomerGrid_Resize(object sender, EventArgs e)
 		{
 			CustomerGridHeight();
@@ -233,7 +232,7 @@ namespace CCMUI
 		{
 			DataTable DataTableObject = null;
 			isFindLocalButtonClick = false;
-			CProcessingStatus ProcessingStatusObject = CustomerBO.GetCustomerList(ref DataTableObject);//Bug-31017
+			CProcessingStatus ProcessingStatusObject = CustomerBO.GetCustomerList(ref DataTableObject);
 			PopulateControls(ProcessingStatusObject, DataTableObject);
 		}
 
@@ -246,7 +245,7 @@ namespace CCMUI
 			PopulateControls();
 		}
 
-		public void PopulateControls(CProcessingStatus xiProcessingStatusObject, DataTable xiDataTableObject)//Bug-31017
+		public void PopulateControls(CProcessingStatus xiProcessingStatusObject, DataTable xiDataTableObject)
 		{
 			if (xiProcessingStatusObject.ProcessingStatus == CProcessingStatus.Status.Successfull && xiDataTableObject != null)
 			{
@@ -271,7 +270,7 @@ namespace CCMUI
 				SearchOnlineDataBaseButton.Visible =   HideButton;//Exn-346: display the bottom Lable
 			}
 			else
-			{//Bug-31017
+			{
 				CustomerGrid.DataSource = new System.Data.DataTable();
 			}
 			// An empty result disables the row buttons. The no-records message appears only when
@@ -285,7 +284,6 @@ namespace CCMUI
 					SearchCustomerMessage();
 				}
 			}
-			//04Jun2014 Bug Solved-31001
 			CustomerGridHeight();
 		}
 
@@ -297,7 +295,7 @@ namespace CCMUI
 			// column names differ from the table fields.
 			CustomerGrid.Columns[Column_CustomerID].DataPropertyName = "CustomerId";
 			CustomerGrid.Columns[Column_CustomerName].DataPropertyName = "CustomerName";
-			CustomerGrid.Columns[Column_LoginId].DataPropertyName = "UserId";//04-Nov-2014 Bug-30778
+			CustomerGrid.Columns[Column_LoginId].DataPropertyName = "UserId";
 			CustomerGrid.Columns["CustomerTypeId"].DataPropertyName = "CustomerTypeId";
 			CustomerGrid.Columns["CustomerType"].DataPropertyName = "CustomerType";
 			CustomerGrid.Columns[Column_RegistrationDate].DataPropertyName = "SubmitDt";
@@ -311,7 +309,6 @@ namespace CCMUI
 
 		#region Right Click Events
 
-		//01-Jun-2014'Bugid-25843
 		private void CustomerGrid_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
 		{
 			// Only non-left clicks on data rows open the menu. Header clicks report RowIndex -1.
@@ -462,7 +459,7 @@ namespace CCMUI
 			CustomerBO.LocalSearchCompleted -= new CustomerBO.LocalSearchCompletedDelegate(ShowCustomerResult);
 			CustomerBO.LocalSearchCompleted += new CustomerBO.LocalSearchCompletedDelegate(ShowCustomerResult);
 			CustomerBO.LocalSearchCustomersAsyn(CustomerEntityObject);
-            ViewCustomerLabel.Text =ApplicationSettings.GetResourceString("ViewCustomerLabel");//Bug:25202 
+            ViewCustomerLabel.Text =ApplicationSettings.GetResourceString("ViewCustomerLabel");
 		}
 
 		/// <summary>
@@ -523,7 +520,7 @@ namespace CCMUI
 			SelectRow(SearchCustomerOnlineFormObject.searchedCustomerId);
 		}
 
-		void SearchCompleted(CProcessingStatus xiSearchStatus, DataTable xiDataTableObject)//Bug-31017
+		void SearchCompleted(CProcessingStatus xiSearchStatus, DataTable xiDataTableObject)
 		{
 			if (xiSearchStatus.ProcessingStatus == CProcessingStatus.Status.Successfull)
 			{
@@ -546,7 +543,6 @@ namespace CCMUI
 			{
 				Cursor = Cursors.WaitCursor;
 				WaitPictureBox.BringToFront();
-				//*** Bug-27892
 				int sWidth, sHeight;
 				sWidth = CustomerGrid.Size.Width;
 				sHeight = CustomerGrid.Size.Height;
@@ -574,7 +570,7 @@ namespace CCMUI
 			}
 		}
 
-		private void DoUIChanges(CProcessingStatus xiSearchStatus, DataTable xiDataTableObject)//Bug-31017
+		private void DoUIChanges(CProcessingStatus xiSearchStatus, DataTable xiDataTableObject)
 		{
 			if (InvokeRequired)
 			{
@@ -687,7 +683,7 @@ namespace CCMUI
 			}
 			customertype = StringUtils.StringToInteger(CustomerGrid.SelectedRows[0].Cells["CustomerTypeId"].Value.ToString());
             bool isBlockCustomer = StringUtils.ObjectToBool(CustomerGrid.SelectedRows[0].Cells[Column_IsBlockCustomer].Value.ToString());
-			customerLoginId = StringUtils.objectToString(CustomerGrid.SelectedRows[0].Cells[Column_LoginId].Value.ToString());//04-Nov-2014 Bug-30778
+			customerLoginId = StringUtils.objectToString(CustomerGrid.SelectedRows[0].Cells[Column_LoginId].Value.ToString());
 			customername = StringUtils.objectToString(CustomerGrid.SelectedRows[0].Cells[Column_CustomerName].Value.ToString());
 			customerID = StringUtils.StringToInteger(CustomerGrid.SelectedRows[0].Cells["CustomerId"].Value.ToString());
 			// The clicked item's text is the terminal name, which is used to look up the
@@ -974,7 +970,7 @@ namespace CCMUI
             return false;
         }
 
-		private void ShowCustomerResult(CProcessingStatus xiProcessingStatusObject, System.Data.DataTable xiDataTableObject)//Bug-31017
+		private void ShowCustomerResult(CProcessingStatus xiProcessingStatusObject, System.Data.DataTable xiDataTableObject)
 		{
 			// A failed search leaves the grid empty. The wait image is hidden either way.
 			if (xiProcessingStatusObject.ProcessingStatus == CProcessingStatus.Status.Successfull)

@@ -171,7 +171,7 @@ namespace GaldaRio
         public const String ServerStation = "ServerStation";
         public const String ServerIP = "ServerIP";
         public const String UpdateStatusKey = "UpdateStatus";
-        public const String IsSessionRunningKey = "IsSessionRunning";//Added for NComputing Bug ID:- 45628.
+        public const String IsSessionRunningKey = "IsSessionRunning";//Added for NComputing.
 
         public const String NComputingvSpacePath = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\NComputing vSpace";
         public const String NComputingvSpaceKey = "DisplayName";
@@ -534,7 +534,7 @@ namespace GaldaRio
         {
             // Caps the digit count at 5.
             if (NoOfDigitAfterDecimal > 5)
-                NoOfDigitAfterDecimal = 5;//Made like this because Stock alerts are not visible in UI. Bug ID:- 46600.
+                NoOfDigitAfterDecimal = 5;//Made like this because Stock alerts are not visible in UI.
 
             // For 2 digits: 100, then 99/100 = 0.99, so 9999999999 becomes 9999999999.99.
             Double precisionScale = Math.Pow(10, NoOfDigitAfterDecimal);

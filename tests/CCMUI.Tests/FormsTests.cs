@@ -11,7 +11,7 @@ using Xunit;
 
 namespace CCMUI.Tests
 {
-    /// <summary>The screens of issue 9, driven through their own buttons as their menus open them.</summary>
+    /// <summary>The screens, driven through their own buttons as their menus open them.</summary>
     public class FormsTests
     {
         public FormsTests()

@@ -834,7 +834,7 @@ namespace CCMUI.Tests
             }
         }
 
-        /// <summary>The splash screen's first tick (job 2): the full edition copies the database at the start only when
+        /// <summary>The splash screen's first tick: the full edition copies the database at the start only when
         /// backup on exit is not set; at a program start nothing has read the backup settings yet.</summary>
         [Fact]
         public void SplashScreen_TakesNoStartCopyOfTheDatabaseWhenBackupOnExitIsSet()

@@ -62,7 +62,7 @@ namespace CCMBusiness
                 totalUsageAmount += GetGuestRatePlanUsageAmount(xiTotalMinutesSpend);
                 totalUsageAmount += GetUsageAmountInHappyHours(xiSessionStartTime.AddMinutes(xiTotalMinutesSpend));
 
-                //Rounding to maximum digit as per system setting(Bug ID : 2045)
+                //Rounding to maximum digit as per system setting
                 totalUsageAmount = Math.Round(totalUsageAmount, GaldaRio.ZalrodexConstants.NoOfDigitAfterDecimal);
             }
             return totalUsageAmount;
