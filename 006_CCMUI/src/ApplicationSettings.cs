@@ -212,7 +212,7 @@ namespace CCMUI
             SetBackgroundColor();
             FillReceiptCustomizationPanel();
             ControlsVisible();
-            SubmitButton.Enabled = CommonClass.SetUserPermission(1054);
+            SubmitButton.Enabled = CommonClass.SetUserPermission((int)Permission.Preferences);
             // Clears the remaining flags and takes the login baseline after all controls are
             // filled.
             ResetChnageFlag();
@@ -298,7 +298,7 @@ namespace CCMUI
             ControlsVisible();
             // The bandwidth tab opens directly only when SetUserPermission(1054) passes; otherwise
             // General is shown.
-            if (BandwidthCall && CommonClass.SetUserPermission(1054))
+            if (BandwidthCall && CommonClass.SetUserPermission((int)Permission.Preferences))
             {
                 ShowPanel(PanelBandwidthMonitor, null);
                 if (!listViewSettingTabs.Items[ListViewItem_BandwidthMonitor].Selected)

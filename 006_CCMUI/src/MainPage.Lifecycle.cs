@@ -940,7 +940,7 @@ namespace CCMUI
             SetPermissionToToolStrip();
 
             labelUrlBlocking.Enabled = CommonClass.SetUserPermission(CommonClass.UrlBlockingFormId);
-            labelBandwidth.Enabled = CommonClass.SetUserPermission(1054);
+            labelBandwidth.Enabled = CommonClass.SetUserPermission((int)Permission.Preferences);
             int[] permissionPeromMenu = new int[] { 
                                                     1031, 1032, 1033, 1034, 1035,
                                                     1037, 1038, 1039, 1040, 1041,
@@ -968,7 +968,7 @@ namespace CCMUI
         /// </summary>
         private void SetPermissionToToolStrip()
         {
-            tsbtnApplicationSettings.Enabled = CommonClass.SetUserPermission(1054);
+            tsbtnApplicationSettings.Enabled = CommonClass.SetUserPermission((int)Permission.Preferences);
             tsBtnBackup.Enabled = CommonClass.SetUserPermission(CommonClass.CreateBackupFormId);
             tsBtnRestore.Enabled = CommonClass.SetUserPermission(CommonClass.RestoreFormId);
             tsBtnScheduleBackup.Enabled = CommonClass.SetUserPermission(CommonClass.AutoBackupFormId);

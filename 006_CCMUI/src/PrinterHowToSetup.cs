@@ -88,7 +88,7 @@ namespace CCMUI
             {
 
                 // Edition "5" enables the button whatever permission 1059 returns.
-                if (CCMUI.UILibrary.CommonClass.SetUserPermission(1059) || GaldaRio.Cache.GetFromCache("PID").ToString() == "5")
+                if (CCMUI.UILibrary.CommonClass.SetUserPermission(CCMUI.UILibrary.CommonClass.PrinterSetupLauncherFormId) || GaldaRio.Cache.GetFromCache("PID").ToString() == "5")
                 {
                     ConfigureButton.Enabled = true;
                 }

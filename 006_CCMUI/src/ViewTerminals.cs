@@ -278,16 +278,16 @@ namespace CCMUI
                             // A session with no named customer can be closed only from the
                             // awaiting-login state, and only with permission 1029.
                             CloseSessionButton.Enabled = selectedListViewItemObject.TerminalStatus == TerminalBO.TerminalStatus.LOGGEDOUT
-                                && CommonClass.SetUserPermission(1029);
+                                && CommonClass.SetUserPermission((int)PermissionBO.Permissions.CLOSE_SESSION);
                         }
                         else
                         {
                             // Off without permission 1029, as for an employee who took over
                             // (Switch Employee, Unlock) from one who had it.
-                            CloseSessionButton.Enabled = CommonClass.SetUserPermission(1029);
+                            CloseSessionButton.Enabled = CommonClass.SetUserPermission((int)PermissionBO.Permissions.CLOSE_SESSION);
                         }
                         LoginViewCustomerDetailsButton.Enabled = selectedListViewItemObject.CustomerLoginType != CustomerBO.CustomerType.GENERALCUSTOMER || !string.IsNullOrEmpty(selectedListViewItemObject.CustomerName);
-                        CustomerLoginButton.Enabled = CommonClass.SetUserPermission(1055) && selectedListViewItemObject.TerminalStatus == TerminalBO.TerminalStatus.IDLE;
+                        CustomerLoginButton.Enabled = CommonClass.SetUserPermission((int)PermissionBO.Permissions.LOGIN_TERMINAL) && selectedListViewItemObject.TerminalStatus == TerminalBO.TerminalStatus.IDLE;
 
                         if (ServerLogin.UserName.ToUpper() != "vendorteam".ToUpper() && selectedListViewItemObject.TerminalStatus == TerminalBO.TerminalStatus.BUSY
                            && selectedListViewItemObject.CustomerLoginType != CustomerBO.CustomerType.MERCHANTADMIN

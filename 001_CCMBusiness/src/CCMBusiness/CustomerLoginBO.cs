@@ -561,7 +561,7 @@ namespace CCMBusiness
                     return blnStatus;
                 }
                 CommunicationProcessing xiCommunication = CommunicationProcessing.GetObject();
-                blnStatus = xiCommunication.SendAsynSerializeObjectToClient(xiLoginObject, xiTerminalName, 10000);
+                blnStatus = xiCommunication.SendAsynSerializeObjectToClient(xiLoginObject, xiTerminalName, CommunicationProcessing.DefaultTimeout);
             }
             else
             {
@@ -1580,7 +1580,7 @@ namespace CCMBusiness
                 return blnStatus;
             }
             CommunicationProcessing xiCommunication = CommunicationProcessing.GetObject();
-            blnStatus = xiCommunication.SendAsynSerializeObjectToClient(xiLoginObject, xiTerminalName, 10000);
+            blnStatus = xiCommunication.SendAsynSerializeObjectToClient(xiLoginObject, xiTerminalName, CommunicationProcessing.DefaultTimeout);
             return blnStatus;
         }
         #endregion
