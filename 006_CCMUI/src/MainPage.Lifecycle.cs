@@ -118,19 +118,19 @@ namespace CCMUI
         /// </summary>
         private static void SendRevenueToServer()
         {
-            bool isality = false;
+            bool isRevenueSendingEnabled = false;
             // With no ini file, nothing is read and no revenue thread starts.
             if (File.Exists(CCMBusiness.IniFile.IniFileBO.InIFilePath))
             {
                 CCMBusiness.IniFile.IniFileBO objIniFileBO = new CCMBusiness.IniFile.IniFileBO();
                 string status = GaldaRio.DataType.StringUtils.objectToString(objIniFileBO.IniReadValue("DataCollection", "CafeRevenueStatus")).ToUpper().Trim();
                 // The value is trimmed and upper-cased, so "y" and " Y " both enable sending.
-                isality = status == "Y" ? true : false;
+                isRevenueSendingEnabled = status == "Y" ? true : false;
 
 
                 // A non-empty value other than Y clears CafeRevenueDate. An empty value leaves the
                 // stored date as it is.
-                if (!isality && !string.IsNullOrEmpty(status))
+                if (!isRevenueSendingEnabled && !string.IsNullOrEmpty(status))
                 {
                     objIniFileBO.IniWriteValue("CafeRevenue", "CafeRevenueDate", null);
 
@@ -138,7 +138,7 @@ namespace CCMUI
 
             }
 
-            if (isality)
+            if (isRevenueSendingEnabled)
             {
                 Thread SendRevenueToServer;
                 SendRevenueToServer = new Thread(DataCollectionBO.SendCollectionRevenue_LiveServer);
