@@ -14,11 +14,11 @@ namespace CCMUI
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2ww = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3ww = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4ww = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5ww = new System.Windows.Forms.DataGridViewCellStyle();
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6ww = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle TimeOutCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle InternetUsageRsCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle ProductsCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
@@ -436,14 +436,14 @@ namespace CCMUI
             this.TerminalListGrid.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.TerminalListGrid.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.SingleHorizontal;
             this.TerminalListGrid.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
-            dataGridViewCellStyle2ww.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle2ww.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(207)))), ((int)(((byte)(221)))), ((int)(((byte)(240)))));
-            dataGridViewCellStyle2ww.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            dataGridViewCellStyle2ww.ForeColor = System.Drawing.Color.Black;
-            dataGridViewCellStyle2ww.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(207)))), ((int)(((byte)(221)))), ((int)(((byte)(240)))));
-            dataGridViewCellStyle2ww.SelectionForeColor = System.Drawing.Color.Black;
-            dataGridViewCellStyle2ww.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.TerminalListGrid.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2ww;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(207)))), ((int)(((byte)(221)))), ((int)(((byte)(240)))));
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            dataGridViewCellStyle2.ForeColor = System.Drawing.Color.Black;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(207)))), ((int)(((byte)(221)))), ((int)(((byte)(240)))));
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.Black;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.TerminalListGrid.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
             this.TerminalListGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.TerminalListGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.TerminalStatus,
@@ -459,34 +459,34 @@ namespace CCMUI
             this.Duration,
             this.Download,
             this.CreditAmount});
-            dataGridViewCellStyle3ww.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle3ww.BackColor = System.Drawing.SystemColors.Window;
-            dataGridViewCellStyle3ww.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            dataGridViewCellStyle3ww.ForeColor = System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle3ww.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-            dataGridViewCellStyle3ww.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-            dataGridViewCellStyle3ww.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.TerminalListGrid.DefaultCellStyle = dataGridViewCellStyle3ww;
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.TerminalListGrid.DefaultCellStyle = dataGridViewCellStyle3;
             this.TerminalListGrid.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
             this.TerminalListGrid.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(136)))), ((int)(((byte)(176)))), ((int)(((byte)(228)))));
             this.TerminalListGrid.MultiSelect = false;
             this.TerminalListGrid.Name = "TerminalListGrid";
             this.TerminalListGrid.ReadOnly = true;
             this.TerminalListGrid.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
-            dataGridViewCellStyle4ww.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle4ww.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(240)))), ((int)(((byte)(194)))));
-            dataGridViewCellStyle4ww.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            dataGridViewCellStyle4ww.ForeColor = System.Drawing.SystemColors.WindowText;
-            dataGridViewCellStyle4ww.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(240)))), ((int)(((byte)(194)))));
-            dataGridViewCellStyle4ww.SelectionForeColor = System.Drawing.Color.Black;
-            dataGridViewCellStyle4ww.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.TerminalListGrid.RowHeadersDefaultCellStyle = dataGridViewCellStyle4ww;
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(240)))), ((int)(((byte)(194)))));
+            dataGridViewCellStyle4.Font = new System.Drawing.Font("Tahoma", 8.25F);
+            dataGridViewCellStyle4.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle4.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(240)))), ((int)(((byte)(194)))));
+            dataGridViewCellStyle4.SelectionForeColor = System.Drawing.Color.Black;
+            dataGridViewCellStyle4.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.TerminalListGrid.RowHeadersDefaultCellStyle = dataGridViewCellStyle4;
             this.TerminalListGrid.RowHeadersVisible = false;
-            dataGridViewCellStyle5ww.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            dataGridViewCellStyle5ww.ForeColor = System.Drawing.Color.Black;
-            dataGridViewCellStyle5ww.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(240)))), ((int)(((byte)(194)))));
-            dataGridViewCellStyle5ww.SelectionForeColor = System.Drawing.Color.Black;
-            this.TerminalListGrid.RowsDefaultCellStyle = dataGridViewCellStyle5ww;
+            dataGridViewCellStyle5.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Underline, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle5.ForeColor = System.Drawing.Color.Black;
+            dataGridViewCellStyle5.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(240)))), ((int)(((byte)(194)))));
+            dataGridViewCellStyle5.SelectionForeColor = System.Drawing.Color.Black;
+            this.TerminalListGrid.RowsDefaultCellStyle = dataGridViewCellStyle5;
             this.TerminalListGrid.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TerminalListGrid.RowTemplate.Height = 25;
             this.TerminalListGrid.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
@@ -503,11 +503,11 @@ namespace CCMUI
             // TerminalStatus
             // 
             this.TerminalStatus.DataPropertyName = "TerminalStatus";
-            dataGridViewCellStyle6ww.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            dataGridViewCellStyle6ww.ForeColor = System.Drawing.Color.Blue;
-            dataGridViewCellStyle6ww.NullValue = null;
-            dataGridViewCellStyle6ww.SelectionForeColor = System.Drawing.Color.Blue;
-            this.TerminalStatus.DefaultCellStyle = dataGridViewCellStyle6ww;
+            dataGridViewCellStyle6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle6.ForeColor = System.Drawing.Color.Blue;
+            dataGridViewCellStyle6.NullValue = null;
+            dataGridViewCellStyle6.SelectionForeColor = System.Drawing.Color.Blue;
+            this.TerminalStatus.DefaultCellStyle = dataGridViewCellStyle6;
             this.TerminalStatus.FillWeight = 60F;
             resources.ApplyResources(this.TerminalStatus, "TerminalStatus");
             this.TerminalStatus.Name = "TerminalStatus";
