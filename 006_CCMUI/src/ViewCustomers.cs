@@ -1058,10 +1058,10 @@ namespace CCMUI
 			{
                 // Single quotes are doubled to build a valid DataTable.Select literal. A null name
                 // is matched as an empty string.
-                DataRow[] drward = dataTableObject.Select(String.Format("{0} = '{1}'", "TerminalName", (terminalName ?? string.Empty).Replace("'", "''")));
-                if (drward != null && drward.Length > 0)
+                DataRow[] terminalRows = dataTableObject.Select(String.Format("{0} = '{1}'", "TerminalName", (terminalName ?? string.Empty).Replace("'", "''")));
+                if (terminalRows != null && terminalRows.Length > 0)
 				{
-                    return version = Convert.ToString(drward[0]["Version"]);
+                    return version = Convert.ToString(terminalRows[0]["Version"]);
 				}
 			}
 			return version;
