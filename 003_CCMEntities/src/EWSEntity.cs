@@ -11,7 +11,7 @@ namespace CCMEntities
     [Serializable]
     public class EWSEntity : CEntityBase, INotifyPropertyChanged
     {
-        #region Im plem entation
+        #region Implementation
         
         private int ewsId = int.MinValue;
 		private int ewsNo = int.MinValue;

@@ -16,7 +16,7 @@ namespace CCMEntities
         public const string FT_ITEMTYPEID = "ItemTypeId";
         public const string FT_SALESPRICE = "SalesPrice";
 
-		#region Im plementation
+		#region Implementation
 
 		/// <summary>
 		/// Every numeric field except tax is given a marker value in the constructor.

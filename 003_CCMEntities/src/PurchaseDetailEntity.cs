@@ -10,7 +10,7 @@ namespace CCMEntities
     [Serializable]
 	public class PurchaseDetailEntity : CEntityBase, INotifyPropertyChanged
 	{
-		#region Im plementation
+		#region Implementation
 
 		/// <summary>
 		/// These fields are set to marker values in the constructor instead of at their

@@ -6,7 +6,7 @@ namespace CCMEntities
     /// </summary>
     public class SearchItemEntity
     {
-        #region Im plem entation
+        #region Implementation
 
         private string tableName;
         private string columnName;

@@ -20,7 +20,7 @@ namespace CCMEntities
             public const string SessionStatus = "SessionStatus";
         }
 
-        #region Im plem entation
+        #region Implementation
 
         private int sessionIds = int.MinValue;
         private int customerId = int.MinValue;

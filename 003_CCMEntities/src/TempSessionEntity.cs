@@ -34,7 +34,7 @@ namespace CCMEntities
             public const string TerminalName = "TerminalName";
         }
 
-        #region Im plem entation
+        #region Implementation
 
         /// <summary>
         /// int.MinValue marks every id field as unassigned until it is loaded or set.

@@ -13,7 +13,7 @@ namespace CCMEntities
     [Serializable]
     public class TerminalEntity : CEntityBase, INotifyPropertyChanged
     {
-        #region Im plem entation
+        #region Implementation
 
         private int terminalId = int.MinValue;
         private string terminalName;

@@ -7,7 +7,7 @@ namespace CCMEntities
     [Serializable]
     public class UserEntity : CEntityBase, INotifyPropertyChanged
     {
-        #region Im plementation
+        #region Implementation
 
         /// <summary>
         /// int.MinValue marks an id that has not been assigned yet, so code reading the key must
