@@ -6,7 +6,6 @@ using CCMEntities;
 using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
-using GaldaRio;
 
 namespace CCMDAL
 {

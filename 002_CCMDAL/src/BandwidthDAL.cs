@@ -5,7 +5,6 @@ using GaldaRio;
 using GaldaRio.Data;
 using System.Data;
 using GaldaRio.DataType;
-using GaldaRio;
 using System.Reflection;
 
 namespace CCMDAL

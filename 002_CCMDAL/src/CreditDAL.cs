@@ -5,7 +5,6 @@ using System.Data;
 using GaldaRio;
 using GaldaRio.Data;using GaldaRio.DataType;
 using CCMEntities;
-using GaldaRio;
 
 namespace CCMDAL
 {

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Reflection;
 using System.Data;
 using GaldaRio;
-using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
 using APPEntities = CCMEntities;

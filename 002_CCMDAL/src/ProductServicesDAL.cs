@@ -6,7 +6,6 @@ using GaldaRio;
 using System.Data;
 using System.Text;
 using System.Reflection;
-using GaldaRio;
 namespace CCMDAL
 {
     

@@ -7,7 +7,6 @@ using GaldaRio;
 using GaldaRio.DataType;
 using System.Data.OleDb;
 using CCMEntities;
-using GaldaRio;
 
 namespace CCMDAL
 {

@@ -8,7 +8,6 @@ using CCMEntities;
 using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
-using GaldaRio;
 
 #endregion USING DIRECTIVES
 

@@ -1,7 +1,6 @@
 using System;
 using GaldaRio;
 using GaldaRio.Data;
-using GaldaRio;
 using System.Reflection;
 using CCMEntities;
 

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 
 using System.ComponentModel;
 using GaldaRio;
-using GaldaRio;
 namespace CCMEntities
 {
     /// <summary>

@@ -11,7 +11,6 @@ using GaldaRio.Data;
 using GaldaRio.DataType;
 using CCMUI.UILibrary;
 using System.Text;
-using GaldaRio;
 using CCMBusiness;
 using CCMEntities;
 using Zalrodex.Business.C2R;

@@ -19,7 +19,6 @@ using CCMBusiness;
 using CCMBusiness.IniFile;
 using CCMUI.Controls;
 using CCMUI.UILibrary;
-using GaldaRio;
 
 namespace CCMUI
 {

@@ -13,7 +13,6 @@ namespace CCMUI
     using CCMEntities;
     using GaldaRio;
     using CCMUI.UILibrary;
-    using GaldaRio;
     using GaldaRio.Data;
     using GaldaRio.DataType;
     using CCMUI.Controls;

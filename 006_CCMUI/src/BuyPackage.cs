@@ -5,7 +5,6 @@ using GaldaRio.DataType;
 using CCMBusiness;
 using CCMEntities;
 using GaldaRio;
-using GaldaRio;
 using CCMUI.UILibrary;
 using System.Threading;
 using System.Reflection;

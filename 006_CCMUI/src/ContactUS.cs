@@ -11,7 +11,6 @@ namespace CCMUI
     using CCMBusiness;
     using CCMUI.Controls;
     using CCMUI.UILibrary;
-    using GaldaRio;
 
     /// <summary>
     /// Contact dialog that shows account manager details for the current cafe code and offers live

@@ -6,7 +6,6 @@ using System.Drawing;
 
 using CCMUI.UILibrary;
 using GaldaRio;
-using GaldaRio;
 using CCMEntities;
 using CCMBusiness;
 

@@ -16,7 +16,6 @@ using GaldaRio;
 using GaldaRio.DataType;
 using CCMEntities;
 
-using GaldaRio;
 using Zalrodex.Business.C2R;
 
 using CCMUI.MiniCCMDataSet;

@@ -13,7 +13,6 @@ namespace CCMUI
     using Microsoft.Reporting.WinForms;
     using CCMUI.UILibrary;
     using CCMBusiness;
-    using GaldaRio;
 
     /// <summary>
     /// Fills a LocalReport with one customer's profile, the customer's portrait and ID card

@@ -11,7 +11,6 @@ using CCMUI.UILibrary;
 using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
-using GaldaRio;
 using Microsoft.Reporting.WinForms;
 
 namespace CCMUI

@@ -8,7 +8,6 @@ using System.IO ;
 using CCMEntities ;
 using CCMUI.Controls;
 using CCMUI.UILibrary;
-using GaldaRio;
 using CCMBusiness;
 using System.Reflection;
 using GaldaRio.DataType;

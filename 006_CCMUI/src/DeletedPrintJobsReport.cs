@@ -7,7 +7,6 @@ using Microsoft.Reporting.WinForms;
 using CCMBusiness;
 using GaldaRio.Data;
 using GaldaRio;
-using GaldaRio;
 using CCMUI.Controls;
 using CCMUI.UILibrary;
 using CCMUI.CCMDataSet;

@@ -15,7 +15,6 @@ using System.Web;
 
 using GaldaRio;
 using CCMUI.UILibrary;
-using GaldaRio;
 using CCMBusiness;
 using CCMBusiness.IniFile;
 using GaldaRio.DataType;

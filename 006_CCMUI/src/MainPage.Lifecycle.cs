@@ -13,7 +13,6 @@ using CCMEntities;
 using System.Diagnostics;
 using GaldaRio;
 using System.IO;
-using GaldaRio;
 
 namespace CCMUI
 {

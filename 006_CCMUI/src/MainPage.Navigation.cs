@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 using CCMEntities;
 using GaldaRio;
-using GaldaRio;
 using GaldaRio.Data;
 using System.Security.Cryptography;
 using GaldaRio.DataType;

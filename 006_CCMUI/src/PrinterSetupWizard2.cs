@@ -11,7 +11,6 @@ using CCMUI.Controls;
 using CCMUI.UILibrary;
 using GaldaRio;
 using GaldaRio.DataType;
-using GaldaRio;
 using System.Threading;
 
 namespace CCMUI

@@ -13,7 +13,6 @@ using CCMEntities;
 using CCMBusiness;
 using CCMUI.Controls;
 using CCMUI.UILibrary;
-using GaldaRio;
 
 namespace CCMUI
 {

@@ -12,7 +12,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using GaldaRio;
 using GaldaRio.DataType;
-using GaldaRio;
 using GaldaRio.Data;
 using CCMUI.Controls;
 using CCMUI.UILibrary;

@@ -10,7 +10,6 @@ using CCMBusiness.IniFile;
 using CCMUI.UILibrary;
 using GaldaRio;
 using GaldaRio.DataType;
-using GaldaRio;
 using CCMEntities;
 using CCMBusiness;
 using CCMBusiness.LiveUpdate;

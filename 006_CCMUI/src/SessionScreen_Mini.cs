@@ -13,7 +13,6 @@ using Zalrodex.Business.C2R;
 using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
-using GaldaRio;
 
 namespace CCMUI
 {

@@ -11,7 +11,6 @@ using CCMBusiness.SystemMatrixBO;
 using CCMEntities;
 using CCMUI.Controls;
 using CCMUI.UILibrary;
-using GaldaRio;
 
 namespace CCMUI
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using GaldaRio.DataType;
 using GaldaRio;
 using System.Reflection;
-using GaldaRio;
 using CCMEntities;
 using CCMUI.Controls;
 using System.Data;

@@ -7,7 +7,6 @@ using System.Reflection;
 
 // Zalrodex References
 using GaldaRio;
-using GaldaRio;
 using GaldaRio.DataType;
 using GaldaRio.Data;
 

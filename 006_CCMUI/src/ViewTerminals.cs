@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using GaldaRio;
 
-using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
 using CCMUI.UILibrary;

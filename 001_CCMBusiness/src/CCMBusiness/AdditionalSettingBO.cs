@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using GaldaRio;
 using GaldaRio.Data;
-using GaldaRio;
 using GaldaRio.DataType;
 using System.Data;
 using CCMBusiness;

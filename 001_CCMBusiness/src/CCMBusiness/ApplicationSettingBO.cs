@@ -5,7 +5,6 @@ using System.Data;
 using System.Reflection;
 using System.Text;
 using GaldaRio;
-using GaldaRio;
 using GaldaRio.Data;
 using System.Threading;
 using GaldaRio.DataType;

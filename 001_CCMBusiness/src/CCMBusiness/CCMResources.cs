@@ -2,7 +2,6 @@ using System.Resources;
 
 using GaldaRio;
 using GaldaRio.DataType;
-using GaldaRio;
 
 namespace CCMBusiness
 {

@@ -7,7 +7,6 @@ using GaldaRio.DataType;
 using CCMService.ValueTypeClasses;
 using CCMDAL;
 using System.Security.Cryptography;
-using GaldaRio;
 
 namespace CCMBusiness
 {

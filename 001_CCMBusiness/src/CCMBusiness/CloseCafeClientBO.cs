@@ -5,7 +5,6 @@ using GaldaRio.Data;
 using CCMCommunication.SerializeClass;
 using GaldaRio.DataType;
 using System.Data;
-using GaldaRio;
 using GarriVan;
 
 

@@ -8,7 +8,6 @@ using CCMService.ValueTypeClasses;
 using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
-using GaldaRio;
 using System;
 using System.Data;
 using System.Reflection;

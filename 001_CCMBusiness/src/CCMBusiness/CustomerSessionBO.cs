@@ -8,7 +8,6 @@ using System.Data;
 using CCMCommunication;
 using CCMCommunication.SerializeClass;
 using GarriVan;
-using GaldaRio;
 
 namespace CCMBusiness
 {

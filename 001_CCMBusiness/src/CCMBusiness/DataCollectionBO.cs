@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using GaldaRio;
-using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
 using CCMBusiness.IniFile;

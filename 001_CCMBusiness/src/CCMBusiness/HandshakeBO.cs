@@ -1,6 +1,5 @@
 using System;
 using GaldaRio;
-using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
 

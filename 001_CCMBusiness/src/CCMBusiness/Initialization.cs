@@ -6,7 +6,6 @@ using CCMService.LiveSync;
 using CCMService.LiveSync.Serializable;
 using CCMEntities;
 using GaldaRio;
-using GaldaRio;
 using System.Data;
 using CCMService;
 using System.Reflection;

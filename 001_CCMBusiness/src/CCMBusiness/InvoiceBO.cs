@@ -8,7 +8,6 @@ using CCMDAL;
 using Zalrodex.Business.C2R;
 using GaldaRio.DataType;
 using System.Reflection;
-using GaldaRio;
 using CCMCommunication.SerializeClass;
 using System.Windows.Forms;
 using CCMCommunication;

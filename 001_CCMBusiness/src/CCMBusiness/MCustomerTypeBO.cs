@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using GaldaRio;
 using GaldaRio.Data;
-using GaldaRio;
 using CCMEntities;
 	
 namespace CCMBusiness

@@ -9,7 +9,6 @@ using CCMDAL;
 using CCMEntities;
 using GarriVan;
 using System.Reflection;
-using GaldaRio;
 
 namespace CCMBusiness
 {

@@ -4,7 +4,6 @@ using System.Data;
 
 using GaldaRio;
 using GaldaRio.Data;
-using GaldaRio;
 
 namespace CCMBusiness
 {

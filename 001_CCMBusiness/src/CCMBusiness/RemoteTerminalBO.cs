@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 
 using GaldaRio;
-using GaldaRio;
 using GaldaRio.DataType;
 using GaldaRio.Data;
 

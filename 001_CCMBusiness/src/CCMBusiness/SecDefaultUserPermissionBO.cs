@@ -11,7 +11,6 @@ using System.Reflection;
 using GaldaRio;
 using GaldaRio.DataType;
 using GaldaRio.Data;
-using GaldaRio;
 
 
 namespace CCMBusiness

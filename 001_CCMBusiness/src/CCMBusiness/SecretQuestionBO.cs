@@ -3,7 +3,6 @@ using System.Data;
 using GaldaRio;
 using GaldaRio.DataType;
 using GaldaRio.Data;
-using GaldaRio;
 using CCMCommunication.SerializeClass;
 using CCMCommunication;
 using CCMService.UserData;

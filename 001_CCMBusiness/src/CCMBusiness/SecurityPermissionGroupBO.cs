@@ -6,7 +6,6 @@ using System.Reflection;
 using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
-using GaldaRio;
 
 using CCMEntities;
 using CCMDAL;

@@ -3,7 +3,6 @@ using GaldaRio;
 using CCMEntities;
 using CCMDAL;
 using GaldaRio.DataType;
-using GaldaRio;
 
 namespace CCMBusiness
 {

@@ -11,7 +11,6 @@ using CCMEntities;
 using CCMCommunication;
 using CCMCommunication.SerializeClass;
 using CCMDAL;
-using GaldaRio;
 using System.Reflection;
 using System.Data;
 using static CCMCommunication.SerializeClass.SerializeUrlBlocking;

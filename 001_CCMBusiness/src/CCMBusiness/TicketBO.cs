@@ -8,7 +8,6 @@ using System.Text;
 using GaldaRio;
 using GaldaRio.DataType;
 using GaldaRio.Data;
-using GaldaRio;
 
 using CCMEntities;
 using CCMDAL;

@@ -2,7 +2,6 @@ using System;
 using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
-using GaldaRio;
 using System.Collections;
 using System.Data;
 

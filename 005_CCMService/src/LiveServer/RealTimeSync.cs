@@ -4,7 +4,6 @@ using System.Text;
 using System.Reflection;
 using System.Data;
 using GaldaRio;
-using GaldaRio;
 using GaldaRio.DataType;
 
 using CCMService;

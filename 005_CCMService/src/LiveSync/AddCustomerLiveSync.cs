@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Xml.Serialization;
 using GaldaRio;
 using System.Text;
-using GaldaRio;
 using GaldaRio.Data;
 using CCMService.Helper;
 using CCMService.Service;

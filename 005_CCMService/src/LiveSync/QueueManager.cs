@@ -5,7 +5,6 @@ using System.IO;
 using System.Text;
 using System.Reflection;
 using GaldaRio;
-using GaldaRio;
 using GaldaRio.Data;
 using CCMService;
 using CCMService.Helper;

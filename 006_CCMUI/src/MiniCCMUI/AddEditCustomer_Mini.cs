@@ -7,7 +7,6 @@ using Zalrodex.Business.C2R;
 using GaldaRio;
 using GaldaRio.DataType;
 using CCMUI.UILibrary;
-using GaldaRio;
 using CCMBusiness;
 using CCMEntities;
 using System.Text;

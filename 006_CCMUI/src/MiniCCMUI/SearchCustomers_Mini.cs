@@ -9,7 +9,6 @@ using CCMUI;
 using CCMUI.UILibrary;
 using Zalrodex.Business.C2R;
 using GaldaRio;
-using GaldaRio;
 using System.Data;
 using GaldaRio.DataType;
 using CCMEntities;

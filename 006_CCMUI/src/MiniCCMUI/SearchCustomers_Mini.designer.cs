@@ -6,7 +6,6 @@ using CCMBusiness;
 using CCMUI;
 using Zalrodex.Business.C2R;
 using GaldaRio;
-using GaldaRio;
 using GaldaRio.DataType;
 using CCMEntities;
 

@@ -10,7 +10,6 @@ using CCMUI.UILibrary;
 using Zalrodex.Business.C2R;
 using GaldaRio;
 using GaldaRio.DataType;
-using GaldaRio;
 using System.Security.Cryptography;
 using CCMUI.MiniCCMDataSet;
 using CCMBusiness;

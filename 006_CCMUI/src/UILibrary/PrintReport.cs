@@ -10,7 +10,6 @@ using System.Drawing.Imaging;
 using Microsoft.Reporting.WinForms;
 using CCMBusiness;
 using GaldaRio;
-using GaldaRio;
 using GaldaRio.Data;
 using GaldaRio.DataType;
 using System.Windows.Forms;

@@ -1,7 +1,6 @@
 using System;
 using GaldaRio;
 using CCMService.LiveServer;
-using GaldaRio;
 using CCMEntities;
 using CCMService.ValueTypeClasses;
 using CCMService.RealTimeRequest;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.IO;
 
 using GaldaRio;
-using GaldaRio;
 using GaldaRio.DataType;
 using GaldaRio.Data;
 using System.Data;

@@ -7,7 +7,6 @@ using GaldaRio.DataType;
 
 using CCMBusiness;
 using CCMDAL;
-using GaldaRio;
 
 
 namespace Zalrodex.Business.C2R

@@ -5,7 +5,6 @@ using GaldaRio.DataType;
 using GaldaRio.Data;
 using CCMDAL;
 using CCMEntities;
-using GaldaRio;
 using CCMBusiness;
 using CCMCommunication;
 using CCMCommunication.SerializeClass;

@@ -8,7 +8,6 @@ namespace Zalrodex.Business.C2R
     using CCMDAL;
     using CCMEntities;
     using GaldaRio;
-    using GaldaRio;
     using GaldaRio.Data;
     using GaldaRio.DataType;
     using System;
