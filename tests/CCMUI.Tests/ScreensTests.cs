@@ -10,7 +10,7 @@ using Xunit;
 
 namespace CCMUI.Tests
 {
-    /// <summary>The existing screens of 006_CCMUI, driven through their own controls and handlers.</summary>
+    /// <summary>The existing screens of CCMUI, driven through their own controls and handlers.</summary>
     public class ScreensTests
     {
         public ScreensTests()
