@@ -231,7 +231,9 @@ namespace CCMUI.Tests
                                               InvoiceComplete = true, Active = true };
             Assert.Equal(Success, InvoiceDAL.Insert(invoice).ProcessingStatus);
             // A product sold during the session and the session's 0 line, as the close of a member's session stores them.
-            Assert.Equal(Success, InvoiceDetailBO.insert(new InvoiceDetailEntity { InvoiceId = invoice.InvoiceId, ItemId = 1, ItemTypeId = 1, Price = 10, Quanity = 1, SubmitDt = DateTime.Now, Active = true }).ProcessingStatus);
+            // Its own product (no longer sold, so the sale screens other tests drive do not offer it), not an item id a later test's new item gets.
+            int itemId = TestDatabase.Open().ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, Active, SubmitDt) VALUES ('Dal Product', 1, 10, False, now())", "Select @@Identity");
+            Assert.Equal(Success, InvoiceDetailBO.insert(new InvoiceDetailEntity { InvoiceId = invoice.InvoiceId, ItemId = itemId, ItemTypeId = 1, Price = 10, Quanity = 1, SubmitDt = DateTime.Now, Active = true }).ProcessingStatus);
             Assert.Equal(Success, InvoiceDetailBO.insert(new InvoiceDetailEntity { InvoiceId = invoice.InvoiceId, CustomerSessionId = session.CustomerSessionId, ItemTypeId = 3, Price = 0, Quanity = 1, SubmitDt = DateTime.Now, Active = true }).ProcessingStatus);
 
             TestDatabase.InCulture("en-GB", () =>

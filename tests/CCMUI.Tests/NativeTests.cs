@@ -154,6 +154,7 @@ namespace CCMUI.Tests
             finally
             {
                 watched.CloseWatchPrinter();
+                db.ExecuteQuery("DELETE FROM tTempSession WHERE TerminalName = '" + terminal + "'");
             }
         }
 
