@@ -111,9 +111,7 @@ namespace Zalrodex.Business.C2R
                     double TotalAmountToUpdate = iCreditEntity.CreditAmount + InvoiceAmount;
                     MInvoiceBO.UpdateInvoiceAmount(iCreditEntity.InvoiceId,TotalAmountToUpdate);
 
-                    iCreditEntity.Active = false;
-                    iCreditEntity.SubmitDt = DateTime.Now;
-                    CreditDAL.Update(iCreditEntity, string.Format("{0}={1} AND {2}={3}", Column_Active, true, Column_CreditId, CreditID), new string[] { Column_Active });
+                    UpdateCreditStatus(CreditID, iCreditEntity.OutUId);
                 }
 
 
