@@ -951,7 +951,6 @@ namespace CCMUI
                         MCustomerSessionBO.GetGuestLogOutTime(sessionTimerForm.iSessionID, out bIsLogoutTimerset,
                                                               out timerLogoutTime, out sessionTimerTotalTime);
 
-                        remainingTimerForSession = 0;
                         // This replaces the total that GetGuestLogOutTime returned. Only
                         // timerLogoutTime and bIsLogoutTimerset are kept from that call.
                         sessionTimerTotalTime = MTempSessionBO.GetTotalSessionTimeforMini(sessionTimerForm.iSessionID);
