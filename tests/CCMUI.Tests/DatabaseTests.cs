@@ -41,6 +41,15 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>Runs the action in the small edition: its PID in the cache, as the small edition's start puts it there.</summary>
+        public static void InSmallEdition(Action action)
+        {
+            object edition = Cache.GetFromCache(ZalrodexConstants.PIDConst);
+            Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_C2R);
+            try { action(); }
+            finally { Cache.AddToCache(ZalrodexConstants.PIDConst, edition); }
+        }
+
         /// <summary>Runs the action with the current culture set to the given one.</summary>
         public static void InCulture(string name, Action action)
         {

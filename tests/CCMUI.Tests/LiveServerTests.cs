@@ -128,8 +128,6 @@ namespace CCMUI.Tests
         public void TheSmallEditionsCustomerSyncKeepsTheLoginIdTheServerGivesAsLoginAndPassword()
         {
             COleDbHelper db = TestDatabase.Open();
-            object edition = Cache.GetFromCache(ZalrodexConstants.PIDConst);
-            Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_C2R);
             string local = "local" + Guid.NewGuid().ToString("N").Substring(0, 8), given = "live" + Guid.NewGuid().ToString("N").Substring(0, 8);
             // As AddEditCustomer_Mini saves a customer: the password is the login id.
             int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Active) VALUES ('Mini Sync Customer', True)", "Select @@Identity");
@@ -139,14 +137,7 @@ namespace CCMUI.Tests
             string answer = "<CustomerDataSyncResponse><DataSyncResponseItems><CustomerDataSyncResponseItem><Status>Success</Status><SystemObjectSyncID>" + syncId
                           + "</SystemObjectSyncID><SystemObjectID>" + customerId + "</SystemObjectID><LoginID>" + given + "</LoginID><CustomerID>7</CustomerID>"
                           + "</CustomerDataSyncResponseItem></DataSyncResponseItems></CustomerDataSyncResponse>";
-            try
-            {
-                Initialization.DeleteAfterSynchrizeForAddCustomer(answer, "Success", string.Empty);
-            }
-            finally
-            {
-                Cache.AddToCache(ZalrodexConstants.PIDConst, edition);
-            }
+            TestDatabase.InSmallEdition(() => Initialization.DeleteAfterSynchrizeForAddCustomer(answer, "Success", string.Empty));
 
             Assert.Equal(given, Convert.ToString(db.ExecuteScaler("SELECT Pwd FROM tCustomerLogin WHERE CustomerId = " + customerId + " AND UserId = '" + given + "'")));
         }
@@ -155,8 +146,6 @@ namespace CCMUI.Tests
         public void TheSmallEditionsMonthlyRevenueCountsAnInvoiceOnceWhateverItsUsageLines()
         {
             COleDbHelper db = TestDatabase.Open();
-            object edition = Cache.GetFromCache(ZalrodexConstants.PIDConst);
-            Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_C2R);
             string savedIni = CCMBusiness.IniFile.IniFileBO.InIFilePath;
             // No revenue sent before: last month's goes.
             CCMBusiness.IniFile.IniFileBO.InIFilePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ccm-" + Guid.NewGuid().ToString("N") + ".ini");
@@ -170,7 +159,7 @@ namespace CCMUI.Tests
             {
                 using (TestLiveServer live = new TestLiveServer())
                 {
-                    DataCollectionBO.SendCollectionRevenue_LiveServer();
+                    TestDatabase.InSmallEdition(DataCollectionBO.SendCollectionRevenue_LiveServer);
                     CCMLiveServer.LiveServer.Post sent = Assert.Single(live.Server.Received("CafeRevenueServices"));
                     Assert.Equal(100, double.Parse(sent.Fields["TotalAmount"]));
                     Assert.Equal(100, double.Parse(sent.Fields["InternetUsages"]));
@@ -178,7 +167,6 @@ namespace CCMUI.Tests
             }
             finally
             {
-                Cache.AddToCache(ZalrodexConstants.PIDConst, edition);
                 CCMBusiness.IniFile.IniFileBO.InIFilePath = savedIni;
             }
         }

@@ -46,16 +46,12 @@ namespace CCMUI.Tests
 
         private static void WithServer(Action<CommunicationProcessing> xiAction)
         {
-            // The small edition's start puts its PID in the cache.
-            object edition = Cache.GetFromCache(ZalrodexConstants.PIDConst);
-            Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_C2R);
-            CommunicationProcessing communication = LiveServiceTests.StartServer();
-            try { xiAction(communication); }
-            finally
+            TestDatabase.InSmallEdition(() =>
             {
-                communication.StopServer();
-                Cache.AddToCache(ZalrodexConstants.PIDConst, edition);
-            }
+                CommunicationProcessing communication = LiveServiceTests.StartServer();
+                try { xiAction(communication); }
+                finally { communication.StopServer(); }
+            });
         }
 
         /// <summary>Runs xiRun with a token logged in (and paused, if asked) at a new terminal and the session screen docked
@@ -215,9 +211,7 @@ namespace CCMUI.Tests
                 ZalrodexConstants.SetCulture();
             }
             TestDatabase.Open();
-            object edition = Cache.GetFromCache(ZalrodexConstants.PIDConst);
-            Cache.AddToCache(ZalrodexConstants.PIDConst, ZalrodexConstants.PID_C2R);
-            try
+            TestDatabase.InSmallEdition(() =>
             {
                 // As MainPage_Mini's Credit Report opens it.
                 using (CreditReport report = new CreditReport())
@@ -225,11 +219,7 @@ namespace CCMUI.Tests
                     report.Show();
                     Assert.False(report.Controls.Find("CreditReportBackButton", true).Single().Visible);
                 }
-            }
-            finally
-            {
-                Cache.AddToCache(ZalrodexConstants.PIDConst, edition);
-            }
+            });
         }
 
         [Fact]

@@ -385,9 +385,7 @@ namespace CCMUI.Tests
         [Fact]
         public void NoticeBoard_Docked_ShowsItsOfflineTextUnderMono()
         {
-            object edition = GaldaRio.Cache.GetFromCache(GaldaRio.ZalrodexConstants.PIDConst);
-            GaldaRio.Cache.AddToCache(GaldaRio.ZalrodexConstants.PIDConst, GaldaRio.ZalrodexConstants.PID_C2R);
-            try
+            TestDatabase.InSmallEdition(() =>
             {
                 using (Form host = new Form { Width = 1024, Height = 600 })
                 using (NoticeBoard board = new NoticeBoard())
@@ -403,8 +401,7 @@ namespace CCMUI.Tests
                     Application.DoEvents();
                     host.Enabled = true;
                 }
-            }
-            finally { GaldaRio.Cache.AddToCache(GaldaRio.ZalrodexConstants.PIDConst, edition); }
+            });
         }
 
         /// <summary>The print manager as MainPage docks it: its grids span their pane and show the user's columns, none of them editable; one Quick Help box.</summary>
