@@ -108,6 +108,11 @@ namespace CCMNetwork
                 NetworkStream networkStreamObject = new NetworkStream(socketObject);
                 byte[] headerTempBytes = new byte[6];
                 int readBytesForHeader = networkStreamObject.Read(headerTempBytes, 0, headerTempBytes.Length);
+                while (readBytesForHeader > 0 && readBytesForHeader < headerTempBytes.Length)
+                {
+                    int readBytes = networkStreamObject.Read(headerTempBytes, readBytesForHeader, headerTempBytes.Length - readBytesForHeader);
+                    readBytesForHeader = readBytes <= 0 ? 0 : readBytesForHeader + readBytes;
+                }
                 if (readBytesForHeader > 0)
                 {
                     string headerData = StringUtils.UTF8ByteArrayToString(headerTempBytes);

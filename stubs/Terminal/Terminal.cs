@@ -76,7 +76,7 @@ namespace CCMTerminal
             get { return CustomerId == int.MinValue ? 0 : (int)(DateTime.Now - loginTime).TotalMinutes; }
         }
 
-        /// <summary>Frames the message and writes header and body in one write, as the server reads the header in one read.</summary>
+        /// <summary>Frames the message and writes header and body in one write.</summary>
         public void Send(CCMMessage xiMessage)
         {
             if (xiMessage.TerminalName == null)

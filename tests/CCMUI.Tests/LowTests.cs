@@ -188,6 +188,21 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void AHeaderArrivingInTwoPartsIsReadWhole()
+        {
+            Converse((server, stream, terminal, received, arrived) =>
+            {
+                string login = "<Message><Command>LOGIN</Command></Message>";
+                byte[] frame = Encoding.UTF8.GetBytes(login.Length.ToString("D6") + login);
+                stream.Write(frame, 0, 3);
+                Thread.Sleep(500);
+                stream.Write(frame, 3, frame.Length - 3);
+                Assert.True(arrived.WaitOne(20000));
+                Assert.Equal(new[] { login }, received.ToArray());
+            });
+        }
+
+        [Fact]
         public void KnockIsAnsweredRawAndNotPassedOn()
         {
             Converse((server, stream, terminal, received, arrived) =>
