@@ -978,14 +978,14 @@ namespace CCMUI
         /// <param name="xiSessionId">Session Id of the row to select.</param>
        private void GridSelectedRow(int xiSessionId)
         {
-            // Every cell of every row is compared with the id, not only SessionID. The last match
-            // wins, and row 0 is used when nothing matches.
+            // Only the SessionID cell of each row is compared with the id; row 0 is used when
+            // no row holds it.
             int idx=0;
             foreach (DataGridViewRow dr in SessionGrid.Rows)
             {
                 foreach (DataGridViewCell cell in dr.Cells)
                 {
-                    if (StringUtils.ObjectToInteger(cell.Value) == xiSessionId)
+                    if (cell.OwningColumn.Name == "SessionID" && StringUtils.ObjectToInteger(cell.Value) == xiSessionId)
                     {
                         idx = dr.Index;
                     }

@@ -310,6 +310,35 @@ namespace CCMUI.Tests
         }
 
         [Fact]
+        public void SessionScreen_KeepsTheSelectedTokenWhenAnotherTokensCustomerIdIsItsNumber()
+        {
+            if (ZalrodexConstants.culture == null)
+            {
+                ZalrodexConstants.SetCulture();
+            }
+            COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('Mini Selected', True, 1)", "Select @@Identity");
+            // Two unused tokens after the last one issued; the older one's customer has the newer token's number as its id.
+            int older = Math.Max(Convert.ToInt32("0" + db.ExecuteScaler("SELECT MAX(SessionId) FROM tSession")), customerId) + 1, token = older + 1;
+            db.ExecuteQuery("INSERT INTO tCustomer (CustomerId, CustomerName, Active, CustomerTypeId) VALUES (" + token + ", 'Mini Numbered', True, 1)");
+            db.ExecuteQuery("INSERT INTO tSession (SessionId, CustomerId, SessionStatus, SlotTime, SubmitDT, PaidTime) VALUES (" + older + ", " + token + ", 1, 0, now(), 0)");
+            db.ExecuteQuery("INSERT INTO tSession (SessionId, CustomerId, SessionStatus, SlotTime, SubmitDT, PaidTime) VALUES (" + token + ", " + customerId + ", 1, 0, now(), 0)");
+            TestDatabase.InSmallEdition(() =>
+            {
+                using (SessionScreen_Mini screen = new SessionScreen_Mini())
+                {
+                    screen.Show();
+                    DataGridView grid = TokenRow(screen, token).DataGridView;
+                    grid.CurrentCell = TokenRow(screen, token).Cells["SessionID"];
+                    // The list is loaded again (as on any terminal's change): the token stays selected.
+                    screen.ShowAllSessions();
+                    Assert.Equal(token, Convert.ToInt32(grid.CurrentRow.Cells["SessionID"].Value));
+                }
+            });
+            ScreensTests.UnregisterScreens();
+        }
+
+        [Fact]
         public void PauseToken_LogsOutTheTokensCustomerAtItsTerminal()
         {
             WithDockedToken("mini-pc7", "Mini Pause", false, (terminal, token, screen) =>
