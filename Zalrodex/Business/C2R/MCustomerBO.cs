@@ -107,6 +107,7 @@ namespace Zalrodex.Business.C2R
             }
             catch (Exception)
             {
+                iProcessingStatus.ProcessingStatus = CProcessingStatus.Status.Exception;
             }
 
             return iProcessingStatus;
