@@ -26,10 +26,10 @@ namespace CCMBusiness
         /// </summary>
         private Int32 m_iZipCode;
         /// <summary>
-        /// Must fit in Int32, at most 2,147,483,647. A ten-digit number above that cannot be
-        /// stored, and nothing here keeps separators or a leading "+".
+        /// Kept as a 64-bit number, so any ten-digit number fits; nothing here keeps separators, a
+        /// leading "+" or leading zeros.
         /// </summary>
-        private Int32 m_iMobileNo;
+        private Int64 m_iMobileNo;
         private String m_iType;
 
 
@@ -140,7 +140,7 @@ namespace CCMBusiness
             }
         }
 
-        public Int32 MobileNo
+        public Int64 MobileNo
         {
             get { return m_iMobileNo; }
             set
