@@ -718,9 +718,9 @@ namespace CCMUI
 
                 if (dt != null && dt.Rows.Count > 0)
                 {
-                    // Select with no filter returns every row, so only the first grid row is
-                    // compared and updated.
-                    DataRow[] filteredRow = dt.Select();
+                    // Only the row of the terminal whose session is being closed is compared and
+                    // updated.
+                    DataRow[] filteredRow = dt.Select(String.Format("{0} = {1}", "TerminalName", CDBUtils.convertTextToDBString(tempListViewItem.TerminalName)));
                     if (filteredRow != null && filteredRow.Length > 0)
                     {
                         double Internetusage = StringUtils.ObjectToDouble(filteredRow[0][Column_InternetUsageRs]);

@@ -444,5 +444,50 @@ namespace CCMUI.Tests
                 new Server().CloseUDPSocket();
             }
         }
+
+        /// <summary>Closing a session from Home (auto server mode) checks the usage shown in the row of its own terminal: a
+        /// lower amount there is raised to the usage due (the close stops so the operator sees it); another terminal's row,
+        /// listed first, is left as it is.</summary>
+        [Fact]
+        public void ClosingASessionFromHomeRaisesTheUsageInItsOwnTerminalsRow()
+        {
+            GaldaRio.Data.COleDbHelper db = TestDatabase.Open();
+            int customerId = db.ExecuteQueryWithIdentity("INSERT INTO tCustomer (CustomerName, Active, CustomerTypeId) VALUES ('Home Closing', True, 3)", "Select @@Identity");
+            db.ExecuteQuery("INSERT INTO tTempSession (FromDt, ToDt, TerminalStatus, SessionStatus, TerminalName, CustomerId, LoginType) VALUES (now(), now(), 'BUSY', 'Login', 'PC-CLOSING', " + customerId + ", 0)");
+            ViewTerminals home = new ViewTerminals();
+            // The terminal table the Home screen keeps (shared by its instances) is lent to this one.
+            DataTable kept = ViewTerminals.TerminalListGridTable;
+            try
+            {
+                DataTable rows = ViewTerminals.TerminalListGridTable = new DataTable();
+                rows.Columns.Add("TerminalName", typeof(string));
+                rows.Columns.Add("InternetUsageRs", typeof(string));
+                rows.Rows.Add("PC-OTHER", "0");
+                rows.Rows.Add("PC-CLOSING", "0");
+                DataGridView grid = (DataGridView)home.Controls.Find("TerminalListGrid", true)[0];
+                // The closing terminal picked in the icon view, where the grid is hidden.
+                grid.Visible = false;
+                grid.DataSource = rows;
+                CCMUI.CCMListViewItem picked = new CCMUI.CCMListViewItem { TerminalName = "PC-CLOSING", CustomerId = customerId };
+                ((ListView)home.Controls.Find("TerminalListView", true)[0]).Items.Add(picked);
+                System.Reflection.BindingFlags inner = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                typeof(ViewTerminals).GetField("selectedListViewItem", inner).SetValue(home, picked);
+                bool raised = false;
+                Assert.Single(ScreensTests.AnsweringMessages(() => raised = (bool)typeof(ViewTerminals).GetMethod("UpdateInternetUsage", inner).Invoke(home, new object[] { 0 })));
+                Assert.True(raised);
+                Assert.Equal("0", rows.Rows[0]["InternetUsageRs"]);
+                Assert.NotEqual("0", rows.Rows[1]["InternetUsageRs"]);
+            }
+            finally
+            {
+                ViewTerminals.TerminalListGridTable = kept;
+                foreach (string name in new[] { "TerminalStatusChanged", "DuplicateTerminalFound", "TerminalAdded" })
+                {
+                    System.Reflection.EventInfo terminalEvent = typeof(TerminalBO).GetEvent(name);
+                    terminalEvent.RemoveEventHandler(null, Delegate.CreateDelegate(terminalEvent.EventHandlerType, home, name));
+                }
+                home.Dispose();
+            }
+        }
     }
 }
