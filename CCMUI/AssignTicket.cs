@@ -794,17 +794,20 @@ namespace CCMUI
                                 objInvoiceEntity.InvoiceComplete = true;                               
                                 processingStatus = InvoiceBO.insert(objInvoiceEntity);
                                 int invoiceid = objInvoiceEntity.InvoiceId;
-                                if (processingStatus.ProcessingStatus == CProcessingStatus.Status.Success)
+                                // The dialog closes with OK only when both the invoice and its
+                                // single detail line were inserted; otherwise the ticket is put
+                                // back to printed, the failure is shown and the dialog stays open.
+                                if (processingStatus.ProcessingStatus == CProcessingStatus.Status.Success && InsertInvoiceDetail(invoiceid))
                                 {
-                                    // The dialog closes with OK only when both the invoice and its
-                                    // single detail line were inserted; otherwise it stays open
-                                    // with no message.
-                                    if (InsertInvoiceDetail(invoiceid))
-                                    {
-                                        ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("MSG_TicketAssignedSuccesfully"), Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                                        this.DialogResult = DialogResult.OK;
-                                        Close();
-                                    }
+                                    ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("MSG_TicketAssignedSuccesfully"), Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                    this.DialogResult = DialogResult.OK;
+                                    Close();
+                                }
+                                else
+                                {
+                                    Entity.Status = (int)TicketBO.Status.Printed;
+                                    TicketBO.Update(Entity, sWhere, "Status");
+                                    ZalrodexConstants.ShowMessageBox(ApplicationSettings.GetResourceString("MSG_ThereHasBeenSomeError"), Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 }
                             }
                     }
