@@ -138,7 +138,13 @@ namespace CCMUI
                             }
                             else
                             {
-                                PrinterDataTableObject_Temp.Rows[0][SalesEntity.FT_SALESPRICE] = 0.ToString();
+                                // The price is zeroed in the selected printer's own row, as
+                                // PopulateControls zeroes it for a printer not added to the bill.
+                                DataRow[] PrinterRow = selectedListViewItem == null ? null : GetFilteredRow(selectedListViewItem.BWItemId, selectedListViewItem.PrinterName);
+                                if (PrinterRow != null && PrinterRow.Length > 0)
+                                {
+                                    PrinterRow[0][SalesEntity.FT_SALESPRICE] = 0.ToString();
+                                }
                                 txtboxPricePerPage.Text = ApplicationSettings.GetResourceString("txtboxPricePerPage");
                             }
                         }

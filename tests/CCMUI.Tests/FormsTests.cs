@@ -590,6 +590,30 @@ namespace CCMUI.Tests
             }
         }
 
+        /// <summary>In the small edition, a saved printer added to the bill (its price per page 2 held by its hidden service)
+        /// keeps that price when the screen opens on another printer, listed first and not added to the bill.</summary>
+        [Fact]
+        public void PrintManagerSettings_KeepTheSavedPriceOfABilledPrinterWhenOpenedOnAnother()
+        {
+            COleDbHelper db = TestDatabase.Open();
+            db.ExecuteQuery("DELETE FROM tPrinterDetails");
+            TestSpooler.NewPrinter();
+            TestSpooler.NewPrinter();
+            PrinterInfo billed = PrinterJobBO.GetPrinterList().Cast<PrinterInfo>().OrderBy(printer => printer.PrinterName).Last();
+            int itemId = db.ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, Active, SubmitDt) VALUES ('Printer-Forms', 2, 2, False, now())", "Select @@Identity");
+            PrinterDetailsBO.Insert(new PrinterDetails { PrinterName = billed.PrinterName, DisplayPrinterName = billed.PrinterName, DriverName = PrinterDetailsBO.CreateDriverName(billed.DriverName, billed.ServerName, billed.PrinterName),
+                                                         BWItemId = itemId, ColorItemId = itemId, Selected = true, AddToBill = true, Active = true });
+            TestDatabase.InSmallEdition(() =>
+            {
+                using (PrinterSetupWizard2 wizard = new PrinterSetupWizard2())
+                {
+                    wizard.Show();
+                    Find<ListView>(wizard, "PrinterListView").Items.Cast<CCMPrinterListViewItem>().Single(item => item.PrinterDetailId > 0).Selected = true;
+                    Assert.Equal("2", Find<TextBox>(wizard, "txtboxPricePerPage").Text);
+                }
+            });
+        }
+
         [Fact]
         public void SmallEditionReports_ShowTheirDateInTheProgramsFormat()
         {
