@@ -44,6 +44,10 @@ namespace CCMUI
             /// </summary>
             private int SelectedBWItemId_Temp = -1;
             /// <summary>
+            /// The service last chosen in the service list, restored when its add-new entry adds none.
+            /// </summary>
+            private int PreviousBWItemId;
+            /// <summary>
             /// Values follow the order of the images in ImageList, 0 to 5, so a value can serve as
             /// an image index.
             /// </summary>
@@ -383,7 +387,7 @@ namespace CCMUI
                 {
                     return;
                 }
-                int selectedValue = StringUtils.ObjectToInteger( BWRateDD.SelectedValue);
+                int selectedValue = PreviousBWItemId;
                 // The last row of the bound table is treated as the entry that opens
                 // AddNewService, not as a service.
                 if (comboBox.SelectedIndex == dataTable.Rows.Count - 1)
@@ -423,8 +427,12 @@ namespace CCMUI
                         string message = ApplicationSettings.GetResourceString("MSG_YouDoNotHavePermission");
                         ZalrodexConstants.ShowMessageBox(message, ApplicationSettings.GetResourceString("PrinterSettings"), MessageBoxButtons  .OK, MessageBoxIcon.Asterisk);
                         //After prompting message box, set selected item as previous
-                        comboBox.SelectedIndex = 0;
+                        comboBox.SelectedValue = selectedValue;
                     }
+                }
+                else
+                {
+                    PreviousBWItemId = StringUtils.ObjectToInteger( BWRateDD.SelectedValue);
                 }
             }
 

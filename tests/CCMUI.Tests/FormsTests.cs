@@ -614,6 +614,28 @@ namespace CCMUI.Tests
             });
         }
 
+        /// <summary>The service list's last entry opens Add New Service; closed without adding one, the list is back on the
+        /// service chosen before.</summary>
+        [Fact]
+        public void PrintManagerSettings_ServiceListReturnsToItsServiceWhenNoneIsAdded()
+        {
+            int itemId = TestDatabase.Open().ExecuteQueryWithIdentity("INSERT INTO tItem (ItemName, ItemTypeId, SalesPrice, Active, SubmitDt) VALUES ('Forms Printing', 2, 3, True, now())", "Select @@Identity");
+            List<string> opened = new List<string>();
+            using (PrinterSetupWizard2 wizard = new PrinterSetupWizard2())
+            {
+                wizard.Show();
+                ComboBox services = Find<ComboBox>(wizard, "BWRateDD");
+                services.SelectedValue = itemId;
+                Assert.Empty(Driving(() => services.SelectedIndex = services.Items.Count - 1, dialog =>
+                {
+                    opened.Add(dialog.GetType().Name);
+                    dialog.Close();
+                }));
+                Assert.Equal(new[] { "AddNewService" }, opened);
+                Assert.Equal(itemId, services.SelectedValue);
+            }
+        }
+
         [Fact]
         public void SmallEditionReports_ShowTheirDateInTheProgramsFormat()
         {
