@@ -481,11 +481,7 @@ namespace CCMUI.Tests
             finally
             {
                 ViewTerminals.TerminalListGridTable = kept;
-                foreach (string name in new[] { "TerminalStatusChanged", "DuplicateTerminalFound", "TerminalAdded" })
-                {
-                    System.Reflection.EventInfo terminalEvent = typeof(TerminalBO).GetEvent(name);
-                    terminalEvent.RemoveEventHandler(null, Delegate.CreateDelegate(terminalEvent.EventHandlerType, home, name));
-                }
+                ScreensTests.UnregisterScreens();
                 home.Dispose();
             }
         }
